@@ -1,0 +1,169 @@
+using BaseWrapper;
+using BasicCostingWrapper;
+using FrameworkWrapper;
+using VarCom10;
+
+namespace VCostingAllocationSession
+{
+	/// <summary>
+	/// Controller of the allocation session form; session, sums and entry refresh are only
+	/// reachable while the detail state is active.
+	/// </summary>
+	public class CostingAllocationSessionController : VDocumentController
+	{
+		internal string mCostCentre;
+		internal bool mIsRemoteControl;
+		private TVCostingAllocationSessionForm mForm;
+		
+		public CostingAllocationSessionController(TVCostingAllocationSessionForm document):base(document)
+		{
+			mIsRemoteControl = false;
+			mForm = document;
+		}
+		
+		public override bool IsCompanySelectionEnabled()
+		{
+			bool result = true;
+			return result;
+		}
+		
+		/// <summary>
+		/// Returns null when there is no state or the active state is not the detail state, so
+		/// callers must check for null.
+		/// </summary>
+		public CostAllocationSession GetCASession()
+		{
+			
+			CostAllocationSession result;
+			
+			if (mState != null)
+			{
+				if (mState.GetId() == CostingAllocationSessionDetailState.STATE_ID)
+				{
+					result = (CostAllocationSession) ((CostingAllocationSessionDetailState) mState).GetCASession();
+				}
+				else
+				{
+					result = null;
+				}
+			}
+			else
+			{
+				result = null;
+			}
+			return result;
+		}
+		
+		/// <summary>
+		/// Same rule as GetCASession: null outside the detail state.
+		/// </summary>
+		public CostAllocationCostCentreSum GetCCSum()
+		{
+			
+			CostAllocationCostCentreSum result;
+			
+			if (mState != null)
+			{
+				if (mState.GetId() == CostingAllocationSessionDetailState.STATE_ID)
+				{
+					result = (CostAllocationCostCentreSum) ((CostingAllocationSessionDetailState) mState).GetCCSum();
+				}
+				else
+				{
+					result = null;
+				}
+			}
+			else
+			{
+				result = null;
+			}
+			return result;
+		}
+		
+		/// <summary>
+		/// Does nothing outside the detail state, so a refresh requested from another state is
+		/// dropped silently.
+		/// </summary>
+		public void  UpdateEntries()
+		{
+			if (mState != null && mState.GetId() == CostingAllocationSessionDetailState.STATE_ID)
+			{
+				((CostingAllocationSessionDetailState) mState).UpdateEntries();
+			}
+		}
+
+
+
+		
+		public string FromCC
+		{
+			get
+			{
+				string result = mFromCC;
+				return result;
+			}
+			
+			set
+			{
+				mFromCC = value;
+			}
+			
+		}
+
+		private string mFromCC;
+		
+		/// <summary>
+		/// Second source filter; backed by mFromCU, not by mFromCC.
+		/// </summary>
+		public string FromCC2
+		{
+			get
+			{
+				string result = mFromCU;
+				return result;
+			}
+			
+			set
+			{
+				mFromCU = value;
+			}
+			
+		}
+		private string mFromCU;
+
+		public string ToCC
+		{
+			get
+			{
+				string result = mToCC;
+				return result;
+			}
+			
+			set
+			{
+				mToCC = value;
+			}
+			
+		}
+		private string mToCC;
+		
+		/// <summary>
+		/// Second target filter; backed by mToCU, not by mToCC.
+		/// </summary>
+		public string ToCC2
+		{
+			get
+			{
+				string result = mToCU;
+				return result;
+			}
+			
+			set
+			{
+				mToCU = value;
+			}
+			
+		}
+		private string mToCU;
+	}
+}
