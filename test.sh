@@ -3,13 +3,13 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export ENTERPRISE_BUILD="$PWD"
-dotnet build Enterprise.sln -c Release -nologo -v q -clp:ErrorsOnly
+dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export ENTERPRISE_DATA="$(mktemp -d)"
 log="$(mktemp)"
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" bin/Release/Tests.dll -noshadow 2>&1 | tee "$log"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" bin/Tests.dll -noshadow 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 # the plain closing line: N passed, N failed

@@ -4,7 +4,6 @@ using BaseWrapper;
 using VarCom10;
 using NomledgerWrapper;
 using NomledgerComponents;
-using SelreRen.Windows.Forms.SharedImageLists;
 using Nomledger;
 using NomledgerHelpers;
 using NomledgerStringLists;

@@ -146,7 +146,7 @@ namespace NLTransaction
 		}
 		public override void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
 		{
-			Format = VFormatType.VAR;
+			Format = VFormatType.NONE;
 			// Columns 0 to 2 fall outside every case and keep VAR. Columns 3 and 4 (the two dates)
 			// are text. Column 6 (amount) and column 8 (base amount) are amounts. Columns 10 to 12
 			// (the flags) are numbers.
@@ -159,7 +159,7 @@ namespace NLTransaction
 			case 2:
 				break;
 			case 3:
-				Format = VFormatType.AMOUNT;
+				Format = VFormatType.MONEY;
 				// The base currency's DecimalPlaces is negated and then clamped at zero. A value
 				// of -2 gives 2 places; any positive value gives 0.
 				DecimalPlaces = -mAccountingStateHelper.GetBaseCurrency().DecimalPlaces;
@@ -171,7 +171,7 @@ namespace NLTransaction
 			case 4:
 				break;
 			case 5:
-				Format = VFormatType.AMOUNT;
+				Format = VFormatType.MONEY;
 				// Rows that fail IsValid get 0 places rather than the base currency's places.
 				if (IsValid(row))
 				{

@@ -11,9 +11,7 @@ using VNLAccountOpenItem;
 using NomledgerStringLists;
 using BasicCostingWrapper;
 using CostingStringLists;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VPersonalAccStringLists;
-using VFrameworkStringLists;
 
 namespace NLTransaction
 {
@@ -155,17 +153,17 @@ namespace NLTransaction
     public override void GridGetFormat(int col, int row, ref VFormatType Format,
         ref int DecimalPlaces)
     {
-      Format = VFormatType.None;
+      Format = VFormatType.NONE;
       switch (col)
       {
           case COL_DOCUMENTDATE:
           case COL_TRANSACTIONDATE:
-              Format = VFormatType.Date;
+              Format = VFormatType.DATE;
               break;
           case COL_FINANCIALYEAR:
               break;
           case COL_TOTAL:
-              Format = VFormatType.Fixed;
+              Format = VFormatType.NUMBER;
               // Decimal places are only set for valid rows. Negative results are clamped to 0.
               if (IsValid(row))
               {
@@ -183,7 +181,7 @@ namespace NLTransaction
           case COL_STATUS:
           case COL_JOURNALIZED:
           case COL_CANCELLED:
-              Format = VFormatType.Boolean;
+              Format = VFormatType.BOOLEAN;
               break;
       }
     }

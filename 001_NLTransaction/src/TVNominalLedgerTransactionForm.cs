@@ -80,23 +80,23 @@ namespace NLTransaction
 		public VNLAccountOpenItem.TVNLAccountOpenItemDetailPanel DebitNLAccountOpenItemDetailPanel;
 		public StatusStrip BoStatusBar;
 		public TTntActionList ActionList1;
-		public Dalvador.Controls.TTntAction SaveUnfinishedAction;
-		public Dalvador.Controls.TTntAction CancelAction;
-		public Dalvador.Controls.TTntAction StopAction;
-		public Dalvador.Controls.TTntAction SearchAction;
-		public Dalvador.Controls.TTntAction CloseWithoutCloseBatchAction;
-		public Dalvador.Controls.TTntAction ChartOfAccountsAction;
-		public Dalvador.Controls.TTntAction NLAllocationAction;
-		public Dalvador.Controls.TTntAction LoadOpenItemsAction;
-		public Dalvador.Controls.TTntAction PrintPostingDocumentAction;
-		public Dalvador.Controls.TTntAction PrintBatchAction;
-		public Dalvador.Controls.TTntAction ArchiveAction;
-		public Dalvador.Controls.TTntAction ActionCallArchive;
-		public Dalvador.Controls.TTntAction ActionCallNativeArchive;
-		public Dalvador.Controls.TTntAction InvoiceLoopDocumentTypeAction;
-		public Dalvador.Controls.TTntAction InvoiceLoopTransactionDateAction;
-		public Dalvador.Controls.TTntAction InvoiceLoopDocumentDateAction;
-		public Dalvador.Controls.TTntAction InvoiceLoopReferenceNumberAction;
+		public Burkovsky.Controls.TTntAction SaveUnfinishedAction;
+		public Burkovsky.Controls.TTntAction CancelAction;
+		public Burkovsky.Controls.TTntAction StopAction;
+		public Burkovsky.Controls.TTntAction SearchAction;
+		public Burkovsky.Controls.TTntAction CloseWithoutCloseBatchAction;
+		public Burkovsky.Controls.TTntAction ChartOfAccountsAction;
+		public Burkovsky.Controls.TTntAction NLAllocationAction;
+		public Burkovsky.Controls.TTntAction LoadOpenItemsAction;
+		public Burkovsky.Controls.TTntAction PrintPostingDocumentAction;
+		public Burkovsky.Controls.TTntAction PrintBatchAction;
+		public Burkovsky.Controls.TTntAction ArchiveAction;
+		public Burkovsky.Controls.TTntAction ActionCallArchive;
+		public Burkovsky.Controls.TTntAction ActionCallNativeArchive;
+		public Burkovsky.Controls.TTntAction InvoiceLoopDocumentTypeAction;
+		public Burkovsky.Controls.TTntAction InvoiceLoopTransactionDateAction;
+		public Burkovsky.Controls.TTntAction InvoiceLoopDocumentDateAction;
+		public Burkovsky.Controls.TTntAction InvoiceLoopReferenceNumberAction;
 		public TVTranslator FormTranslator;
 		public TVTranslator ToolbarTranslator;
 		public TVHelpInfo VHelpInfo1;
@@ -353,7 +353,7 @@ namespace NLTransaction
 				PrintHelper = CurrentState.GetPrintHelper();
 				if (PrintHelper != null)
 				{
-					PrintHelper.ChangeReportExportFormat(ReportExportFormatEnum.RE_Pdf, PrintHelper.GetShow());
+					PrintHelper.ChangeReportExportFormat(ReportExportFormatEnum.PDF, PrintHelper.GetShow());
 					base.DoPrint();
 				}
 			}
@@ -522,25 +522,25 @@ namespace NLTransaction
 			this.toolStripStatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
 			this.BoStatusBar = new System.Windows.Forms.StatusStrip();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
-			this.StopAction = new Dalvador.Controls.TTntAction();
-			this.SaveUnfinishedAction = new Dalvador.Controls.TTntAction();
-			this.CancelAction = new Dalvador.Controls.TTntAction();
-			this.SearchAction = new Dalvador.Controls.TTntAction();
-			this.CloseWithoutCloseBatchAction = new Dalvador.Controls.TTntAction();
-			this.ChartOfAccountsAction = new Dalvador.Controls.TTntAction();
-			this.NLAllocationAction = new Dalvador.Controls.TTntAction();
-			this.LoadOpenItemsAction = new Dalvador.Controls.TTntAction();
-			this.InvoiceLoopTransactionDateAction = new Dalvador.Controls.TTntAction();
-			this.InvoiceLoopDocumentTypeAction = new Dalvador.Controls.TTntAction();
-			this.InvoiceLoopDocumentDateAction = new Dalvador.Controls.TTntAction();
-			this.InvoiceLoopReferenceNumberAction = new Dalvador.Controls.TTntAction();
-			this.ArchiveAction = new Dalvador.Controls.TTntAction();
-			this.ActionCallArchive = new Dalvador.Controls.TTntAction();
-			this.ActionCallNativeArchive = new Dalvador.Controls.TTntAction();
+			this.StopAction = new Burkovsky.Controls.TTntAction();
+			this.SaveUnfinishedAction = new Burkovsky.Controls.TTntAction();
+			this.CancelAction = new Burkovsky.Controls.TTntAction();
+			this.SearchAction = new Burkovsky.Controls.TTntAction();
+			this.CloseWithoutCloseBatchAction = new Burkovsky.Controls.TTntAction();
+			this.ChartOfAccountsAction = new Burkovsky.Controls.TTntAction();
+			this.NLAllocationAction = new Burkovsky.Controls.TTntAction();
+			this.LoadOpenItemsAction = new Burkovsky.Controls.TTntAction();
+			this.InvoiceLoopTransactionDateAction = new Burkovsky.Controls.TTntAction();
+			this.InvoiceLoopDocumentTypeAction = new Burkovsky.Controls.TTntAction();
+			this.InvoiceLoopDocumentDateAction = new Burkovsky.Controls.TTntAction();
+			this.InvoiceLoopReferenceNumberAction = new Burkovsky.Controls.TTntAction();
+			this.ArchiveAction = new Burkovsky.Controls.TTntAction();
+			this.ActionCallArchive = new Burkovsky.Controls.TTntAction();
+			this.ActionCallNativeArchive = new Burkovsky.Controls.TTntAction();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
 			this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)this.sharedImageList11).NewImageList(this.components, ((VarCom10.SharedImageList1)(object)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
-			this.PrintBatchAction = new Dalvador.Controls.TTntAction();
-			this.PrintPostingDocumentAction = new Dalvador.Controls.TTntAction();
+			this.PrintBatchAction = new Burkovsky.Controls.TTntAction();
+			this.PrintPostingDocumentAction = new Burkovsky.Controls.TTntAction();
 			this.PrintPostingDocument1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.PrintBatch1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.ExtraMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1804,7 +1804,7 @@ namespace NLTransaction
 		{
 			bool nativeArchiv = false;
 			VarCom10.VState curState = null;
-			Dalvador.Controls.TTntAction tntAction = Sender as Dalvador.Controls.TTntAction;
+			Burkovsky.Controls.TTntAction tntAction = Sender as Burkovsky.Controls.TTntAction;
 			ToolStripButton tb = null;
 			if (tntAction == null)
 			{
@@ -1914,7 +1914,7 @@ namespace NLTransaction
 		private void TVNominalLedgerTransactionForm_Load(System.Object sender, System.EventArgs e)
 		{
 			TTntActionList parent = null;
-			Dalvador.Controls.TTntAction tntActionButton = null;
+			Burkovsky.Controls.TTntAction tntActionButton = null;
 			MdiParent = System.Windows.Forms.Application.OpenForms[0];
 			Icon = System.Windows.Forms.Application.OpenForms[0].Icon;
 			parent = null;

@@ -156,7 +156,7 @@ namespace VNominalTransactionPreset
 
             // The listener is removed before the split state is disposed so it no longer calls
             // back into this state.
-            mSplitState.RemoveDataChangedListener(this);
+            mSplitState?.RemoveDataChangedListener(this);
             mSplitState?.Dispose();
         }
 
@@ -264,14 +264,14 @@ namespace VNominalTransactionPreset
             }
 
             mBo.SetChangeable(mFrame.ChangeableCheckBox.Checked);
-            mBo.SetSplitType(mProjectCodeStrings.GetEnum(mFrame.AmountPercentageComboBox.Text));
+            mBo.SetSplitType(mProjectCodeStrings.GetEnum(mFrame.AmountPercentageComboBox.SelectedIndex));
 
-            // Unlike the split type, the document type is mapped back by index rather than by
+            // Like the split type, the document type is mapped back by index rather than by
             // display text.
             mBo.SetTransactionPresetType(mTransactionPresetTypeStringList.GetEnum(mFrame.DocumentTypeComboBox.SelectedIndex));
             // This is the reverse of the index-to-enum mapping in FillData: the selected position
-            // of the blank, Input, Output list is cast straight to the enum.
-            mBo.SetTaxType((TransactionPresetTaxTypeEnum)(mFrame.TaxTypeComboBox.SelectedIndex));
+            // of the blank, Input, Output list is cast straight to the enum (no selection is blank).
+            mBo.SetTaxType((TransactionPresetTaxTypeEnum)Math.Max(0, mFrame.TaxTypeComboBox.SelectedIndex));
 
             // Existing entries are cleared before the split grid's rows are copied back. Without
             // this, each save would append the lines a second time.

@@ -17,6 +17,15 @@ public  class NominalTransactionPresetListState : VListState<TransactionPreset, 
     private int mOldProjectCodeStringsIndex;
     private NomledgerStringLists.TransactionPresetTypeStringList mTransactionPresetTypeStringList;
 
+    public NominalTransactionPresetListState(TVNominalTransactionPresetListFrame frame, NominalTransactionPresetController controller)
+        : base(frame.Grid, controller)
+    {
+        this.mFrame = frame;
+        this.mController = controller;
+        this.mTransactionPresetTypeStringList = new NomledgerStringLists.TransactionPresetTypeStringList();
+        this.GetTranslator().Register(this.mTransactionPresetTypeStringList, "transactiontype");
+    }
+
     /// <summary>
     /// Either string list may be null, so each is checked before disposal.
     /// </summary>

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using VarCom10;
-using Dalvador.Controls;
+using Burkovsky.Controls;
 using VFrameworkComponents;
 namespace VNominalTransactionPreset
 {
@@ -76,6 +76,7 @@ namespace VNominalTransactionPreset
 			mProtocolState = new ProtocolEntryListState(this.VProtocolPanel1, this.mNominalTransactionPresetController, this.mNominalTransactionPresetListState, this.VProtocolPanel1.ObjectClass);
 			mNominalTransactionPresetController.AddState(this.mNominalTransactionPresetListState);
 			mNominalTransactionPresetController.AddState(this.mNominalTransactionPresetDetailState);
+			mNominalTransactionPresetController.AddState(this.mProtocolState);
 			this.mNominalTransactionPresetDetailState.SetNavigator(this.mNominalTransactionPresetListState);
 			this.mProtocolState.SetNavigator(this.mNominalTransactionPresetListState);
 			// The state links form a graph. Detail is NEXT from the list, the list is PREVIOUS
@@ -413,7 +414,7 @@ namespace VNominalTransactionPreset
 			this.VProtocolPanel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.VProtocolPanel1.Location = new System.Drawing.Point((System.Int32)0, (System.Int32)0);
 			this.VProtocolPanel1.Name = "VProtocolPanel1";
-			this.VProtocolPanel1.ObjectClass = null;
+			this.VProtocolPanel1.ObjectClass = "TransactionPreset";
 			this.VProtocolPanel1.Size = new System.Drawing.Size((System.Int32)659, (System.Int32)360);
 			this.VProtocolPanel1.TabIndex = (System.Int32)0;
 			this.ActionList1.SetAction(this.toolStripStatusLabel1, null);
@@ -592,7 +593,7 @@ namespace VNominalTransactionPreset
 		/// </summary>
 		private void TVNominalTransactionPresetForm_Load(object sender, System.EventArgs e) {
 			VarCom10.TTntActionList actionList = null;
-			Dalvador.Controls.TTntAction mainAction = null;
+			Burkovsky.Controls.TTntAction mainAction = null;
 			this.MdiParent = System.Windows.Forms.Application.OpenForms[0];
 			this.Icon = System.Windows.Forms.Application.OpenForms[0].Icon;
 			actionList = null;

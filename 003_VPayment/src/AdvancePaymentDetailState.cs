@@ -557,7 +557,7 @@ namespace VPayment
                         // Customers get the undefined payment type. Other personal accounts get
                         // the payment type stored on the account.
                         if (mFrame.VPersonalAccountBalancePanel.GetPersonalAccount().IsCustomer())
-                            mFrame.TypeOfAdviceComboBox.SelectedIndex = mController.GetTypeOfAdviceStringList().GetIndex(PaymentTypeEnum.TOA_Undefined);
+                            mFrame.TypeOfAdviceComboBox.SelectedIndex = mController.GetTypeOfAdviceStringList().GetIndex(PaymentTypeEnum.PaymentTypeUNDEF);
                         else
                             mFrame.TypeOfAdviceComboBox.SelectedIndex = mController.GetTypeOfAdviceStringList().GetIndex(acc.GetPaymentType());
                         // A missing default bank address is ignored. Any bank fields set before

@@ -1,5 +1,4 @@
 using System;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using System.Runtime.InteropServices;
 using VarCom10;
 using VarCom10.Grids;
@@ -221,10 +220,10 @@ namespace VPayment
 		}
 		public override void GridGetFormat(int column, int row, ref VFormatType Format, ref int DecimalPlaces)
 		{
-			Format = VFormatType.vtString;
+			Format = VFormatType.STRING;
 			if (column == 4)
 			{
-				Format = VFormatType.vtDecimal;
+				Format = VFormatType.NUMBER;
 				DecimalPlaces = 0;
 				// Without a valid selection the amount column uses 0 decimal places.
 				if (this.IsValid())

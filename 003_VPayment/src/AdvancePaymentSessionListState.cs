@@ -220,14 +220,14 @@ namespace VPayment
         [SuppressMessage("Microsoft.MSInternal", "CA903:InternalNamespaceShouldNotContainPublicTypes", Justification = "Required for framework communication with Ass. Var.com.")]
         public override void GridGetFormat(Int32 column, Int32 row, ref VFormatType Format, ref Int32 DecimalPlaces)
         {
-            Format = VFormatType.FK_NONE;
+            Format = VFormatType.NONE;
             switch (column)
             {
                 // Only the creation date column gets a date format; every other column keeps
                 // FK_NONE.
                 case 2:
                     {
-                        Format = VFormatType.FK_DATE;
+                        Format = VFormatType.DATE;
                         break;
                     }
             }

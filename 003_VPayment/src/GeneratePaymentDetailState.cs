@@ -632,7 +632,7 @@ namespace VPayment
             if (column == 2)
             {
                 //Format for New balance
-                Format = VFormatType.Currency;
+                Format = VFormatType.MONEY;
                 DecimalPlaces = 3;
             }
         }

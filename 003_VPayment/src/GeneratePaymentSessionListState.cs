@@ -1,6 +1,5 @@
 using NomledgerHelpers;
 using VarCom10;
-using VFrameworkStringLists;
 
 namespace VPayment
 {
@@ -424,10 +423,10 @@ namespace VPayment
 		{
 			// Only the creation date column is formatted, as a date; all other columns are shown
 			// as raw values.
-			Format = VFormatType.VNO_FORMATTING;
+			Format = VFormatType.NONE;
 			if (column == (int)GeneratePaymentSessionListFrame.Columns.COL_CREATION_DATE)
 			{
-				Format = VFormatType.VDATE;
+				Format = VFormatType.DATE;
 			}
 		}
 

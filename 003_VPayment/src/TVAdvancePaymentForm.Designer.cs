@@ -111,7 +111,7 @@ namespace VPayment
             // sharedImageList11
             // 
             this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-            this.BaseImageListSmall = ((SelreRen.Windows.Forms.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
+            this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
             // 
             // ClientToolBar
             // 

@@ -4,10 +4,8 @@ namespace VPayment
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using ForwardSoftware.Windows.Forms.SharedImageLists;
 	using VarCom10;
 	using VFrameworkDialogs;
-	using VFrameworkStringLists;
 
 	/// <summary>
 	/// Detail panel for one advance-payment session, with Details, payment list and Workflow pages.

@@ -12,9 +12,9 @@ using VarCom10.DAL;
 using VarCom10.CustomDAL;
 using VarCom10.Nested;
 
-using DRADAZO.Framework.Base;
+using VWE.Framework.Base;
 
-using DRADAZO.Framework.Base.Controls;
+using VWE.Framework.Base.Controls;
 
 
 using VNomledgerComponents;
@@ -39,7 +39,7 @@ namespace VPayment
     public class TVGeneratePaymentOpenItemListFrame : ImageListUserControl {
 
 		public VarCom10.TVPanel Panel_Aligner;
-		public DRADAZO.Framework.Base.Controls.DBGrid Grid;
+		public VWE.Framework.Base.Controls.DBGrid Grid;
 		public VarCom10.TTntActionList ActionList1;
 		/// <summary>
 		/// Actions
@@ -60,7 +60,7 @@ namespace VPayment
         /// <summary>
         /// Context menu strip in tables
         /// </summary>
-        public DRADAZO.Framework.Base.Controls.DBGridDefaultMenuStrip TablePopupMenu;
+        public VWE.Framework.Base.Controls.DBGridDefaultMenuStrip TablePopupMenu;
         public System.Windows.Forms.ToolStripMenuItem SetStopToAll1;
         public System.Windows.Forms.ToolStripMenuItem SetNoStopToAll1;
         public System.Windows.Forms.ToolStripMenuItem SetReverseStopToAll1;
@@ -88,24 +88,24 @@ namespace VPayment
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_column_2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_colSequenceNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_colProcessID;
-        private DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_column_3;
-        private DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_colValueDate;
-        private DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_column_4;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_5;
+        private VWE.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_column_3;
+        private VWE.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_colValueDate;
+        private VWE.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_column_4;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_5;
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_column_7;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_8;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_9;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_10;
-        private DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_colDiscountDate;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_11;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_12;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_13;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_8;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_9;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_10;
+        private VWE.Framework.Base.Controls.DBGridViewDateTimeColumn Grid_colDiscountDate;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_11;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_12;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_column_13;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Grid_column_15;
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_column_6;
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_column_CostUnitCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_colOpenItemType;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Grid_colSplitPayment;
-        private DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn Grid_colSplitPaymentVAT;
+        private VWE.Framework.Base.Controls.DBGridViewNumericColumn Grid_colSplitPaymentVAT;
         private System.Windows.Forms.DataGridViewTextBoxColumn Grid_colTaxNumber;
 		public System.Windows.Forms.ImageList VImageList1; 
 
@@ -172,7 +172,7 @@ namespace VPayment
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
             this.Panel_Aligner = new VarCom10.TVPanel();
-            this.Grid = new DRADAZO.Framework.Base.Controls.DBGrid();
+            this.Grid = new VWE.Framework.Base.Controls.DBGrid();
             this.Grid_column_14 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Grid_column_0 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Grid_column_1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -185,26 +185,26 @@ namespace VPayment
             this.Grid_column_2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Grid_colSequenceNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Grid_colProcessID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Grid_column_3 = new DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn();
-            this.Grid_colValueDate = new DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn();
-            this.Grid_column_4 = new DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn();
-            this.Grid_column_5 = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_column_3 = new VWE.Framework.Base.Controls.DBGridViewDateTimeColumn();
+            this.Grid_colValueDate = new VWE.Framework.Base.Controls.DBGridViewDateTimeColumn();
+            this.Grid_column_4 = new VWE.Framework.Base.Controls.DBGridViewDateTimeColumn();
+            this.Grid_column_5 = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
             this.Grid_column_7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Grid_column_8 = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
-            this.Grid_column_9 = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
-            this.Grid_column_10 = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
-            this.Grid_colDiscountDate = new DRADAZO.Framework.Base.Controls.DBGridViewDateTimeColumn();
-            this.Grid_column_11 = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
-            this.Grid_column_12 = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
-            this.Grid_column_13 = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_column_8 = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_column_9 = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_column_10 = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_colDiscountDate = new VWE.Framework.Base.Controls.DBGridViewDateTimeColumn();
+            this.Grid_column_11 = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_column_12 = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_column_13 = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
             this.Grid_column_15 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Grid_column_6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Grid_column_CostUnitCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Grid_colOpenItemType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Grid_colSplitPayment = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.Grid_colSplitPaymentVAT = new DRADAZO.Framework.Base.Controls.DBGridViewNumericColumn();
+            this.Grid_colSplitPaymentVAT = new VWE.Framework.Base.Controls.DBGridViewNumericColumn();
             this.Grid_colTaxNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.TablePopupMenu = new DRADAZO.Framework.Base.Controls.DBGridDefaultMenuStrip(this.components);
+            this.TablePopupMenu = new VWE.Framework.Base.Controls.DBGridDefaultMenuStrip(this.components);
             this.SetStopToAll1 = new System.Windows.Forms.ToolStripMenuItem();
             this.SetNoStopToAll1 = new System.Windows.Forms.ToolStripMenuItem();
             this.SetReverseStopToAll1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -320,11 +320,11 @@ namespace VPayment
             this.Grid.VirtualMode = true;
             this.Grid.IsUsedByMA = true;
             this.Grid.CellIsEditable += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grid_CellIsEditable);
-            this.Grid.CellCheckboxClick += new DRADAZO.Framework.Base.Controls.CellCheckboxClickHandler(this.Grid_CellCheckboxClick);
+            this.Grid.CellCheckboxClick += new VWE.Framework.Base.Controls.CellCheckboxClickHandler(this.Grid_CellCheckboxClick);
             this.Grid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.Grid_CellFormatting);
             this.Grid.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.Grid_CellValidating);
             this.Grid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellValueChanged);
-            this.Grid.NeedSettingsInfo += new DRADAZO.Framework.Base.Controls.DBGridSaveSettingsHandler(this.Grid_NeedSettingsInfo);
+            this.Grid.NeedSettingsInfo += new VWE.Framework.Base.Controls.DBGridSaveSettingsHandler(this.Grid_NeedSettingsInfo);
              this.Grid.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.Grid_CellValueNeeded);
             // 
             // Grid_column_14
@@ -1107,7 +1107,7 @@ namespace VPayment
         /// Checkbox clicks for the Stop, Error and SplitPayment columns arrive here and not through
         /// normal cell editing.
         /// </summary>
-        private void Grid_CellCheckboxClick(object sender, DRADAZO.Framework.Base.Controls.CellCheckboxClickEventArgs e)
+        private void Grid_CellCheckboxClick(object sender, VWE.Framework.Base.Controls.CellCheckboxClickEventArgs e)
 		{
 			if (mState!=null)
 			{
@@ -1135,7 +1135,7 @@ namespace VPayment
                 mState.Grid_CellValueNeeded(sender, e);
             }
         }
-        private void Grid_NeedSettingsInfo(object sender, DRADAZO.Framework.Base.Controls.DBGridSaveSettingsEventArgs e) {
+        private void Grid_NeedSettingsInfo(object sender, VWE.Framework.Base.Controls.DBGridSaveSettingsEventArgs e) {
             // The key under which the grid stores its settings; renaming it loses the layouts
             // users have already saved.
             e.SettingID = "GeneratePaymentOpenItemGrid";

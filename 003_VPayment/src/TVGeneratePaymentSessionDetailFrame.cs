@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using NorraTix.Helpers;
 using NorraTix.BaseWrapper;
-using SelreRen.Windows.Forms;
+using ForwardSoftware.Windows.Forms;
 using NorraTix;
 using NorraTix10;
 using NorraTix10.Wrappers;

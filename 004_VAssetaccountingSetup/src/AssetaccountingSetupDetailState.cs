@@ -650,7 +650,7 @@ namespace VAssetaccountingSetup
         public void AccountsGridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
         {
             if (col == 2)
-                Format = VFormatType.VFormatTypeString;
+                Format = VFormatType.STRING;
         }
 
         /// <summary>

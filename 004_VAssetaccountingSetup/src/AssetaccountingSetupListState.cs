@@ -10,7 +10,6 @@ using VarCom10;
 using VAssetAccountingStringLists;
 using VAssetaccountingStringLists;
 using AssetAccountingWrapper;
-using VFrameworkStringLists;
 using NomledgerHelpers;
 
 namespace VAssetaccountingSetup

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using VarCom10;
-using VFrameworkStringLists;
 using NomledgerWrapper;
 using AssetAccountingWrapper;
 using BaseWrapper;

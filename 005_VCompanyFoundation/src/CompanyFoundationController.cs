@@ -28,8 +28,6 @@ using Framework.DateTimeTools.Extensions;
 using VBaseWrapper=BaseWrapper;
 using BaseWrapper;
 using FrameworkWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
-using ForwardSoftware.Windows.Forms.SharedImageLists.Components;
 using PersonnelWrapper;
 
 using PersonnelGlobalWrapper;

@@ -23,8 +23,6 @@ using Framework.Repository;
 using VBaseWrapper = BaseWrapper;
 using BaseWrapper;
 using FrameworkWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
-using ForwardSoftware.Windows.Forms.SharedImageLists.Components;
 using PersonnelWrapper;
 using PersonnelGlobalWrapper;
 using PersonnelGui;

@@ -190,13 +190,13 @@ namespace VCostingAllocationSession
 				case 11:
 				case 12:
 				case 16:
-					Format = VFormatType.Number;
+					Format = VFormatType.NUMBER;
 					DecimalPlaces = 2;
 					break;
 				case 13:
 				case 14:
 				case 15:
-					Format = VFormatType.Number;
+					Format = VFormatType.NUMBER;
 					DecimalPlaces = 9;
 					break;
 			}

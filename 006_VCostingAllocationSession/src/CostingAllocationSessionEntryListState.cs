@@ -187,7 +187,7 @@ namespace VCostingAllocationSession
 				case 6: 
 				case 9: 
 					// Amount and quantity columns always show two decimal places.
-					Format = VFormatType.NumericInteger;
+					Format = VFormatType.INTEGER;
 					DecimalPlaces = 2;
 					break;
 				

@@ -4,7 +4,6 @@ namespace VCostingAllocationSession
 	using BaseWrapper;
 	using BasicCostingWrapper;
 	using CostingStringLists;
-	using SelreRen.Windows.Forms.SharedImageLists;
 	using FrameworkStringLists;
 	using FrameworkWrapper;
 	using System;
@@ -210,15 +209,15 @@ namespace VCostingAllocationSession
 			switch (col)
 			{
                 case 3: //КалДата
-                    Format = VFormatType.Date;
+                    Format = VFormatType.DATE;
                     break;
                 case 7: //Аллоцированно
-                    Format = VFormatType.Boolean;
+                    Format = VFormatType.BOOLEAN;
                     break;
                 case 8: //Сумма затрат (Итог)
                 case 9: //Сумма затрат (постоянно)
                 case 10: //Сумма затрат (переменных)
-                    Format = VFormatType.Number;
+                    Format = VFormatType.NUMBER;
                     DecimalPlaces = 2;
                     break;
 			}

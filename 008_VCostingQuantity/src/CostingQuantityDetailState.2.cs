@@ -7,7 +7,6 @@ using BaseWrapper;
 using BasicCostingWrapper;
 using CostingEditDialogs;
 using CostingStringLists;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using FrameworkDialogs;
 using FrameworkStringLists;
 using IGF.Framework.Classes;

@@ -8,7 +8,6 @@ using BasicCostingWrapper;
 using System.Data;
 using System.Windows.Forms;
 using CostingStringLists;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 
 
 namespace VCostingQuantity

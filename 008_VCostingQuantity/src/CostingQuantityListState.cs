@@ -525,15 +525,15 @@ namespace VCostingQuantity
 			switch (col)
 			{
 			case 0:
-				Format = VFormatType.VTYPE_BOOLEAN;
+				Format = VFormatType.BOOLEAN;
 				return;
 			case 5:
 				DecimalPlaces = 0;
-				Format = VFormatType.VTYPE_NUMBER2;
+				Format = VFormatType.NUMBER;
 				return;
 			case 6:
 			case 7:
-				Format = VFormatType.VTYPE_DATE;
+				Format = VFormatType.DATE;
 				return;
 			case 8:
 			case 9:
@@ -548,7 +548,7 @@ namespace VCostingQuantity
 			case 18:
 			case 19:
 				DecimalPlaces = 2;
-				Format = VFormatType.VTYPE_NUMBER2;
+				Format = VFormatType.NUMBER;
 				return;
 			}
 		}

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ForwardSoftware.Windows.Forms;
 
-using Dalvador.Controls;
+using Burkovsky.Controls;
 
 namespace VCostingQuantity
 {
@@ -261,11 +261,11 @@ namespace VCostingQuantity
 			this.toolStripStatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
 			this.BoStatusBar = new System.Windows.Forms.StatusStrip();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
-			this.ShowActivitiesAction = new Dalvador.Controls.TTntAction();
-			this.ActionCalculateSingle = new Dalvador.Controls.TTntAction();
-			this.ActionCalculateAll = new Dalvador.Controls.TTntAction();
-			this.ActionCopyAll = new Dalvador.Controls.TTntAction();
-			this.YearViewAction = new Dalvador.Controls.TTntAction();
+			this.ShowActivitiesAction = new Burkovsky.Controls.TTntAction();
+			this.ActionCalculateSingle = new Burkovsky.Controls.TTntAction();
+			this.ActionCalculateAll = new Burkovsky.Controls.TTntAction();
+			this.ActionCopyAll = new Burkovsky.Controls.TTntAction();
+			this.YearViewAction = new Burkovsky.Controls.TTntAction();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
 			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
 			this.FormTranslator = new VarCom10.TVTranslator();

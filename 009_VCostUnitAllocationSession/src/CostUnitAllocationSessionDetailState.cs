@@ -11,10 +11,8 @@ using CostingStringLists;
 using System.Reflection;
 using XLSExporter;
 using FrameworkStringLists;
-using VFrameworkStringLists;
 using System.Drawing.Printing;
 using VCostingSetup;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using System.Drawing;
 
 namespace VCostUnitAllocationSession

@@ -173,7 +173,7 @@ namespace VCostUnitAllocationSession
         case 3:
         case 4:
         case 5:
-          Format = VFormatType.Money;
+          Format = VFormatType.MONEY;
           DecimalPlaces = 2;
           break;
       }

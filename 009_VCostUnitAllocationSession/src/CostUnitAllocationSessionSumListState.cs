@@ -130,7 +130,7 @@ namespace VCostUnitAllocationSession
         case 5:
         case 6:
         case 7:
-          Format = VFormatType.Money;
+          Format = VFormatType.MONEY;
           DecimalPlaces = 2;
           break;
         // Column 9 takes the decimal places of the selected sum; with no rows or no valid
@@ -138,7 +138,7 @@ namespace VCostUnitAllocationSession
         case 9:
           if (mBos != null && mBos.Count > 0)
           {
-            Format = VFormatType.Money;
+            Format = VFormatType.MONEY;
             try
             {
               DecimalPlaces = GetSelected().DecimalPlaces;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using VarCom10;
 using NomLedgerNLWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using Burkovsky.Controls;
 
 namespace VDataExportNL

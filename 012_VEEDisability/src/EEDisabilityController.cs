@@ -6,11 +6,8 @@ using PForms;
 using PersonnelGui;
 using VarCom10;
 using PersonnelStringLists;
-using VFrameworkStringLists;
 using PersonnelWrapper;
-using PersonnelCompassignmentWrapper;
 using PersonnelBosEEWrapper;
-using XLSExporter;
 
 namespace VEEDisability
 {
@@ -24,6 +21,37 @@ namespace VEEDisability
 		private PersonGroupDisabilityEnumStringList mPersonGroupDisabilityEnumStringList;
 		private OfficeEnumStringList mOfficeEnumStringList;
 		private WorkingTimeEnumStringList mWorkingTimeEnumStringList;
+
+		/// <summary>
+		/// Creates the employee search form and the string lists the states fill their combo boxes from.
+		/// </summary>
+		public EEDisabilityController(TVEEDisabilityForm form)
+			: base(form)
+		{
+			mForm = form;
+			mVDate = new VDate();
+			mTVEmployeeSearchForm = new TVEmployeeSearchForm();
+			mSexStringList = new SexStringList();
+			mPersonGroupDisabilityEnumStringList = new PersonGroupDisabilityEnumStringList();
+			mOfficeEnumStringList = new OfficeEnumStringList();
+			mWorkingTimeEnumStringList = new WorkingTimeEnumStringList();
+		}
+
+		/// <summary>
+		/// Keeps the valid-from day of the record last retrieved.
+		/// </summary>
+		public void SetmVDate(VDate aVDate)
+		{
+			mVDate.Assign(aVDate);
+		}
+
+		/// <summary>
+		/// Keeps the oid of the record last retrieved.
+		/// </summary>
+		public void SetOid(string aOid)
+		{
+			mOid = aOid;
+		}
 
 		/// <summary>
 		/// Always replaces aSortierung with a new sort order that has no elements; any value passed

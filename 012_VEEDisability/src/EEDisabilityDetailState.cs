@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using FrameworkStringLists;
 using FrameworkWrapper;
 using PComponents;
 using PersonnelBosEEWrapper;
-using PersonnelCompassignmentWrapper;
 using PersonnelGlobalWrapper;
 using PersonnelGui;
 using PersonnelStringLists;
 using PersonnelWrapper;
-using XLSExporter;
-using Action = PersonnelGui.Action;
 
 namespace VEEDisability
 {
@@ -81,6 +77,23 @@ namespace VEEDisability
             }
         }
 
+        /// <summary>
+        /// Ties the shared detail frame to this state whenever it becomes current.
+        /// </summary>
+        public override void Initialize()
+        {
+            mFrame.SetState(this);
+            base.Initialize();
+        }
+
+        /// <summary>
+        /// liefert den Uebersetzer des Frames.
+        /// </summary>
+        public override VarCom10.TVTranslator GetTranslator()
+        {
+            return mFrame.VTranslator1;
+        }
+
         protected override void EmployeeCopyAssignments()
         {
             // The history part is wrapped in a DisabilityTP taken from the current business
@@ -134,6 +147,8 @@ namespace VEEDisability
             VarCom10.Guard guard = new VarCom10.Guard(mController);
             try
             {
+                mRoot = new DisabilityRoot(mBo.GetRoot());
+                mHistory = new DisabilityTP(mBo.GetHistory());
                 if (mBo.IsNew())
                 {
                     // Only when the screen is opened from the entry flow are employee details
@@ -234,10 +249,48 @@ namespace VEEDisability
                         .GetIndex(wfBo.GetHistory().GetWorkingTime());
             mFrame.NoticeOfAdmissionVEdit.Text = wfBo.GetHistory().GetNoticeOfAdmission();
             mFrame.DateOfEntryVDateField.SetDate(wfBo.GetHistory().GetDateOfEntry());
-            mFrame.DateOfWithDrawelVDateField.SetDate(wfBo.GetHistory().GetDateOfWithDrawel());
+            mFrame.DateOfWithDrawelVDateField.SetDate(wfBo.GetHistory().GetDateOfWithDrawal());
             mFrame.OccupationKeyVEdit.Text = wfBo.GetHistory().GetOccupationKey();
             mFrame.OccupationDesignationVEdit.Text = wfBo.GetHistory().GetOccupationDesignation();
             return;
+        }
+
+        /// <summary>
+        /// Shows the record's employee in the key fields (on a new record started from the entry workflow the
+        /// workflow's employee), with the day the employee's payroll is journalized until.
+        /// </summary>
+        public void FillEmployee()
+        {
+            if (mController.IsFromEntry && mBo.IsNew())
+                mEmployeeShort = new EmployeeShort(mController.WfEmployment.GetRoot());
+            mFrame.KeyVEditPanel.Text = mEmployeeShort.IsStored() ? mEmployeeShort.GetPersonnelNumber().ToString() : "";
+            mFrame.DescriptionVEdit.Text = mEmployeeShort.IsStored() ? mEmployeeShort.GetSurname() + ", " + mEmployeeShort.GetFirstname()
+                + mStringList[4] + mEmployeeShort.GetJournalizedUntil().ToString() : "";
+        }
+
+        /// <summary>
+        /// Looks the employee up: by the personnel number typed in the key field, else (or when asked for) in
+        /// the employee search form of the current company. The employee found is shown with the master data a
+        /// new record starts from; valid-from defaults to the day of entry.
+        /// </summary>
+        public void SearchEmployee(bool mustShow)
+        {
+            string oidPCompany = mController.GetCurrentCompany().ObjectID;
+            EmployeeShort found = null;
+            int pnr;
+            if (!mustShow && int.TryParse(mFrame.KeyVEditPanel.Text.Trim(), out pnr))
+                found = EmployeeShort.GetEmployeeShorts(oidPCompany).Find(e => e.GetPersonnelNumber() == pnr);
+            if (found == null && mController.GetEmployeeSearchForm().ShowForm(mFrame.KeyVEditPanel.Text, oidPCompany) == DialogResult.OK
+                && mController.GetEmployeeSearchForm().GetSelected() != null)
+                found = mController.GetEmployeeSearchForm().GetSelected().GetRoot();
+            if (found == null)
+                return;
+            mEmployeeShort = new EmployeeShort(found);
+            if (mFrame.ValidFromVDateField.GetVDate().IsEmpty())
+                mFrame.ValidFromVDateField.SetDate(found.GetDateOfEntry());
+            FieldsEnabled(true);
+            FillEmployeeValues();
+            EnableSave();
         }
 
         public override void RetrieveData()
@@ -282,7 +335,7 @@ namespace VEEDisability
             mBo.SetHistory(mHistory);
 
             mController.SetmVDate(new BaseWrapper.VDate(mBo.GetValidFrom()));
-            mController.SetOid(mBo.GetObjectid());
+            mController.SetOid(mBo.GetObjectID());
             // Keeps a copy of the fully applied object so a later retrieve can restore from it
             // when Exc is set.
             mShadowBo.Assign(mBo);
@@ -356,7 +409,7 @@ namespace VEEDisability
                                                    MessageBoxIcon.Question, MessageBoxButtons.OKCancel, 0);
 
                 if (result == DialogResult.Cancel)
-                    throw new BaseWrapper.InternalException();
+                    throw new BaseWrapper.InternalException("");
             }
         }
 

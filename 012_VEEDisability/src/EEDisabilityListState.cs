@@ -11,7 +11,6 @@ using BaseWrapper;
 
 using PForms;
 
-using XLSExporter;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using PersonnelWrapper;
@@ -87,6 +86,24 @@ namespace VEEDisability
         /// </summary>
         private PersonGroupDisabilityEnumStringList mPersonGroupStringListForFilter;
 
+
+        /// <summary>
+        /// Konstruktor: the history and effective lists get the standard list as the source of the selected
+        /// record whose history they show.
+        /// </summary>
+        public EEDisabilityListState(TVEEDisabilityListFrame frame,
+                                     EEDisabilityController controller,
+                                     DataSource<EEDisability, EmptyData> dataSource)
+            : base(controller)
+        {
+            mController = controller;
+            mFrame = frame;
+            mGrid = frame.Grid;
+            mDataSource = dataSource;
+            mVDate = new VDate();
+            mOfficeStringListForFilter = new OfficeEnumStringList(true);
+            mPersonGroupStringListForFilter = new PersonGroupDisabilityEnumStringList(true);
+        }
 
         private void ReleaseMembers()
         {
@@ -207,8 +224,9 @@ namespace VEEDisability
             mController.SetmVDate(new VDate(mGrid.GetCellValueAsVDate(4, mPos)));
             vOid.SetValidFrom(mGrid.GetCellValueAsVDate(4, mPos));
             // The history is read again after SetValidFrom, because the valid-from date can change
-            // which history state applies.
+            // which history state applies; the root is read from the same row, not the row filled last.
             mHistory = new DisabilityTP(vOid.GetHistory());
+            mRoot = new DisabilityRoot(vOid.GetRoot());
 
             mRoot.SetReferenceNoProof(mGrid.GetCellValueAsString(7, mPos));
             mHistory.SetIdCardNumber(mGrid.GetCellValueAsString(6, mPos));
@@ -220,7 +238,7 @@ namespace VEEDisability
             vOid.SetRoot(mRoot);
             vOid.SetHistory(mHistory);
 
-            mController.SetOid(vOid.GetObjectid());
+            mController.SetOid(vOid.GetObjectID());
         } // RetrieveData
 
         public override bool GridIsCellEditable(int column, int row)
@@ -494,10 +512,9 @@ namespace VEEDisability
         {
             try
             {
-                // The query uses the date from the effective-select form. The parameter is only
-                // shown in the top panel and is disposed afterwards in every case, so callers must
-                // not use it again.
-                this.mBos = EEDisability.GetEffectiveEEDisabilitysHistory(this.mDataSource.GetSelected().GetObjectID(), this.mController.GetEffectiveSelectForm().DestinationTimePointVDateField.GetVDate());
+                // The query uses the chosen date, which is also shown in the top panel. The parameter
+                // is disposed afterwards in every case, so callers must not use it again.
+                this.mBos = EEDisability.GetEffectiveEEDisabilitysHistory(this.mDataSource.GetSelected().GetObjectID(), destinationTimePoint);
                 this.mFrame.PTopPanel1.SetVDate(destinationTimePoint);
             }
             finally
@@ -538,10 +555,9 @@ namespace VEEDisability
 
             mFrame.IdCardNumberVEdit.Text = "";
             mFrame.ReferenceNoProofVEdit.Text = "";
-            // An index of -1 leaves both combo boxes with no selection. GetFilter treats that like
-            // any index other than 0 and tries to map it.
-            mFrame.PersonGroupDisabilityVComboBox.SelectedIndex = -1;
-            mFrame.IssueOfficeOfProofVComboBox.SelectedIndex = -1;
+            // Index 0 is the blank entry, which GetFilter treats as no restriction.
+            mFrame.PersonGroupDisabilityVComboBox.SelectedIndex = 0;
+            mFrame.IssueOfficeOfProofVComboBox.SelectedIndex = 0;
 
         } // ClearFilterFields
 

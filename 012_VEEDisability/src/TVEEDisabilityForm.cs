@@ -726,7 +726,9 @@ namespace VEEDisability
             }
 
             // Every lookup below searches the main window by name. A name it cannot find gives a
-            // null action for that button.
+            // null action for that button; without the shared actions there is nothing to bind.
+            if (item == null)
+                return;
             item.SetAction(this.SaveButton,
                 VarCom10.NetHelpers.FindActionByName(System.Windows.Forms.Application.OpenForms[0],
                     "SaveAction"));

@@ -174,13 +174,13 @@ public partial class AdjustmentsListState : VListState<PersonalAccountAdjustment
 		PersonalAccountAdjustmentTransaction personalAccAdjustment=null;
 		NominalTransactionBase nomLedgerTransaction=null;
 
-		Format=VFormatType.FORMAT_NONE;
+		Format=VFormatType.NONE;
 		if(IsValid(row)){
 			personalAccAdjustment=GetPos(row);
 
 			if(column==3 || column==4){
 				nomLedgerTransaction=personalAccAdjustment.GetNominalTransactionBase();
-				Format=VFormatType.FORMAT_MONEY;
+				Format=VFormatType.MONEY;
 				// Money columns use the foreign currency's decimal places when a rate exists,
 				// otherwise the base currency's. The value is negated, and any negative result is
 				// clamped to 0, so this branch never yields a positive count.
@@ -193,11 +193,11 @@ public partial class AdjustmentsListState : VListState<PersonalAccountAdjustment
 				if(decimalPlaces<0){decimalPlaces=0;}
 			}
 			else if(column==5){
-				Format=VFormatType.FORMAT_MONEY;
+				Format=VFormatType.MONEY;
 
 				decimalPlaces=0;
 				if(personalAccAdjustment.GetPersonalAccountEntry().GetAccount().HasQuantity()){
-					Format=VFormatType.FORMAT_MONEY;
+					Format=VFormatType.MONEY;
 					decimalPlaces=personalAccAdjustment.GetPersonalAccountEntry().GetAccount().GetQuantity().GetQuantityUnit().DecimalPlaces;
 				}
 			}

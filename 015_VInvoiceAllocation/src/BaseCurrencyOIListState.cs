@@ -301,7 +301,7 @@ public override void GridGetFormat(Int32 column, Int32 row, ref VFormatType Form
 
     if (IsValid(row) && lInvoiceAllocationData != null)
     {
-        Format = VFormatType.DEFAULT;
+        Format = VFormatType.NONE;
         switch (column)
         {
             case GR_ORIGINAL_COL:

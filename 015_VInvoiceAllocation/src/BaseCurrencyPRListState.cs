@@ -224,7 +224,7 @@ namespace VInvoiceAllocation {
                 case 7: /*Payment*/
                 case 9: /*Gain/Loss*/
                 case 10: /*Residue*/
-                    Format = VFormatType.AMOUNT;
+                    Format = VFormatType.MONEY;
                     // The decimal-places value is negated, and anything below zero is clamped to
                     // 0. For example, a stored 2 gives -2 here, which then becomes 0.
                     DecimalPlaces = -mDataSource.GetSelectedData().mBaseCurrency.DecimalPlaces;

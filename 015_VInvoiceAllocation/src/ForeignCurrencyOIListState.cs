@@ -249,7 +249,7 @@ namespace VInvoiceAllocation
             int decimalPlace;
 
             InvoiceAllocationOpenItem openItem = null;
-            Format = VFormatType.FORMAT_STANDARD;
+            Format = VFormatType.NONE;
             if (IsValid(row))
             {
                 switch (column)
@@ -263,7 +263,7 @@ namespace VInvoiceAllocation
                     case 12:
                     case 14:
                         openItem = mBos[row];
-                        Format = VFormatType.FORMAT_AMOUNT;
+                        Format = VFormatType.MONEY;
                         decimalPlace = openItem.GetOriginalCurrencyDecimalPlaces();
                         // A positive precision from the currency is shown with no decimals. A
                         // negative precision gives that many decimals, so -2 shows 2 decimal
@@ -278,26 +278,26 @@ namespace VInvoiceAllocation
                         }
                         break;
                     case 0:
-                        Format = VFormatType.FORMAT_DOCUMENT_NUMBER;
+                        Format = VFormatType.DOCUMENT_NUMBER;
                         break;
                     case 11:
-                        Format = VFormatType.FORMAT_AMOUNT;
+                        Format = VFormatType.MONEY;
                         DecimalPlaces = 3;
                         break;
                     case 4:
                     case 1:
-                        Format = VFormatType.FORMAT_AMOUNT;
+                        Format = VFormatType.MONEY;
                         DecimalPlaces = 0;
                         break;
                     case 15:
                     case 16:
                     case 26:
-                        Format = VFormatType.FORMAT_BOOLEAN;
+                        Format = VFormatType.BOOLEAN;
                         break;
                     case 2:
                     case 3:
                     case 27:
-                        Format = VFormatType.FORMAT_DAT;
+                        Format = VFormatType.DATE;
                         break;
 
                 }
@@ -494,7 +494,7 @@ namespace VInvoiceAllocation
                             }
 
                             openItem.SetForeignDiscountAmount(newValue, !wasOk);
-                            VFormatType tmpFormat = VFormatType.FORMAT_STANDARD;
+                            VFormatType tmpFormat = VFormatType.NONE;
                             int decimals = 0;
                             GridGetFormat(col, row, ref tmpFormat, ref decimals);
                             // Writes back the discount after the sign change and the clamp,

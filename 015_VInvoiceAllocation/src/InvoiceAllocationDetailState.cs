@@ -12,7 +12,6 @@ using FrameworkWrapper;
 using VarCom10;
 using VNomledgerHelpers;
 using VCostingEditBaseDialogs;
-using VFrameworkStringLists;
 using NomledgerHelpers;
 using VNomledgerDialogs;
 using VPersonalAccStringLists;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
-using Forward.Windows.Forms.SharedImageLists;
 using VarCom10;
 using BaseWrapper;
 using FrameworkWrapper;
@@ -562,7 +561,7 @@ namespace VInvoiceAllocation
         public override void GridGetFormat(int column, int row, ref VFormatType Format, ref int decimalPlaces)
         {
             VCurrency oriCurr = null;
-            Format = VFormatType.TEXT;
+            Format = VFormatType.STRING;
             if (IsValid(row))
             {
                 switch (column)
@@ -572,7 +571,7 @@ namespace VInvoiceAllocation
                     case InvoiceAllocationData.ColUnauthorisedDeduction:
                     case InvoiceAllocationData.ColInterest:
                         {
-                            Format = VFormatType.NUMERIC;
+                            Format = VFormatType.NUMBER;
                             decimalPlaces = 2;
 
                             if (!(String.IsNullOrEmpty(mGrid.GetCellValueAsString(column, row))))
@@ -624,7 +623,7 @@ namespace VInvoiceAllocation
                 case InvoiceAllocationData.ColUnauthorisedDeduction:
                 case InvoiceAllocationData.ColInterest:
                     {
-                        Format = VFormatType.NUMERIC;
+                        Format = VFormatType.NUMBER;
                         decimalPlaces = 2;
                     }
                     break;

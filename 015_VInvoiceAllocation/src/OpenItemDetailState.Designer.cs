@@ -17,7 +17,6 @@ namespace VInvoiceAllocation
     using VFrameworkComponents;
     using VNomledgerHelpers;
     using VPersonalAccStringLists;
-    using VFrameworkStringLists;
     using VFrameworkDialogs;
     using System.Runtime.ExceptionServices;
     

@@ -20,7 +20,6 @@ namespace VInvoiceAllocation
     using VFrameworkComponents;
     using VNomledgerHelpers;
     using VPersonalAccStringLists;
-    using VFrameworkStringLists;
     using VFrameworkDialogs;
     using VPersonalAccountDialogs;
     using VarCom10.events;

@@ -10,7 +10,6 @@ using ForwardSoftware.Nomledger.Dialogs;
 using VarCom10;
 using VCostingStringLists;
 using VFrameworkComponents;
-using VFrameworkStringLists;
 using VNomledgerStringLists;
 using VPersonalAccComponents;
 using VPersonalAccount;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using VarCom10;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 
 namespace VInvoiceAllocation
 {
@@ -14,7 +13,7 @@ namespace VInvoiceAllocation
 		public VarCom10.TVPanel Panel_Aligner;
 		public VarCom10.VStateGrid Grid;
 		public VarCom10.TTntActionList ActionList1;
-        public Dalvador.Controls.TTntAction DetailAction;
+        public Burkovsky.Controls.TTntAction DetailAction;
 		public System.Windows.Forms.ContextMenuStrip TablePopupMenu;
 		public System.Windows.Forms.ToolStripMenuItem Detail1;
         public VarCom10.TVTranslator VTranslator1;
@@ -96,7 +95,7 @@ namespace VInvoiceAllocation
 			this.TablePopupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.Detail1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
-			this.DetailAction = new Dalvador.Controls.TTntAction();
+			this.DetailAction = new Burkovsky.Controls.TTntAction();
 			this.VTranslator1 = new VarCom10.TVTranslator();
 			this.Panel_Aligner.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Grid)).BeginInit();

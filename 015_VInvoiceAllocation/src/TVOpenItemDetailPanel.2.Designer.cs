@@ -9,7 +9,6 @@ using VarCom10;
 using VarCom10.RecordsAndFields;
 using VarCom10.Helpers;
 using VarCom10.Framework;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonalAccount;
 using PersonalAccountHelpers;
 using VPersonalAccountDialogs;

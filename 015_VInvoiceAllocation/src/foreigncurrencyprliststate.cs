@@ -215,7 +215,7 @@ namespace VInvoiceAllocation
 		/// </summary>
 		public override void  GridGetFormat(int column, int row, ref VFormatType Format, ref int DecimalPlaces)
 		{
-			Format = VFormatType.BASE;
+			Format = VFormatType.NONE;
 			if (this.IsValid(row) && this.mParent.GetSelected() != null)
 			{
 				switch (column)
@@ -228,7 +228,7 @@ namespace VInvoiceAllocation
 						break;
 					
 					case 4: 
-						Format = VFormatType.BASE;
+						Format = VFormatType.NONE;
 						break;
 					
 					case 6: 
@@ -246,7 +246,7 @@ namespace VInvoiceAllocation
 					case 10: 
 					case 11: 
 					case 21: 
-						Format = VFormatType.BOOL;
+						Format = VFormatType.BOOLEAN;
 						break;
 					
 					case 14: 
@@ -255,11 +255,11 @@ namespace VInvoiceAllocation
 					case 17: 
 					case 18: 
 					case 19: 
-						Format = VFormatType.BASE;
+						Format = VFormatType.NONE;
 						break;
 					
 					default: 
-						Format = VFormatType.BASE;
+						Format = VFormatType.NONE;
 						break;
 					
 				}

@@ -10,7 +10,6 @@ using PersonnelWrapper;
 using PersonnelCompassignmentWrapper;
 
 using PersonnelStringLists;
-using VFrameworkStringLists;
 using PersonnelReportsStringLists;
 
 using System.Collections.Generic;

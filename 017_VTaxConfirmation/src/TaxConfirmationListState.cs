@@ -29,6 +29,20 @@ namespace VTaxConfirmation {
 
         private ImportCSVDialog mImportCSVDialog;
 
+        public TaxConfirmationListState(TVTaxConfirmationListFrame frame, TaxConfirmationController controller) : base(frame.Grid, controller) {
+            mFrame = frame;
+            mController = controller;
+            mSelectAccount = new VNomledgerDialogs.TVSelectAccountForm();
+            mFilter = new NomledgerPLWrapper.TaxConfirmationEntryFilter();
+            listConfirm = new VarCom10.TTntStringList();
+            listNOTConfirm = new VarCom10.TTntStringList();
+            comboBoxHelpList = new VarCom10.TTntStringList();
+            customerTypes = new System.Collections.Generic.List<string>();
+            mImportCSVDialog = new ImportCSVDialog();
+            // Column 1 offers the codes that need no confirmation, in the order of listNOTConfirm.
+            mGrid.AssignComboItems(listNOTConfirm);
+        }
+
 
         /// <summary>
         /// The print callback is stopped and the frame detached first so no callback reaches this
@@ -382,7 +396,7 @@ namespace VTaxConfirmation {
         }
 
         public override void UpdateActions() {
-            mFrame.SelectAllItemsAction.Enabled = this.IsStateEnabled(VarCom10.StateNavigation.NEXT_STATE);
+            mFrame.SelectAllItemsAction.Enabled = this.IsValid();
             mFrame.UnselectAllItemsAction.Enabled = IsPostable();
             mFrame.ReverseSelectionAction.Enabled = IsPostable();
             mFrame.DetailAction.Enabled = this.IsStateEnabled(VarCom10.StateNavigation.NEXT_STATE);
@@ -473,11 +487,11 @@ namespace VTaxConfirmation {
         /// Amount columns show as many decimals as the negated DecimalPlaces of the row's currency,
         /// clamped at 0. For example, -2 gives 2 decimals and 3 gives 0.
         /// </summary>
-        public override void GridGetFormat(int col, int row, ref VarCom10.VGrid.VFormatType Format, ref int DecimalPlaces) {
+        public override void GridGetFormat(int col, int row, ref VarCom10.VFormatType Format, ref int DecimalPlaces) {
             int tempSwitchCond88 = col;
             switch (tempSwitchCond88) {
                 case 0:
-                    Format = VarCom10.VGrid.VFormatType.CHECKBOX;
+                    Format = VarCom10.VFormatType.CHECKBOX;
                     break;
                 case 1:
                 case 4:
@@ -486,15 +500,15 @@ namespace VTaxConfirmation {
                 case 7:
                     break;
                 case 2:
-                    Format = VarCom10.VGrid.VFormatType.GLACCOUNT;
+                    Format = VarCom10.VFormatType.GLACCOUNT;
                     break;
                 case 3:
                 case 8:
-                    Format = VarCom10.VGrid.VFormatType.DATE;
+                    Format = VarCom10.VFormatType.DATE;
                     break;
                 case 9:
                 case 10:
-                    Format = VarCom10.VGrid.VFormatType.NUMERIC;
+                    Format = VarCom10.VFormatType.NUMBER;
                     if (this.IsValid(row)) {
                         DecimalPlaces = -(this.GetCurrency(row).DecimalPlaces);
                         DecimalPlaces = ((DecimalPlaces < 0) 
@@ -506,7 +520,7 @@ namespace VTaxConfirmation {
                     }
                     break;
                 default:
-                    Format = VarCom10.VGrid.VFormatType.STRING;
+                    Format = VarCom10.VFormatType.STRING;
                     break;
             }
         }
@@ -547,10 +561,8 @@ namespace VTaxConfirmation {
                         ((System.IDisposable)(temp95)).Dispose();
                     }
                     if (this.GetPos(row).HasLinkedConfirmation) {
-                        // This reads LinkedConfirmation.TaxCode and Account directly, without the
-                        // HasTaxCode/HasAccount checks that RetrieveData uses.
-                        this.mGrid.SetCellValue(1, row, (string)(this.GetPos(row).LinkedConfirmation.TaxCode.GetCode()));
-                        this.mGrid.SetCellValue(2, row, (string)(this.GetPos(row).LinkedConfirmation.Account.GetCode()));
+                        this.mGrid.SetCellValue(1, row, this.GetPos(row).LinkedConfirmation.HasTaxCode ? (string)(this.GetPos(row).LinkedConfirmation.TaxCode.GetCode()) : "");
+                        this.mGrid.SetCellValue(2, row, this.GetPos(row).LinkedConfirmation.HasAccount ? (string)(this.GetPos(row).LinkedConfirmation.Account.GetCode()) : "");
                     }
                 }
             }
@@ -627,7 +639,7 @@ namespace VTaxConfirmation {
                     }
                 }
                 else if (this.GetPos(row).HasLinkedConfirmation) {
-                    this.mGrid.SetCellValue(0, this.mPos, true);
+                    this.mGrid.SetCellValue(0, row, true);
                     this.mGrid.SetCellValue(3, row, new BaseWrapper.VDate());
                     this.mGrid.SetCellValue(2, row, new BaseWrapper.VString());
                 }
@@ -935,7 +947,12 @@ namespace VTaxConfirmation {
                 line = stringList.Strings[i];
                 stringToList = new System.Collections.Generic.List<string>();
                 stringToList = DivideString(line, 59);
-                paramsString = CheckIfLoadedInvoiceExistsInDatabase(stringToList);
+                try {
+                    paramsString = CheckIfLoadedInvoiceExistsInDatabase(stringToList);
+                }
+                catch (System.SystemException) {
+                    paramsString = "Malformed line.";
+                }
                 if (((string.IsNullOrEmpty(paramsString) == false) 
                             && (stringToList.Count >= 6))) {
                     alertMess = "Company: " + stringToList[0] + "\n" 
@@ -957,7 +974,7 @@ namespace VTaxConfirmation {
                 if (((invoiceParameters.Count >= 6) 
                                 && CompareStrings(invoiceParameters[0], mAccountingStateHelper.GetCompany().Code) 
                                 && CompareStrings(invoiceParameters[1], mGrid.GetCellValueAsString(4, iter)) 
-                                && CompareAsBool(invoiceParameters[2], customerTypes[iter]) 
+                                && CompareAsBool(invoiceParameters[2], (iter < customerTypes.Count) ? customerTypes[iter] : "") 
                                 && CompareStrings(invoiceParameters[3], mGrid.GetCellValueAsString(6, iter)) 
                                 && CompareStrings(GetFormatedDateToCompare(invoiceParameters[4]).ToString(), mGrid.GetCellValueAsVDate(8, iter).ToString()) 
                                 && CompareStrings(invoiceParameters[5], mGrid.GetCellValueAsString(7, iter)))) {
@@ -1002,10 +1019,11 @@ namespace VTaxConfirmation {
                                 || string.IsNullOrEmpty(accountCode))) {
                         return "Tax-Code or account is missing ";
                     }
+                    this.GridCheckBoxClick(0, index, false);
                     mGrid.SetCellValue(2, index, accountCode);
                     mGrid.SelectCellAt(2, index);
-                    mGrid.SetCellValue(12, index, taxCode);
-                    mGrid.SelectCellAt(12, index);
+                    mGrid.SetCellValue(1, index, taxCode);
+                    mGrid.SelectCellAt(1, index);
                     return "";
                 }
                 else {
@@ -1127,8 +1145,7 @@ namespace VTaxConfirmation {
         /// Splits on the character with code splitSign and trims each piece: 59 is ';' for file
         /// lines and 46 is '.' for dates. For "a;b;c" the separator is found at 1 (adds "a"), then
         /// at 3 (adds "b"), then not found, so the tail "c" is added. A string with no separator
-        /// returns an empty list rather than one element. A separator at index 0 on the first pass
-        /// ends the loop with nothing added.
+        /// returns one element, and a separator at index 0 adds an empty first element.
         /// </summary>
         private System.Collections.Generic.List<string> DivideString(string stringToDivide, sbyte splitSign) {
             int idx = 0;
@@ -1136,8 +1153,7 @@ namespace VTaxConfirmation {
             resultSet = new System.Collections.Generic.List<string>();
             int startIdx = 0;
             idx = 0;
-            // The loop continues while startIdx > 0. After the first hit idx is at least 1, so any
-            // later hit is above 0 and the loop only stops once no separator remains.
+            // The loop only stops once no separator remains.
             do {
                 startIdx = stringToDivide.IndexOf(((char)(splitSign)), idx);
                 if ((startIdx >= 0)) {
@@ -1145,11 +1161,11 @@ namespace VTaxConfirmation {
                     idx = (startIdx + 1);
                 }
                 else if (((startIdx < 0) 
-                            && (idx > 0))) {
+                            && (idx >= 0))) {
                     resultSet.Add(stringToDivide.Substring(idx).Trim());
                 }
             }
-            while ((startIdx > 0));
+            while ((startIdx >= 0));
             return resultSet;
         }
 

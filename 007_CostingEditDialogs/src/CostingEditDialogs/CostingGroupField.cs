@@ -9,7 +9,6 @@ using VWE.Framework.Base;
 using VarCom10;
 using CostingStringLists;
 using BasicCostingWrapper;
-using VCostingBaseDialogs;
 using VFrameworkComponents;
 
 
@@ -47,7 +46,7 @@ namespace CostingEditDialogs
 				mCompanyShort = new CompanyShort();
 				mIsGroup = false;
 				mGroupsOnly = false;
-				mHierarchyTypeEnum = HierarchyTypeEnum.ORGANIZATION;
+				mHierarchyTypeEnum = HierarchyTypeEnum.CostCentre;
 			} 
 		}
 

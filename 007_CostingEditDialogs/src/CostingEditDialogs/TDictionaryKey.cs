@@ -8,7 +8,8 @@ using BasicCostingWrapper;
 namespace CostingEditDialogs
 {
    /// <summary>
-   /// Sort key for a group. Only the oid is compared; the open flag plays no part in the order.
+   /// Sort key for a tree entry: the oid first, then the group flag, so a group and an item with the
+   /// same oid are two keys.
    /// </summary>
    internal class TDictionaryKey : IComparable
    {
@@ -26,7 +27,7 @@ namespace CostingEditDialogs
          TDictionaryKey other = obj as TDictionaryKey;
          if (other != null && this.mGroupOid != null)
          {
-            return this.mGroupOid.CompareTo(other.mGroupOid);
+            return this.mGroupOid != other.mGroupOid ? string.CompareOrdinal(this.mGroupOid, other.mGroupOid) : this.mIsGroupOpen.CompareTo(other.mIsGroupOpen);
          }
          // A null oid or another type always counts as smaller, so the order is not symmetric for
          // such keys.

@@ -110,9 +110,8 @@ namespace CostingEditDialogs
             ComboBoxYears.VItems = mYears;
             ComboBoxYears.SelectedIndex = 0;
             
-            // The plan variants are built from a freshly constructed CostingYear, not from the
-            // year selected in ComboBoxYears.
-            BasicCostingWrapper.CostingYear cy = new BasicCostingWrapper.CostingYear();
+            // The plan variants are those of the year selected in ComboBoxYears.
+            BasicCostingWrapper.CostingYear cy = GetSelectedYear();
             mPlanVariants = new PlanVariantStringList(mCompany, cy);
             ComboBoxPlanVariants.VItems = mPlanVariants;
             ComboBoxPlanVariants.SelectedIndex = 0;
@@ -205,6 +204,16 @@ namespace CostingEditDialogs
         /// <summary>
         /// Fires only on user selection, not on programmatic SelectedIndex changes.
         /// </summary>
+        /// <summary>
+        /// The plan variants follow the chosen year (before SetCompany there is nothing to list).
+        /// </summary>
+        private void ComboBoxYears_SelectedIndexChanged(Object sender, EventArgs e) {
+            if (mCompany == null)
+                return;
+            mPlanVariants = new PlanVariantStringList(mCompany, GetSelectedYear());
+            ComboBoxPlanVariants.VItems = mPlanVariants;
+            ComboBoxPlanVariants.SelectedIndex = mPlanVariants.Count > 0 ? 0 : -1;
+        }
         private void VComboBoxAreas_SelectionChangeCommitted(Object sender, EventArgs e) {
             ShowPlanVariant();
         }
@@ -438,6 +447,7 @@ namespace CostingEditDialogs
             this.ComboBoxYears.Size = new System.Drawing.Size(186, 21);
             this.ComboBoxYears.TabIndex = 1;
             this.ComboBoxYears.VItems = null;
+            this.ComboBoxYears.SelectedIndexChanged += new System.EventHandler(this.ComboBoxYears_SelectedIndexChanged);
             // 
             // AreaLabel
             // 

@@ -200,6 +200,8 @@ namespace CostingEditDialogs
             // TreeImageList
             // 
             this.TreeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("TreeImageList.ImageStream")));
+            if (this.TreeImageList.Images.Count == 0)
+                TreeImages.Fill(this.TreeImageList);
             this.TreeImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.TreeImageList.Images.SetKeyName(0, "118.png");
             this.TreeImageList.Images.SetKeyName(1, "119.png");
@@ -246,6 +248,7 @@ namespace CostingEditDialogs
             this.VGrid1.OnCanEditCell += new OnCanEditCellEvent(this.VGrid1CanEditCell);
             this.VGrid1.DoubleClick += new System.EventHandler(this.VGrid1DblClick);
             this.VGrid1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.VGrid1_KeyPress);
+            this.VGrid1.Enter += new System.EventHandler(this.TreeView1_Enter);
             // 
             // codecol
             // 

@@ -235,7 +235,7 @@ namespace CostingEditDialogs
 				mSingleSelection = false;
 				
 				Label1.Visible = true;
-				mInitialHeight = 273;
+				mInitialHeight = Height;
 
 				OkButton.Enabled = false;
 				mOpenGroups = new System.Collections.Generic.List<Object>();
@@ -278,8 +278,9 @@ namespace CostingEditDialogs
 				VRadioButton2.Visible = true;
 			}
 
-			// The form grows by the height of each visible bottom panel (48 for the normal panel,
-			// 44 for the filter panel). A form that shows only the filter panel grows by 44.
+			// The form grows from its designed height by the height of each visible bottom panel (48
+			// for the normal panel, 44 for the filter panel), so a reused form keeps its size.
+			Height = mInitialHeight;
 			if (NormalVPanel.Visible)
 			{
 				Height = NormalVPanel.Height + Height;
@@ -553,7 +554,7 @@ namespace CostingEditDialogs
 				else if (treeMode)
 				{
 					// Single selection in the tree takes the selected node, not the checked ones.
-					if (TreeView1.SelectedNode != null)
+					if (TreeView1.SelectedNode != null && TreeView1.SelectedNode.Tag is HierarchyEntry)
 					{
 						System.Windows.Forms.TreeNode selectedNode = TreeView1.SelectedNode;
 						HierarchyEntry entry = (HierarchyEntry)selectedNode.Tag;
@@ -574,7 +575,7 @@ namespace CostingEditDialogs
 					}
 					else
 					{
-						// With no node selected, the result is an empty group selection.
+						// With no node or a hierarchy root selected, the result is an empty group selection.
 						mGroupSelected = true;
 						mSelectedOid = "";
 						mSelectedHierarchyOid = "";
@@ -837,6 +838,7 @@ namespace CostingEditDialogs
 					// itself in the caller's used groups. This costs one extra read per group.
 					if (mSyncro && (GroupHasSelectedEntries(oidHierarchy, group.ObjectID) || IsInAlreadyExistsCostingGroups(group.CostingGroupObject)))
 					{
+						groupNode.Checked = true;
 						groupNode.ImageIndex = 1;
 						groupNode.SelectedImageIndex = 1;
 					}
@@ -917,6 +919,139 @@ namespace CostingEditDialogs
 			}
 			VarCom10.NetHelpers.delVec<HierarchyEntry>(ref entries);
 			return hasSubGroups;
+		}
+
+		/// <summary>
+		/// Loads the children of a hierarchy root or group the first time it is expanded (while its
+		/// placeholder is still there) and remembers the group as opened.
+		/// </summary>
+		private void TreeView1Expanding(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
+		{
+			System.Windows.Forms.TreeNode node = e.Node;
+			if (node.Nodes.Count == 0 || node.Nodes[0].Text != "Dummy")
+				return;
+			HierarchyGroup group = new HierarchyGroup();
+			string oidHierarchy;
+			if (node.Tag is CostingHierarchy)
+			{
+				oidHierarchy = ((CostingHierarchy)node.Tag).ObjectID;
+			}
+			else
+			{
+				HierarchyEntry entry = node.Tag as HierarchyEntry;
+				if (entry == null || !entry.IsGroup)
+					return;
+				group = entry.HierarchyGroup;
+				oidHierarchy = group.CostingGroupObject.OidHierarchy;
+			}
+			using (VarCom10.VWaitCursor waitCursor = new VarCom10.VWaitCursor())
+			{
+				TreeView1.BeginUpdate();
+				RemoveDummy(node);
+				BuildHierarchyTree(node, group, oidHierarchy);
+				TreeView1.EndUpdate();
+			}
+			mOidLastGroup = group.ObjectID;
+			mOidLastHierarchy = oidHierarchy;
+			if (!mOpenGroups.Contains(node.Tag))
+				mOpenGroups.Add(node.Tag);
+		}
+
+		/// <summary>
+		/// An item counts as used when the caller's list of the current type holds it (compared by
+		/// ObjectID). A null list means nothing is used.
+		/// </summary>
+		private bool ItemIsAlreadyUsed(HierarchyItem item)
+		{
+			if (mType == HierarchyTypeEnum.CostCentre)
+				return mAlreadyUsedCostCentreBases != null && mAlreadyUsedCostCentreBases.Exists(cc => cc.ObjectID == item.ObjectID);
+			if (mType == HierarchyTypeEnum.CostType)
+				return mAlreadyUsedCostTypeBases != null && mAlreadyUsedCostTypeBases.Exists(ct => ct.ObjectID == item.ObjectID);
+			if (mType == HierarchyTypeEnum.CostUnit)
+				return mAlreadyUsedCostUnits != null && mAlreadyUsedCostUnits.Exists(cu => cu.ObjectID == item.ObjectID);
+			return false;
+		}
+
+		private bool IsInAlreadyExistsCostingGroups(CostingGroup cg)
+		{
+			if (mType == HierarchyTypeEnum.CostCentre)
+				return IsInAlreadyUsedCostCentreGroups(cg);
+			if (mType == HierarchyTypeEnum.CostType)
+				return IsInAlreadyUsedCostTypeGroups(cg);
+			if (mType == HierarchyTypeEnum.CostUnit)
+				return IsInAlreadyUsedCostUnitGroups(cg);
+			return false;
+		}
+
+		private static System.Collections.Generic.List<System.Windows.Forms.TreeNode> GetAllNodes(System.Windows.Forms.TreeNodeCollection nodes)
+		{
+			System.Collections.Generic.List<System.Windows.Forms.TreeNode> result = new System.Collections.Generic.List<System.Windows.Forms.TreeNode>();
+			foreach (System.Windows.Forms.TreeNode node in nodes)
+			{
+				result.Add(node);
+				result.AddRange(GetAllNodes(node.Nodes));
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Writes one grid row (code, subcode, description, type); the emptied grid holds row 0.
+		/// </summary>
+		private void AddGridRow(int row, string code, string subcode, string description, string type)
+		{
+			if (row > 0)
+				VGrid1.AppendRow();
+			VGrid1.SetCellValue(0, row, code);
+			VGrid1.SetCellValue(1, row, subcode);
+			VGrid1.SetCellValue(2, row, description);
+			VGrid1.SetCellValue(3, row, type);
+		}
+
+		/// <summary>
+		/// Lists the company's cost centres that the caller does not use yet; the label tells how
+		/// many of all are used.
+		/// </summary>
+		private void LoadAllCostCentres()
+		{
+			CostCentreBaseFilter filter = new CostCentreBaseFilter();
+			filter.OidCompany = mCompany.ObjectID;
+			System.Collections.Generic.List<TinyCostCentre> all = TinyCostCentre.GetTinyCostCentresWithFilter(filter);
+			mShownCostCentreBases = all.FindAll(cc => mAlreadyUsedCostCentreBases == null || !mAlreadyUsedCostCentreBases.Exists(used => used.ObjectID == cc.OidCostCentre));
+			VGrid1.Empty();
+			for (int i = 0; i < mShownCostCentreBases.Count; i++)
+				AddGridRow(i, mShownCostCentreBases[i].Code, "", mShownCostCentreBases[i].Description, mCCBTypeStringList.GetString(mShownCostCentreBases[i].Type));
+			Label1.Text = string.Format(mTexts.Strings[0], all.Count - mShownCostCentreBases.Count, all.Count);
+		}
+
+		/// <summary>
+		/// Lists the company's cost types that pass the caller's filter (single selection only; all
+		/// of them otherwise) and are not used yet.
+		/// </summary>
+		private void LoadAllCostTypes()
+		{
+			CostTypeBaseFilter filter = mSingleSelection && mCostTypeBaseFilter != null ? mCostTypeBaseFilter : mDummyCostTypeBaseFilter;
+			filter.OidCompany = mCompany.ObjectID;
+			System.Collections.Generic.List<CostTypeBase> all = CostTypeBase.GetCostTypeBases(filter);
+			mShownCostTypeBases = all.FindAll(ct => mAlreadyUsedCostTypeBases == null || !mAlreadyUsedCostTypeBases.Exists(used => used.ObjectID == ct.ObjectID));
+			VGrid1.Empty();
+			for (int i = 0; i < mShownCostTypeBases.Count; i++)
+				AddGridRow(i, mShownCostTypeBases[i].Account.Code, mShownCostTypeBases[i].Code, mShownCostTypeBases[i].Description.GetString(), mCTBTypeStringList.GetString(mShownCostTypeBases[i].CTBType));
+			Label1.Text = string.Format(mTexts.Strings[1], all.Count - mShownCostTypeBases.Count, all.Count);
+		}
+
+		/// <summary>
+		/// Lists the company's cost units that the caller does not use yet.
+		/// </summary>
+		private void LoadAllCostUnits()
+		{
+			CostUnitFilter filter = new CostUnitFilter();
+			filter.OidFirma = mCompany.ObjectID;
+			System.Collections.Generic.List<TinyCostUnit> all = TinyCostUnit.GetTinyCostUnitsWithFilter(filter);
+			mShownCostUnits = all.FindAll(cu => mAlreadyUsedCostUnits == null || !mAlreadyUsedCostUnits.Exists(used => used.ObjectID == cu.OidCostUnit));
+			VGrid1.Empty();
+			for (int i = 0; i < mShownCostUnits.Count; i++)
+				AddGridRow(i, mShownCostUnits[i].Code, "", mShownCostUnits[i].Description, mKtrTypeStringList.GetString(mShownCostUnits[i].Type));
+			Label1.Text = string.Format(mTexts.Strings[4], all.Count - mShownCostUnits.Count, all.Count);
 		}
 
 		/// <summary>
@@ -1122,21 +1257,28 @@ namespace CostingEditDialogs
 				return;
 			}
 
+			// The preset's hierarchy (or, without one, every hierarchy) is expanded first, so its
+			// entry is loaded into the map.
+			if (oidHierarchy != "")
+				OpenHierarchyNode(oidHierarchy);
+			else
+				TreeView1.ExpandAll();
 			if (mEntries == null)
 				return;
 
 			HierarchyEntry entry;
 			// The lookup uses mGroupSelected as the group flag, so the caller's isGroup has to
-			// match the kind of the oid. Only root nodes are searched by reference.
+			// match the kind of the oid. Every node of the tree is searched by reference.
 			if (mEntries.TryGetValue(new TDictionaryKey(oidItem, mGroupSelected), out entry))
 			{
-				int count = TreeView1.Nodes.Count;
+				System.Collections.Generic.List<System.Windows.Forms.TreeNode> allNodes = GetAllNodes(TreeView1.Nodes);
+				int count = allNodes.Count;
 				for (int i = 0; i < count; i++)
 				{
-					if (object.ReferenceEquals(entry, TreeView1.Nodes[i].Tag))
+					if (object.ReferenceEquals(entry, allNodes[i].Tag))
 					{
-						System.Windows.Forms.TreeNode node = TreeView1.Nodes[i];
-						TreeView1.SelectedImageIndex = node.SelectedImageIndex;
+						System.Windows.Forms.TreeNode node = allNodes[i];
+						TreeView1.SelectedNode = node;
 						if (!node.Checked)
 						{
 							CheckNode(node);
@@ -1199,6 +1341,8 @@ namespace CostingEditDialogs
 			VLabel2.Text = mTexts.Strings[6];
 			VLabel1.Visible = true;
 			mGroupsOnly = false;
+			mShowOnlyFolders = false;
+			mSyncro = false;
 			mSingleSelection = false;
 			NormalVPanel.Visible = true;
 			FilterVPanel.Visible = false;
@@ -1235,8 +1379,7 @@ namespace CostingEditDialogs
 
 		public System.Windows.Forms.DialogResult ShowCostCentreGroupForm(CompanyShort company, System.Collections.Generic.List<CostingGroup> ignoredccs)
 		{
-			// This is set before Init, and Init does not reset it. It stays set for later calls on
-			// the same form.
+			// This is set before Init, and Init does not reset it; the item forms reset it.
 			mShowOnlyFolders = true;
 			Init();
 			mType = HierarchyTypeEnum.CostCentre;
@@ -1287,6 +1430,8 @@ namespace CostingEditDialogs
 			VLabel2.Text = mTexts.Strings[8];
 			VLabel1.Visible = true;
 			mGroupsOnly = false;
+			mShowOnlyFolders = false;
+			mSyncro = false;
 			mSingleSelection = false;
 			NormalVPanel.Visible = true;
 			FilterVPanel.Visible = false;
@@ -1326,6 +1471,8 @@ namespace CostingEditDialogs
 			VLabel2.Text = mTexts.Strings[8];
 			VLabel1.Visible = true;
 			mGroupsOnly = false;
+			mShowOnlyFolders = false;
+			mSyncro = false;
 			mSingleSelection = false;
 			NormalVPanel.Visible = true;
 			FilterVPanel.Visible = false;
@@ -1403,6 +1550,8 @@ namespace CostingEditDialogs
 			VLabel2.Text = mTexts.Strings[7];
 			VLabel1.Visible = true;
 			mGroupsOnly = false;
+			mShowOnlyFolders = false;
+			mSyncro = false;
 			mSingleSelection = false;
 			NormalVPanel.Visible = true;
 			FilterVPanel.Visible = false;

@@ -226,6 +226,7 @@ namespace CostingEditDialogs
             this.ComboBoxYears.Size = new System.Drawing.Size(186, 21);
             this.ComboBoxYears.TabIndex = 2;
             this.ComboBoxYears.VItems = null;
+            this.ComboBoxYears.SelectedIndexChanged += new System.EventHandler(this.ComboBoxYears_SelectedIndexChanged);
             // 
             // VLabel1
             // 
@@ -369,11 +370,23 @@ namespace CostingEditDialogs
             ComboBoxYears.SelectedIndex = 1;
 
             // PlanVariant ComboBox
-            BasicCostingWrapper.CostingYear lCurrentYear = new BasicCostingWrapper.CostingYear();
+            BasicCostingWrapper.CostingYear lCurrentYear = GetSelectedYear();
             mPlanVariants = new CostingStringLists.PlanVariantStringList(mCompany, lCurrentYear);
             ComboBoxPlanVariants.VItems = mPlanVariants;
             ComboBoxPlanVariants.SelectedIndex = 1;
 	    }
+
+        /// <summary>
+        /// The plan variants follow the chosen year (before SetCompany there is nothing to list).
+        /// </summary>
+        private void ComboBoxYears_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (mCompany == null)
+                return;
+            mPlanVariants = new CostingStringLists.PlanVariantStringList(mCompany, GetSelectedYear());
+            ComboBoxPlanVariants.VItems = mPlanVariants;
+            ComboBoxPlanVariants.SelectedIndex = mPlanVariants.Count > 0 ? 0 : -1;
+        }
 
         public BasicCostingWrapper.CostingAreaTypeEnum GetSelectedArea()
         {

@@ -371,9 +371,9 @@ namespace CostingEditDialogs {
 			
 			HeaderEdit.Text = hierarchy.Code;
 			
-			if (hierarchy.Type==HierarchyTypeEnum.CostCenter)
+			if (hierarchy.Type==HierarchyTypeEnum.CostCentre)
 				HeaderEdit.Text += "  CC";
-			else if (hierarchy.Type == HierarchyTypeEnum.CostCarrier)
+			else if (hierarchy.Type == HierarchyTypeEnum.CostUnit)
 				HeaderEdit.Text += "  CU";
 			else if (hierarchy.Type == HierarchyTypeEnum.CostType)
 				HeaderEdit.Text += "  CT";

@@ -65,6 +65,17 @@ namespace CostingEditDialogs
 			}
 		}
 
+		/// <summary>
+		/// The hierarchy chosen in the hierarchy combo, "" for all hierarchies.
+		/// </summary>
+		public string HierarchyOid {
+			get {
+				int index = HierarchyComboBox.SelectedIndex;
+				CostingHierarchy hierarchy = mHierarchyStringList == null ? null : mHierarchyStringList.GetObject(ref index);
+				return hierarchy == null ? "" : hierarchy.ObjectID;
+			}
+		}
+
 		public HierarchyTypeEnum HierarchyType {
 			get {
 				return mHierarchyType ;
@@ -124,7 +135,7 @@ namespace CostingEditDialogs
 				Varl.IsWritingTranslation();
 				VarCom10.GuiHelper.TranslateComponent( this );
 
-				mFormHelper.UserSettings.LoadSettings("SelectCostCentreBase");
+				mFormHelper.UserSettings.LoadSettings("SelectCostingGroup");
 				WithDescription = mFormHelper.UserSettings.GetSettingForUserAsBool("Init", "ShowDescriptions");
 
 				success = true;
@@ -890,6 +901,11 @@ namespace CostingEditDialogs
 		public System.Windows.Forms.DialogResult ShowForm(bool mustShow)
 		{
 			mMustShow = mustShow;
+			// The hierarchy combo lists the company's hierarchies of the type after an empty entry,
+			// which stands for all of them.
+			mHierarchyStringList = new CostingStringLists.HierarchyStringList(mOidCompany, mHierarchyType);
+			HierarchyComboBox.VItems = mHierarchyStringList;
+			HierarchyComboBox.SelectedIndex = 0;
 			DescriptionEdit.Enabled = this.IsLongDescriptionCheckBox.Checked;
 			// Without a forced show and with a code entered, the search runs at once. A single
 			// match is selected and returned as OK without the dialog ever appearing. Zero or
@@ -1112,7 +1128,7 @@ namespace CostingEditDialogs
 			// this key.
 			mFormHelper.UserSettings.ClearSettings();
 			mFormHelper.UserSettings.AddSetting("Init", "ShowDescriptions", WithDescription);
-			mFormHelper.UserSettings.SaveSettings("SelectCostCentreBase");
+			mFormHelper.UserSettings.SaveSettings("SelectCostingGroup");
 		}
 
 		/// <summary>

@@ -96,6 +96,18 @@ namespace CostingEditDialogs
         {
             CanEdit = false;
         }
+
+        /// <summary>
+        /// Only cells without a bound property ask for a value: they get the row's cost centre in
+        /// column order (code, short name, description, manager, validity).
+        /// </summary>
+        private void ItemsGrid_CellValueNeeded(object sender , DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= mBos.Count) return;
+            TinyCostCentre cc = mBos[e.RowIndex];
+            string[] values = { cc.Code, cc.ShortName, cc.Description, cc.Manager, cc.DBValidDates };
+            if (e.ColumnIndex < values.Length) e.Value = values[e.ColumnIndex];
+        }
         #endregion DBGrid
 
         private void TVTinyCCForm_Load(object sender , EventArgs e)
@@ -277,6 +289,7 @@ namespace CostingEditDialogs
         {
             // Decide difference between hierarchy dialog and single select
             HierarchyOid = "";
+            IsCallHierarchyDialog = false;
             CodeFrom = code;
             CodeTo = "";
             ShortName = "";

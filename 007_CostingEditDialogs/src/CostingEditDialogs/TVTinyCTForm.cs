@@ -748,8 +748,6 @@ namespace CostingEditDialogs
 				return null;
 			}
 
-            MessageBox.Show(group.Code);
-
 			return group;
 		}
 

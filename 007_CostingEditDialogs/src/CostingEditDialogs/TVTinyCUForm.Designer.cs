@@ -144,7 +144,7 @@ namespace CostingEditDialogs
                 TypeComboBox.Items.AddRange(mKtrTypStringList.Strings.ToArray());
 				TypeComboBox.SelectedIndex = 0;
 
-				mUserSettings.LoadSettings("SelectCostCentreBase");
+				mUserSettings.LoadSettings("SelectCostUnit");
 				WithDescriptionCheckBox.Checked = mUserSettings.GetSettingForUserAsBool("Init", "ShowDescriptions");
 			}
 			catch
@@ -1435,6 +1435,7 @@ namespace CostingEditDialogs
         public void DefaultParameter(string code, string oidCompany) // KTR etc.
         {
             this.HierarchyOid = "";
+            this.IsCallHierarchyDialog = false;
             this.CodeFrom = code;
             this.CodeTo = "";
             this.CompanyOid = oidCompany;
@@ -1565,7 +1566,7 @@ namespace CostingEditDialogs
             bool settingVal = !EnableAnalysecodesCheckBox.Checked;
             mUserSettings.AddSetting("Init", "DisableAnalysecodes", settingVal);
 
-            mUserSettings.SaveSettings("SelectCostCentreBase");
+            mUserSettings.SaveSettings("SelectCostUnit");
         }
 
         public void OnCustomerEditPanel(bool showForced)
@@ -1707,8 +1708,10 @@ namespace CostingEditDialogs
         }
         public KtrStateEnum State
         {
-            get { return mKtrStateStringList.GetEnum(StateComboBox.SelectedIndex); }
-            set { StateComboBox.SelectedIndex = mKtrStateStringList.GetIndex(value); }
+            // The combo lacks entry 4 of the state list (removed in the constructor), so later
+            // entries sit one place earlier there.
+            get { return mKtrStateStringList.GetEnum(StateComboBox.SelectedIndex >= 4 ? StateComboBox.SelectedIndex + 1 : StateComboBox.SelectedIndex); }
+            set { int index = mKtrStateStringList.GetIndex(value); StateComboBox.SelectedIndex = index > 4 ? index - 1 : index; }
         }
 
         public KtrTypEnum CUType
@@ -1768,6 +1771,17 @@ namespace CostingEditDialogs
         private void WithValidCheckBox_Click(object sender, System.EventArgs e)
         {
             ValidFromDateField.Enabled = WithValidCheckBox.Checked;
+        }
+
+        /// <summary>
+        /// The analysis-code filter is used only while enabled; a click by the user (not the call
+        /// from ShowForm) keeps the choice in the user settings.
+        /// </summary>
+        private void EnableAnalysecodesCheckBox_Click(object sender, System.EventArgs e)
+        {
+            AnalysisFilterPanel1.Enabled = EnableAnalysecodesCheckBox.Checked;
+            if (sender != null)
+                SaveUserSettings();
         }
         #endregion // Eventhandling
     }

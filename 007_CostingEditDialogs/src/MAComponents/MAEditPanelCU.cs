@@ -4,7 +4,6 @@ using VarCom10;
 using CostingEditDialogs;
 using BasicCostingWrapper;
 using BaseWrapper;
-using Framework;
 
 namespace MAComponents
 {

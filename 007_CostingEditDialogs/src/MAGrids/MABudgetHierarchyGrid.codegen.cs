@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 
 using VarCom10;
 using VWE.Framework.Base.Controls;
-using VWE.Framework.Base.Reports;
 
 using BaseWrapper;
 using BasicCostingWrapper;
@@ -335,6 +334,10 @@ namespace MAGrids
             get
             {
                 return mHierarchyOid;
+            }
+            set
+            {
+                mHierarchyOid = value;
             }
         }
 

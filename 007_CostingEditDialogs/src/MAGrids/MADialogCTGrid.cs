@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using VarCom10;
-using MANet4BaseProj1;
 using BaseWrapper;
 using BasicCostingWrapper;
 using CostingEditDialogs;

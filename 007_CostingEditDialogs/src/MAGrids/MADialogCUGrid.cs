@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using VarCom10;
-using MANet4BaseProj1;
 using BaseWrapper;
 using BasicCostingWrapper;
 using CostingEditDialogs;
@@ -52,7 +51,7 @@ namespace MAGrids
             if (mItems == null)
                 return;
             // The first hierarchy marked as default supplies the group code for the third column.
-            List<CostingHierarchy> hiers = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.htCostUnit, mCompany.ObjectID);
+            List<CostingHierarchy> hiers = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostUnit, mCompany.ObjectID);
             CostingHierarchy defaultHier = null;
             for (int i = 0; i < hiers.Count; ++i)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using VarCom10;
-using MANet4BaseProj1;
 using VWE.Framework.Base.Controls;
 using BasicCostingWrapper;
 using BaseWrapper;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BasicCostingWrapper;
 using CostingEditDialogs;
 using VarCom10;
-using MANet4BaseProj1;
 
 namespace MAGrids
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using VWE.Framework.Base.Reports;
 using VarCom10;
 
 using BasicCostingWrapper;

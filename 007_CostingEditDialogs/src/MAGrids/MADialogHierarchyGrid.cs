@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using VarCom10;
 using VWE.Framework.Base.Controls;
-using VWE.Framework.Base.Reports;
 
 using BaseWrapper;
 using BasicCostingWrapper;
@@ -205,11 +204,19 @@ namespace MAGrids
          }
       }
 
+      /// <summary>
+      /// Setting the hierarchy oid also takes over its code (empty for an empty oid).
+      /// </summary>
       public string Hierarchy
       {
          get
          {
             return mHierarchyOid;
+         }
+         set
+         {
+            mHierarchyOid = value;
+            mHierarchyCode = String.IsNullOrEmpty(value) ? "" : BasicCostingWrapper.CostingHierarchy.GetCostingHierarchy(value).Code;
          }
       }
 

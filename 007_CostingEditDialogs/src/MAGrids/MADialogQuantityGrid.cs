@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using VWE.Framework.Base.Controls;
-using VWE.Framework.Base.Reports;
 using VarCom10;
 
 using BaseWrapper;

@@ -292,7 +292,7 @@ namespace VCostingHelper
             if (datacol == Module1.CODE_COL)
             {
                 this.mVGrid.AssignComboItems(this.mShowList);
-                AEditor = TEditorType.Combo;
+                AEditor = TEditorType.ComboBoxEditor;
             }
 
             else
@@ -300,7 +300,7 @@ namespace VCostingHelper
                 if (datacol == Module1.DESC_COL)
                 {
                     this.mVGrid.AssignComboItems(this.mShowList);
-                    AEditor = TEditorType.Combo;
+                    AEditor = TEditorType.ComboBoxEditor;
                 }
             }
 

@@ -249,7 +249,7 @@ namespace VCostingHelper
 		{
 			if( col == Module1.DESC_COL ) {
 				SelectCustomer( false );
-				mVGrid.SetCellValue( col, row, mCustomer.Code );
+				mVGrid.SetCellValue( Module1.CODE_COL, row, mCustomer.Code );
 				mVGrid.SetCellValue( col, row, mCustomer.Description );
 			}
 		}

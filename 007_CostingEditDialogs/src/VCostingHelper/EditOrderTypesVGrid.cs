@@ -313,7 +313,7 @@ namespace VCostingHelper
 
                 this.mShowList.Insert(0, this.mVGrid.GetCellValueAsString(Module1.CODE_COL, this.mVGrid.GetSelectedRowIndex()));
                 this.mVGrid.AssignComboItems(this.mShowList);
-                AEditor = TEditorType.Combo;
+                AEditor = TEditorType.ComboBoxEditor;
             }
             else if (datacol == Module1.DESC_COL)
             {

@@ -6,7 +6,7 @@ namespace BaseWrapper
     /// The identity of a stored business object: a text key, empty for an object not yet stored.
     /// </summary>
     [Serializable]
-    public class ObjectID : IEquatable<ObjectID>
+    public class ObjectID : IEquatable<ObjectID>, IDisposable
     {
         private string mValue;
 
@@ -41,9 +41,18 @@ namespace BaseWrapper
             mValue = other == null ? "" : other.mValue;
         }
 
+        public void op_Assign(ObjectID other)
+        {
+            Assign(other);
+        }
+
         public string op_Implicit()
         {
             return mValue;
+        }
+
+        public void Dispose()
+        {
         }
 
         public override string ToString()

@@ -107,10 +107,12 @@ namespace BaseWrapper
                         record.SetStoreOid((mNextOid++).ToString(CultureInfo.InvariantCulture));
                     XElement e = WriteRecord(record);
                     int index = mRecords.FindIndex(r => (string)r.Attribute("oid") == record.GetStoreOid());
+                    StoreRecord protocol = VFrameworkComponents.ProtocolEntry.Create(record, index < 0 ? null : mRecords[index], e);
                     if (index < 0)
                         mRecords.Add(e);
                     else
                         mRecords[index] = e;
+                    AddProtocol(protocol);
                 }
                 Save();
             }
@@ -123,9 +125,22 @@ namespace BaseWrapper
             {
                 Load();
                 foreach (StoreRecord record in records)
+                {
+                    XElement stored = mRecords.Find(r => (string)r.Attribute("oid") == record.GetStoreOid());
                     mRecords.RemoveAll(r => (string)r.Attribute("oid") == record.GetStoreOid());
+                    AddProtocol(stored == null ? null : VFrameworkComponents.ProtocolEntry.Create(record, stored, null));
+                }
                 Save();
             }
+        }
+
+        /// <summary>Stores the change-protocol entry of a commit or delete (none for null).</summary>
+        private static void AddProtocol(StoreRecord protocol)
+        {
+            if (protocol == null)
+                return;
+            protocol.SetStoreOid((mNextOid++).ToString(CultureInfo.InvariantCulture));
+            mRecords.Add(WriteRecord(protocol));
         }
 
         private static void Load()

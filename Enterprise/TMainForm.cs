@@ -1,0 +1,127 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Burkovsky.Controls;
+using VarCom10;
+
+namespace Enterprise
+{
+	/// <summary>
+	/// The main window: the MDI parent of every view (Application.OpenForms[0]). It holds the shared actions the
+	/// views look up by name in their Load handlers; each runs on the active view's controller and is enabled as
+	/// that view says. Its menu "Views" opens each view in the build.
+	/// </summary>
+	public class TMainForm : Form
+	{
+		/// <summary>The IDs of the shared actions, in toolbar order.</summary>
+		public static readonly string[] SharedActionIDs =
+		{
+			"SaveAction", "NewAction", "DeleteAction", "PrintAction", "BackAction", "DetailAction",
+			"FirstAction", "PreviousAction", "NextAction", "LastAction", "ReloadAction"
+		};
+
+		private static readonly string[] mSharedActionTexts =
+		{
+			"Save", "New", "Delete", "Print", "Back", "Detail", "First", "Previous", "Next", "Last", "Reload"
+		};
+
+		private readonly TTntActionList mActionList;
+		private readonly MenuStrip mMenu;
+		private readonly ToolStrip mToolBar;
+		private readonly ToolStripMenuItem mViewsMenu;
+		private string mStartView;
+
+		public TMainForm()
+		{
+			Text = "Enterprise";
+			IsMdiContainer = true;
+			WindowState = FormWindowState.Maximized;
+			ClientSize = new Size(1200, 800);
+
+			mActionList = new TTntActionList();
+			mMenu = new MenuStrip();
+			mToolBar = new ToolStrip();
+			mViewsMenu = new ToolStripMenuItem("&Views");
+			var fileMenu = new ToolStripMenuItem("&File");
+			var windowMenu = new ToolStripMenuItem("&Window");
+			fileMenu.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (sender, e) => Close()));
+			mMenu.Items.AddRange(new ToolStripItem[] { fileMenu, mViewsMenu, windowMenu });
+			mMenu.MdiWindowListItem = windowMenu;
+			MainMenuStrip = mMenu;
+
+			for (int i = 0; i < SharedActionIDs.Length; i++)
+			{
+				var action = new TTntAction();
+				action.ID = SharedActionIDs[i];
+				action.Text = mSharedActionTexts[i];
+				action.Enabled = false;
+				action.Execute += SharedActionExecute;
+				mActionList.Actions.Add(action);
+				var button = new ToolStripButton(mSharedActionTexts[i]);
+				button.Name = SharedActionIDs[i] + "Button";
+				mToolBar.Items.Add(button);
+				mActionList.SetAction(button, action);
+			}
+
+			foreach (Type view in ViewCatalog.GetViews())
+			{
+				var item = new ToolStripMenuItem(view.Name);
+				item.Tag = view.Name;
+				item.Click += ViewMenuItemClick;
+				mViewsMenu.DropDownItems.Add(item);
+			}
+			mViewsMenu.Enabled = mViewsMenu.DropDownItems.Count > 0;
+
+			Controls.Add(mToolBar);
+			Controls.Add(mMenu);
+			Controls.Add(mActionList);
+			MdiChildActivate += MainFormMdiChildActivate;
+			TVDocument.ViewOpener = ViewCatalog.OpenView;
+		}
+
+		/// <summary>The shared action of that ID, or null.</summary>
+		public TTntAction GetSharedAction(string id)
+		{
+			return mActionList.FindAction(id);
+		}
+
+		/// <summary>The view (form class name) opened once the window is shown.</summary>
+		public void SetStartView(string formClassName)
+		{
+			mStartView = formClassName;
+		}
+
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			if (!string.IsNullOrEmpty(mStartView) && ViewCatalog.OpenView(mStartView) == null)
+				TVMessageDialog.ShowMessage("There is no view " + mStartView + " in this program.");
+		}
+
+		private void ViewMenuItemClick(object sender, EventArgs e)
+		{
+			ViewCatalog.OpenView((string)((ToolStripItem)sender).Tag);
+		}
+
+		/// <summary>Runs the shared action on the active view's controller.</summary>
+		private void SharedActionExecute(object sender, EventArgs e)
+		{
+			TVDocument view = ActiveMdiChild as TVDocument;
+			if (view != null)
+				view.ExecuteSharedAction(((TTntAction)sender).ID);
+		}
+
+		/// <summary>The shared actions follow the active view; with none, they are all off.</summary>
+		private void MainFormMdiChildActivate(object sender, EventArgs e)
+		{
+			TVDocument view = ActiveMdiChild as TVDocument;
+			if (view != null)
+			{
+				view.UpdateVActions();
+				return;
+			}
+			foreach (string id in SharedActionIDs)
+				mActionList.FindAction(id).Enabled = false;
+		}
+	}
+}

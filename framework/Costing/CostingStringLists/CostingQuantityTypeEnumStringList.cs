@@ -1,0 +1,20 @@
+using BaseWrapper;
+using BasicCostingWrapper;
+
+namespace CostingStringLists
+{
+    /// <summary>
+    /// The kinds of costing measures, in the order of the enum (callers index it by the value).
+    /// </summary>
+    public class CostingQuantityTypeEnumStringList : CostingEnumStringList<CostingQuantityTypeEnum>
+    {
+        public CostingQuantityTypeEnumStringList()
+        {
+            AddEnum("Normal", CostingQuantityTypeEnum.Normal);
+            AddEnum("Quantity in cost type", CostingQuantityTypeEnum.cTQuantityInCT);
+            AddEnum("Amount", CostingQuantityTypeEnum.cTAmount);
+            AddEnum("Fixed/variable", CostingQuantityTypeEnum.cTFixVar);
+            AddEnum("Distribution key", CostingQuantityTypeEnum.DistributionKey);
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+
+namespace NomledgerWrapper
+{
+	/// <summary>
+	/// An account of a nominal ledger: code, description and account class (profit-and-loss or balance sheet).
+	/// </summary>
+	public class NominalLedgerItemShort : StoreRecord, IDisposable
+	{
+		protected ObjectID mOidLedger = new ObjectID();
+		protected VString mCode = new VString();
+		protected VString mDescription = new VString();
+		protected bool mProfit;
+
+		public NominalLedgerItemShort()
+		{
+		}
+
+		public NominalLedgerItemShort(NominalLedgerItemShort other)
+		{
+			mOid = other.GetStoreOid();
+			mOidLedger = new ObjectID(other.mOidLedger);
+			mCode = new VString(other.mCode);
+			mDescription = new VString(other.mDescription);
+			mProfit = other.mProfit;
+		}
+
+		/// <summary>The ledger's accounts of the given class, by code.</summary>
+		public static List<NominalLedgerItemShort> GetNominalAccounts(ObjectID oidLedger, ProfitEnum profit)
+		{
+			return ObjectStore.GetAll<NominalLedgerItemShort>(a => a.mOidLedger == oidLedger
+				&& (profit == ProfitEnum.EVERYONE || a.mProfit == (profit == ProfitEnum.PROFIT)))
+				.OrderBy(a => (string)a.mCode, StringComparer.Ordinal).ToList();
+		}
+
+		/// <summary>The ledger's account of that code; a VException when the ledger has none.</summary>
+		public static NominalLedgerItemShort GetNominalAccountByCode(NominalLedger ledger, VString code)
+		{
+			string text = code;
+			NominalLedgerItemShort account = GetNominalAccounts(ledger.GetObjectID(), ProfitEnum.EVERYONE)
+				.FirstOrDefault(a => string.Equals(a.mCode, text, StringComparison.OrdinalIgnoreCase));
+			if (account == null)
+				throw new VException("NominalLedger", "The account '" + text + "' doesn't exist.", 2);
+			return account;
+		}
+
+		public ObjectID GetObjectID()
+		{
+			return new ObjectID(GetStoreOid());
+		}
+
+		public ObjectID GetOidLedger()
+		{
+			return mOidLedger;
+		}
+
+		public VString GetCode()
+		{
+			return mCode;
+		}
+
+		public VString GetDescription()
+		{
+			return mDescription;
+		}
+
+		public bool IsProfit()
+		{
+			return mProfit;
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+}

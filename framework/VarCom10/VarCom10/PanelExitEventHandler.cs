@@ -1,0 +1,7 @@
+namespace VarCom10
+{
+	/// <summary>
+	/// The focus left an edit panel.
+	/// </summary>
+	public delegate void PanelExitEventHandler(object Sender);
+}

@@ -1,0 +1,31 @@
+using System.Collections.ObjectModel;
+using Burkovsky.Controls;
+
+namespace VarCom10
+{
+	/// <summary>
+	/// The actions of a TTntActionList; an action added here learns its list.
+	/// </summary>
+	public class TTntActionCollection : Collection<TTntAction>
+	{
+		private readonly TTntActionList mOwner;
+
+		public TTntActionCollection(TTntActionList owner)
+		{
+			mOwner = owner;
+		}
+
+		public void AddRange(TTntAction[] actions)
+		{
+			foreach (TTntAction action in actions)
+				Add(action);
+		}
+
+		protected override void InsertItem(int index, TTntAction item)
+		{
+			if (item != null)
+				item.ActionList = mOwner;
+			base.InsertItem(index, item);
+		}
+	}
+}

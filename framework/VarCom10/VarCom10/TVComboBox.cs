@@ -1,0 +1,89 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+	/// <summary>
+	/// A combo box that can be filled from a string list (VItems) and remembers its previous selection
+	/// (OldIndex); a required one shows RequiredColor while nothing is selected.
+	/// </summary>
+	public class TVComboBox : ComboBox
+	{
+		private TTntStringList mVItems;
+		private bool mRequired;
+		private Color mRequiredColor = RequiredField.DefaultColor;
+		private int mLastIndex = -1;
+
+		public TVComboBox()
+		{
+		}
+
+		/// <summary>The string list the items are taken from.</summary>
+		public TTntStringList VItems
+		{
+			get { return mVItems; }
+			set
+			{
+				mVItems = value;
+				if (value != null)
+				{
+					int index = SelectedIndex;
+					Items.Clear();
+					Items.AddRange(value.Strings.ToArray());
+					if (index < Items.Count)
+						SelectedIndex = index;
+				}
+			}
+		}
+
+		/// <summary>The selected index (-1 for none).</summary>
+		public int ItemIndex
+		{
+			get { return SelectedIndex; }
+			set { SelectedIndex = value < Items.Count ? value : -1; }
+		}
+
+		/// <summary>The index selected before the current one.</summary>
+		public int OldIndex { get; set; }
+
+		public Color AdditionalColor { get; set; }
+
+		/// <summary>Separates the columns of an item's text.</summary>
+		public char Delimiter { get; set; }
+
+		public int DropDownColumns { get; set; }
+
+		public string LicenseCode { get; set; }
+
+		public bool Required
+		{
+			get { return mRequired; }
+			set { mRequired = value; ShowRequired(); }
+		}
+
+		public Color RequiredColor
+		{
+			get { return mRequiredColor; }
+			set { mRequiredColor = value; ShowRequired(); }
+		}
+
+		public bool IsRequiredMissing()
+		{
+			return mRequired && SelectedIndex < 0 && Text.Trim().Length == 0;
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			OldIndex = mLastIndex;
+			mLastIndex = SelectedIndex;
+			ShowRequired();
+			base.OnSelectedIndexChanged(e);
+		}
+
+		private void ShowRequired()
+		{
+			BackColor = RequiredField.BackColorOf(mRequired && Enabled, SelectedIndex < 0 && Text.Length == 0, mRequiredColor, SystemColors.Window);
+		}
+	}
+}

@@ -1,0 +1,227 @@
+using System;
+using System.Windows.Forms;
+using Burkovsky.Controls;
+
+namespace VarCom10
+{
+	/// <summary>
+	/// The form of a view. The main window creates it, calls Initialize (which builds the controller and the
+	/// states) and shows it as an MDI child; the main window's shared actions run on the view's controller
+	/// (ExecuteSharedAction) and the view enables them (SetSave, SetNew, ...) while it is the active child.
+	/// </summary>
+	public class TVDocument : TVForm
+	{
+		/// <summary>
+		/// Opens the view whose form class has the given name and answers it (null when no such view is in the
+		/// build); the start program sets it.
+		/// </summary>
+		public static Func<string, TVDocument> ViewOpener;
+
+		private string mParameter = "";
+
+		public TVDocument()
+		{
+			KeyPreview = true;
+			KeyDown += delegate(object sender, KeyEventArgs e) { HandleKeyDown(sender, e); };
+			KeyPress += delegate(object sender, KeyPressEventArgs e) { HandleKeyPressed(sender, e); };
+			Activated += delegate { UpdateVActions(); };
+		}
+
+		/// <summary>Builds the controller and the states and shows the first state.</summary>
+		public virtual void Initialize()
+		{
+		}
+
+		public virtual VDocumentController GetDocumentController()
+		{
+			return null;
+		}
+
+		/// <summary>Brings the actions in line with the controller.</summary>
+		public virtual void UpdateVActions()
+		{
+		}
+
+		/// <summary>Shows the page of the current state.</summary>
+		public virtual void SetActivePageIndex(int index)
+		{
+		}
+
+		public virtual void HandleKeyDown(object sender, KeyEventArgs e)
+		{
+			VDocumentController controller = GetDocumentController();
+			if (controller != null && controller.GetCurrentState() != null)
+				controller.GetCurrentState().HandleKeyDown(sender, e);
+		}
+
+		public virtual void HandleKeyPressed(object sender, KeyPressEventArgs e)
+		{
+			VDocumentController controller = GetDocumentController();
+			if (controller != null && controller.GetCurrentState() != null)
+				controller.GetCurrentState().HandleKeyPressed(sender, e);
+		}
+
+		public virtual void DoPrint()
+		{
+			VDocumentController controller = GetDocumentController();
+			if (controller != null)
+				controller.Print();
+		}
+
+		public virtual void DoSearch()
+		{
+			VDocumentController controller = GetDocumentController();
+			if (controller != null)
+				controller.Search();
+		}
+
+		/// <summary>Extra start values of the view (NAME=VALUE pairs separated by ';'), e.g. from TVObjectDetails.</summary>
+		public string GetParameter()
+		{
+			return mParameter;
+		}
+
+		public void SetParameter(string parameter)
+		{
+			mParameter = parameter ?? "";
+		}
+
+		/// <summary>Shows a description of the selected object in the status bar (its first label).</summary>
+		public virtual void ShowBoStatus(object bo)
+		{
+		}
+
+		/// <summary>Shows the progress of a long run in the status bar (null ends it).</summary>
+		public virtual void ShowProgress(string text)
+		{
+			foreach (Control control in Controls)
+			{
+				StatusStrip bar = control as StatusStrip;
+				if (bar != null && bar.Items.Count > 0)
+				{
+					bar.Items[bar.Items.Count - 1].Text = text ?? "";
+					return;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Runs one of the main window's shared actions (by its ID) on the view's controller.
+		/// </summary>
+		public virtual void ExecuteSharedAction(string actionId)
+		{
+			VDocumentController controller = GetDocumentController();
+			if (controller == null)
+				return;
+			switch (actionId)
+			{
+				case "SaveAction":
+					controller.Save();
+					break;
+				case "NewAction":
+					controller.Create();
+					break;
+				case "DeleteAction":
+					controller.Delete();
+					break;
+				case "PrintAction":
+					DoPrint();
+					break;
+				case "BackAction":
+					controller.PreviousPage();
+					break;
+				case "DetailAction":
+					controller.NextPage();
+					break;
+				case "FirstAction":
+					controller.FirstItem();
+					break;
+				case "PreviousAction":
+					controller.PreviousItem();
+					break;
+				case "NextAction":
+					controller.NextItem();
+					break;
+				case "LastAction":
+					controller.LastItem();
+					break;
+				case "ReloadAction":
+					controller.Reload();
+					break;
+			}
+			UpdateVActions();
+		}
+
+		#region Enabling the shared actions
+
+		/// <summary>Enables a main window action while this view is the active one.</summary>
+		protected void SetSharedAction(string actionId, bool enabled)
+		{
+			if (Application.OpenForms.Count == 0)
+				return;
+			Form main = Application.OpenForms[0];
+			if (main == this || (main.ActiveMdiChild != null && main.ActiveMdiChild != this))
+				return;
+			TTntAction action = NetHelpers.FindActionByName(main, actionId);
+			if (action != null)
+				action.Enabled = enabled;
+		}
+
+		public void SetSave(bool enabled)
+		{
+			SetSharedAction("SaveAction", enabled);
+		}
+
+		public void SetNew(bool enabled)
+		{
+			SetSharedAction("NewAction", enabled);
+		}
+
+		public void SetDelete(bool enabled)
+		{
+			SetSharedAction("DeleteAction", enabled);
+		}
+
+		public void SetPrint(bool enabled)
+		{
+			SetSharedAction("PrintAction", enabled);
+		}
+
+		public void SetBack(bool enabled)
+		{
+			SetSharedAction("BackAction", enabled);
+		}
+
+		public void SetDetail(bool enabled)
+		{
+			SetSharedAction("DetailAction", enabled);
+		}
+
+		public void SetFirst(bool enabled)
+		{
+			SetSharedAction("FirstAction", enabled);
+		}
+
+		public void SetPrevious(bool enabled)
+		{
+			SetSharedAction("PreviousAction", enabled);
+		}
+
+		public void SetNext(bool enabled)
+		{
+			SetSharedAction("NextAction", enabled);
+		}
+
+		public void SetLast(bool enabled)
+		{
+			SetSharedAction("LastAction", enabled);
+		}
+
+		public void SetReload(bool enabled)
+		{
+			SetSharedAction("ReloadAction", enabled);
+		}
+
+		#endregion
+	}
+}

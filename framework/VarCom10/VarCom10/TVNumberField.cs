@@ -1,0 +1,117 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+	/// <summary>
+	/// A number field: takes digits (and a sign and decimal separator unless IntegerOnly / PositiveValuesOnly)
+	/// and shows the number with its decimal places.
+	/// </summary>
+	public class TVNumberField : TextBox
+	{
+		private bool mRequired;
+		private Color mRequiredColor = RequiredField.DefaultColor;
+
+		public TVNumberField()
+		{
+			TextAlign = HorizontalAlignment.Right;
+			EmptyValueAllowed = true;
+			ShowZero = true;
+		}
+
+		public int DecimalPlaces { get; set; }
+
+		public bool EmptyValueAllowed { get; set; }
+
+		public bool IntegerOnly { get; set; }
+
+		public int MinDigits { get; set; }
+
+		public bool PositiveValuesOnly { get; set; }
+
+		public bool ShowThousandSeparator { get; set; }
+
+		public bool ShowZero { get; set; }
+
+		public bool Required
+		{
+			get { return mRequired; }
+			set { mRequired = value; ShowRequired(); }
+		}
+
+		public Color RequiredColor
+		{
+			get { return mRequiredColor; }
+			set { mRequiredColor = value; ShowRequired(); }
+		}
+
+		public bool IsEmpty()
+		{
+			return Text.Trim().Length == 0;
+		}
+
+		public decimal GetDecimal()
+		{
+			return VGrid.ValueToDecimal(Text);
+		}
+
+		public VFixed GetFixed()
+		{
+			return new VFixed(GetDecimal());
+		}
+
+		public int GetInt()
+		{
+			return (int)GetDecimal();
+		}
+
+		public void SetFixed(VFixed value)
+		{
+			SetDecimal(value == null ? 0 : value.ToDecimal(), IntegerOnly ? 0 : DecimalPlaces);
+		}
+
+		public void SetInt(int value)
+		{
+			SetDecimal(value, 0);
+		}
+
+		private void SetDecimal(decimal value, int decimals)
+		{
+			if (value == 0 && !ShowZero)
+			{
+				Text = "";
+				return;
+			}
+			string text = value.ToString((ShowThousandSeparator ? "N" : "F") + decimals, CultureInfo.CurrentCulture);
+			if (decimals == 0 && MinDigits > 0)
+				text = ((long)value).ToString(new string('0', MinDigits));
+			Text = text;
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			char c = e.KeyChar;
+			string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+			bool allowed = char.IsControl(c) || char.IsDigit(c)
+				|| (!PositiveValuesOnly && c == '-')
+				|| (!IntegerOnly && DecimalPlaces > 0 && (c.ToString() == separator || c == '.' || c == ','));
+			if (!allowed)
+				e.Handled = true;
+			base.OnKeyPress(e);
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			ShowRequired();
+			base.OnTextChanged(e);
+		}
+
+		private void ShowRequired()
+		{
+			BackColor = RequiredField.BackColorOf(mRequired && Enabled && !ReadOnly, Text.Length == 0, mRequiredColor, SystemColors.Window);
+		}
+	}
+}

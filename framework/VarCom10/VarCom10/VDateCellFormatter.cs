@@ -1,0 +1,28 @@
+using BaseWrapper;
+
+namespace VarCom10
+{
+	/// <summary>
+	/// Shows and reads a date cell (dd.MM.yyyy; also accepts ddMMyyyy digits and yyyy-MM-dd).
+	/// </summary>
+	public class VDateCellFormatter : VCellFormatter
+	{
+		public override string Format(object value)
+		{
+			VDate date = VGrid.ValueToVDate(value);
+			return date.IsEmpty() ? "" : date.ToDateTime().ToString(VGrid.DateFormat);
+		}
+
+		public override object Parse(string text)
+		{
+			return VGrid.ValueToVDate(text);
+		}
+
+		public override bool IsValidText(string text)
+		{
+			if (string.IsNullOrEmpty(text))
+				return !IsInputRequired();
+			return !VGrid.ValueToVDate(text).IsEmpty();
+		}
+	}
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using BaseWrapper;
+using Enterprise;
+using VarCom10;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests.Framework
+{
+	/// <summary>
+	/// Starts the program for a test class as the start does: a fresh data folder (ENTERPRISE_DATA), a fresh
+	/// store read from it, and the main window (Application.OpenForms[0]). Use it as IClassFixture&lt;TestHost&gt;.
+	/// </summary>
+	public class TestHost : IDisposable
+	{
+		private readonly string mDataFolder;
+		private readonly TMainForm mMainForm;
+		private readonly List<string> mMessages = new List<string>();
+		private DialogResult mAnswer = DialogResult.Yes;
+
+		public TestHost()
+		{
+			mDataFolder = Path.Combine(Path.GetTempPath(), "enterprise-test-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(mDataFolder);
+			Environment.SetEnvironmentVariable(ObjectStore.DataFolderVariable, mDataFolder);
+			ObjectStore.Reset();
+			TVMessageDialog.Responder = Respond;
+			mMainForm = new TMainForm();
+			mMainForm.WindowState = FormWindowState.Normal;
+			mMainForm.Show();
+			Pump();
+		}
+
+		public string GetDataFolder()
+		{
+			return mDataFolder;
+		}
+
+		public TMainForm GetMainForm()
+		{
+			return mMainForm;
+		}
+
+		/// <summary>Opens the view of that form class from the main window, as its menu does, and answers it.</summary>
+		public T OpenView<T>() where T : TVDocument
+		{
+			var view = (T)ViewCatalog.OpenView(typeof(T));
+			Pump();
+			return view;
+		}
+
+		/// <summary>Runs the shared action of the main window (e.g. "SaveAction") as its tool button does.</summary>
+		public bool RunAction(string id)
+		{
+			bool ran = mMainForm.GetSharedAction(id).DoExecute();
+			Pump();
+			return ran;
+		}
+
+		/// <summary>The texts of the message boxes shown so far (answered in place of the user).</summary>
+		public List<string> GetMessages()
+		{
+			return mMessages;
+		}
+
+		/// <summary>The answer to the next questions (Yes/No/Cancel); a message with only OK gets OK.</summary>
+		public void SetAnswer(DialogResult answer)
+		{
+			mAnswer = answer;
+		}
+
+		private DialogResult Respond(string text, MessageBoxButtons buttons)
+		{
+			mMessages.Add(text);
+			return buttons == MessageBoxButtons.OK ? DialogResult.OK : mAnswer;
+		}
+
+		/// <summary>Lets the window system deliver the pending messages (activation, Load, painting).</summary>
+		public static void Pump()
+		{
+			for (int i = 0; i < 5; i++)
+				Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			mAnswer = DialogResult.No;
+			foreach (Form child in mMainForm.MdiChildren)
+				child.Close();
+			mMainForm.Close();
+			mMainForm.Dispose();
+			Pump();
+			TVMessageDialog.Responder = null;
+			ObjectStore.Reset();
+			try { Directory.Delete(mDataFolder, true); }
+			catch (IOException) { }
+		}
+	}
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using NomledgerWrapper;
+using Tests.Framework;
+using VarCom10;
+using VNominalTransactionPreset;
+using Xunit;
+
+namespace Tests.FrameworkUI
+{
+	/// <summary>
+	/// The state rules of the document framework (unsaved changes asked before a state or item is left,
+	/// an unsaved new object dropped), run through the posting-preset view (002) from the main window.
+	/// </summary>
+	public class StateNavigationTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private readonly TVNominalTransactionPresetForm mForm;
+		private readonly List<string> mQuestions = new List<string>();
+		private DialogResult mAnswer = DialogResult.Cancel;
+
+		public StateNavigationTests()
+		{
+			TVMessageDialog.Responder = (text, buttons) => { mQuestions.Add(text); return mAnswer; };
+			mForm = mHost.OpenView<TVNominalTransactionPresetForm>();
+		}
+
+		public void Dispose()
+		{
+			TVMessageDialog.Responder = (text, buttons) => DialogResult.No;
+			mHost.Dispose();
+			TVMessageDialog.Responder = null;
+		}
+
+		private VState Current()
+		{
+			return mForm.GetDocumentController().GetCurrentState();
+		}
+
+		private static string StoredDescription(string code)
+		{
+			return ObjectStore.GetAll<TransactionPreset>(p => (string)p.GetCode() == code).Select(p => (string)p.GetDescription()).Single();
+		}
+
+		[Fact]
+		public void LeavingChangedDetailAsksToSave()
+		{
+			mForm.GetDocumentController().FirstItem();
+			mHost.RunAction("DetailAction");
+			VState detail = Current();
+			string first = mForm.VNominalTransactionPresetDetailFrame1.CodeEdit.Text;
+			string stored = StoredDescription(first);
+			mForm.VNominalTransactionPresetDetailFrame1.DescriptionEdit.Text = "Changed once";
+			Assert.True(mForm.GetDocumentController().IsSaveable());
+
+			mAnswer = DialogResult.Cancel;
+			mHost.RunAction("BackAction");
+			Assert.Same(detail, Current());
+			Assert.Equal(TVMessageDialog.SaveChangesText, mQuestions.Last());
+
+			mAnswer = DialogResult.No;
+			mHost.RunAction("BackAction");
+			Assert.NotSame(detail, Current());
+			Assert.Equal(stored, StoredDescription(first));
+
+			mHost.RunAction("DetailAction");
+			mForm.VNominalTransactionPresetDetailFrame1.DescriptionEdit.Text = "Changed twice";
+			mAnswer = DialogResult.Yes;
+			mHost.RunAction("NextAction");
+			Assert.Equal("Changed twice", StoredDescription(first));
+			Assert.NotEqual(first, mForm.VNominalTransactionPresetDetailFrame1.CodeEdit.Text);
+			Assert.False(mForm.GetDocumentController().IsSaveable());
+		}
+
+		[Fact]
+		public void UnsavedNewObjectIsDroppedWhenNotSaved()
+		{
+			int stored = ObjectStore.GetAll<TransactionPreset>().Count;
+			VState list = Current();
+			int listed = mForm.VNominalTransactionPresetListFrame1.Grid.GetRowCount();
+			mHost.RunAction("NewAction");
+			Assert.NotSame(list, Current());
+			Assert.Equal(listed + 1, mForm.VNominalTransactionPresetListFrame1.Grid.GetRowCount());
+
+			mAnswer = DialogResult.No;
+			mHost.RunAction("BackAction");
+			Assert.Same(list, Current());
+			Assert.Equal(listed, mForm.VNominalTransactionPresetListFrame1.Grid.GetRowCount());
+			Assert.Equal(stored, ObjectStore.GetAll<TransactionPreset>().Count);
+		}
+	}
+}
