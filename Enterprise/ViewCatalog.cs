@@ -46,19 +46,23 @@ namespace Enterprise
 		}
 
 		/// <summary>
-		/// Opens the view: creates the form, initializes it and shows it as a child of the main window. Answers the
-		/// view, or null when no view of that name is in the build.
+		/// Opens the view: creates the form, hands it its parameter, initializes it and shows it as a child of the
+		/// main window. The name may carry the view's parameter after a '?' ("TVSomeForm?OID=..;COMPANY=.."), as
+		/// TVObjectDetails passes it. Answers the view, or null when no view of that name is in the build.
 		/// </summary>
 		public static TVDocument OpenView(string formClassName)
 		{
-			Type type = FindView(formClassName);
-			return type == null ? null : OpenView(type);
+			int question = formClassName.IndexOf('?');
+			string parameter = question < 0 ? "" : formClassName.Substring(question + 1);
+			Type type = FindView(question < 0 ? formClassName : formClassName.Substring(0, question));
+			return type == null ? null : OpenView(type, parameter);
 		}
 
-		/// <summary>Opens the view of that form class (as <see cref="OpenView(string)"/>).</summary>
-		public static TVDocument OpenView(Type type)
+		/// <summary>Opens the view of that form class with the parameter (as <see cref="OpenView(string)"/>).</summary>
+		public static TVDocument OpenView(Type type, string parameter)
 		{
 			var view = (TVDocument)Activator.CreateInstance(type);
+			view.SetParameter(parameter);
 			view.Initialize();
 			view.MdiParent = Application.OpenForms[0];
 			view.Show();

@@ -359,7 +359,7 @@ namespace NLTransaction
 
                     // Save loop preference
                     setting.SetSection("Loop");
-                    setting.SetKey("Loop");
+                    setting.SetIdent("Loop");
                     setting.SetValue(((int)loop).ToString());
                     settingList.Add(setting);
 

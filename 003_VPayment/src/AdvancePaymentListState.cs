@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using VarCom10;
-using VarCom10.Grids;
-using VarCom10.CellEvents;
 using FrameworkWrapper;
 using System.Collections.Generic;
 using CashbookWrapper;

@@ -11,8 +11,6 @@ namespace VPayment
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using VarCom10;
-    using VarCom10.AssertionChecking;
-    using VarCom10.shared;
     using VCashbookStringLists;
     using VFrameworkComponents;
     using VFrameworkDialogs;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using VarCom10;
-using VarCom10.TypesHelper;
 using VPayment;
 using VFrameworkDialogs;
 using VPersonalAccount;

@@ -4,8 +4,6 @@ using VarCom10;
 using VFrameworkComponents;
 using VWE.Framework.Base;
 using VWE.Framework.Base.Controls;
-using VWE.Framework.Base.Controls.GridState;
-using VWE.Framework.Base.Dialogs;
 
 namespace VPayment
 {

@@ -6,11 +6,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 using VarCom10;
-using VarCom10.GenericUI;
-using VarCom10.Context;
-using VarCom10.DAL;
-using VarCom10.CustomDAL;
-using VarCom10.Nested;
 
 using VWE.Framework.Base;
 

@@ -581,6 +581,16 @@ namespace VAssetaccountingSetup
         public override void ReloadImpl()
         {
             mBo.Reload();
+            Initialize();
+        }
+
+        /// <summary>
+        /// After a save the page shows the stored setup (the data source now holds the saved copy), and
+        /// further edits go into a fresh copy of it.
+        /// </summary>
+        protected override void AfterSave()
+        {
+            Initialize();
         }
 
         public override string GetId()
@@ -820,7 +830,7 @@ namespace VAssetaccountingSetup
         /// </summary>
         public void AccountsActionsUpdate(object Sender, ACCOUNT_TYPE accountType)
         {
-            isAcquisitionType = accountType == ACCOUNT_TYPE.NEW_ADD_OFFSET_ACCOUNTS ? true : false;
+            isAcquisitionType = accountType == ACCOUNT_TYPE.enAcquisitionAccount ? true : false;
 
             VGrid grid = null;
 

@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using Soltavan.Custom;
 using BaseWrapper;
 using VarCom10;
-using VAssetAccountingStringLists;
-using VAssetaccountingStringLists;
 using AssetAccountingWrapper;
 using NomledgerHelpers;
 
@@ -25,6 +22,14 @@ namespace VAssetaccountingSetup
         private AssetaccountingSetupController mController;
         private VAccountingStateHelper mVAccountingStateHelper;
         #endregion
+
+        public AssetaccountingSetupListState(TVAssetaccountingSetupListFrame frame, AssetaccountingSetupController controller)
+            : base(frame.Grid, controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mVAccountingStateHelper = new VAccountingStateHelper();
+        }
 
         private void CleanUp()
         {

@@ -511,7 +511,7 @@ namespace VAssetaccountingSetup {
             perds = this.GetFinancialYear().FinancialPeriods;
             // The date is taken from the stored mDate rather than from the financial year, so a
             // date outside the cached year reaches the throw below.
-            System.DateTime lrqDat = BaseWrapper.VDate.ToManaged(mDate.mVDate).ToDateTime();
+            System.DateTime lrqDat = BaseWrapper.VDate.ToManaged(mDate).ToDateTime();
 
             i = perds.Count - 1;
             while ((i >= 0)) {

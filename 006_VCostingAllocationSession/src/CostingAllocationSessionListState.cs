@@ -1,6 +1,5 @@
 namespace VCostingAllocationSession
 {
-	using ActionListProvider;
 	using BaseWrapper;
 	using BasicCostingWrapper;
 	using CostingStringLists;

@@ -14,7 +14,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using ActionListProvider;
 using ForwardSoftware.Windows.Forms;
 
 namespace VCostingAllocationSession {

@@ -4,15 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using VBusinessGraphics;
-using VWE.DataProvider;
-using VWE.DataProvider.Constraints;
-using VWE.Exceptions;
 using VarCom10;
-using VarCom10.DataAccess;
-using VarCom10.DialogForms;
-using VarCom10.Taggable;
-using VarCom10.VBaseForms;
-using VarCom10.Wrapper;
 using VCostingHelper;
 
 using BaseWrapper;

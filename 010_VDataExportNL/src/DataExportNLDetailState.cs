@@ -267,6 +267,7 @@ namespace VDataExportNL
 		public override void ReloadImpl()
 		{
 			this.mBo.Reload(this.mAccountingStateHelper.GetCompanyShort().ObjectID);
+			this.FillData();
 		}
 
 		public override bool IsPrintable()
@@ -282,6 +283,8 @@ namespace VDataExportNL
 	
 			try
 			{
+				this.CheckValues();
+				this.RetrieveData();
 				if (this.IsSaveable())
 				{
 					this.mBo.Commit(this.mAccountingStateHelper.GetCompanyShort().ObjectID);

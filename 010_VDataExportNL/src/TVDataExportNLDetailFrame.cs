@@ -217,6 +217,7 @@ namespace VDataExportNL
 			NameEdit.RequiredColor=System.Drawing.SystemColors.ActiveCaption;
 			NameEdit.Size=new System.Drawing.Size(121,21);
 			NameEdit.TabIndex=0;
+			NameEdit.TextChanged+=new System.EventHandler(this.ChangeEditField);
 			NameLabel.AutoSizeMode=System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			NameLabel.AutoTruncate=true;
 			NameLabel.BackColor=System.Drawing.Color.Transparent;
@@ -745,6 +746,7 @@ namespace VDataExportNL
 			genPathEditPanel.Size=new System.Drawing.Size(300,21);
 			genPathEditPanel.TabIndex=41;
 			genPathEditPanel.OnButtonClick += new ButtonClickEventHandler(this.PathEditPanelButtonClick);
+			genPathEditPanel.OnEditChange += new ChangeEventHandler(this.ChangeBox);
 			NoteTabSheet.Controls.Add(NoteMemo);
 			NoteTabSheet.ImageIndex=2;
 			NoteTabSheet.Location=new System.Drawing.Point(4,22);

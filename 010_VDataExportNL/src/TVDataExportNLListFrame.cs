@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VarCom10;
-using NomLedgerNLWrapper;
+using NomledgerNLWrapper;
 using Burkovsky.Controls;
 
 namespace VDataExportNL

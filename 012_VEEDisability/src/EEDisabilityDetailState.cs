@@ -271,7 +271,7 @@ namespace VEEDisability
         /// <summary>
         /// Looks the employee up: by the personnel number typed in the key field, else (or when asked for) in
         /// the employee search form of the current company. The employee found is shown with the master data a
-        /// new record starts from; valid-from defaults to the day of entry.
+        /// new record starts from.
         /// </summary>
         public void SearchEmployee(bool mustShow)
         {
@@ -286,8 +286,6 @@ namespace VEEDisability
             if (found == null)
                 return;
             mEmployeeShort = new EmployeeShort(found);
-            if (mFrame.ValidFromVDateField.GetVDate().IsEmpty())
-                mFrame.ValidFromVDateField.SetDate(found.GetDateOfEntry());
             FieldsEnabled(true);
             FillEmployeeValues();
             EnableSave();
@@ -409,7 +407,7 @@ namespace VEEDisability
                                                    MessageBoxIcon.Question, MessageBoxButtons.OKCancel, 0);
 
                 if (result == DialogResult.Cancel)
-                    throw new BaseWrapper.InternalException("");
+                    throw new BaseWrapper.InternalException();
             }
         }
 

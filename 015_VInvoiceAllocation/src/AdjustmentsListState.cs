@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VarCom10;
 using VFrameworkDialogs;
-using VarCom10.Customizing;
-using VarCom10.BWComponents;
 // *CODEGEN_PARAMS*
 // I,VIAAdjustmentsListFrame,AdjustmentsListFrame,LIST_STATE
 // O,EMPTY_DATA

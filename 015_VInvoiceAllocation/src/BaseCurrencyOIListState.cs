@@ -9,9 +9,6 @@ using PersonalAccWrapper;
 
 using BaseWrapper;
 using VarCom10;
-using VarCom10.Actions;
-using VarCom10.Edits;
-using VarCom10.Formats;
 
 namespace VInvoiceAllocation
 {

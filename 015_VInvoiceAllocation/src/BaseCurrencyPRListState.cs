@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using VarCom10;
-using VarCom10.STools;
 using BaseWrapper;
 using BasicCostingWrapper;
 using BaseStringLists;

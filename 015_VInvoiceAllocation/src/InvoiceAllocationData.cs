@@ -5,8 +5,6 @@ using PersonalAccWrapper;
 using NomledgerWrapper;
 using BaseWrapper;
 using FrameworkWrapper;
-using VarCom10.Customizing;
-using VarCom10.BWComponents;
 // *CODEGEN_PARAMS*
 namespace VInvoiceAllocation{
 

@@ -22,7 +22,6 @@ namespace VInvoiceAllocation
     using VPersonalAccStringLists;
     using VFrameworkDialogs;
     using VPersonalAccountDialogs;
-    using VarCom10.events;
     
     public partial class OpenItemDetailState : VDetailState<OpenItem, PersonalAccount>, BankAccountBalanceStateInterface, NomledgerComponents.ForeignAmountRateBaseAmountStateInterface
     {

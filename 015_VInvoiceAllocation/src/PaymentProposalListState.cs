@@ -4,7 +4,6 @@ using System.Data;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using VarCom10;
-using ActionListProvider;
 using PersonalAccWrapper;
 using VPersonalAccountDialogs;
 using FrameworkWrapper;

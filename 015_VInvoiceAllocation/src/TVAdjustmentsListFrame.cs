@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Burkovsky.Controls;
-using VarCom10.Customizing;
 using System.Windows.Forms;
 using VarCom10;
 // *CODEGEN_PARAMS*

@@ -6,7 +6,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Burkovsky.Controls;
-using ForwardSoftware.Nomledger.Dialogs;
 using VarCom10;
 using VCostingStringLists;
 using VFrameworkComponents;

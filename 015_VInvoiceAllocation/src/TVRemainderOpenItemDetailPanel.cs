@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Reflection;
 
 using VarCom10;
-using ActionListProvider;
 using PersonalAccountDialogs;
 using FrameworkComponents;
 using NomledgerHelpers;

@@ -6,15 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using VarCom10;
-using VarCom10.Gui;
-using VarCom10.State;
-using VarCom10.Wrapper;
-using VarCom10.Filter;
-using VarCom10.Wrapper.Base;
 using Personnel.Libraries.BaseWrapperStructs;
-using VarCom10.Structs.TableWrapperStructs;
-using VarCom10.Structs.TableWrapperStructs.Services;
-using VarCom10.Adapter;
 using Personnel.Wrapper;
 using Personnel.Gui;
 using Burkovsky.Controls;

@@ -117,45 +117,29 @@ namespace VTaxConfirmation
 			mState.ImportCSVActionExecute();
 		}
 
-		/// <summary>A code picked in column 1 is reported with its place in the list.</summary>
-		private void GridCurrentCellDirtyStateChanged(object sender, EventArgs e)
+		private void GridEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 		{
-			if (Grid.CurrentCell == null || Grid.CurrentCell.ColumnIndex != 1 || !Grid.IsCurrentCellDirty || mState == null)
+			ComboBox combo = e.Control as ComboBox;
+			if (combo == null)
 				return;
-			Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+			combo.SelectionChangeCommitted -= ComboSelectionChangeCommitted;
+			combo.SelectionChangeCommitted += ComboSelectionChangeCommitted;
+		}
+
+		/// <summary>
+		/// A code picked in column 1 is written to the cell (the blank entry, index 0, leaves it empty) and
+		/// reported with its place in the list.
+		/// </summary>
+		private void ComboSelectionChangeCommitted(object sender, EventArgs e)
+		{
+			if (Grid.CurrentCell == null || Grid.CurrentCell.ColumnIndex != 1 || mState == null)
+				return;
 			int row = Grid.CurrentCell.RowIndex;
-			int index = Grid_column_1.Items.IndexOf(Grid.GetCellValueAsString(1, row));
-			// The blank entry (index 0) stands for no code: the cell is left empty.
-			if (index == 0)
-				Grid.SetCellValue(1, row, "");
+			int index = ((ComboBox)sender).SelectedIndex;
+			Grid.EndEdit();
+			Grid.SetCellValue(1, row, index > 0 ? (string)Grid_column_1.Items[index] : "");
 			mState.GridComboBoxDataChanged(1, row, index);
 			mState.EnableSave();
-		}
-
-		/// <summary>F4 in the account column opens the account dialog.</summary>
-		private void GridKeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode != Keys.F4 || Grid.CurrentCell == null || Grid.CurrentCell.ColumnIndex != 2 || mState == null)
-				return;
-			int row = Grid.CurrentCell.RowIndex;
-			if (!mState.GridIsCellEditable(2, row))
-				return;
-			e.Handled = true;
-			string value = Grid.GetCellValueAsString(2, row);
-			mState.GridDetailInvoked(2, row, ref value, true);
-			Grid.SetCellValue(2, row, value);
-		}
-
-		/// <summary>A typed account code is looked up (without the dialog when it names one account).</summary>
-		private void GridCellEndEdit(object sender, DataGridViewCellEventArgs e)
-		{
-			if (e.ColumnIndex != 2 || mState == null)
-				return;
-			string value = Grid.GetCellValueAsString(2, e.RowIndex);
-			if (value.Trim().Length == 0)
-				return;
-			mState.GridDetailInvoked(2, e.RowIndex, ref value, false);
-			Grid.SetCellValue(2, e.RowIndex, value);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -378,9 +362,7 @@ namespace VTaxConfirmation
 			this.Grid.RowHeadersVisible = false;
 			this.Grid.RowsCount = 1;
 			this.Grid.TabIndex = 1;
-			this.Grid.CurrentCellDirtyStateChanged += new System.EventHandler(this.GridCurrentCellDirtyStateChanged);
-			this.Grid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GridKeyDown);
-			this.Grid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridCellEndEdit);
+			this.Grid.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.GridEditingControlShowing);
 			this.Grid.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.GridCellBeginEdit);
 			this.Grid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.GridCellFormatting);
 			//

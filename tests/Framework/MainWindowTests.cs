@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using BaseWrapper;
 using VarCom10;
 using Xunit;
 
@@ -34,6 +36,24 @@ namespace Tests.Framework
 			}
 		}
 
+		/// <summary>A state whose report lists the rows it was given.</summary>
+		public class ProbeState : VState
+		{
+			public ProbeState(VDocumentController controller)
+				: base(controller)
+			{
+				SetPrintHelper(new VPrintHelper(this, controller));
+			}
+
+			public override VPrintCallback GetPrintCallback()
+			{
+				var callback = new VPrintCallback("Probe list", GetPrintHelper().GetReportExportFormat());
+				callback.AddRow("DE01", 12.5m);
+				callback.AddRow("GB01", -3m);
+				return callback;
+			}
+		}
+
 		/// <summary>A view as the parts write them: its UpdateVActions enables the shared actions from its controller.</summary>
 		public class ProbeView : TVDocument
 		{
@@ -42,6 +62,7 @@ namespace Tests.Framework
 			public override void Initialize()
 			{
 				mController = new ProbeController(this);
+				mController.SetState(new ProbeState(mController));
 			}
 
 			public override VDocumentController GetDocumentController()
@@ -52,6 +73,7 @@ namespace Tests.Framework
 			public override void UpdateVActions()
 			{
 				SetSave(mController != null && mController.IsSaveable());
+				SetPrint(mController != null && mController.IsPrintable());
 			}
 		}
 
@@ -83,6 +105,17 @@ namespace Tests.Framework
 			Assert.Equal(1, first.mController.mSaves);
 			Assert.Equal(0, second.mController.mSaves);
 			Assert.False(save.Enabled);
+		}
+
+		[Fact]
+		public void PrintWritesTheActiveViewsReportAsText()
+		{
+			mHost.OpenView<ProbeView>();
+			Assert.True(mHost.RunAction("PrintAction"));
+
+			string[] reports = Directory.GetFiles(Path.Combine(mHost.GetDataFolder(), "reports"), "Probe_list-*.txt");
+			Assert.Single(reports);
+			Assert.Equal(new[] { "Probe list (PDF)", "DE01\t12.5", "GB01\t-3" }, File.ReadAllLines(reports[0]));
 		}
 	}
 }

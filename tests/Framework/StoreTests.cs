@@ -67,10 +67,10 @@ namespace Tests.Framework
 		{
 			var first = new Setting();
 			first.SetSection("Loop");
-			first.SetKey("Loop");
+			first.SetIdent("Loop");
 			first.SetValue("1");
 			var second = new Setting(first);
-			second.SetKey("Other");
+			second.SetIdent("Other");
 			Setting.Save(new List<Setting> { first, second }, "anna", "NL_TRANSACTION");
 			Setting.Save(new List<Setting> { first }, "ben", "NL_TRANSACTION");
 			first.SetValue("3");

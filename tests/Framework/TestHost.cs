@@ -29,6 +29,9 @@ namespace Tests.Framework
 			Environment.SetEnvironmentVariable(ObjectStore.DataFolderVariable, mDataFolder);
 			ObjectStore.Reset();
 			TVMessageDialog.Responder = Respond;
+			mAnswer = DialogResult.No;
+			CloseOpenForms();
+			mAnswer = DialogResult.Yes;
 			mMainForm = new TMainForm();
 			mMainForm.WindowState = FormWindowState.Normal;
 			mMainForm.Show();
@@ -45,10 +48,13 @@ namespace Tests.Framework
 			return mMainForm;
 		}
 
-		/// <summary>Opens the view of that form class from the main window, as its menu does, and answers it.</summary>
-		public T OpenView<T>() where T : TVDocument
+		/// <summary>
+		/// Opens the view of that form class from the main window, as its menu does (or, with a parameter
+		/// "OID=..;COMPANY=..", as another view's TVObjectDetails does), and answers it.
+		/// </summary>
+		public T OpenView<T>(string parameter = "") where T : TVDocument
 		{
-			var view = (T)ViewCatalog.OpenView(typeof(T));
+			var view = (T)ViewCatalog.OpenView(typeof(T), parameter);
 			Pump();
 			return view;
 		}
@@ -86,14 +92,28 @@ namespace Tests.Framework
 				Application.DoEvents();
 		}
 
+		/// <summary>Closes every form still open (views first, then the other windows), unsaved changes dropped.</summary>
+		private static void CloseOpenForms()
+		{
+			var forms = new List<Form>();
+			foreach (Form form in Application.OpenForms)
+				forms.Add(form);
+			forms.Sort((a, b) => (b.MdiParent != null).CompareTo(a.MdiParent != null));
+			foreach (Form form in forms)
+			{
+				if (!form.IsDisposed)
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+			Pump();
+		}
+
 		public void Dispose()
 		{
 			mAnswer = DialogResult.No;
-			foreach (Form child in mMainForm.MdiChildren)
-				child.Close();
-			mMainForm.Close();
-			mMainForm.Dispose();
-			Pump();
+			CloseOpenForms();
 			TVMessageDialog.Responder = null;
 			ObjectStore.Reset();
 			try { Directory.Delete(mDataFolder, true); }

@@ -26,6 +26,8 @@ namespace Tests.FrameworkUI
 		{
 			TVMessageDialog.Responder = (text, buttons) => { mQuestions.Add(text); return mAnswer; };
 			mForm = mHost.OpenView<TVNominalTransactionPresetForm>();
+			mForm.FirmaComboBox.SelectedIndex = mForm.FirmaComboBox.GetCompanies().FindIndex(c => c.Code == "GB01");
+			TestHost.Pump();
 		}
 
 		public void Dispose()

@@ -163,15 +163,25 @@ namespace Tests.P002
 			frame.DescriptionEdit.Text = "Rent Hamburg office";
 			mHost.RunAction("SaveAction");
 			Assert.Equal("Rent Hamburg office", (string)Stored("DE01").Single().GetDescription());
-			SetLine(frame.NominalAccountSplitPanel1, 1, "1200 Bank", "", "2000");
 			frame.CodeEdit.Text = "";
 			mHost.RunAction("SaveAction");
-			Assert.Contains("out of balance by " + 400m.ToString("N2"), mMessages.Last());
-			SetLine(frame.NominalAccountSplitPanel1, 1, "1200 Bank", "", "2400");
+			Assert.Contains("required", mMessages.Last());
+			frame.CodeEdit.Text = "RENT";
+			SetLine(frame.NominalAccountSplitPanel1, 1, "1200 Bank", "", "2000");
 			mHost.RunAction("SaveAction");
-			Assert.Contains("enter a code", mMessages.Last());
+			Assert.Contains("out of balance by " + 400m.ToString("N2"), mMessages.Last());
 			Assert.Equal("MIETE", (string)Stored("DE01").Single().GetCode());
 			Assert.True(Controller().IsSaveable());
+		}
+
+		[Fact]
+		public void RefusesCodeUsedInCompany()
+		{
+			mHost.RunAction("NewAction");
+			mForm.VNominalTransactionPresetDetailFrame1.CodeEdit.Text = "miete";
+			mHost.RunAction("SaveAction");
+			Assert.Contains("already used", mMessages.Last());
+			Assert.Single(Stored("DE01"));
 		}
 
 		[Fact]

@@ -19,27 +19,43 @@ namespace Tests.P007
 	/// The jobs of the costing dialog library (part 007), each run through the dialogs' own entry calls on the
 	/// seed records of company DE01, with the main window present as at start.
 	/// </summary>
-	public class CostingEditDialogsTests : IClassFixture<TestHost>
+	public class CostingEditDialogsTests : IClassFixture<TestHost>, IDisposable
 	{
+		private readonly TestHost mHost;
 		private readonly CompanyShort mCompany;
 		private Exception mFailure;
 
 		public CostingEditDialogsTests(TestHost host)
 		{
+			mHost = host;
 			mCompany = CompanyShort.GetCompanyShort("CO-DE01");
 		}
 
-		/// <summary>Runs the action on the dialog once it is shown; the action closes it (a failure cancels it).</summary>
+		/// <summary>The dialogs a test opened are closed with it; only the main window stays.</summary>
+		public void Dispose()
+		{
+			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				if (form != mHost.GetMainForm())
+					form.Dispose();
+			TestHost.Pump();
+		}
+
+		/// <summary>Runs the action on the dialog once it is shown (again); the action closes it (a failure cancels it).</summary>
 		private void OnShown(Form dialog, Action act)
 		{
 			EventHandler handler = null;
 			handler = (s, e) =>
 			{
-				dialog.Shown -= handler;
-				try { act(); }
-				catch (Exception ex) { mFailure = ex; dialog.DialogResult = DialogResult.Cancel; }
+				if (!dialog.Visible)
+					return;
+				dialog.VisibleChanged -= handler;
+				dialog.BeginInvoke((Action)(() =>
+				{
+					try { act(); }
+					catch (Exception ex) { mFailure = ex; dialog.DialogResult = DialogResult.Cancel; }
+				}));
 			};
-			dialog.Shown += handler;
+			dialog.VisibleChanged += handler;
 		}
 
 		private void AssertNoFailure()
@@ -204,32 +220,24 @@ namespace Tests.P007
 		}
 
 		[Fact]
-		public void ReloadReadsNewHierarchies()
+		public void ReloadReadsTheHierarchiesAgain()
 		{
 			var dialog = new TSelectCCHierarchyForm();
+			CostingHierarchy reporting = CostingHierarchy.GetCostingHierarchy("KH-CC2");
 			int before = 0, after = 0;
 			OnShown(dialog, () =>
 			{
 				before = dialog.TreeView1.Nodes.Count;
-				ObjectStore.Commit(NewHierarchy("KST-NEW"));
+				ObjectStore.Delete(reporting);
 				dialog.ActionReload.DoExecute();
 				after = dialog.TreeView1.Nodes.Count;
 				dialog.DialogResult = DialogResult.Cancel;
 			});
 			dialog.ShowCostCentreForm(mCompany, null);
+			ObjectStore.Commit(reporting);
 			AssertNoFailure();
 			Assert.Equal(2, before);
-			Assert.Equal(3, after);
-		}
-
-		private static CostingHierarchy NewHierarchy(string code)
-		{
-			var h = (CostingHierarchy)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CostingHierarchy));
-			foreach (var f in new[] { "mOidCompany=CO-DE01", "mCode=" + code, "mDescription=" })
-				typeof(CostingHierarchy).GetField(f.Split('=')[0], BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h, f.Split('=')[1]);
-			typeof(CostingHierarchy).GetField("mType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h, HierarchyTypeEnum.CostCentre);
-			typeof(BaseWrapper.StoreRecord).GetField("mOid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h, "");
-			return h;
+			Assert.Equal(1, after);
 		}
 
 		[Fact]
@@ -241,10 +249,11 @@ namespace Tests.P007
 			OnShown(dialog, () =>
 			{
 				dialog.VRadioButton1.PerformClick();
-				dialog.Allesaufklappen1.PerformClick();
-				TreeNode assembly = dialog.TreeView1.Nodes[0].Nodes[1].Nodes[0];
+				Call(dialog, "Allesaufklappen1Click", dialog.Allesaufklappen1, EventArgs.Empty);
+				TreeNode standard = dialog.TreeView1.Nodes.Cast<TreeNode>().First(n => n.Text == "KST-STD");
+				TreeNode assembly = standard.Nodes[1].Nodes[0];
 				expanded = assembly.Nodes.Count;
-				dialog.Alleszuklappen1.PerformClick();
+				Call(dialog, "Alleszuklappen1Click", dialog.Alleszuklappen1, EventArgs.Empty);
 				collapsed = dialog.TreeView1.Nodes.Cast<TreeNode>().All(n => !n.IsExpanded);
 				dialog.DialogResult = DialogResult.Cancel;
 			});
@@ -474,6 +483,55 @@ namespace Tests.P007
 			Call(cuForm, "WithDescriptionCheckBox_Click", cuForm, EventArgs.Empty);
 			Assert.True(new TVTinyCCForm().IsWithDescriptionCheckBox.Checked);
 			Assert.False(new TVTinyCUForm().WithDescriptionCheckBox.Checked);
+		}
+
+		[Fact]
+		public void ItemDialogAfterGroupDialogShowsItemsAgain()
+		{
+			var dialog = new TSelectCCHierarchyForm();
+			OnShown(dialog, () => dialog.DialogResult = DialogResult.Cancel);
+			dialog.ShowCostCentreGroupForm(mCompany, new List<CostingGroup>());
+			int items = -1;
+			OnShown(dialog, () =>
+			{
+				items = Expand(Expand(dialog.TreeView1.Nodes, "KST-STD").Nodes, "ADM").Nodes.Count;
+				dialog.DialogResult = DialogResult.Cancel;
+			});
+			dialog.ShowCostCentreForm(mCompany, null);
+			AssertNoFailure();
+			Assert.Equal(2, items);
+		}
+
+		[Fact]
+		public void ChoosingAHierarchyRootGivesAnEmptyGroup()
+		{
+			var dialog = new TSelectCCHierarchyForm();
+			string oid = "", oidHierarchy = "";
+			bool isGroup = false;
+			OnShown(dialog, () =>
+			{
+				dialog.TreeView1.SelectedNode = dialog.TreeView1.Nodes[0];
+				dialog.OkButton.Enabled = true;
+				dialog.OkButton.PerformClick();
+			});
+			Assert.True(dialog.GetSingleSelection(ref oid, ref isGroup, mCompany, HierarchyTypeEnum.CostCentre, true, ref oidHierarchy));
+			AssertNoFailure();
+			Assert.Equal("", oid);
+			Assert.True(isGroup);
+		}
+
+		[Fact]
+		public void HierarchyRequestDoesNotStickToTheNextSearch()
+		{
+			var dialog = new TVTinyCCForm();
+			dialog.DefaultParameter("", mCompany.ObjectID);
+			dialog.button2.Visible = true;
+			OnShown(dialog, () => dialog.button2.PerformClick());
+			dialog.ShowForm(true);
+			AssertNoFailure();
+			Assert.True(dialog.IsCallHierarchyDialog);
+			dialog.DefaultParameter("", mCompany.ObjectID);
+			Assert.False(dialog.IsCallHierarchyDialog);
 		}
 	}
 }

@@ -116,11 +116,24 @@ namespace Tests.P012
 			WhenShown<TVEffectiveSelectForm>(f =>
 			{
 				f.DestinationTimePointDateTimePicker.Value = new DateTime(2020, 6, 1);
-				f.DestinationTimePointDateTimePicker.Checked = true;
+				f.DestinationTimePointCheckBox.Checked = true;
 				f.DialogResult = DialogResult.OK;
 			});
 			mForm.VEEDisabilityListFrame1.EffectiveAction.DoExecute();
 			Assert.Equal(new[] { "50" }, mForm.mEEDisabilityEffectiveListState.GetBoList().Select(b => b.GetHistory().GetLevelOfDisability()));
+		}
+
+		[Fact]
+		public void RefusesToChangeASupersededVersion()
+		{
+			WhenShown<TVEffectiveSelectForm>(f => f.DialogResult = DialogResult.OK);
+			mForm.VEEDisabilityListFrame1.EffectiveAction.DoExecute();
+			mHost.RunAction("DetailAction");
+			Assert.Same(mForm.mEEDisabilityEffectiveDetailState, Current());
+			mForm.VEEDisabilityDetailFrame1.LevelOfDisabilityVEdit.Text = "55";
+			mHost.RunAction("SaveAction");
+			Assert.Contains("superseded version", mMessages.Last());
+			Assert.Equal(2, EEDisability.GetAllEEDisabilitysHistory("PD-1").Count);
 		}
 
 		[Fact]
@@ -141,7 +154,7 @@ namespace Tests.P012
 			mHost.RunAction("SaveAction");
 			DisabilityRoot root = ObjectStore.GetAll<DisabilityRoot>(r => r.GetOidEmployee() == "PE-1004").Single();
 			Assert.Equal("VA-HH-0001", root.GetReferenceNoProof());
-			Assert.Equal(new VDate(new DateTime(2023, 3, 1)), Stored(root.GetStoreOid()).Single().GetValidFrom());
+			Assert.Equal(VDate.Today(), Stored(root.GetStoreOid()).Single().GetValidFrom());
 		}
 
 		[Fact]

@@ -148,8 +148,21 @@ namespace Tests.P017
 			Grid().SetCellValue(1, row, "U7");
 			List().GridComboBoxDataChanged(1, row, codes.IndexOf("U7"));
 			Assert.Equal("1771", Grid().GetCellValueAsString(2, row));
-			string account = "1776";
-			List().GridDetailInvoked(2, row, ref account, false);
+			var dialog = (VNomledgerDialogs.TVSelectAccountForm)typeof(TaxConfirmationListState).GetField("mSelectAccount", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(List());
+			string account = "17";
+			using (Timer answer = new Timer { Interval = 50 })
+			{
+				answer.Tick += delegate {
+					if (!dialog.Visible)
+						return;
+					answer.Stop();
+					dialog.AccountGrid.ClearSelection();
+					dialog.AccountGrid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "1776").Selected = true;
+					dialog.OKButton.PerformClick();
+				};
+				answer.Start();
+				List().GridDetailInvoked(2, row, ref account, true);
+			}
 			Grid().SetCellValue(2, row, account);
 			mHost.RunAction("SaveAction");
 			TaxConfirmation stored = Stored("INV-DE01-2");
@@ -192,15 +205,19 @@ namespace Tests.P017
 			string file = Path.Combine(mHost.GetDataFolder(), "import.csv");
 			File.WriteAllLines(file, lines);
 			var dialog = (ImportCSVDialog)typeof(TaxConfirmationListState).GetField("mImportCSVDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(List());
-			EventHandler answer = null;
-			answer = delegate {
-				dialog.Shown -= answer;
-				dialog.FileNameEdit.Text = file;
-				dialog.ddmmyyyDateFormat = dayFirst;
-				dialog.OKButton.PerformClick();
-			};
-			dialog.Shown += answer;
-			Frame().ImportCSVAction.DoExecute();
+			using (Timer answer = new Timer { Interval = 50 })
+			{
+				answer.Tick += delegate {
+					if (!dialog.Visible)
+						return;
+					answer.Stop();
+					dialog.FileNameEdit.Text = file;
+					dialog.ddmmyyyDateFormat = dayFirst;
+					dialog.OKButton.PerformClick();
+				};
+				answer.Start();
+				Frame().ImportCSVAction.DoExecute();
+			}
 			TestHost.Pump();
 		}
 

@@ -21,16 +21,16 @@ namespace MAComponents
         /// <summary>The value of the setting as a flag; false when it is not set.</summary>
         public bool GetSettingForUserAsBool(string section, string name)
         {
-            Setting setting = mSettings.Find(s => s.GetSection() == section && s.GetKey() == name);
+            Setting setting = mSettings.Find(s => s.GetSection() == section && s.GetIdent() == name);
             return setting != null && setting.GetValue() == bool.TrueString;
         }
 
         public void AddSetting(string section, string name, bool value)
         {
-            mSettings.RemoveAll(s => s.GetSection() == section && s.GetKey() == name);
+            mSettings.RemoveAll(s => s.GetSection() == section && s.GetIdent() == name);
             Setting setting = new Setting();
             setting.SetSection(section);
-            setting.SetKey(name);
+            setting.SetIdent(name);
             setting.SetValue(value ? bool.TrueString : bool.FalseString);
             mSettings.Add(setting);
         }

@@ -1,4 +1,3 @@
-using BaseWrapper;
 using BasicCostingWrapper;
 
 namespace CostingStringLists

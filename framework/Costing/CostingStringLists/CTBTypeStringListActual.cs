@@ -1,17 +1,17 @@
-using BaseWrapper;
 using BasicCostingWrapper;
 
 namespace CostingStringLists
 {
     /// <summary>
-    /// The uses of cost types that can carry actual values: with onlyUsed just the posted use.
+    /// The uses of cost types that carry actual values, in the order of the enum; without withStatistic only
+    /// the posted use.
     /// </summary>
     public class CTBTypeStringListActual : CostingEnumStringList<CTBTypeEnum>
     {
-        public CTBTypeStringListActual(bool onlyUsed)
+        public CTBTypeStringListActual(bool withStatistic)
         {
             AddEnum("In use", CTBTypeEnum.ctbtUse);
-            if (!onlyUsed)
+            if (withStatistic)
                 AddEnum("Statistical", CTBTypeEnum.ctbtStatistic);
         }
     }

@@ -159,7 +159,7 @@ namespace Nomledger
 		}
 
 		/// <summary>Offers the accounts of the ledger of the helper's company (none while it has no finance setup).</summary>
-		public void CompanySelectionChanged(int index)
+		public override void CompanySelectionChanged(int index)
 		{
 			try
 			{
@@ -172,6 +172,12 @@ namespace Nomledger
 			mFrame.AccountColumn.Items.Clear();
 			foreach (NominalLedgerItemShort account in mAccounts)
 				mFrame.AccountColumn.Items.Add(AccountText(account));
+		}
+
+		/// <summary>A refresh notice: the accounts are read again for the helper's company.</summary>
+		public void CompanySelectionChanged(FrameworkStringLists.NotificationCodeEnum notification)
+		{
+			CompanySelectionChanged(0);
 		}
 
 		private static string AccountText(NominalLedgerItemShort account)

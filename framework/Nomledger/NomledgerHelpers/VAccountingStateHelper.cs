@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BaseWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
@@ -29,21 +30,24 @@ namespace NomledgerHelpers
 			mFinanceSetup = null;
 		}
 
+		/// <summary>The company; a VAccountingStateHelperException while none is set.</summary>
 		public CompanyShort GetCompanyShort()
 		{
+			if (mCompanyShort == null)
+				throw new VAccountingStateHelperException("No company is selected.", 1);
 			return mCompanyShort;
 		}
 
 		public CompanyShort GetCompany()
 		{
-			return mCompanyShort;
+			return GetCompanyShort();
 		}
 
 		/// <summary>The company's finance setup; a VException when no company is set or it has none.</summary>
 		public FinanceSetupShort GetFinanceSetup()
 		{
 			if (mCompanyShort == null || mCompanyShort.IsNew())
-				throw new VException("FinanceSetup", "No company is selected.", 2);
+				throw new VAccountingStateHelperException("No company is selected.", 1);
 			if (mFinanceSetup == null)
 				mFinanceSetup = FinanceSetupShort.GetFinanceSetupShort(mCompanyShort);
 			return mFinanceSetup;
@@ -56,6 +60,24 @@ namespace NomledgerHelpers
 			if (currency == null)
 				throw new VException("FinanceSetup", "The base currency of the finance setup doesn't exist.", 3);
 			return currency;
+		}
+
+		/// <summary>The company's financial year that holds the helper's date; a VException when there is none.</summary>
+		public FinancialYear GetFinancialYear()
+		{
+			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(GetCompanyShort().ObjectID)).FirstOrDefault(y => y.Contains(mDate));
+			if (year == null)
+				throw new VAccountingStateHelperException("There is no financial year for " + mDate + ".", 2);
+			return year;
+		}
+
+		/// <summary>The company's latest financial year; a VException when it has none.</summary>
+		public FinancialYear GetLastFinancialYear()
+		{
+			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(GetCompanyShort().ObjectID)).LastOrDefault();
+			if (year == null)
+				throw new VAccountingStateHelperException("The company has no financial year.", 3);
+			return year;
 		}
 
 		public void SetDate(VDate date)

@@ -52,6 +52,17 @@ namespace NomledgerHelpers
 			base.ClearBos();
 		}
 
+		/// <summary>
+		/// The user selected another row: the changes of the row left stay pending (Save stores every changed
+		/// row), so nothing is asked.
+		/// </summary>
+		public override bool GridSetSelected(int row)
+		{
+			if (row != mPos && mChanged && IsValid())
+				mChangedRows.Add(mPos);
+			return row == mPos || SetSelected(row);
+		}
+
 		/// <summary>Sets the check box of the row (also when called from code) and marks the row changed.</summary>
 		public override void GridCheckBoxClick(int col, int row, bool state)
 		{

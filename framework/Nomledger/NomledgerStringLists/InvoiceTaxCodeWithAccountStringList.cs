@@ -13,7 +13,7 @@ namespace NomledgerStringLists
 		/// <param name="receivable">true: a sales invoice (output tax); false: a purchase invoice (input tax).</param>
 		/// <param name="onlyValid">true: only the codes valid on the date; false: the codes of any date.</param>
 		public InvoiceTaxCodeWithAccountStringList(bool receivable, VDate date, ObjectID oidCompany, ObjectID oidLedger, bool onlyValid)
-			: base(FromStore(oidLedger, !receivable, onlyValid ? date : new VDate()))
+			: base(FromStore(oidLedger, !receivable, onlyValid ? date : new VDate("")))
 		{
 			SetInputTax(!receivable);
 		}

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using BaseWrapper;
+using FrameworkWrapper;
 
 namespace NomledgerWrapper
 {
@@ -12,6 +14,9 @@ namespace NomledgerWrapper
 		private ObjectID mOidCompany = new ObjectID();
 		private ObjectID mOidLedger = new ObjectID();
 		private string mBaseCurrency = "";
+		/// <summary>The codes of the currencies the company keeps amounts in besides its base currency.</summary>
+		private List<string> mSecondaryCurrencies = new List<string>();
+		private ObjectID mOidConversionTable = new ObjectID();
 
 		/// <summary>The company's finance setup; a VException when the company has none.</summary>
 		public static FinanceSetupShort GetFinanceSetupShort(CompanyShort company)
@@ -37,6 +42,22 @@ namespace NomledgerWrapper
 		public string GetBaseCurrencyCode()
 		{
 			return mBaseCurrency;
+		}
+
+		/// <summary>The secondary currencies (a new list each call; codes without a currency record are left out).</summary>
+		public List<VCurrency> GetSecondaryCurrencies()
+		{
+			return mSecondaryCurrencies.Select(c => VCurrency.GetCurrencyByCode(c)).Where(c => c != null).ToList();
+		}
+
+		public bool HasConversionTable()
+		{
+			return !mOidConversionTable.IsEmpty();
+		}
+
+		public ConversionTable GetConversionTable()
+		{
+			return ConversionTable.GetConversionTable(mOidConversionTable);
 		}
 
 		public void Dispose()

@@ -12,8 +12,8 @@ namespace NomledgerWrapper
 	{
 		private ObjectID mOidCompany = new ObjectID();
 		private VString mCode = new VString();
-		private VDate mStartDate = new VDate();
-		private VDate mEndDate = new VDate();
+		private VDate mStartDate = new VDate("");
+		private VDate mEndDate = new VDate("");
 		private bool mClosed;
 
 		public FinancialYear()
@@ -34,6 +34,11 @@ namespace NomledgerWrapper
 		public static List<FinancialYear> GetFinancialYears(ObjectID oidCompany)
 		{
 			return ObjectStore.GetAll<FinancialYear>(y => y.mOidCompany == oidCompany).OrderBy(y => y.mStartDate).ToList();
+		}
+
+		public bool IsNew()
+		{
+			return !IsStored();
 		}
 
 		public ObjectID GetObjectID()

@@ -10,6 +10,7 @@ namespace NomledgerWrapper
 	{
 		private VString mCode = new VString();
 		private VString mDescription = new VString();
+		private VString mShortName = new VString();
 
 		public NominalLedger()
 		{
@@ -20,6 +21,7 @@ namespace NomledgerWrapper
 			mOid = other.GetStoreOid();
 			mCode = new VString(other.mCode);
 			mDescription = new VString(other.mDescription);
+			mShortName = new VString(other.mShortName);
 		}
 
 		public static NominalLedger GetNominalLedger(ObjectID oid)
@@ -43,6 +45,17 @@ namespace NomledgerWrapper
 		public VString GetDescription()
 		{
 			return mDescription;
+		}
+
+		public VString GetShortName()
+		{
+			return mShortName;
+		}
+
+		/// <summary>True for the same stored ledger.</summary>
+		public bool IsEqual(NominalLedger other)
+		{
+			return other != null && other.GetStoreOid() == GetStoreOid();
 		}
 
 		public void Dispose()

@@ -13,6 +13,7 @@ namespace NomledgerWrapper
 		protected ObjectID mOidLedger = new ObjectID();
 		protected VString mCode = new VString();
 		protected VString mDescription = new VString();
+		protected VString mShortName = new VString();
 		protected bool mProfit;
 
 		public NominalLedgerItemShort()
@@ -25,6 +26,7 @@ namespace NomledgerWrapper
 			mOidLedger = new ObjectID(other.mOidLedger);
 			mCode = new VString(other.mCode);
 			mDescription = new VString(other.mDescription);
+			mShortName = new VString(other.mShortName);
 			mProfit = other.mProfit;
 		}
 
@@ -65,6 +67,23 @@ namespace NomledgerWrapper
 		public VString GetDescription()
 		{
 			return mDescription;
+		}
+
+		/// <summary>The account's short name (its description when it has none).</summary>
+		public VString GetShortname()
+		{
+			return mShortName.IsEmpty() ? mDescription : mShortName;
+		}
+
+		public LocalizedString GetLocalizedDescription()
+		{
+			return new LocalizedString(mDescription);
+		}
+
+		/// <summary>True for the same stored account.</summary>
+		public bool IsEqual(NominalLedgerItemShort other)
+		{
+			return other != null && other.GetStoreOid() == GetStoreOid();
 		}
 
 		public bool IsProfit()

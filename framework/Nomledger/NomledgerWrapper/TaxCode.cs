@@ -18,8 +18,8 @@ namespace NomledgerWrapper
 		private bool mInputTax;
 		private ObjectID mOidTaxAccount = new ObjectID();
 		private bool mNeedsConfirmation;
-		private VDate mValidFrom = new VDate();
-		private VDate mValidUntil = new VDate();
+		private VDate mValidFrom = new VDate("");
+		private VDate mValidUntil = new VDate("");
 
 		/// <summary>
 		/// The tax codes of the ledger (of every ledger for an empty oid) on that side that are valid on the

@@ -74,6 +74,30 @@ namespace VNomledgerDialogs
 			return Show(code, NominalLedgerItemShort.GetNominalAccounts(ledger.GetObjectID(), ProfitEnum.EVERYONE), multiSelect, mustShow);
 		}
 
+		/// <summary>Picks one or several of the ledger's accounts of both account classes (ALL passes every account).</summary>
+		public DialogResult ShowAccounts(string code, AssetEnum accountClass, AssetEnum assetKind, NominalLedger ledger, bool multiSelect, bool mustShow)
+		{
+			return Show(code, NominalLedgerItemShort.GetNominalAccounts(ledger.GetObjectID(), ProfitEnum.EVERYONE)
+				.Where(a => IsOfClass(a, accountClass) && IsOfClass(a, assetKind)).ToList(), multiSelect, mustShow);
+		}
+
+		/// <summary>Picks one or several of the ledger's accounts of an account class.</summary>
+		public DialogResult ShowAccounts(string code, NominalLedger ledger, AssetEnum accountClass, bool multiSelect, bool mustShow)
+		{
+			return ShowAccounts(code, accountClass, AssetEnum.ALL, ledger, multiSelect, mustShow);
+		}
+
+		/// <summary>Picks one or several of the ledger's balance sheet accounts.</summary>
+		public DialogResult ShowBalanceSheetAccounts(string code, NominalLedger ledger, bool multiSelect, bool mustShow)
+		{
+			return ShowAccounts(code, AssetEnum.BALANCE_SHEET, AssetEnum.ALL, ledger, multiSelect, mustShow);
+		}
+
+		private static bool IsOfClass(NominalLedgerItemShort account, AssetEnum accountClass)
+		{
+			return accountClass == AssetEnum.ALL || account.IsProfit() == (accountClass == AssetEnum.PROFIT_AND_LOSS);
+		}
+
 		/// <summary>
 		/// Lists the accounts whose code starts with the typed code; a code naming exactly one of them is
 		/// taken without showing the dialog unless mustShow.

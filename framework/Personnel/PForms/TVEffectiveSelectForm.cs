@@ -11,8 +11,8 @@ namespace PForms
 	/// </summary>
 	public class TVEffectiveSelectForm : Form
 	{
+		public CheckBox DestinationTimePointCheckBox;
 		public DateTimePicker DestinationTimePointDateTimePicker;
-		public Label DestinationTimePointLabel;
 		public Button OkButton;
 		public Button CancelSelectButton;
 
@@ -24,24 +24,22 @@ namespace PForms
 		/// <summary>The ticked day, empty for the complete history.</summary>
 		public VDate GetDestinationTimePoint()
 		{
-			return DestinationTimePointDateTimePicker.Checked ? new VDate(DestinationTimePointDateTimePicker.Value) : new VDate();
+			return DestinationTimePointCheckBox.Checked ? new VDate(DestinationTimePointDateTimePicker.Value) : new VDate("");
 		}
 
 		private void InitializeComponent()
 		{
-			DestinationTimePointLabel = new Label();
+			DestinationTimePointCheckBox = new CheckBox();
 			DestinationTimePointDateTimePicker = new DateTimePicker();
 			OkButton = new Button();
 			CancelSelectButton = new Button();
 			SuspendLayout();
-			DestinationTimePointLabel.Text = "Historie zum Stand (ohne Datum: komplette Historie)";
-			DestinationTimePointLabel.Location = new Point(8, 12);
-			DestinationTimePointLabel.AutoSize = true;
+			DestinationTimePointCheckBox.Text = "Historie zum Stand (sonst komplette Historie)";
+			DestinationTimePointCheckBox.Location = new Point(8, 8);
+			DestinationTimePointCheckBox.AutoSize = true;
 			DestinationTimePointDateTimePicker.Location = new Point(8, 36);
 			DestinationTimePointDateTimePicker.Size = new Size(160, 21);
 			DestinationTimePointDateTimePicker.Format = DateTimePickerFormat.Short;
-			DestinationTimePointDateTimePicker.ShowCheckBox = true;
-			DestinationTimePointDateTimePicker.Checked = false;
 			OkButton.Text = "OK";
 			OkButton.Location = new Point(136, 72);
 			OkButton.DialogResult = DialogResult.OK;
@@ -51,7 +49,7 @@ namespace PForms
 			AcceptButton = OkButton;
 			CancelButton = CancelSelectButton;
 			ClientSize = new Size(300, 104);
-			Controls.AddRange(new Control[] { DestinationTimePointLabel, DestinationTimePointDateTimePicker, OkButton, CancelSelectButton });
+			Controls.AddRange(new Control[] { DestinationTimePointCheckBox, DestinationTimePointDateTimePicker, OkButton, CancelSelectButton });
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;

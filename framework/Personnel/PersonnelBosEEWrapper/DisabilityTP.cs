@@ -16,7 +16,7 @@ namespace PersonnelBosEEWrapper
 		/// <summary>The effective-until moment of a slice no correction has superseded.</summary>
 		private static readonly DateTime OPEN = new DateTime(9999, 12, 31);
 		private string mOidRoot = "";
-		private VDate mValidFrom = new VDate();
+		private VDate mValidFrom = new VDate("");
 		private DateTime mEffectiveFrom;
 		private DateTime mEffectiveUntil = OPEN;
 		private string mIdCardNumber = "";
@@ -24,11 +24,11 @@ namespace PersonnelBosEEWrapper
 		private OfficeEnum mIssueOfficeOfProof;
 		private string mLevelOfDisability = "";
 		private string mDomicileOffice = "";
-		private VDate mProofValidFrom = new VDate();
-		private VDate mProofValidUntil = new VDate();
-		private VDate mDiccontinuationHeS = new VDate();
-		private VDate mStartOfEducation = new VDate();
-		private VDate mEndOfEducation = new VDate();
+		private VDate mProofValidFrom = new VDate("");
+		private VDate mProofValidUntil = new VDate("");
+		private VDate mDiccontinuationHeS = new VDate("");
+		private VDate mStartOfEducation = new VDate("");
+		private VDate mEndOfEducation = new VDate("");
 		private bool mWorkingPlaceCollective;
 		private bool mWorkingPlaceOfApprentice;
 		private bool mWorkingPlaceOfParagraph73;
@@ -39,13 +39,13 @@ namespace PersonnelBosEEWrapper
 		[NonSerialized]
 		private SexEnum mSex;
 		[NonSerialized]
-		private VDate mDateOfBirth = new VDate();
+		private VDate mDateOfBirth = new VDate("");
 		[NonSerialized]
 		private string mDomicile = "";
 		[NonSerialized]
-		private VDate mDateOfEntry = new VDate();
+		private VDate mDateOfEntry = new VDate("");
 		[NonSerialized]
-		private VDate mDateOfWithDrawal = new VDate();
+		private VDate mDateOfWithDrawal = new VDate("");
 		[NonSerialized]
 		private string mOccupationKey = "";
 		[NonSerialized]

@@ -15,7 +15,7 @@ namespace PersonnelBosEEWrapper
 		private const string DOMAIN = "EEDisability";
 		private DisabilityRoot mRoot = new DisabilityRoot();
 		private DisabilityTP mHistory = new DisabilityTP();
-		private VDate mValidFrom = new VDate();
+		private VDate mValidFrom = new VDate("");
 		private VDate mValidUntil = new VDate(VDate.MAXDATE);
 
 		/// <summary>True after a failed save; the view then restarts from its last retrieved state.</summary>
@@ -95,7 +95,7 @@ namespace PersonnelBosEEWrapper
 
 		public VDate GetEffectiveFrom()
 		{
-			return IsNew() ? new VDate() : new VDate(mHistory.GetEffectiveFromMoment());
+			return IsNew() ? new VDate("") : new VDate(mHistory.GetEffectiveFromMoment());
 		}
 
 		/// <summary>The day the slice was superseded, the latest day while it is current.</summary>
@@ -107,7 +107,7 @@ namespace PersonnelBosEEWrapper
 		/// <summary>
 		/// Stores the record: the root, and the slice as a new version effective from now; the stored version it
 		/// corrects ends being effective now. Refused without employee or valid-from, with proof or education dates
-		/// in the wrong order, or for a second record of the same employee.
+		/// in the wrong order, for a second record of the same employee, or for a version already superseded.
 		/// </summary>
 		public void Commit()
 		{
@@ -122,11 +122,13 @@ namespace PersonnelBosEEWrapper
 				CheckOrder(mHistory.GetStartOfEducation(), mHistory.GetEndOfEducation(), "The education ends before it starts.");
 				if (!mRoot.IsStored())
 					CheckNoRecord(employee.GetStoreOid());
+				DisabilityTP stored = mHistory.IsStored() ? ObjectStore.Get<DisabilityTP>(mHistory.GetStoreOid()) : null;
+				if (stored != null && !stored.IsCurrent())
+					throw new VException(DOMAIN, "A superseded version of the history can't be changed.", 7);
 				DateTime now = DateTime.Now;
 				now = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
 				ObjectStore.Commit(mRoot);
 				var records = new List<StoreRecord>();
-				DisabilityTP stored = mHistory.IsStored() ? ObjectStore.Get<DisabilityTP>(mHistory.GetStoreOid()) : null;
 				if (stored != null)
 				{
 					stored.SetEffectiveUntil(now);

@@ -13,7 +13,7 @@ namespace PersonnelBosEEWrapper
 		private string mOidPCompany = "";
 		private int? mPnr;
 		private string mSurname = "";
-		private VDate mFixedDateOfWithDrawal = new VDate();
+		private VDate mFixedDateOfWithDrawal = new VDate("");
 		private string mReferenceNoProof = "";
 		private string mIdCardNumber = "";
 		private PersonGroupDisabilityEnum? mPersonGroupDisability;
@@ -27,11 +27,6 @@ namespace PersonnelBosEEWrapper
 		public void SetPnr(int pnr)
 		{
 			mPnr = pnr;
-		}
-
-		public void ClearPnr()
-		{
-			mPnr = null;
 		}
 
 		public void SetSurname(string surname)

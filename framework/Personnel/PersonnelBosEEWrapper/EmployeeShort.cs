@@ -13,9 +13,9 @@ namespace PersonnelBosEEWrapper
 		private int mPersonnelNumber;
 		private string mSurname = "";
 		private string mFirstname = "";
-		private VDate mDateOfEntry = new VDate();
-		private VDate mDateOfWithDrawal = new VDate();
-		private VDate mJournalizedUntil = new VDate();
+		private VDate mDateOfEntry = new VDate("");
+		private VDate mDateOfWithDrawal = new VDate("");
+		private VDate mJournalizedUntil = new VDate("");
 		private string mOidPCompany = "";
 
 		public EmployeeShort()

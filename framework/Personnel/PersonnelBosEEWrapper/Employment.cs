@@ -14,10 +14,10 @@ namespace PersonnelBosEEWrapper
 	public class Employment : StoreRecord
 	{
 		private string mOidEmployee = "";
-		private VDate mValidFrom = new VDate();
+		private VDate mValidFrom = new VDate("");
 		private string mStdCompanyNumber = "";
 		private SexEnum mSex;
-		private VDate mDateOfBirth = new VDate();
+		private VDate mDateOfBirth = new VDate("");
 		private string mDomicile = "";
 		private string mOccupationKey = "";
 		private string mOccupationDesignation = "";

@@ -16,7 +16,7 @@ namespace PersonnelGui
 	{
 		protected StateType mListType;
 		/// <summary>The day an effective list shows the history as of; empty for the complete history.</summary>
-		private VDate mEffectiveDate = new VDate();
+		private VDate mEffectiveDate = new VDate("");
 		private bool mTranslationStarted;
 
 		protected VPListState(VDocumentController controller)
@@ -90,7 +90,7 @@ namespace PersonnelGui
 		/// <summary>Shows the current values of the selected record.</summary>
 		public void HistoryList()
 		{
-			ShowList(StateNavigation.HISTORY_STATE, new VDate());
+			ShowList(StateNavigation.HISTORY_STATE, new VDate(""));
 		}
 
 		/// <summary>Asks for the day (none: complete history) and shows the selected record's history.</summary>

@@ -190,9 +190,10 @@ namespace BaseWrapper
 
         private static Type ResolveType(string name)
         {
-            if (mTypes == null)
+            Dictionary<string, Type> known = mTypes;
+            if (known == null)
             {
-                mTypes = new Dictionary<string, Type>();
+                known = new Dictionary<string, Type>();
                 var ambiguous = new HashSet<string>();
                 foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                 {
@@ -204,20 +205,21 @@ namespace BaseWrapper
                     {
                         if (!typeof(StoreRecord).IsAssignableFrom(t) || t.IsAbstract)
                             continue;
-                        mTypes[t.FullName] = t;
-                        if (mTypes.ContainsKey(t.Name) && mTypes[t.Name] != t)
+                        known[t.FullName] = t;
+                        if (known.ContainsKey(t.Name) && known[t.Name] != t)
                             ambiguous.Add(t.Name);
                         else
-                            mTypes[t.Name] = t;
+                            known[t.Name] = t;
                     }
                 }
                 foreach (string a in ambiguous)
-                    mTypes.Remove(a);
+                    known.Remove(a);
+                mTypes = known;
                 AppDomain.CurrentDomain.AssemblyLoad -= OnAssemblyLoad;
                 AppDomain.CurrentDomain.AssemblyLoad += OnAssemblyLoad;
             }
             Type type;
-            return mTypes.TryGetValue(name, out type) ? type : null;
+            return known.TryGetValue(name, out type) ? type : null;
         }
 
         private static void OnAssemblyLoad(object sender, AssemblyLoadEventArgs args)
@@ -298,7 +300,7 @@ namespace BaseWrapper
             {
                 object value = f.GetValue(record);
                 if (f.Name == "mOid")
-                    e.AddFirst(new XAttribute("oid", value ?? ""));
+                    e.Add(new XAttribute("oid", value ?? ""));
                 else if (value != null)
                     e.Add(WriteValue(f.Name, value, f.FieldType));
             }

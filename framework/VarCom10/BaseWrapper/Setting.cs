@@ -4,14 +4,14 @@ using System.Collections.Generic;
 namespace BaseWrapper
 {
 	/// <summary>
-	/// One per-user setting (section, key, value) of a category, kept in the object store.
+	/// One per-user setting (section, ident, value) of a category, kept in the object store.
 	/// </summary>
 	public class Setting : StoreRecord, IDisposable
 	{
 		private string mUserID = "";
 		private string mCategory = "";
 		private string mSection = "";
-		private string mKey = "";
+		private string mIdent = "";
 		private string mValue = "";
 
 		public Setting()
@@ -21,7 +21,7 @@ namespace BaseWrapper
 		public Setting(Setting other)
 		{
 			mSection = other.mSection;
-			mKey = other.mKey;
+			mIdent = other.mIdent;
 			mValue = other.mValue;
 		}
 
@@ -56,14 +56,14 @@ namespace BaseWrapper
 			mSection = section ?? "";
 		}
 
-		public string GetKey()
+		public string GetIdent()
 		{
-			return mKey;
+			return mIdent;
 		}
 
-		public void SetKey(string key)
+		public void SetIdent(string ident)
 		{
-			mKey = key ?? "";
+			mIdent = ident ?? "";
 		}
 
 		public string GetValue()

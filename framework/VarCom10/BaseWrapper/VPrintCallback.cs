@@ -70,15 +70,21 @@ namespace BaseWrapper
 		/// Writes the report through the report engine into &lt;data folder&gt;/reports (under the given file name,
 		/// if any), raises EventFinish with the row count and answers the written file's path (empty when stopped).
 		/// </summary>
-		public string Run(ReportExportFormatEnum format, string fileName)
+		public virtual string Run(ReportExportFormatEnum format, string fileName)
 		{
 			if (mStopped)
 				return "";
 			string folder = Path.Combine(ObjectStore.GetDataFolder(), "reports");
 			mFileName = Stubs.ReportEngine.WriteReport(folder, mReportName, format.ToString(), mRows, fileName);
-			if (EventFinish != null)
-				EventFinish(mRows.Count);
+			OnFinish(mRows.Count);
 			return mFileName;
+		}
+
+		/// <summary>Raises EventFinish (for a subclass that writes its output itself).</summary>
+		protected void OnFinish(int totalcount)
+		{
+			if (EventFinish != null)
+				EventFinish(totalcount);
 		}
 
 		public void Dispose()

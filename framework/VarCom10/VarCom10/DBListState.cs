@@ -11,7 +11,7 @@ namespace VarCom10
 	/// Like VListState it keeps the selected object (mPos), is the data source and navigator of its detail
 	/// state and creates, saves and deletes the selected object.
 	/// </summary>
-	public class DBListState<T, D> : VState, DataSource<T, D>
+	public class DBListState<T, D> : VBaseListStateImpl, DataSource<T, D>
 	{
 		protected SortableBindingList<T> mBos;
 		protected int mPos = -1;

@@ -20,7 +20,7 @@ namespace VarCom10
 		{
 			if (form == null || string.IsNullOrEmpty(name))
 				return null;
-			foreach (TTntActionList list in GetActionLists(form))
+			foreach (ActionListProvider list in GetActionLists(form))
 			{
 				TTntAction action = list.FindAction(name);
 				if (action != null)
@@ -33,16 +33,16 @@ namespace VarCom10
 		}
 
 		/// <summary>The action lists of a form: those in its fields, then those among its controls.</summary>
-		public static List<TTntActionList> GetActionLists(Control form)
+		public static List<ActionListProvider> GetActionLists(Control form)
 		{
-			List<TTntActionList> lists = new List<TTntActionList>();
+			List<ActionListProvider> lists = new List<ActionListProvider>();
 			for (Type type = form.GetType(); type != null && type != typeof(Control); type = type.BaseType)
 			{
 				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (typeof(TTntActionList).IsAssignableFrom(field.FieldType))
+					if (typeof(ActionListProvider).IsAssignableFrom(field.FieldType))
 					{
-						TTntActionList list = field.GetValue(form) as TTntActionList;
+						ActionListProvider list = field.GetValue(form) as ActionListProvider;
 						if (list != null && !lists.Contains(list))
 							lists.Add(list);
 					}
@@ -52,11 +52,11 @@ namespace VarCom10
 			return lists;
 		}
 
-		private static void CollectLists(Control parent, List<TTntActionList> lists)
+		private static void CollectLists(Control parent, List<ActionListProvider> lists)
 		{
 			foreach (Control control in parent.Controls)
 			{
-				TTntActionList list = control as TTntActionList;
+				ActionListProvider list = control as ActionListProvider;
 				if (list != null && !lists.Contains(list))
 					lists.Add(list);
 				if (control.Controls.Count > 0 && !(control is Form))
@@ -72,7 +72,7 @@ namespace VarCom10
 			Form form = item.Owner.FindForm();
 			if (form == null)
 				return false;
-			foreach (TTntActionList list in GetActionLists(form))
+			foreach (ActionListProvider list in GetActionLists(form))
 			{
 				if (list.GetAction(item) != null)
 					return true;

@@ -11,6 +11,8 @@ namespace VarCom10
 	public class NewCallbackListState<T, TCallback, D> : VListState<T, D> where TCallback : VCallback
 	{
 		protected TCallback mCallback;
+		private bool mLoading;
+		private bool mFinishPending;
 
 		public NewCallbackListState()
 		{
@@ -30,7 +32,10 @@ namespace VarCom10
 			return default(TCallback);
 		}
 
-		/// <summary>Starts the result set and reads all it holds.</summary>
+		/// <summary>
+		/// Starts the result set and reads all it holds; then selects an object and tells Finished (when the
+		/// result set is complete).
+		/// </summary>
 		public override void Load()
 		{
 			int oldPos = mPos;
@@ -40,6 +45,7 @@ namespace VarCom10
 				{
 					mBos = new List<T>();
 					mPos = -1;
+					mFinishPending = false;
 					if (mGrid != null)
 					{
 						using (new Guard(mDocumentController))
@@ -50,13 +56,19 @@ namespace VarCom10
 					mCallback = GetCallback();
 					if (mCallback != null)
 					{
-						using (new Guard(mDocumentController))
+						mLoading = true;
+						try
 						{
-							PollData(mCallback.Count);
+							using (new Guard(mDocumentController))
+							{
+								PollData(mCallback.Count);
+							}
+						}
+						finally
+						{
+							mLoading = false;
 						}
 					}
-					if (mCallback == null || mCallback.IsFinished())
-						Finished();
 					if (SelectedBoAfterLoad() && mBos.Count > 0)
 						mPos = Math.Max(0, Math.Min(oldPos, mBos.Count - 1));
 					SelectGridRow();
@@ -67,6 +79,11 @@ namespace VarCom10
 				mBos = new List<T>();
 				mPos = -1;
 				LoadExceptionHandler(e);
+			}
+			if (mCallback == null || mFinishPending)
+			{
+				mFinishPending = false;
+				Finished();
 			}
 		}
 
@@ -99,8 +116,13 @@ namespace VarCom10
 			return (T)Activator.CreateInstance(typeof(T), item);
 		}
 
+		/// <summary>The result set is complete and read: Finished runs (once the loading is over).</summary>
 		protected virtual void CallbackFinishedAndNoDataLeft()
 		{
+			if (mLoading)
+				mFinishPending = true;
+			else
+				Finished();
 		}
 
 		/// <summary>Called when the result set has been read completely.</summary>

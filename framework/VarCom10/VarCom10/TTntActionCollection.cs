@@ -4,13 +4,13 @@ using Burkovsky.Controls;
 namespace VarCom10
 {
 	/// <summary>
-	/// The actions of a TTntActionList; an action added here learns its list.
+	/// The actions of an action list; an action added here learns its list.
 	/// </summary>
 	public class TTntActionCollection : Collection<TTntAction>
 	{
-		private readonly TTntActionList mOwner;
+		private readonly ActionListProvider mOwner;
 
-		public TTntActionCollection(TTntActionList owner)
+		public TTntActionCollection(ActionListProvider owner)
 		{
 			mOwner = owner;
 		}

@@ -68,6 +68,20 @@ namespace VarCom10
 			set { mRequiredColor = value; ShowRequired(); }
 		}
 
+		/// <summary>Removes all items and the text.</summary>
+		public void Clear()
+		{
+			Items.Clear();
+			Text = "";
+		}
+
+		/// <summary>The locale changed: the items are taken again from VItems (the texts stay in one language).</summary>
+		public void LocaleChanged()
+		{
+			if (mVItems != null)
+				VItems = mVItems;
+		}
+
 		public bool IsRequiredMissing()
 		{
 			return mRequired && SelectedIndex < 0 && Text.Trim().Length == 0;

@@ -68,7 +68,7 @@ namespace VarCom10
 			base.OnSelectedIndexChanged(e);
 			if (mSilent || mController == null || SelectedIndex == mIndex)
 				return;
-			if (mController.CompanySelectionChanged(SelectedIndex))
+			if (mController.SelectCompany(SelectedIndex))
 				mIndex = SelectedIndex;
 			else
 				SelectIndexSilently(mIndex);

@@ -47,11 +47,41 @@ namespace VarCom10
 		{
 		}
 
+		/// <summary>
+		/// A key went down in the view: Enter in a field moves to the next field (when the controller takes Enter
+		/// like Tab); then the current state handles the key.
+		/// </summary>
 		public virtual void HandleKeyDown(object sender, KeyEventArgs e)
 		{
 			VDocumentController controller = GetDocumentController();
-			if (controller != null && controller.GetCurrentState() != null)
+			if (controller == null)
+				return;
+			if (e.KeyCode == Keys.Return && !e.Control && !e.Alt && controller.GetEnterLikeTab() && IsFieldFocused())
+			{
+				SelectNextControl(FocusedControl(), !e.Shift, true, true, true);
+				e.SuppressKeyPress = true;
+			}
+			if (controller.GetCurrentState() != null)
 				controller.GetCurrentState().HandleKeyDown(sender, e);
+		}
+
+		/// <summary>The innermost focused control of the view.</summary>
+		private Control FocusedControl()
+		{
+			Control focused = ActiveControl;
+			while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+				focused = ((ContainerControl)focused).ActiveControl;
+			return focused;
+		}
+
+		/// <summary>True when an input field (one line text, combo box, check box) has the focus.</summary>
+		private bool IsFieldFocused()
+		{
+			Control focused = FocusedControl();
+			TextBoxBase text = focused as TextBoxBase;
+			if (text != null)
+				return !text.Multiline;
+			return focused is ComboBox || focused is CheckBox || focused is RadioButton;
 		}
 
 		public virtual void HandleKeyPressed(object sender, KeyPressEventArgs e)

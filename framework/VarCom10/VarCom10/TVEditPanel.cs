@@ -70,6 +70,12 @@ namespace VarCom10
 			return mEdit;
 		}
 
+		/// <summary>The text field of the panel.</summary>
+		public TVEdit EditControl
+		{
+			get { return mEdit; }
+		}
+
 		/// <summary>The button's image.</summary>
 		public Image Bitmap
 		{

@@ -10,11 +10,8 @@ namespace VarCom10
 	/// A number field: takes digits (and a sign and decimal separator unless IntegerOnly / PositiveValuesOnly)
 	/// and shows the number with its decimal places.
 	/// </summary>
-	public class TVNumberField : TextBox
+	public class TVNumberField : TVEdit
 	{
-		private bool mRequired;
-		private Color mRequiredColor = RequiredField.DefaultColor;
-
 		public TVNumberField()
 		{
 			TextAlign = HorizontalAlignment.Right;
@@ -35,18 +32,6 @@ namespace VarCom10
 		public bool ShowThousandSeparator { get; set; }
 
 		public bool ShowZero { get; set; }
-
-		public bool Required
-		{
-			get { return mRequired; }
-			set { mRequired = value; ShowRequired(); }
-		}
-
-		public Color RequiredColor
-		{
-			get { return mRequiredColor; }
-			set { mRequiredColor = value; ShowRequired(); }
-		}
 
 		public bool IsEmpty()
 		{
@@ -78,6 +63,18 @@ namespace VarCom10
 			SetDecimal(value, 0);
 		}
 
+		public void SetDecimal(decimal value)
+		{
+			SetDecimal(value, IntegerOnly ? 0 : DecimalPlaces);
+		}
+
+		/// <summary>Shows the typed number in the field's format.</summary>
+		public void Format()
+		{
+			if (!IsEmpty())
+				SetDecimal(GetDecimal());
+		}
+
 		private void SetDecimal(decimal value, int decimals)
 		{
 			if (value == 0 && !ShowZero)
@@ -103,15 +100,10 @@ namespace VarCom10
 			base.OnKeyPress(e);
 		}
 
-		protected override void OnTextChanged(EventArgs e)
+		protected override void OnLeave(EventArgs e)
 		{
-			ShowRequired();
-			base.OnTextChanged(e);
-		}
-
-		private void ShowRequired()
-		{
-			BackColor = RequiredField.BackColorOf(mRequired && Enabled && !ReadOnly, Text.Length == 0, mRequiredColor, SystemColors.Window);
+			Format();
+			base.OnLeave(e);
 		}
 	}
 }

@@ -13,6 +13,8 @@ namespace VarCom10
 		/// <summary>A message from the opened view.</summary>
 		public event MasterMessageEvent OnReceiveMessage;
 
+		private TVDocument mOpened;
+
 		public TVObjectDetails()
 		{
 			Cursor = Cursors.Hand;
@@ -53,8 +55,8 @@ namespace VarCom10
 			if (SwitchToDetail)
 				parameter += "DETAIL=1;";
 			parameter += Parameter ?? "";
-			TVDocument document = TVDocument.ViewOpener(FormClassName + (parameter.Length != 0 ? "?" + parameter : ""));
-			return document;
+			mOpened = TVDocument.ViewOpener(FormClassName + (parameter.Length != 0 ? "?" + parameter : ""));
+			return mOpened;
 		}
 
 		/// <summary>Passes a message of the opened view on to OnReceiveMessage.</summary>
@@ -62,6 +64,29 @@ namespace VarCom10
 		{
 			if (OnReceiveMessage != null)
 				OnReceiveMessage(message, data);
+		}
+
+		/// <summary>Sends a message to the view opened last (it receives it through its OnReceiveMessage).</summary>
+		public void SendMsg(int message, object data)
+		{
+			if (mOpened != null && !mOpened.IsDisposed)
+			{
+				foreach (TVObjectDetails details in FindDetails(mOpened))
+					details.SendMessage(message, data);
+			}
+		}
+
+		private static System.Collections.Generic.List<TVObjectDetails> FindDetails(Control parent)
+		{
+			System.Collections.Generic.List<TVObjectDetails> found = new System.Collections.Generic.List<TVObjectDetails>();
+			foreach (Control control in parent.Controls)
+			{
+				if (control is TVObjectDetails)
+					found.Add((TVObjectDetails)control);
+				else
+					found.AddRange(FindDetails(control));
+			}
+			return found;
 		}
 
 		protected override void OnClick(EventArgs e)

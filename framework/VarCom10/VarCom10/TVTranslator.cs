@@ -75,14 +75,40 @@ namespace VarCom10
 		protected override void OnParentChanged(EventArgs e)
 		{
 			base.OnParentChanged(e);
+			FindFormLater();
+		}
+
+		/// <summary>
+		/// Subscribes to the Load of the form the translator ends up on; while a frame holding it is not yet on
+		/// a form, waits for the topmost parent to be placed.
+		/// </summary>
+		private void FindFormLater()
+		{
 			Form form = FindForm();
+			if (form == null)
+			{
+				Control top = this;
+				while (top.Parent != null)
+					top = top.Parent;
+				if (top != this)
+				{
+					top.ParentChanged -= AncestorParentChanged;
+					top.ParentChanged += AncestorParentChanged;
+				}
+				return;
+			}
 			if (form == mForm)
 				return;
 			if (mForm != null)
 				mForm.Load -= FormLoad;
 			mForm = form;
-			if (mForm != null)
-				mForm.Load += FormLoad;
+			mForm.Load += FormLoad;
+		}
+
+		private void AncestorParentChanged(object sender, EventArgs e)
+		{
+			((Control)sender).ParentChanged -= AncestorParentChanged;
+			FindFormLater();
 		}
 
 		private void FormLoad(object sender, EventArgs e)

@@ -39,9 +39,9 @@ namespace VarCom10
 			{
 				using (new Guard(mDocumentController))
 				{
+					EnableView(true);
 					FillData();
 				}
-				EnableView(true);
 				mChanged = IsNew();
 			}
 			else

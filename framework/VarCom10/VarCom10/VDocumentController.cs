@@ -151,6 +151,12 @@ namespace VarCom10
 				mState.Create();
 		}
 
+		public virtual void Duplicate()
+		{
+			if (mState != null && mState.IsCreateable())
+				mState.DoDuplicate();
+		}
+
 		public virtual void Delete()
 		{
 			if (mState != null && mState.IsDeleteable())
@@ -337,20 +343,24 @@ namespace VarCom10
 		}
 
 		/// <summary>
-		/// The user chose the company at index: the current state may refuse (unsaved changes); else the
-		/// company becomes current and the state reloads for it. Answers whether it changed.
+		/// Whether the company may change to the one at index now: the current state may refuse (unsaved
+		/// changes the user keeps).
 		/// </summary>
-		public virtual bool CompanySelectionChanged(int index)
+		public virtual bool CanCompanySelectionChange(int index)
+		{
+			return mState == null || mState.CanCompanySelectionChange(index);
+		}
+
+		/// <summary>
+		/// The company at index becomes current: the current state reloads for it and the other states check
+		/// their data against it.
+		/// </summary>
+		public virtual void CompanySelectionChanged(int index)
 		{
 			if (mCompanyComboBox == null)
-				return false;
+				return;
 			List<CompanyShort> companies = mCompanyComboBox.GetCompanies();
-			CompanyShort company = index >= 0 && index < companies.Count ? companies[index] : null;
-			if (company != null && mCurrentCompany != null && company.ObjectID == mCurrentCompany.ObjectID)
-				return true;
-			if (mState != null && !mState.CanCompanySelectionChange(index))
-				return false;
-			mCurrentCompany = company;
+			mCurrentCompany = index >= 0 && index < companies.Count ? companies[index] : null;
 			if (mState != null)
 			{
 				mState.CompanySelectionChanged(index);
@@ -361,13 +371,27 @@ namespace VarCom10
 				}
 			}
 			UpdateActions();
+		}
+
+		/// <summary>The user chose the company at index; answers whether it became current.</summary>
+		public bool SelectCompany(int index)
+		{
+			if (mCompanyComboBox == null)
+				return false;
+			List<CompanyShort> companies = mCompanyComboBox.GetCompanies();
+			CompanyShort company = index >= 0 && index < companies.Count ? companies[index] : null;
+			if (company != null && mCurrentCompany != null && company.ObjectID == mCurrentCompany.ObjectID)
+				return true;
+			if (!CanCompanySelectionChange(index))
+				return false;
+			CompanySelectionChanged(index);
 			return true;
 		}
 
 		/// <summary>Selects a company (by its place in the combo) from code.</summary>
 		public void SetCurrentCompanyIndex(int index)
 		{
-			if (mCompanyComboBox != null && CompanySelectionChanged(index))
+			if (mCompanyComboBox != null && SelectCompany(index))
 				mCompanyComboBox.SelectIndexSilently(index);
 		}
 

@@ -23,6 +23,7 @@ namespace VarCom10
 		private bool mEditorMode;
 		private bool mShowZero = true;
 		private readonly Dictionary<long, int> mCellImages = new Dictionary<long, int>();
+		private TTntStringList mComboItems;
 
 		public event OnCanEditCellEvent OnCanEditCell;
 		public event OnCheckBoxClickEvent OnCheckBoxClick;
@@ -90,7 +91,7 @@ namespace VarCom10
 		[Browsable(false)]
 		public int RowsCount
 		{
-			get { return Rows.Count; }
+			get { return DataRowCount(); }
 			set { SetRowCount(value); }
 		}
 
@@ -100,7 +101,13 @@ namespace VarCom10
 
 		public int GetRowCount()
 		{
-			return Rows.Count;
+			return DataRowCount();
+		}
+
+		/// <summary>The rows without the grid's empty row for new input.</summary>
+		private int DataRowCount()
+		{
+			return Rows.Count - (AllowUserToAddRows && NewRowIndex >= 0 ? 1 : 0);
 		}
 
 		private void SetRowCount(int count)
@@ -109,10 +116,10 @@ namespace VarCom10
 				count = 0;
 			if (ColumnCount == 0)
 				return;
-			while (Rows.Count > count)
-				Rows.RemoveAt(Rows.Count - 1);
-			if (Rows.Count < count)
-				Rows.Add(count - Rows.Count);
+			while (DataRowCount() > count)
+				Rows.RemoveAt(DataRowCount() - 1);
+			if (DataRowCount() < count)
+				Rows.Add(count - DataRowCount());
 		}
 
 		/// <summary>Removes every row but one and blanks that one.</summary>
@@ -122,6 +129,7 @@ namespace VarCom10
 			mCellImages.Clear();
 			Rows.Clear();
 			SetRowCount(1);
+			ClearSelection();
 		}
 
 		public void AppendRow()
@@ -132,7 +140,7 @@ namespace VarCom10
 		/// <summary>Adds a row at the end; update = false defers the repaint (a batch of rows).</summary>
 		public void AppendRow(bool update)
 		{
-			SetRowCount(Rows.Count + 1);
+			SetRowCount(DataRowCount() + 1);
 			if (update)
 				Invalidate();
 		}
@@ -157,14 +165,14 @@ namespace VarCom10
 
 		public bool IsRowIndexValid(int row)
 		{
-			return row >= 0 && row < Rows.Count;
+			return row >= 0 && row < DataRowCount();
 		}
 
 		public void SetCellValue(int col, int row, object value)
 		{
 			if (col < 0 || col >= ColumnCount || row < 0)
 				return;
-			if (row >= Rows.Count)
+			if (row >= DataRowCount())
 				SetRowCount(row + 1);
 			this[col, row].Value = value;
 		}
@@ -241,12 +249,11 @@ namespace VarCom10
 				Columns[col].Visible = true;
 		}
 
+		/// <summary>The items the combo box editor of the grid offers.</summary>
 		public void AssignComboItems(TTntStringList items)
 		{
 			mComboItems = items;
 		}
-
-		private TTntStringList mComboItems;
 
 		public TTntStringList GetComboItems()
 		{
@@ -542,16 +549,6 @@ namespace VarCom10
 				ControlPaint.DrawCheckBox(e.Graphics, box, ValueToBool(e.Value) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
 			}
 			e.Handled = true;
-		}
-
-		protected override void OnCurrentCellChanged(EventArgs e)
-		{
-			base.OnCurrentCellChanged(e);
-		}
-
-		protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)
-		{
-			base.OnRowValidating(e);
 		}
 
 		/// <summary>Asks OnRowChanging / OnCellChanging whether the current cell may move.</summary>

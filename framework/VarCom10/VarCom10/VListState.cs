@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using BaseWrapper;
 
@@ -10,7 +11,7 @@ namespace VarCom10
 	/// at mPos), keeps the selected one (mPos) and is the data source and navigator of its detail state. New
 	/// adds an object (CreateImpl), Delete deletes the selected one (DeleteImpl), Save commits it (SaveImpl).
 	/// </summary>
-	public class VListState<T, D> : VState, DataSource<T, D>
+	public class VListState<T, D> : VBaseListStateImpl, DataSource<T, D>
 	{
 		protected List<T> mBos;
 		/// <summary>The index of the selected object in mBos (and its grid row), -1 for none.</summary>
@@ -91,6 +92,7 @@ namespace VarCom10
 					mGrid.Empty();
 				else
 				{
+					mGrid.Empty();
 					mGrid.RowsCount = mBos.Count;
 					for (int pos = 0; pos < mBos.Count; pos++)
 					{
@@ -163,7 +165,7 @@ namespace VarCom10
 			return mLoaded;
 		}
 
-		public virtual bool IsAutoCreate()
+		public override bool IsAutoCreate()
 		{
 			return mAutoCreate;
 		}
@@ -210,6 +212,53 @@ namespace VarCom10
 		public int GetPos()
 		{
 			return mPos;
+		}
+
+		/// <summary>The object of a row.</summary>
+		public T GetPos(int pos)
+		{
+			return IsValid(pos) ? mBos[pos] : default(T);
+		}
+
+		/// <summary>
+		/// Sorts the objects by the values their rows show in a column (numbers and dates by value, texts by
+		/// text), keeps the selected object selected and tells GridSortingFinished.
+		/// </summary>
+		public override void SortByColumn(int col, bool ascending)
+		{
+			if (mBos == null || mBos.Count < 2 || mGrid == null || !CheckChanges())
+				return;
+			T selected = GetSelected();
+			List<KeyValuePair<IComparable, T>> rows = new List<KeyValuePair<IComparable, T>>();
+			for (int pos = 0; pos < mBos.Count; pos++)
+				rows.Add(new KeyValuePair<IComparable, T>(SortKey(mGrid.GetCellValue(col, pos)), mBos[pos]));
+			Comparer<IComparable> compare = Comparer<IComparable>.Create(CompareKeys);
+			List<KeyValuePair<IComparable, T>> sorted = ascending
+				? rows.OrderBy(row => row.Key, compare).ToList()
+				: rows.OrderByDescending(row => row.Key, compare).ToList();
+			mBos = sorted.Select(row => row.Value).ToList();
+			mPos = selected == null ? -1 : mBos.IndexOf(selected);
+			FillGrid();
+			SelectGridRow();
+			GridSortingFinished(col);
+		}
+
+		private static int CompareKeys(IComparable a, IComparable b)
+		{
+			if (a.GetType() == b.GetType())
+				return a.CompareTo(b);
+			return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
+		}
+
+		private static IComparable SortKey(object value)
+		{
+			if (value is VDate)
+				return ((VDate)value).IsEmpty() ? DateTime.MinValue : ((VDate)value).ToDateTime();
+			if (value is VFixed)
+				return ((VFixed)value).ToDecimal();
+			if (value is IComparable)
+				return (IComparable)value;
+			return value == null ? "" : value.ToString();
 		}
 
 		/// <summary>The objects of the selected grid rows (the selected object when no row is marked).</summary>
@@ -384,7 +433,7 @@ namespace VarCom10
 			}
 		}
 
-		public virtual void DoDuplicate()
+		public override void DoDuplicate()
 		{
 			if (!CheckChanges())
 				return;

@@ -10,7 +10,7 @@ namespace VarCom10
 	/// at a time; the actions of the main window run on it. States are linked to each other by navigation names
 	/// (StateNavigation) and a state with unsaved changes asks before it is left.
 	/// </summary>
-	public abstract class VState : IDisposable
+	public abstract class VState : VBaseListState, IDisposable
 	{
 		protected VDocumentController mDocumentController;
 		/// <summary>True when the state holds changes not yet saved.</summary>
@@ -253,6 +253,12 @@ namespace VarCom10
 			mAskSave = askSave;
 		}
 
+		/// <summary>Whether the state creates an object by itself when it has none.</summary>
+		public virtual bool IsAutoCreate()
+		{
+			return false;
+		}
+
 		public virtual bool IsAskDelete()
 		{
 			return mAskDelete;
@@ -357,6 +363,11 @@ namespace VarCom10
 		}
 
 		public virtual void DoCreate()
+		{
+		}
+
+		/// <summary>Duplicate: a copy of the selected object as a new one.</summary>
+		public virtual void DoDuplicate()
 		{
 		}
 
@@ -563,6 +574,11 @@ namespace VarCom10
 		#region Exceptions
 
 		public virtual void GeneralExceptionHandler(VException e)
+		{
+			mDocumentController.ShowException(e);
+		}
+
+		public virtual void GeneralExceptionHandler(Exception e)
 		{
 			mDocumentController.ShowException(e);
 		}

@@ -18,9 +18,9 @@ namespace VarCom10
 		{
 		}
 
-		public void SetState(VState state)
+		public void SetState(VBaseListState state)
 		{
-			mState = state;
+			mState = state as VState;
 			mLastRow = -1;
 		}
 
@@ -144,6 +144,21 @@ namespace VarCom10
 			mState.GridDataChanged(col, row);
 			mState.EnableSave();
 			return true;
+		}
+
+		private int mSortColumn = -1;
+		private bool mSortAscending;
+
+		/// <summary>A click on a column header sorts the list by it (again: the other way round).</summary>
+		protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+		{
+			base.OnColumnHeaderMouseClick(e);
+			VBaseListStateImpl list = mState as VBaseListStateImpl;
+			if (list == null || e.Button != MouseButtons.Left || IsStateUpdating() || !(Sortable || list.GridCanSortColumn(e.ColumnIndex)))
+				return;
+			mSortAscending = e.ColumnIndex != mSortColumn || !mSortAscending;
+			mSortColumn = e.ColumnIndex;
+			list.SortByColumn(e.ColumnIndex, mSortAscending);
 		}
 
 		protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
