@@ -9,7 +9,7 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export ENTERPRISE_DATA="$(mktemp -d)"
 log="$(mktemp)"
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" bin/Tests.dll -noshadow 2>&1 | tee "$log"
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" bin/Tests.dll -noshadow 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 # the plain closing line: N passed, N failed

@@ -20,6 +20,15 @@ namespace VCostingAllocationSession
 		private CostingAllocationSessionController mController;
 		private CCBTypeStringList mCCBTypeStringList;
 
+		public CostingAllocationSessionCCSumListState(TVCostingAllocationSessionCCSumListFrame frame, CostingAllocationSessionController controller)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mCCBTypeStringList = new CCBTypeStringList();
+			GetTranslator().Register(mCCBTypeStringList, "ccbtypestringlist");
+		}
+
 		#region Overrides
 
 		public override TVTranslator GetTranslator()

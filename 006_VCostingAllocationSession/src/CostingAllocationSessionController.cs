@@ -21,6 +21,17 @@ namespace VCostingAllocationSession
 			mForm = document;
 		}
 		
+		/// <summary>
+		/// The list's filter (years, periods, plan variants) is built for the first company as the view opens.
+		/// </summary>
+		public override void InitCompanyComboBox(TVCompanyComboBox comboBox)
+		{
+			base.InitCompanyComboBox(comboBox);
+			VState list = GetState(CostingAllocationSessionListState.STATE_ID);
+			if (list != null && GetCurrentCompany() != null)
+				list.CompanySelectionChanged(GetCompanyShortIndex(GetCurrentCompany()));
+		}
+		
 		public override bool IsCompanySelectionEnabled()
 		{
 			bool result = true;

@@ -212,7 +212,7 @@ namespace VCostingAllocationSession
 				mFrame.isWithBookingVCheckBox.Checked = this.IsNew() ? false : mBo.IsWithBooking;
 				mFrame.isWithBookingVCheckBox.Enabled = this.IsNew();
 
-				if (data.CostingAreaType == CostingAreaTypeEnum.PlanVariant && mPlanVariants != null)
+				if (data.CostingAreaType == CostingAreaTypeEnum.Plan && mPlanVariants != null)
 				{
 					string oidPlanVariant = data.OidPlanVariant;
 					if (!string.IsNullOrEmpty(oidPlanVariant))
@@ -235,7 +235,7 @@ namespace VCostingAllocationSession
 			// The plan variant is cleared first so it stays empty unless the area is a plan
 			// variant and a variant list exists.
 			mBo.CostAllocationSessionData.OidPlanVariant = "";
-			if (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.PlanVariant && mPlanVariants != null)
+			if (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan && mPlanVariants != null)
 			{
 				int planVariantId = mFrame.VComboBoxPlanVariant.SelectedIndex;
 				mBo.CostAllocationSessionData.OidPlanVariant = mPlanVariants.GetObject(ref  planVariantId).ObjectID;
@@ -371,7 +371,7 @@ namespace VCostingAllocationSession
 				mFrame.VComboBoxPlanVariant.Visible = false;
 			else
 			{
-				mFrame.VComboBoxPlanVariant.Visible = (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.PlanVariant);
+				mFrame.VComboBoxPlanVariant.Visible = (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan);
 				mFrame.PlanLabel.Visible = mFrame.VComboBoxPlanVariant.Visible;
 			}
 		}
@@ -467,7 +467,7 @@ namespace VCostingAllocationSession
 
 		public void AreaChanged()
 		{
-			mFrame.VComboBoxPlanVariant.Enabled = (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.PlanVariant);
+			mFrame.VComboBoxPlanVariant.Enabled = (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan);
 		}
 
 		public void IterationNumberFieldCheck()

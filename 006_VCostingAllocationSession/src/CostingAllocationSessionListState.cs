@@ -27,6 +27,23 @@ namespace VCostingAllocationSession
 		private CostingYearPeriodStringList mFromPeriodStringList;
 		private CostingYearPeriodStringList mToPeriodStringList;
 		
+		public CostingAllocationSessionListState(TVCostingAllocationSessionListFrame frame, CostingAllocationSessionController controller)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mAreaTypes = new AreaTypeStringList(true);
+			GetTranslator().Register(mAreaTypes, "areatypesstringlist");
+			mStateStringList = new CostUnitAllocationStateStringList();
+			GetTranslator().Register(mStateStringList, "stateStringList");
+			mMsg = new TTntStringList();
+			mMsg.Add("Close the selected committed allocation runs?");
+			mMsg.Add("Delete the selected allocation runs?");
+			mMsg.Add("Not every selected allocation run could be deleted.");
+			mMsg.Add("Repeat the selected allocation runs?");
+			GetTranslator().Register(mMsg, "CostingAllocationSessionListStateMessages");
+		}
+		
 		protected override void Dispose(bool disposing) {
 			if (!disposing) {
 				base.Dispose(false);

@@ -9,7 +9,6 @@ using MAComponents;
 using VarCom10;
 using VFrameworkComponents;
 using VCostingHelper;
-using VCostingEditBaseDialogs;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VCostingEditBaseDialogs;
 using VCostingHelper;
 using BaseWrapper;
 using VarCom10;
@@ -9,10 +8,8 @@ using FrameworkWrapper;
 using BasicCostingWrapper;
 using CostingStringLists;
 using System.Reflection;
-using XLSExporter;
 using FrameworkStringLists;
 using System.Drawing.Printing;
-using VCostingSetup;
 using System.Drawing;
 
 namespace VCostUnitAllocationSession
@@ -55,7 +52,7 @@ namespace VCostUnitAllocationSession
 
 				this.mFrame.VCostUnitAllocationSessionSumListFrame1.SetState(mSumState);
 				this.mFrame.VCostUnitAllocationSessionEntryListFrame1.SetState(mEntryState);
-				mAreaTypes = new AreaTypeStringList();
+				mAreaTypes = new AreaTypeStringList(false);
 				GetTranslator().Register(mAreaTypes, "areatypesstringlist");
 
 				mFrame.PageControl1.ActivePage = mFrame.DetailTabSheet;
@@ -192,7 +189,7 @@ namespace VCostUnitAllocationSession
 				//AreaType
 				mFrame.AreasVComboBox.SelectedIndex = mAreaTypes.GetIndex(data.CostingAreaType);
 				AreaTypeChanged();
-				if ((data.CostingAreaType == CostingAreaTypeEnum.PlanVariantCostingArea)
+				if ((data.CostingAreaType == CostingAreaTypeEnum.Plan)
 						&& (mPlanVariants != null))
 				{
 					String OidPlanVariant = data.OidPlanVariant;
@@ -255,7 +252,7 @@ namespace VCostUnitAllocationSession
 				data.Code = mFrame.CodeVEdit.Text;
 				data.CostingAreaType = mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex);
 				data.OidPlanVariant = "";
-				if (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.PlanVariantCostingArea
+				if (mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan
 						&& mPlanVariants != null)
 				{
 					int index = mFrame.VComboBoxPlanVariant.SelectedIndex;
@@ -455,7 +452,7 @@ namespace VCostUnitAllocationSession
 
 		public void AreaTypeChanged()
 		{
-			mFrame.VComboBoxPlanVariant.Enabled = mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.PlanVariantCostingArea ? true : false;
+			mFrame.VComboBoxPlanVariant.Enabled = mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan ? true : false;
 		}
 
 		/// <summary>
@@ -484,7 +481,7 @@ namespace VCostUnitAllocationSession
 					bo.Delete();
 					bo.ClearBo();
 					bo.Allocated=false;
-					bo.State=CostUnitAllocationStateEnum.OpenCUAllocationState;
+					bo.State=CostUnitAllocationStateEnum.Open;
 					bo.CostUnitAllocationSessionDataObject = data;
 					bo.CreateCallback = false;
 					SetChanged(true);
@@ -505,12 +502,12 @@ namespace VCostUnitAllocationSession
 
 		public bool IsRepeatable()
 		{
-			return IsValid() && mBo.State == CostUnitAllocationStateEnum.ExecutedCUAllocationState;
+			return IsValid() && mBo.State == CostUnitAllocationStateEnum.Committed;
 		}
 
 		public bool IsCloseable()
 		{
-			return IsValid() && mBo.State == CostUnitAllocationStateEnum.ExecutedCUAllocationState;
+			return IsValid() && mBo.State == CostUnitAllocationStateEnum.Committed;
 		}
 
 		public override void Save()
@@ -538,7 +535,7 @@ namespace VCostUnitAllocationSession
 		{
 			if (TVMessageDialog.MessageDlg(mMsg.Strings[1], MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == DialogResult.No)
 				return;
-			mBo.State = CostUnitAllocationStateEnum.ClosedCUAllocationState;
+			mBo.State = CostUnitAllocationStateEnum.Closed;
 			mBo.CreateCallback = false;
 			SetChanged(true);
 			Save();
@@ -547,7 +544,7 @@ namespace VCostUnitAllocationSession
 		public override bool IsSaveable()
 		{
 			// Closed sessions can no longer be saved.
-			return this.mChanged && mBo.State != CostUnitAllocationStateEnum.ClosedCUAllocationState;
+			return this.mChanged && mBo.State != CostUnitAllocationStateEnum.Closed;
 		}
 
 		public override VPrintCallback GetPrintCallback()

@@ -24,6 +24,21 @@ namespace VCostUnitAllocationSession
     private PeriodAreaEnumStringList mPeriodArea;
     private ErrorTextStringList mErrorTextEnum;
     
+    public CostUnitAllocationSessionEntryListState(TVCostUnitAllocationSessionEntryListFrame frame, CostUnitAllocationSessionController controller, DataSource<CostUnitAllocationSum, EmptyData> dataSource)
+      : base(frame.Grid, controller)
+    {
+      mFrame = frame;
+      mController = controller;
+      mDataSource = dataSource;
+      mCCBTypeStringList = new CCBTypeStringList();
+      mType = new VarCom10.TTntStringList();
+      mType.Add("Debit");
+      mType.Add("Credit");
+      mArea = new AreaTypeStringList();
+      mPeriodArea = new PeriodAreaEnumStringList();
+      mErrorTextEnum = new ErrorTextStringList();
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
@@ -51,7 +66,7 @@ namespace VCostUnitAllocationSession
     private void ShutDown()
     {
       // Detaches this state from the frame before the owned string lists are disposed.
-      mFrame.SetState((ListState<DataWrapperBase, EmptyData>)null);
+      mFrame.SetState((CostUnitAllocationSessionEntryListState)null);
       if (mCCBTypeStringList is System.IDisposable) ((System.IDisposable)mCCBTypeStringList).Dispose();
       if (mType is System.IDisposable) ((System.IDisposable)mType).Dispose();
     }

@@ -396,7 +396,7 @@ namespace VCostUnitAllocationSession
             }
             else
             {
-                mFrame.PlanVariantVComboBox.Enabled = mAreaTypes.GetEnum(mFrame.CostAreaVComboBox.SelectedIndex) == CostingAreaTypeEnum.PLAN;
+                mFrame.PlanVariantVComboBox.Enabled = mAreaTypes.GetEnum(mFrame.CostAreaVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan;
                 if ( !mFrame.PlanVariantVComboBox.Enabled )
                 {
                     mFrame.PlanVariantVComboBox.SelectedIndex = -1;
@@ -472,7 +472,7 @@ namespace VCostUnitAllocationSession
             aVariantList = CostUnitAllocationList.GetCUAllocationLists(mController.GetCurrentCompany().ObjectID);
             mCUASCopyDialog.SetVariantLadder(aVariantList,
                 GetSelected().CostUnitAllocationSessionDataObject.ListCode);
-            if (aBo.CostingAreaType == CostingAreaTypeEnum.PLAN)
+            if (aBo.CostingAreaType == CostingAreaTypeEnum.Plan)
             {
                 aOidPlanVariant = aBo.OidPlanVariant;
                 // SetIndex below still resolves the plan variant even when the OID is empty. Only
@@ -518,7 +518,7 @@ namespace VCostUnitAllocationSession
             // runs through the print helper with mNoCallbackRunning 0, which makes
             // GetPrintCallback return the create callback. The flag is cleared so that later saves
             // commit directly.
-            if (GetSelected().CreateCallback && IsNew())
+            if (GetSelected().CreateCallback && GetSelected().IsNew())
             {
                 GetSelected().CreateCallback = false;
                 mNoCallbackRunning = 0;
@@ -538,8 +538,8 @@ namespace VCostUnitAllocationSession
             {
                 if (mPos > -1)
                 {
-                    if (GetSelected().State == CostUnitAllocationStateEnum.OPENED ||
-                        GetSelected().State == CostUnitAllocationStateEnum.PROCESSED)
+                    if (GetSelected().State == CostUnitAllocationStateEnum.Open ||
+                        GetSelected().State == CostUnitAllocationStateEnum.Committed)
                         aRC = true;
                     else aRC = false;
                 }
@@ -557,7 +557,7 @@ namespace VCostUnitAllocationSession
             {
                 // Unlike IsRepeatable, this does not check mPos, so it relies on GetSelected for
                 // an invalid position.
-                if (GetSelected().State == CostUnitAllocationStateEnum.PROCESSED)
+                if (GetSelected().State == CostUnitAllocationStateEnum.Committed)
                     aRC = true;
                 else aRC = false;
             }
@@ -635,7 +635,7 @@ namespace VCostUnitAllocationSession
                                     aBouaFrom.Delete();
                                     aBouaFrom.ClearBo();
                                     aBouaFrom.Allocated = false;
-                                    aBouaFrom.State = CostUnitAllocationStateEnum.OPENED;
+                                    aBouaFrom.State = CostUnitAllocationStateEnum.Open;
                                     aBouaFrom.CreateCallback = false;
                                     aBouaFrom.CostUnitAllocationSessionDataObject = aBo;
                                     SetChanged(true);
@@ -703,7 +703,7 @@ namespace VCostUnitAllocationSession
                         mPos = mFrame.Grid.CellToDataRowIndex(aRow);
                         if (mFrame.Grid.IsSelected(0, aRow) && IsCloseable())
                         {
-                            GetSelected().State = CostUnitAllocationStateEnum.CLOSED;
+                            GetSelected().State = CostUnitAllocationStateEnum.Closed;
                             SetChanged(true);
                             GetSelected().CreateCallback = false;
                             Save();
@@ -861,12 +861,12 @@ namespace VCostUnitAllocationSession
             aRC.ClearAreaType();
             aAreaTypeEnum = mAreaTypes.GetEnum(mFrame.CostAreaVComboBox.SelectedIndex);
             // NONE means no area filter. The area type stays cleared.
-            if (aAreaTypeEnum != CostingAreaTypeEnum.NONE)
+            if (aAreaTypeEnum != CostingAreaTypeEnum.All)
                 aRC.AreaType = aAreaTypeEnum;
             aRC.OidPlanVariant = "";
             // A plan variant is applied only to the PLAN area. Otherwise, an empty OID means no
             // variant restriction.
-            if (aAreaTypeEnum == CostingAreaTypeEnum.PLAN && mFrame.PlanVariantVComboBox.SelectedIndex > -1)
+            if (aAreaTypeEnum == CostingAreaTypeEnum.Plan && mFrame.PlanVariantVComboBox.SelectedIndex > -1)
             {
                 aIndex = mFrame.PlanVariantVComboBox.SelectedIndex;
                 aVariantObject = mPlanVariants.GetObject(ref aIndex);

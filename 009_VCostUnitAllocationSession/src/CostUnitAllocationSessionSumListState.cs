@@ -51,7 +51,7 @@ namespace VCostUnitAllocationSession
     {
       // Detaches this state from the frame before the owned objects are disposed, so the frame no
       // longer calls back into a state that is going away.
-      mFrame.SetState((ListState< DataWrapperBase ,EmptyData>)null);
+      mFrame.SetState((CostUnitAllocationSessionSumListState)null);
       if (mException is System.IDisposable) ((System.IDisposable)mException).Dispose();
       if (mCCCodes is System.IDisposable) ((System.IDisposable)mCCCodes).Dispose();
       if (mCTCodes is System.IDisposable) ((System.IDisposable)mCTCodes).Dispose();

@@ -166,7 +166,7 @@ namespace VCostUnitAllocationSession
             }
             // For a funds area, the target period index is forced to match the source period
             // index.
-            if (mAreaTypes.GetEnum(AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.cATfunds)
+            if (mAreaTypes.GetEnum(AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Actual)
             {
                 PeriodToVComboBox.SelectedIndex = PeriodFromVComboBox.SelectedIndex;
             }
@@ -1153,7 +1153,7 @@ namespace VCostUnitAllocationSession
         private void TntFormShow(object Sender, System.EventArgs e)
         {
             // The plan variant combo and its label are shown only for a cost area.
-            this.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(this.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.cATcosts);
+            this.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(this.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan);
             this.PlanVariantVLabel.Visible = this.PlanVariantsVComboBox.Visible;
         }
 
@@ -1178,7 +1178,7 @@ namespace VCostUnitAllocationSession
 
         public void AreasVComboBoxChange(object Sender, System.EventArgs e)
         {
-            this.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(this.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.cATcosts);
+            this.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(this.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan);
             this.PlanVariantVLabel.Visible = this.PlanVariantsVComboBox.Visible;
             // The plan variants depend on the company and the source year, so mCompany and the
             // years must be set before an area change.

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VarCom10;
-using VCostingEditBaseDialogs;
-using XLSExporter;
 
 namespace VCostUnitAllocationSession
 {

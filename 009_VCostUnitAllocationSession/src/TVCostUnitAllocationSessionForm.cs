@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using Burkovsky.Controls;
 using VarCom10; // Navigation
-using CostingHelper;
+using VCostingHelper;
 using CostingStringLists;
 using System.Drawing;
 using FrameworkWrapper;

@@ -14,6 +14,29 @@ namespace BasicCostingWrapper
         private string mDescription = "";
         private bool mIsStandard;
 
+        public PlanVariant()
+        {
+        }
+
+        public PlanVariant(PlanVariant other)
+        {
+            mOid = other.mOid;
+            mOidCompany = other.mOidCompany;
+            mOidCostingYear = other.mOidCostingYear;
+            mCode = other.mCode;
+            mDescription = other.mDescription;
+            mIsStandard = other.mIsStandard;
+        }
+
+        /// <summary>The stored plan variant of that oid; a VException when there is none.</summary>
+        public static PlanVariant GetPlanVariant(string oid)
+        {
+            PlanVariant variant = ObjectStore.Get<PlanVariant>(oid);
+            if (variant == null)
+                throw new VException("Plan variant " + oid + " not found");
+            return variant;
+        }
+
         /// <summary>The plan variants of the company in that costing year, by code.</summary>
         public static List<PlanVariant> GetPlanVariants(string oidCompany, string oidCostingYear)
         {

@@ -49,6 +49,12 @@ namespace BasicCostingWrapper
             ValidTo = cu.ValidPeriod.ValidUntil;
         }
 
+        /// <summary>The cost unit of that oid as a row; a VException when there is none (the flag is not used).</summary>
+        public static TinyCostUnit GetTinyCostUnit(string oid, bool withDescription)
+        {
+            return new TinyCostUnit(CostUnitShort.GetCostUnitShort(oid));
+        }
+
         /// <summary>The cost units passing the filter, by code.</summary>
         public static List<TinyCostUnit> GetTinyCostUnitsWithFilter(CostUnitFilter filter)
         {

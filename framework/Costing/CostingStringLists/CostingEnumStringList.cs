@@ -19,6 +19,12 @@ namespace CostingStringLists
             return (T)Objects[index];
         }
 
+        /// <summary>The value of the text.</summary>
+        public T GetEnum(string text)
+        {
+            return GetEnum(IndexOf(text));
+        }
+
         /// <summary>The index of the value, -1 if it is not listed.</summary>
         public int GetIndex(T value)
         {

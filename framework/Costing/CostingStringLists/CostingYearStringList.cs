@@ -13,5 +13,9 @@ namespace CostingStringLists
             foreach (CostingYear year in CostingYear.GetCostingYears(company.ObjectID))
                 AddItem(year.Code, year, year.ObjectID);
         }
+
+        public CostingYearStringList(CompanyShort company, bool reserved) : this(company)
+        {
+        }
     }
 }

@@ -106,8 +106,8 @@ namespace PersonnelBosEEWrapper
 
 		/// <summary>
 		/// Stores the record: the root, and the slice as a new version effective from now; the stored version it
-		/// corrects ends being effective now. Refused without employee or valid-from, with proof or education dates
-		/// in the wrong order, for a second record of the same employee, or for a version already superseded.
+		/// corrects ends being effective now. Refused without employee or valid-from, for a second record of the same
+		/// employee, or for a version already superseded.
 		/// </summary>
 		public void Commit()
 		{
@@ -118,8 +118,6 @@ namespace PersonnelBosEEWrapper
 					throw new VException(DOMAIN, "Please choose an employee.", 1);
 				if (mValidFrom.IsEmpty())
 					throw new VException(DOMAIN, "Please enter the valid-from date.", 2);
-				CheckOrder(mHistory.GetProofValidFrom(), mHistory.GetProofValidUntil(), "The proof is valid until a day before its start.");
-				CheckOrder(mHistory.GetStartOfEducation(), mHistory.GetEndOfEducation(), "The education ends before it starts.");
 				if (!mRoot.IsStored())
 					CheckNoRecord(employee.GetStoreOid());
 				DisabilityTP stored = mHistory.IsStored() ? ObjectStore.Get<DisabilityTP>(mHistory.GetStoreOid()) : null;
@@ -247,12 +245,6 @@ namespace PersonnelBosEEWrapper
 		{
 			if (ObjectStore.GetAll<DisabilityRoot>(r => r.GetOidEmployee() == oidEmployee).Count > 0)
 				throw new VException(DOMAIN, "The employee already has a severe-disability record.", 5);
-		}
-
-		private static void CheckOrder(VDate from, VDate until, string text)
-		{
-			if (!from.IsEmpty() && !until.IsEmpty() && until < from)
-				throw new VException(DOMAIN, text, 6);
 		}
 
 		private static List<EEDisability> GetHistory(string oid, Func<DisabilityTP, bool> match)

@@ -68,6 +68,13 @@ namespace VarCom10
 			set { mRequiredColor = value; ShowRequired(); }
 		}
 
+		/// <summary>The field of that number (1 = first) of an item's text split at the Delimiter ('|' when none); empty when missing.</summary>
+		public string GetField(string text, int field)
+		{
+			string[] fields = (text ?? "").Split(Delimiter == '\0' ? '|' : Delimiter);
+			return field >= 1 && field <= fields.Length ? fields[field - 1].Trim() : "";
+		}
+
 		/// <summary>Removes all items and the text.</summary>
 		public void Clear()
 		{

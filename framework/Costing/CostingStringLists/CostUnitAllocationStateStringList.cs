@@ -1,0 +1,19 @@
+using BasicCostingWrapper;
+
+namespace CostingStringLists
+{
+    /// <summary>
+    /// The states of an allocation run; index 0 ("All") stands for every state in a filter.
+    /// </summary>
+    public class CostUnitAllocationStateStringList : CostingEnumStringList<CostUnitAllocationStateEnum>
+    {
+        public CostUnitAllocationStateStringList()
+        {
+            AddEnum("All", CostUnitAllocationStateEnum.NONE);
+            AddEnum("In preparation", CostUnitAllocationStateEnum.InPreparation);
+            AddEnum("Open", CostUnitAllocationStateEnum.Open);
+            AddEnum("Committed", CostUnitAllocationStateEnum.Committed);
+            AddEnum("Closed", CostUnitAllocationStateEnum.Closed);
+        }
+    }
+}
