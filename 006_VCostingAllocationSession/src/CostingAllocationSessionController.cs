@@ -22,14 +22,18 @@ namespace VCostingAllocationSession
 		}
 		
 		/// <summary>
-		/// The list's filter (years, periods, plan variants) is built for the first company as the view opens.
+		/// The list's filter (years, periods, plan variants) is built for the first company as the view opens;
+		/// its area and state boxes are filled first (the translation fills them again once the form shows).
 		/// </summary>
 		public override void InitCompanyComboBox(TVCompanyComboBox comboBox)
 		{
 			base.InitCompanyComboBox(comboBox);
 			VState list = GetState(CostingAllocationSessionListState.STATE_ID);
 			if (list != null && GetCurrentCompany() != null)
+			{
+				list.TranslationStarted();
 				list.CompanySelectionChanged(GetCompanyShortIndex(GetCurrentCompany()));
+			}
 		}
 		
 		public override bool IsCompanySelectionEnabled()

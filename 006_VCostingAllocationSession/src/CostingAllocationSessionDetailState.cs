@@ -422,8 +422,8 @@ namespace VCostingAllocationSession
 
 			FrameworkWrapper.Interval interval = null;
 			int index = mFrame.PeriodVComboBox.SelectedIndex;
-			// An index equal to Count lies outside the list, so the date counts as out of range.
-			if (index == mPeriods.Count)
+			// With no period selected the date counts as out of range.
+			if (index < 0)
 				return isInRange;
 
 			interval = mPeriods.GetObject(ref  index).GetInterval();

@@ -108,10 +108,9 @@ namespace VCostingAllocationSession
 					catch (VException ex)
 					{
 						mDocumentController.ShowException(ex);
+						return;
 					}
 					mFrame.Grid.SetCellValue(0, this.mPos, costAllocationSessionData.Code);
-					// If the year or setup lookup above threw, costingYear and costingSetup are
-					// still null at this point.
 					mFrame.Grid.SetCellValue(1, this.mPos, costingYear.Code);
                     List<Period> standardPeriods;
                     // Both dates are built from PeriodFrom, so the lookup covers a single day and
@@ -295,7 +294,8 @@ namespace VCostingAllocationSession
 		{
 			CostingYear current = null;
 			ClearFilter();
-			current = new CostingYear();
+			int yearIndex = mFrame.YearFromVComboBox.SelectedIndex;
+			current = mFromYears == null ? null : mFromYears.GetObject(ref yearIndex);
 			mPlanVariants = new PlanVariantStringList(mController.GetCurrentCompany(), current);
 			mFrame.PlanVariantVComboBox.VItems = mPlanVariants;
 			SetStdPlanVariant();

@@ -441,7 +441,7 @@ namespace VCostUnitAllocationSession
             aPeriods = null;
             aVariantList = null;
             aOidPlanVariant = null;
-            if (!IsValid())
+            if (!IsValid() && mBos != null && mBos.Count != 0)
                 return;
             mCopiesFromNewBo = false;
             // With no existing runs there is nothing to copy from. A new run is created instead,

@@ -1,5 +1,4 @@
 using PComponents;
-using PReportsComponents;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System;

@@ -1,5 +1,4 @@
 using PComponents;
-using PReportsComponents;
 using System;
 using System.Windows.Forms;
 using VarCom10;

@@ -25,6 +25,11 @@ namespace BasicCostingWrapper
         private decimal mTotalCostsFix;
         private decimal mTotalCostsVar;
 
+        static CostAllocationSession()
+        {
+            VExceptionMgr.SetText("CostingAllocationSession", 10001, "The document date must lie in the selected period.");
+        }
+
         /// <summary>The company's runs passing the filter, by period and code.</summary>
         public static CostAllocationSessionCallback GetCostAllocationSessionsWithFilter(CostAllocationFilter filter)
         {
@@ -146,7 +151,7 @@ namespace BasicCostingWrapper
             StoreResults(ccs, primary, flows);
         }
 
-        /// <summary>Shares the costs out by the keys' quantities (2 decimals, the rest on the last key).</summary>
+        /// <summary>Shares the costs out by the keys' quantities (2 decimals, the rest on the last key); nothing to share gives no flow.</summary>
         private static List<KeyValuePair<CostAllocationKey, decimal[]>> Share(List<CostAllocationKey> keys, decimal[] costs, Dictionary<string, CostCentreBase> byOid)
         {
             List<KeyValuePair<CostAllocationKey, decimal[]>> result = new List<KeyValuePair<CostAllocationKey, decimal[]>>();
@@ -161,7 +166,8 @@ namespace BasicCostingWrapper
                 rest[1] -= var;
                 decimal[] amounts = new decimal[2];
                 Receive(amounts, byOid[keys[i].OidCostCentreTo], fix, var);
-                result.Add(new KeyValuePair<CostAllocationKey, decimal[]>(keys[i], amounts));
+                if (fix != 0 || var != 0)
+                    result.Add(new KeyValuePair<CostAllocationKey, decimal[]>(keys[i], amounts));
             }
             return result;
         }

@@ -5,14 +5,15 @@ namespace BasicCostingWrapper
 {
     /// <summary>
     /// The parameters of a cost-centre allocation run: company, costing year and period, area (and plan
-    /// variant), document date, reference, texts and the iteration limit (0 = step ladder in code order).
+    /// variant), document date, reference, texts and the iteration limit (0 = step ladder in code order). A new
+    /// run's period and document date start on today.
     /// </summary>
     public class CostAllocationSessionData : StoreRecord
     {
         private string mCode = "";
-        private DateTime mPeriodFrom = DateTime.MinValue;
-        private DateTime mPeriodTo = DateTime.MinValue;
-        private DateTime mTransactionDate = DateTime.MinValue;
+        private DateTime mPeriodFrom = DateTime.Today;
+        private DateTime mPeriodTo = DateTime.Today;
+        private DateTime mTransactionDate = DateTime.Today;
         private CostingAreaTypeEnum mCostingAreaType = CostingAreaTypeEnum.Actual;
         private string mOidPlanVariant = "";
         private decimal mIterationBorder;

@@ -19,6 +19,7 @@ namespace PForms
 		public Button CancelSearchButton;
 		private List<Employment> mEmployments = new List<Employment>();
 		private string mOidPCompany = "";
+		private Employment mFound;
 
 		public TVEmployeeSearchForm()
 		{
@@ -28,15 +29,35 @@ namespace PForms
 		/// <summary>Shows the employees of the company matching the text and waits for the choice.</summary>
 		public DialogResult ShowForm(string text, string oidPCompany)
 		{
+			mFound = null;
 			mOidPCompany = oidPCompany ?? "";
 			SearchTextBox.Text = text ?? "";
 			FillGrid();
 			return ShowDialog();
 		}
 
+		/// <summary>
+		/// Takes the employee whose personnel number is the text without asking unless mustShow (the form's result
+		/// is then OK); else shows the matching employees and waits for the choice.
+		/// </summary>
+		public DialogResult FindForm(string text, string oidPCompany, bool mustShow)
+		{
+			int pnr;
+			Employment found = null;
+			if (!mustShow && int.TryParse((text ?? "").Trim(), out pnr))
+				found = Employment.GetEmployments(oidPCompany ?? "", VDate.Today()).Find(e => e.GetRoot().GetPersonnelNumber() == pnr);
+			if (found == null)
+				return ShowForm(text, oidPCompany);
+			mFound = found;
+			DialogResult = DialogResult.OK;
+			return DialogResult;
+		}
+
 		/// <summary>The chosen employee's current employment, or null.</summary>
 		public Employment GetSelected()
 		{
+			if (mFound != null)
+				return mFound;
 			int row = EmployeeGrid.CurrentCell == null ? -1 : EmployeeGrid.CurrentCell.RowIndex;
 			return row >= 0 && row < mEmployments.Count ? mEmployments[row] : null;
 		}

@@ -21,6 +21,15 @@ namespace PersonnelGui
 
 		public PWorkflow Workflow { get; set; }
 
+		/// <summary>True when the workflow copies an employee (the view takes over the reference employee's records).</summary>
+		public bool IsEmployeeCopy
+		{
+			get { return IsFromEntry && Workflow != null && Workflow.IsEmployeeCopy; }
+		}
+
+		/// <summary>True once the workflow step of the view has been saved.</summary>
+		public bool IsWorkflowEnd { get; set; }
+
 		/// <summary>The employment the workflow enters (null outside a workflow).</summary>
 		public Employment WfEmployment
 		{

@@ -7,10 +7,13 @@ namespace VarCom10
 	/// </summary>
 	public class VDateCellFormatter : VCellFormatter
 	{
+		/// <summary>The date as dd.MM.yyyy; a text that is no date is shown as it is.</summary>
 		public override string Format(object value)
 		{
 			VDate date = VGrid.ValueToVDate(value);
-			return date.IsEmpty() ? "" : date.ToDateTime().ToString(VGrid.DateFormat);
+			if (date.IsEmpty())
+				return value is string ? (string)value : "";
+			return date.ToDateTime().ToString(VGrid.DateFormat);
 		}
 
 		public override object Parse(string text)

@@ -188,7 +188,7 @@ namespace VarCom10
 		public string GetCellValueAsString(int col, int row)
 		{
 			object value = GetCellValue(col, row);
-			if (value is string)
+			if (value is string && !(GetCellFormatter(col, row) is VDateCellFormatter))
 				return (string)value;
 			VCellFormatter formatter = GetCellFormatter(col, row);
 			return formatter != null ? formatter.Format(value) : ValueToString(value);
@@ -501,7 +501,7 @@ namespace VarCom10
 				e.FormattingApplied = true;
 				return;
 			}
-			if (e.Value != null && !(e.Value is string))
+			if (e.Value != null && (!(e.Value is string) || formatter is VDateCellFormatter))
 			{
 				e.Value = formatter != null ? formatter.Format(e.Value) : ValueToString(e.Value);
 				e.FormattingApplied = true;

@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using BaseWrapper;
+
+namespace PersonnelGui
+{
+	/// <summary>Reads the dates typed in a grid cell.</summary>
+	public static class DateHelper
+	{
+		private static readonly string[] FORMATS = { "d.M.yyyy", "d.M.yy", "ddMMyyyy", "ddMMyy", "d.M.", "yyyy-MM-dd" };
+
+		/// <summary>The date of the text (empty text: an empty date); a text that is no date is refused.</summary>
+		public static VDate _GuessDate(string text)
+		{
+			DateTime date;
+			if (string.IsNullOrWhiteSpace(text))
+				return new VDate("");
+			if (!DateTime.TryParseExact(text.Trim(), FORMATS, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+				throw new VException("DateHelper", "'" + text.Trim() + "' is not a valid date.", 1);
+			return new VDate(date);
+		}
+	}
+}

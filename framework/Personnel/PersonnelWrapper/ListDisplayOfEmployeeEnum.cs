@@ -1,0 +1,9 @@
+namespace PersonnelWrapper
+{
+	/// <summary>Which employees a payroll list shows: the active ones (not withdrawn) or all (overview).</summary>
+	public enum ListDisplayOfEmployeeEnum
+	{
+		ACT,
+		OVR
+	}
+}
