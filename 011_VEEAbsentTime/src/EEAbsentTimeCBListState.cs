@@ -37,6 +37,62 @@ namespace VEEAbsentTime
     String mOldAbsentTimeKeyForFilter;
 
     /// <summary>
+    /// Joins the state to its frame and grid, fills the list-display filter and starts with the
+    /// filter's reset values; the fast-entry page saves through the same controller.
+    /// </summary>
+    public EEAbsentTimeCBListState(TVEEAbsentTimeCBListFrame frame, EEAbsentTimeController controller)
+      : base(frame.Grid, controller)
+    {
+      mFrame = frame;
+      mController = controller;
+      mRoot = new EEAbsentTimeRoot();
+      mHistory = new EEAbsentTimeTP();
+      mEmployeeShort = new EmployeeShort();
+      mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
+      mFrame.ListDisplayForFilterVComboBox.Items.AddRange(mListDisplayStringListForFilter.Strings.ToArray());
+      mFrame.VEEAbsentTimeFastListFrame1.GetState().SetController(controller);
+      ClearFilterFields();
+    }
+
+    /// <summary>
+    /// Looks up the employee of the typed personnel number (without asking unless mustShow).
+    /// </summary>
+    public void SearchEmployee(bool mustShow, string text, string name)
+    {
+      mController.GetEmployeeSearchForm().FindForm(text, mController.GetCurrentCompany().ObjectID, mustShow);
+    }
+
+    /// <summary>
+    /// Looks up the absence type of the typed key valid at the row's valid-from (without asking
+    /// unless mustShow).
+    /// </summary>
+    public void SearchAbsentTime(bool mustShow, string text)
+    {
+      mController.GetAbsentTimeSearchForm().FindForm(text, mGrid.GetCellValueAsVDate(4, mPos), mustShow);
+    }
+
+    /// <summary>
+    /// Looks up the absence type of the filter's key; the chosen type's key goes into the filter.
+    /// </summary>
+    public void SearchAbsentTimeForFilter(bool mustShow)
+    {
+      if (mController.GetAbsentTimeSearchForm().FindForm(mFrame.AbsentTimeVEditPanel.Text, new VDate(""), mustShow) == DialogResult.OK
+        && mController.GetAbsentTimeSearchForm().GetSelected() != null)
+      {
+        mFrame.AbsentTimeVEditPanel.Text = mController.GetAbsentTimeSearchForm().GetSelected().GetRoot().GetAbsentTimeKey();
+      }
+    }
+
+    /// <summary>
+    /// The current values (complete: every version) of the selected absence.
+    /// </summary>
+    protected override List<EEAbsentTime> GetHistoryData(EEAbsentTime selected, bool complete)
+    {
+      String lOid = selected.GetRoot().GetObjectID();
+      return complete ? EEAbsentTime.GetAllEEAbsentTimesHistory(lOid) : EEAbsentTime.GetActiveEffectiveEEAbsentTimesHistory(lOid);
+    }
+
+    /// <summary>
     /// Disposal runs as a chain of nested finally blocks so each owned object is still disposed
     /// when an earlier step throws. Frame and grid are detached first, then the base, then the
     /// employee, history and root copies.
@@ -863,7 +919,7 @@ namespace VEEAbsentTime
 
           if (lIsFirst && mController.GetPreValuesForm().TransferHalfLeaveDay())
           {
-            this.mGrid.SetCellValue(12, this.mPos, this.mGrid.GetCellValueAsFixed(12, this.mPos - 1));
+            this.mGrid.SetCellValue(12, this.mPos, this.mGrid.GetCellValueAsBool(12, this.mPos - 1));
           }
           else
           {

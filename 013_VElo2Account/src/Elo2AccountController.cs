@@ -1,4 +1,3 @@
-using System;
 using VarCom10;
 
 namespace VElo2Account
