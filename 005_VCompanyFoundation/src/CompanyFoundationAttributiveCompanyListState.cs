@@ -181,9 +181,9 @@ namespace VCompanyFoundation
 			}
 			else
 			{
-				// Only the key column accepts input; the other columns are derived from the chosen
+				// Only the key column accepts input, while the grid is editable; the other columns are derived from the chosen
 				// site.
-				editable = (column == 0 ? true : false);
+				editable = (column == 0 ? mGridEditable : false);
 			}
 			return editable;
 		}

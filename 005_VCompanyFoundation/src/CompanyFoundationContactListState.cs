@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using BaseWrapper;
 using PersonnelCompassignmentWrapper;
 using VarCom10;
 
@@ -24,6 +25,15 @@ namespace VCompanyFoundation
 		private bool mGridEditable;
 		
 		public static string STATE_ID = "CompanyFoundationContactListState";
+
+		public CompanyFoundationContactListState(TVCompanyFoundationContactListFrame frame, CompanyFoundationController controller, CompanyFoundationContactListState parent)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mContacts = new List<CompanyContact>();
+		}
 		
 		private void ed()
 		{

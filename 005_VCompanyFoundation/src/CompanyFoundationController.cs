@@ -4,26 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Runtime.ExceptionServices;
 
-using Framework;
-using Framework.Tools;
-using Framework.Tools.Fdl;
-using Framework.Tools.LinqKit;
-using Framework.DataAccess;
-using Framework.DataAccess.QBE;
-using Framework.DataAccess.Linq;
-using Framework.DataAccess.Fdl;
-using Framework.Session;
-using Framework.Log;
-using Framework.Repository;
-using Framework.Gui;
-using Framework.Gui.WinForms;
-using Framework.Gui.WinForms.Components.DataCache;
-using Framework.Parameters;
-using Framework.Singleton;
-using Framework.StringResources;
-using Framework.Views;
-using Framework.DateTimeTools;
-using Framework.DateTimeTools.Extensions;
 
 using VBaseWrapper=BaseWrapper;
 using BaseWrapper;
@@ -37,7 +17,6 @@ using PForms;
 using FrameworkStringLists;
 using VarCom10;
 using PersonnelBosEEWrapper;
-using XLSExporter;
 
 namespace VCompanyFoundation
 {
@@ -126,6 +105,48 @@ namespace VCompanyFoundation
         private EconomicSectorStringList mEconomicSectorStringList;
         private readonly VDate mVDate = new VDate();
         private string mPath;
+
+        public CompanyFoundationController(TVCompanyFoundationForm form)
+            : base(form)
+        {
+            mForm = form;
+            mCurrencyStringList = new CurrencyStringList(false);
+            mCurrencyStringList1 = new CurrencyStringList(true);
+            mFinancialAccountingProgramEnumStringList = new FinancialAccountingProgramEnumStringList();
+            mCostingProgramEnumStringList = new CostingProgramEnumStringList();
+            mTypeOfContactEnumStringList = new TypeOfContactEnumStringList();
+            mFormOfAddressEnumStringList = new GlobalFormOfAddressEnumStringList();
+            mTypeOfBusinessEnumStringList = new TypeOfBusinessEnumStringList();
+            mSpecificEnumStringList = new SpecificEnumStringList();
+            mTypeOfEmployerEnumStringList = new TypeOfEmployerEnumStringList();
+            mLegalFormEnumStringList = new LegalFormEnumStringList();
+            mStatusByInsolvencyEnumStringList = new StatusByInsolvencyEnumStringList();
+            mEconomicSectorStringList = new EconomicSectorStringList();
+            mTVStateSearchForm = new TVStateSearchForm();
+            mTVWorkingTimeSearchForm = new TVWorkingTimeSearchForm();
+            mTVERAModelSearchForm = new TVERAModelSearchForm();
+            mVCompanyFoundationSearchForm = new TVCompanyFoundationSearchForm();
+        }
+
+        /// <summary>
+        /// Keeps the valid-from day of the record last shown or saved.
+        /// </summary>
+        public void SetmVDate(VDate aVDate)
+        {
+            mVDate.Assign(aVDate);
+        }
+
+        /// <summary>
+        /// Warns when a change of an existing record is to be valid before the values it was shown with: the
+        /// change then applies retroactively, the later values stay in force from their own day.
+        /// </summary>
+        public void GetVTWarning(VDate validFrom)
+        {
+            if (!mVDate.IsEmpty() && validFrom < mVDate)
+            {
+                TVMessageDialog.ShowMessage("Rückwirkende Änderung: die Werte gelten ab " + validFrom + ", die Stände ab " + mVDate + " bleiben unverändert.");
+            }
+        }
         /// <summary>
         /// Replaces sortiEx with a new Sortierung built from a temporary one with no elements. The
         /// temporary one is disposed on every path. If anything throws, sortiEx keeps its old

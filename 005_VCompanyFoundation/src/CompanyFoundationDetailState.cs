@@ -54,6 +54,91 @@ namespace VCompanyFoundation
 		CompanyCodeStringList mCompanyCodeStringList;
         #endregion
 
+		public CompanyFoundationDetailState(TVCompanyFoundationDetailFrame frame, CompanyFoundationController controller, VarCom10.DataSource<PersonnelCompassignmentWrapper.CCompanyFoundation, VarCom10.EmptyData> dataSource)
+			: base(controller, dataSource)
+		{
+			mFrame = frame;
+			mController = controller;
+			mPCompanyRoot = new PersonnelCompassignmentWrapper.PCompanyRoot();
+			mCompanyFoundation = new PersonnelCompassignmentWrapper.CompanyFoundation();
+			mFoundation = new PersonnelCompassignmentWrapper.Foundation();
+			mCompanyPlantPostalAddress = new PersonnelCompassignmentWrapper.CompanyPlantPostalAddress();
+			mPostalAddress = new PersonnelWrapper.PostalAddress();
+			mOtherCompanyPlantPostalAddress = new PersonnelCompassignmentWrapper.CompanyPlantPostalAddress();
+			mOtherPostalAddress = new PersonnelWrapper.PostalAddress();
+			mCompanyPlantCommunication = new PersonnelCompassignmentWrapper.CompanyPlantCommunication();
+			mCompanyStringList = new PersonnelStringLists.PersonnelCompanyStringList();
+			mCompanyCodeStringList = new CompanyCodeStringList();
+		}
+
+		/// <summary>
+		/// Copies the selected record into the entry objects and hands its contacts, attributive companies and
+		/// notes to their lists before the page is filled; only the standard list's detail can be edited.
+		/// </summary>
+		public override void Initialize()
+		{
+			mFrame.SetState(this);
+			PersonnelCompassignmentWrapper.CCompanyFoundation l_Bo = mDataSource != null ? mDataSource.GetSelected() : null;
+			if (l_Bo != null)
+			{
+				using (new VarCom10.Guard(mController))
+				{
+					mPCompanyRoot.Assign(l_Bo.GetPCompanyRoot());
+					mCompanyFoundation.Assign(l_Bo.GetCompanyFoundation());
+					mFoundation.Assign(mCompanyFoundation.GetFoundation());
+					mCompanyPlantPostalAddress.Assign(mFoundation.GetCompanyPlantPostalAddress());
+					mPostalAddress.Assign(mCompanyPlantPostalAddress.GetPostalAddress());
+					mOtherCompanyPlantPostalAddress.Assign(mFoundation.GetOtherPostalAddress());
+					mOtherPostalAddress.Assign(mOtherCompanyPlantPostalAddress.GetPostalAddress());
+					mCompanyPlantCommunication.Assign(mFoundation.GetCompanyPlantCommunication());
+					mController.SetmVDate(new VDate(l_Bo.GetValidFrom()));
+					FillComboItems(l_Bo);
+					mCompanyFoundationContactListState.SetBos(l_Bo.GetContacts().ConvertAll(c => new PersonnelCompassignmentWrapper.CompanyContact(c)));
+					mCompanyFoundationAttributiveCompanyListState.SetBos(l_Bo.GetAttributiveCompanys().ConvertAll(a => new PersonnelCompassignmentWrapper.AttributiveCompany(a)));
+					mNoteListState.SetBos(l_Bo.GetNotes());
+					mCompanyFoundationContactListState.Initialize();
+					mCompanyFoundationAttributiveCompanyListState.Initialize();
+					mNoteListState.Initialize();
+				}
+			}
+			base.Initialize();
+			FieldsEnabled(mListType == PersonnelGui.StateType.STD_STATE);
+		}
+
+		/// <summary>The lists of the combo boxes; federal states and regions as valid on the record's day.</summary>
+		private void FillComboItems(PersonnelCompassignmentWrapper.CCompanyFoundation bo)
+		{
+			if (mFrame.SpecificVComboBox.Items.Count == 0)
+			{
+				mFrame.SpecificVComboBox.Items.AddRange(mController.GetSpecificEnumStringList().Strings.ToArray());
+				mFrame.CurrencyVComboBox.Items.AddRange(mController.GetCurrencyStringList(false).Strings.ToArray());
+				mFrame.AlternativeCurrencyVComboBox.Items.AddRange(mController.GetCurrencyStringList(true).Strings.ToArray());
+				mFrame.FinancialAccountingProgramVComboBox.Items.AddRange(mController.GetFinancialAccountingProgramEnumStringList().Strings.ToArray());
+				mFrame.CostingProgramVComboBox.Items.AddRange(mController.GetCostingProgramEnumStringList().Strings.ToArray());
+				mFrame.EconomicSectorVComboBox.Items.AddRange(mController.GetEconomicSectorStringList().Strings.ToArray());
+				mFrame.TypeOfEmployerVComboBox.Items.AddRange(mController.GetTypeOfEmployerEnumStringList().Strings.ToArray());
+				mFrame.LegalFormVComboBox.Items.AddRange(mController.GetLegalFormEnumStringList().Strings.ToArray());
+				mFrame.StatusByInsolvencyVComboBox.Items.AddRange(mController.GetStatusByInsolvencyEnumStringList().Strings.ToArray());
+				mFrame.TypeOfBusinessVComboBox.Items.AddRange(mController.GetTypeOfBusinessEnumStringList().Strings.ToArray());
+				mFrame.CompanyVComboBox.Items.AddRange(mCompanyStringList.Strings.ToArray());
+			}
+			mFrame.FederalStateVComboBox.Items.Clear();
+			mFrame.FederalStateVComboBox.Items.AddRange(mController.GetFederalStateStringList(new VDate(bo.GetEffectiveFrom()), new VDate(bo.GetValidFrom())).Strings.ToArray());
+			mFrame.RegionForCalendarVComboBox.Items.Clear();
+			mFrame.RegionForChurchTaxVComboBox.Items.Clear();
+			if (mFoundation.GetOidFederalState().Length > 0)
+			{
+				string[] l_Regions = mController.GetRegionStringList(true, mFoundation.GetOidFederalState(), new VDate(bo.GetEffectiveFrom()), new VDate(bo.GetValidFrom())).Strings.ToArray();
+				mFrame.RegionForCalendarVComboBox.Items.AddRange(l_Regions);
+				mFrame.RegionForChurchTaxVComboBox.Items.AddRange(l_Regions);
+			}
+		}
+
+		public override TVTranslator GetTranslator()
+		{
+			return mFrame.VTranslator1;
+		}
+
 		/// <summary>
 		/// Each disposal sits in its own finally block, so a throw from one Dispose never stops the
 		/// remaining ones. The string lists and the frame link are released first, then the base

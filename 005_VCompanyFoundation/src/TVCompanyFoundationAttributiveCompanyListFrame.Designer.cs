@@ -8,17 +8,6 @@ using System.Windows.Forms;
 
 using Burkovsky.Controls;
 
-using Framework.DataAccess;
-using Framework.DataAccess.QBE;
-using Framework.DataAccess.Linq;
-using Framework.Gui;
-using Framework.Gui.WinForms;
-using Framework.Gui.WinForms.Components;
-using Framework.Gui.WinForms.Components.DataCache;
-using Framework.Tools;
-using Framework.Log;
-using Framework.Singleton;
-using Framework.Repository;
 
 using VBaseWrapper = BaseWrapper;
 using BaseWrapper;

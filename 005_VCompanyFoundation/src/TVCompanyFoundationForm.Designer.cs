@@ -161,13 +161,13 @@ namespace VCompanyFoundation
             this.mCompanyFoundationHistoryDetailState.SetPageIndex(1);
             this.mCompanyFoundationEffectiveDetailState.SetPageIndex(1);
 
-            this.mCompanyFoundationListState.SetListType(PersonnelGui.StateType.Basic);
-            this.mCompanyFoundationHistoryListState.SetListType(PersonnelGui.StateType.History);
-            this.mCompanyFoundationEffectiveListState.SetListType(PersonnelGui.StateType.Effective);
+            this.mCompanyFoundationListState.SetListType(PersonnelGui.StateType.STD_STATE);
+            this.mCompanyFoundationHistoryListState.SetListType(PersonnelGui.StateType.HISTORY_STATE);
+            this.mCompanyFoundationEffectiveListState.SetListType(PersonnelGui.StateType.EFFECTIVE_STATE);
 
-            this.mCompanyFoundationDetailState.SetListType(PersonnelGui.StateType.Basic);
-            this.mCompanyFoundationHistoryDetailState.SetListType(PersonnelGui.StateType.History);
-            this.mCompanyFoundationEffectiveDetailState.SetListType(PersonnelGui.StateType.Effective);
+            this.mCompanyFoundationDetailState.SetListType(PersonnelGui.StateType.STD_STATE);
+            this.mCompanyFoundationHistoryDetailState.SetListType(PersonnelGui.StateType.HISTORY_STATE);
+            this.mCompanyFoundationEffectiveDetailState.SetListType(PersonnelGui.StateType.EFFECTIVE_STATE);
 
             this.mCompanyFoundationController.SetState(this.mCompanyFoundationListState);
 

@@ -14,7 +14,6 @@ namespace VEEAbsentTime
 	/// </summary>
 	public class EEAbsentTimeController : VPWfDocumentController
 	{
-		private TVEEAbsentTimeForm mForm;
 		private readonly VDate mVDate = new VDate("");
 		private readonly VDate mUntilVDate = new VDate("");
 		private ObjectID mOid = new ObjectID();
@@ -27,7 +26,6 @@ namespace VEEAbsentTime
 		public EEAbsentTimeController(TVEEAbsentTimeForm form)
 			: base(form)
 		{
-			mForm = form;
 			mEmployeeSearchForm = new TVEmployeeSearchForm();
 			mAbsentTimeSearchForm = new TVAbsentTimeSearchForm();
 			mPreValuesForm = new TVEEAbsentTimePreValuesForm();

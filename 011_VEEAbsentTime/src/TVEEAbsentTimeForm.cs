@@ -6,13 +6,17 @@ using VarCom10;
 namespace VEEAbsentTime
 {
 	/// <summary>
-	/// The absence view: one list page (single entry in the grid, fast entry on the second tab) on the
-	/// controller, with the company box and the toolbar bound to the main window's shared actions.
+	/// The absence view: the list page (single entry in the grid, fast entry on the second tab) and the detail
+	/// page of the selected absence on one controller, with the company box and the toolbar bound to the main
+	/// window's shared actions.
 	/// </summary>
 	public class TVEEAbsentTimeForm : TVDocument
 	{
 		public EEAbsentTimeCBListState mEEAbsentTimeCBListState;
+		public EEAbsentTimeDetailState mEEAbsentTimeDetailState;
 		public TVToolBar ClientToolBar;
+		public ToolStripButton BackToolButton;
+		public ToolStripButton DetailToolButton;
 		public ToolStripButton SaveButton;
 		public ToolStripButton NewButton;
 		public ToolStripButton DeleteButton;
@@ -21,7 +25,11 @@ namespace VEEAbsentTime
 		public ToolStripButton HistoryToolButton;
 		public ToolStripButton EffectiveToolButton;
 		public TVCompanyComboBox FirmaComboBox;
+		public TVPageControlWithoutTabs VPageControlWithoutTabs1;
+		public TabPage ListTabSheet;
+		public TabPage DetailTabSheet;
 		public TVEEAbsentTimeCBListFrame VEEAbsentTimeCBListFrame1;
+		public TVEEAbsentTimeDetailFrame VEEAbsentTimeDetailFrame1;
 		private EEAbsentTimeController mEEAbsentTimeController;
 
 		public TVEEAbsentTimeForm()
@@ -32,16 +40,30 @@ namespace VEEAbsentTime
 			VEEAbsentTimeCBListFrame1.ActionList1.SetAction(EffectiveToolButton, VEEAbsentTimeCBListFrame1.EffectiveAction);
 		}
 
-		/// <summary>Builds the controller and the list state, fills the company box and shows the list.</summary>
+		/// <summary>
+		/// Builds the controller, the list state and the detail state that walks the list, fills the company box
+		/// and shows the list.
+		/// </summary>
 		public override void Initialize()
 		{
 			mEEAbsentTimeController = new EEAbsentTimeController(this);
 			mEEAbsentTimeCBListState = new EEAbsentTimeCBListState(VEEAbsentTimeCBListFrame1, mEEAbsentTimeController);
+			mEEAbsentTimeDetailState = new EEAbsentTimeDetailState(VEEAbsentTimeDetailFrame1, mEEAbsentTimeController, mEEAbsentTimeCBListState);
 			mEEAbsentTimeController.AddState(mEEAbsentTimeCBListState);
+			mEEAbsentTimeController.AddState(mEEAbsentTimeDetailState);
+			mEEAbsentTimeDetailState.SetNavigator(mEEAbsentTimeCBListState);
+			mEEAbsentTimeCBListState.AddState(StateNavigation.NEXT_STATE, mEEAbsentTimeDetailState);
+			mEEAbsentTimeDetailState.AddState(StateNavigation.PREVIOUS_STATE, mEEAbsentTimeCBListState);
 			mEEAbsentTimeCBListState.SetPageIndex(0);
+			mEEAbsentTimeDetailState.SetPageIndex(1);
 			mEEAbsentTimeController.InitCompanyComboBox(FirmaComboBox);
 			mEEAbsentTimeController.SetState(mEEAbsentTimeCBListState);
 			UpdateVActions();
+		}
+
+		public override void SetActivePageIndex(int index)
+		{
+			VPageControlWithoutTabs1.SelectedIndex = index;
 		}
 
 		public override VDocumentController GetDocumentController()
@@ -55,18 +77,22 @@ namespace VEEAbsentTime
 				return;
 			FirmaComboBox.Enabled = mEEAbsentTimeController.IsCompanySelectable();
 			SetReload(mEEAbsentTimeController.IsReloadable());
-			SetBack(false);
-			SetDetail(mEEAbsentTimeController.IsStateEnabled(StateNavigation.NEXT_STATE));
+			SetBack(mEEAbsentTimeController.IsStateEnabled(StateNavigation.PREVIOUS_STATE));
+			SetDetail(mEEAbsentTimeController.GetCurrentState() == mEEAbsentTimeCBListState && mEEAbsentTimeCBListState.IsDetailPossible());
+			SetFirst(!mEEAbsentTimeController.IsFirstItem());
+			SetPrevious(!mEEAbsentTimeController.IsFirstItem());
+			SetNext(!mEEAbsentTimeController.IsLastItem());
+			SetLast(!mEEAbsentTimeController.IsLastItem());
 			SetSave(mEEAbsentTimeController.IsSaveable());
 			SetNew(mEEAbsentTimeController.IsCreateable());
 			SetDelete(mEEAbsentTimeController.IsDeleteable());
-			if (mEEAbsentTimeController.GetCurrentState() != null)
-				mEEAbsentTimeController.GetCurrentState().UpdateActions();
 		}
 
 		private void InitializeComponent()
 		{
 			ClientToolBar = new TVToolBar();
+			BackToolButton = new ToolStripButton { Name = "BackToolButton", Text = "Zurück" };
+			DetailToolButton = new ToolStripButton { Name = "DetailToolButton", Text = "Detail" };
 			SaveButton = new ToolStripButton { Name = "SaveButton", Text = "Speichern" };
 			NewButton = new ToolStripButton { Name = "NewButton", Text = "Neu" };
 			DeleteButton = new ToolStripButton { Name = "DeleteButton", Text = "Löschen" };
@@ -75,15 +101,26 @@ namespace VEEAbsentTime
 			HistoryToolButton = new ToolStripButton { Name = "HistoryToolButton", Text = "Aktuell wirksame Werte" };
 			EffectiveToolButton = new ToolStripButton { Name = "EffectiveToolButton", Text = "Komplette Historie" };
 			FirmaComboBox = new TVCompanyComboBox();
+			VPageControlWithoutTabs1 = new TVPageControlWithoutTabs();
+			ListTabSheet = new TabPage();
+			DetailTabSheet = new TabPage();
 			VEEAbsentTimeCBListFrame1 = new TVEEAbsentTimeCBListFrame();
+			VEEAbsentTimeDetailFrame1 = new TVEEAbsentTimeDetailFrame();
 			SuspendLayout();
-			ClientToolBar.Items.AddRange(new ToolStripItem[] { NewButton, SaveButton, DeleteButton, new ToolStripSeparator(), FirmaComboBox,
+			ClientToolBar.Items.AddRange(new ToolStripItem[] { BackToolButton, DetailToolButton, new ToolStripSeparator(), NewButton, SaveButton, DeleteButton, new ToolStripSeparator(), FirmaComboBox,
 				new ToolStripSeparator(), ReloadToolButton, PreValuesToolButton, new ToolStripSeparator(), HistoryToolButton, EffectiveToolButton });
 			ClientToolBar.Name = "ClientToolBar";
 			VEEAbsentTimeCBListFrame1.Dock = DockStyle.Fill;
 			VEEAbsentTimeCBListFrame1.Name = "VEEAbsentTimeCBListFrame1";
+			VEEAbsentTimeDetailFrame1.Dock = DockStyle.Fill;
+			VEEAbsentTimeDetailFrame1.Name = "VEEAbsentTimeDetailFrame1";
+			ListTabSheet.Controls.Add(VEEAbsentTimeCBListFrame1);
+			DetailTabSheet.Controls.Add(VEEAbsentTimeDetailFrame1);
+			VPageControlWithoutTabs1.Controls.Add(ListTabSheet);
+			VPageControlWithoutTabs1.Controls.Add(DetailTabSheet);
+			VPageControlWithoutTabs1.Dock = DockStyle.Fill;
 			ClientSize = new System.Drawing.Size(1000, 600);
-			Controls.Add(VEEAbsentTimeCBListFrame1);
+			Controls.Add(VPageControlWithoutTabs1);
 			Controls.Add(ClientToolBar);
 			ID = "VEEAbsentTimeForm";
 			Name = "TVEEAbsentTimeForm";
@@ -106,6 +143,8 @@ namespace VEEAbsentTime
 				return;
 			TTntActionList lList = (TTntActionList)lSave.ActionList;
 			lList.SetAction(SaveButton, lSave);
+			lList.SetAction(BackToolButton, NetHelpers.FindActionByName(lMain, "BackAction"));
+			lList.SetAction(DetailToolButton, NetHelpers.FindActionByName(lMain, "DetailAction"));
 			lList.SetAction(NewButton, NetHelpers.FindActionByName(lMain, "NewAction"));
 			lList.SetAction(DeleteButton, NetHelpers.FindActionByName(lMain, "DeleteAction"));
 			lList.SetAction(ReloadToolButton, NetHelpers.FindActionByName(lMain, "ReloadAction"));
@@ -128,6 +167,8 @@ namespace VEEAbsentTime
 			mEEAbsentTimeController = null;
 			if (mEEAbsentTimeCBListState != null)
 				mEEAbsentTimeCBListState.Dispose();
+			if (mEEAbsentTimeDetailState != null)
+				mEEAbsentTimeDetailState.Dispose();
 			if (lController != null)
 				lController.Dispose();
 		}

@@ -7,10 +7,8 @@ using PersonnelGui;
 
 using PersonnelGlobalWrapper;
 using PersonnelWrapper;
-using PersonnelCompassignmentWrapper;
 
 using PersonnelStringLists;
-using PersonnelReportsStringLists;
 
 using System.Collections.Generic;
 using PReportsWrapper;
@@ -44,6 +42,22 @@ namespace VStatementOfEarningsReportPre
 
 		private StatementOfEarningsReportPre mShadowBo;
 		private bool mTabChanged = false;
+
+		public StatementOfEarningsReportPreDetailState(TVStatementOfEarningsReportPreDetailFrame frame, StatementOfEarningsReportPreController controller, StatementOfEarningsReportPreListState listState)
+			: base(controller, listState)
+		{
+			mFrame = frame;
+			mController = controller;
+			mFilterEffectiveDate = new VDate("");
+			mFilterValidDate = new VDate("");
+			mVDate = new VDate("");
+			mForDate = new VDate("");
+			mEffectiveFrom = new VDate("");
+			mValidFrom = new VDate("");
+			mShadowBo = new StatementOfEarningsReportPre();
+			mStringList = new TTntStringList(new[] { "", "The password and its repetition differ.", "Please enter the date the payslips are for.", "Please choose at least one employee." });
+			SetPrintHelper(new VPrintHelper(this, controller));
+		}
 
 		/// <summary>
 		/// Detaching the frame from this state is the last step, after the string list and shadow

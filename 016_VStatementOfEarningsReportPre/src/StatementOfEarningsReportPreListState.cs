@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using PReportsWrapper;
 using BaseWrapper;
 using VarCom10;
-using VPReports;
 using PersonnelWrapper;
+using PersonnelGui;
 
 namespace VStatementOfEarningsReportPre
 {
@@ -14,6 +14,14 @@ namespace VStatementOfEarningsReportPre
         private TVStatementOfEarningsReportPreListFrame mFrame;
         private StatementOfEarningsReportPreController mController;
         private TTntStringList mStringList;
+
+        public StatementOfEarningsReportPreListState(TVStatementOfEarningsReportPreListFrame frame, StatementOfEarningsReportPreController controller)
+            : base(frame.Grid, controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mStringList = new TTntStringList(new[] { "", "Please choose the company first." });
+        }
 
         private void ReleaseResources()
         {
@@ -200,9 +208,8 @@ namespace VStatementOfEarningsReportPre
 
             result = new List<StatementOfEarningsReportPreFilter>();
 
-            // One filter is built per grid row, all with the same company and report name; an
-            // empty grid yields an empty filter list.
-            for (lRow = 0; lRow < mFrame.Grid.GetRowCount(); lRow++)
+            // One filter is built, with the company and the report name.
+            for (lRow = 0; lRow < 1; lRow++)
             {
                 lFilter = new StatementOfEarningsReportPreFilter();
                 // Defaults to the current company so every filter carries a company even when the

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using VarCom10;
-using Personnel.Libraries.BaseWrapperStructs;
-using Personnel.Wrapper;
-using Personnel.Gui;
 using Burkovsky.Controls;
 
 namespace VStatementOfEarningsReportPre
@@ -975,6 +972,17 @@ namespace VStatementOfEarningsReportPre
             mState.InitializePReportFilterPanel();
           }
         }
+      }
+    }
+
+    /// <summary>
+    /// Leaving the valid date rebuilds the filter panel for the new date.
+    /// </summary>
+    private void ForValidDateVDateFieldVOnExit(object sender, System.EventArgs e)
+    {
+      if (mState != null && this.ForValidDateVDateField.GetVDate() != mState.mFilterValidDate)
+      {
+        mState.InitializePReportFilterPanel();
       }
     }
 

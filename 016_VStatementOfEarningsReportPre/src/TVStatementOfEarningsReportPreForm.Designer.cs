@@ -99,7 +99,7 @@ namespace VStatementOfEarningsReportPre
 			    true);
 		    this.CompanyTypeVComboBox.SelectedIndex = 0;
 		    this.PCompanyVComboBox.Items.Clear();
-		    this.PCompanyVComboBox.SelectedIndex = 0;
+		    this.PCompanyVComboBox.SelectedIndex = -1;
 		    this.PCompanyVComboBox.Enabled = false;
 	    }
 
@@ -1060,7 +1060,7 @@ namespace VStatementOfEarningsReportPre
 		    {
 			    case 0:
 				    this.PCompanyVComboBox.Items.Clear();
-				    this.PCompanyVComboBox.SelectedIndex = 0;
+				    this.PCompanyVComboBox.SelectedIndex = -1;
 				    this.PCompanyVComboBox.Enabled = false;
 				    break;
 			    case 1:

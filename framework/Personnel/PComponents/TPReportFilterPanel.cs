@@ -11,7 +11,7 @@ namespace PComponents
 	/// InitializePReportFilterPanel), of which the user ticks those to report; none ticked selects all.
 	/// OnChange tells every change of the ticks.
 	/// </summary>
-	public class TPReportFilterPanel : UserControl
+	public partial class TPReportFilterPanel : UserControl
 	{
 		public readonly CheckedListBox EmployeeListBox = new CheckedListBox();
 		private readonly List<EmployeeShort> mEmployees = new List<EmployeeShort>();
@@ -60,6 +60,7 @@ namespace PComponents
 			{
 				mFilling = false;
 			}
+			AfterInitialize(validDate, effectiveDate);
 		}
 
 		/// <summary>The oids of the ticked employees; null when none is ticked (all employees).</summary>

@@ -16,6 +16,7 @@ namespace PersonnelBosEEWrapper
 		private const string DOMAIN = "EEAbsentTime";
 		private EEAbsentTimeRoot mRoot = new EEAbsentTimeRoot();
 		private EEAbsentTimeTP mHistory = new EEAbsentTimeTP();
+		private VDate mInternalValidFrom = new VDate("");
 		private VDate mValidFrom = new VDate("");
 		private VDate mValidUntil = new VDate("");
 
@@ -51,13 +52,13 @@ namespace PersonnelBosEEWrapper
 		/// <summary>The valid-from day as stored (as prefilled for a new absence).</summary>
 		public VDate GetInternalValidFrom()
 		{
-			return mHistory.GetValidFrom();
+			return new VDate(mInternalValidFrom);
 		}
 
 		/// <summary>Prefills the valid-from day of a new absence.</summary>
 		public void SetInternalValidFrom(VDate validFrom)
 		{
-			mHistory.SetValidFrom(validFrom);
+			mInternalValidFrom = new VDate(validFrom);
 			mValidFrom = new VDate(validFrom);
 		}
 
@@ -105,6 +106,7 @@ namespace PersonnelBosEEWrapper
 			else
 			{
 				mHistory = new EEAbsentTimeTP();
+				mInternalValidFrom = new VDate("");
 				mValidFrom = new VDate("");
 				mValidUntil = new VDate("");
 			}
@@ -158,7 +160,7 @@ namespace PersonnelBosEEWrapper
 			version.SetNewVersion(mRoot.GetStoreOid(), mValidFrom, mValidUntil, now);
 			records.Add(version);
 			ObjectStore.Commit(records.ToArray());
-			mHistory = version;
+			Load(version);
 		}
 
 		/// <summary>Marks the stored absence deleted (its history stays).</summary>
@@ -251,6 +253,7 @@ namespace PersonnelBosEEWrapper
 		private void Load(EEAbsentTimeTP version)
 		{
 			mHistory = version;
+			mInternalValidFrom = version.GetValidFrom();
 			mValidFrom = version.GetValidFrom();
 			mValidUntil = version.GetValidUntil();
 		}

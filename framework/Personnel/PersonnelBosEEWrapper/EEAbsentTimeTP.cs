@@ -65,11 +65,6 @@ namespace PersonnelBosEEWrapper
 			return new VDate(mValidFrom);
 		}
 
-		internal void SetValidFrom(VDate validFrom)
-		{
-			mValidFrom = new VDate(validFrom);
-		}
-
 		internal VDate GetValidUntil()
 		{
 			return new VDate(mValidUntil);

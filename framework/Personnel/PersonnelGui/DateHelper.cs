@@ -4,7 +4,7 @@ using BaseWrapper;
 
 namespace PersonnelGui
 {
-	/// <summary>Reads the dates typed in a grid cell.</summary>
+	/// <summary>Reads the dates typed in a view and writes dates as the views show them.</summary>
 	public static class DateHelper
 	{
 		private static readonly string[] FORMATS = { "d.M.yyyy", "d.M.yy", "ddMMyyyy", "ddMMyy", "d.M.", "yyyy-MM-dd" };
@@ -18,6 +18,12 @@ namespace PersonnelGui
 			if (!DateTime.TryParseExact(text.Trim(), FORMATS, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
 				throw new VException("DateHelper", "'" + text.Trim() + "' is not a valid date.", 1);
 			return new VDate(date);
+		}
+
+		/// <summary>The date as the views show it (dd.MM.yyyy), empty for an empty date.</summary>
+		public static string GetViewDate(VDate date)
+		{
+			return date == null || date.IsEmpty() ? "" : date.ToDateTime().ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -22,5 +22,11 @@ namespace PersonnelGui
 				e.Graphics.FillRectangle(brush, e.CellBounds.Left + 1, e.CellBounds.Top + 1, 4, e.CellBounds.Height - 3);
 			e.Handled = true;
 		}
+
+		/// <summary>The date as the views show it (dd.MM.yyyy), empty for an empty date.</summary>
+		public static string GetViewDateD(VDate date)
+		{
+			return DateHelper.GetViewDate(date);
+		}
 	}
 }

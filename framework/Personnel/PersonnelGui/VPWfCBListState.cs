@@ -58,6 +58,11 @@ namespace PersonnelGui
 			SetGridFormat();
 		}
 
+		/// <summary>New records are entered in the grid: the page stays after New.</summary>
+		public override void CheckAndSetState()
+		{
+		}
+
 		/// <summary>True when the selected record is not stored yet.</summary>
 		public bool IsNew()
 		{

@@ -30,6 +30,14 @@ namespace PersonnelGui
 		/// <summary>True once the workflow step of the view has been saved.</summary>
 		public bool IsWorkflowEnd { get; set; }
 
+		/// <summary>Saves; in a workflow step a save that leaves nothing unsaved ends the step.</summary>
+		public override void Save()
+		{
+			base.Save();
+			if (IsFromEntry && mState != null && !mState.IsChanged())
+				IsWorkflowEnd = true;
+		}
+
 		/// <summary>The employment the workflow enters (null outside a workflow).</summary>
 		public Employment WfEmployment
 		{

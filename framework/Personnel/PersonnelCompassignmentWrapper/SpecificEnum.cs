@@ -1,0 +1,10 @@
+namespace PersonnelCompassignmentWrapper
+{
+	/// <summary>The payroll peculiarity of a company.</summary>
+	public enum SpecificEnum
+	{
+		None,
+		Construction,
+		PublicService,
+	}
+}

@@ -1,0 +1,10 @@
+namespace PersonnelCompassignmentWrapper
+{
+	/// <summary>The insolvency status of a company.</summary>
+	public enum StatusByInsolvencyEnum
+	{
+		Solvent,
+		InsolvencyApplied,
+		Insolvent,
+	}
+}

@@ -1,0 +1,10 @@
+namespace PersonnelCompassignmentWrapper
+{
+	/// <summary>The kind of employer.</summary>
+	public enum TypeOfEmployerEnum
+	{
+		PrivateEmployer,
+		PublicEmployer,
+		Church,
+	}
+}

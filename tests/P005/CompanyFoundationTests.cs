@@ -1,0 +1,252 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using PersonnelCompassignmentWrapper;
+using PForms;
+using Tests.Framework;
+using VarCom10;
+using VCompanyFoundation;
+using Xunit;
+
+namespace Tests.P005
+{
+	/// <summary>The jobs of the company foundation view (005), run from the main window on the seed records.</summary>
+	public class CompanyFoundationTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private readonly TVCompanyFoundationForm mForm;
+
+		public CompanyFoundationTests()
+		{
+			mForm = mHost.OpenView<TVCompanyFoundationForm>();
+		}
+
+		public void Dispose()
+		{
+			mHost.SetAnswer(DialogResult.No);
+			mHost.Dispose();
+		}
+
+		private VState Current()
+		{
+			return mForm.GetDocumentController().GetCurrentState();
+		}
+
+		private static List<string> Keys(CompanyFoundationListState list)
+		{
+			return list.GetBoList().Select(c => c.GetPCompanyRoot().GetPCompanyKey()).ToList();
+		}
+
+		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void ListsCompaniesByFilter()
+		{
+			Assert.Equal(new[] { "1000", "2000" }, Keys(mForm.mCompanyFoundationListState));
+			Assert.Equal("Ballindamm 5", mForm.VCompanyFoundationListFrame1.Grid.GetCellValueAsString(9, 0));
+			mForm.VCompanyFoundationListFrame1.CityVEdit.Text = "augs";
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "2000" }, Keys(mForm.mCompanyFoundationListState));
+			mForm.VCompanyFoundationListFrame1.CityVEdit.Text = "";
+			mForm.VCompanyFoundationListFrame1.IsSuperiorVComboBox.SelectedIndex = 1;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "1000" }, Keys(mForm.mCompanyFoundationListState));
+		}
+
+		[Fact]
+		public void ShowsCurrentValuesAndCompleteHistory()
+		{
+			mForm.mCompanyFoundationListState.SetSelected(1);
+			mForm.VCompanyFoundationListFrame1.HistoryAction.DoExecute();
+			Assert.Same(mForm.mCompanyFoundationHistoryListState, Current());
+			Assert.Equal("Nordwind Logistik", mForm.mCompanyFoundationHistoryListState.GetBoList().Single().GetCompanyFoundation().GetFoundation().GetShortDescription());
+			mHost.RunAction("BackAction");
+			WhenShown<TVEffectiveSelectForm>(f => f.DialogResult = DialogResult.OK);
+			mForm.VCompanyFoundationListFrame1.EffectiveAction.DoExecute();
+			Assert.Same(mForm.mCompanyFoundationEffectiveListState, Current());
+			Assert.Equal(new[] { "CF-2X", "CF-2A" }, mForm.mCompanyFoundationEffectiveListState.GetBoList().Select(c => c.GetStoreOid()));
+			Assert.Equal(new VDate(new DateTime(2024, 12, 1)), mForm.EVCompanyFoundationListFrame.Grid.GetCellValueAsVDate(2, 0));
+		}
+
+		[Fact]
+		public void ShowsAHistoryEntryReadOnly()
+		{
+			mForm.VCompanyFoundationListFrame1.HistoryAction.DoExecute();
+			mHost.RunAction("DetailAction");
+			Assert.Same(mForm.mCompanyFoundationHistoryDetailState, Current());
+			Assert.False(mForm.VCompanyFoundationDetailFrame1.ShortDescriptionVEdit.Enabled);
+			Assert.False(mForm.mCompanyFoundationAttributiveCompanyListState.GridIsCellEditable(0, 0));
+		}
+
+		[Fact]
+		public void ShowsTheDetailAndBrowses()
+		{
+			mHost.RunAction("DetailAction");
+			Assert.Same(mForm.mCompanyFoundationDetailState, Current());
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			Assert.Equal("1000", frame.PCompanyKeyVEditField.Text);
+			Assert.False(frame.PCompanyKeyVEditField.Enabled);
+			Assert.Equal("Ballindamm 5", frame.PAddressPanel1.StreetVEdit.Text);
+			Assert.Equal("Vollzeit 40 Stunden", frame.WorkingTimeVEditPanel.Text);
+			Assert.Equal("Hamburg", frame.RegionForCalendarVComboBox.Text);
+			Assert.Equal("Anna Berg", frame.VCompanyFoundationContactListFrame1.Grid.GetCellValueAsString(1, 0));
+			Assert.Equal("Nordwind Logistik", frame.VCompanyFoundationAttributiveCompanyListFrame1.Grid.GetCellValueAsString(1, 0));
+			mHost.RunAction("NextAction");
+			Assert.Equal("2000", frame.PCompanyKeyVEditField.Text);
+			Assert.Equal("Bayern", frame.FederalStateVComboBox.Text);
+		}
+
+		[Fact]
+		public void CreatesACompanyPrefilledFromAFinanceCompany()
+		{
+			mHost.RunAction("NewAction");
+			Assert.Same(mForm.mCompanyFoundationDetailState, Current());
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			Assert.Equal(new VDate(1, 0, VDate.Today().GetYear()), frame.ValidFromVDateField.GetVDate());
+			frame.CompanyVComboBox.SelectedIndex = frame.CompanyVComboBox.Items.IndexOf("DE02 Nordwind Logistik GmbH");
+			Assert.Equal("DE02", frame.PCompanyKeyVEditField.Text);
+			Assert.False(frame.PCompanyKeyVEditField.Enabled);
+			mHost.RunAction("SaveAction");
+			PCompanyRoot root = ObjectStore.GetAll<PCompanyRoot>(r => r.GetPCompanyKey() == "DE02").Single();
+			Assert.Equal("CO-DE02", root.GetOidCompany());
+			CCompanyFoundation stored = CCompanyFoundation.GetHistory(root.GetObjectID(), true).Single();
+			Assert.Equal("Nordwind Logistik GmbH", stored.GetCompanyFoundation().GetFoundation().GetShortDescription());
+		}
+
+		[Fact]
+		public void RefusesAKeyAlreadyUsed()
+		{
+			mHost.RunAction("NewAction");
+			mForm.VCompanyFoundationDetailFrame1.PCompanyKeyVEditField.Text = "2000";
+			mHost.RunAction("SaveAction");
+			Assert.Contains("already used", mHost.GetMessages().Last());
+			Assert.Single(ObjectStore.GetAll<PCompanyRoot>(r => r.GetPCompanyKey() == "2000"));
+		}
+
+		[Fact]
+		public void SavesAChangeAsANewEntryOfTheSameValidFromDay()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.ShortDescriptionVEdit.Text = "Nordwind HH";
+			frame.PNotePanel1.NewAction.DoExecute();
+			frame.PNotePanel1.Grid.SetCellValue(1, 1, "Prüfung 2027");
+			mHost.RunAction("SaveAction");
+			List<CCompanyFoundation> current = CCompanyFoundation.GetHistory("PC-1", false);
+			Assert.Equal(new[] { "Nordwind Handel", "Nordwind HH" }, current.Select(c => c.GetCompanyFoundation().GetFoundation().GetShortDescription()));
+			Assert.Equal(2, current.Last().GetNotes().Count);
+			Assert.True(ObjectStore.Get<CCompanyFoundation>("CF-1B").IsReplaced());
+			Assert.Equal(3, CCompanyFoundation.GetHistory("PC-1", true).Count);
+		}
+
+		[Fact]
+		public void WarnsOfARetroactiveChange()
+		{
+			mHost.RunAction("DetailAction");
+			mForm.VCompanyFoundationDetailFrame1.ValidFromVDateField.SetDate(new VDate(new DateTime(2025, 7, 1)));
+			mHost.RunAction("SaveAction");
+			Assert.StartsWith("Rückwirkende Änderung", mHost.GetMessages().Last());
+			Assert.Equal(new VDate(new DateTime(2025, 7, 1)), CCompanyFoundation.GetHistory("PC-1", false)[1].GetValidFrom());
+		}
+
+		[Fact]
+		public void DeletesACompany()
+		{
+			mForm.mCompanyFoundationListState.SetSelected(1);
+			mHost.RunAction("DeleteAction");
+			Assert.Equal(new[] { "1000" }, Keys(mForm.mCompanyFoundationListState));
+			Assert.Empty(CCompanyFoundation.GetHistory("PC-2", true));
+			Assert.Null(ObjectStore.Get<PCompanyRoot>("PC-2"));
+		}
+
+		[Fact]
+		public void AddsAContactPerson()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationContactListFrame contacts = mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationContactListFrame1;
+			contacts.NewAction.DoExecute();
+			contacts.Grid.SetCellValue(0, 1, "Herr");
+			contacts.Grid.SetCellValue(1, 1, "Jan Ohm");
+			contacts.Grid.SetCellValue(9, 1, "Finanzbuchhaltung");
+			mForm.mCompanyFoundationContactListState.EnableSave();
+			mHost.RunAction("SaveAction");
+			CompanyContact added = CCompanyFoundation.GetObjectFromObjectId("PC-1", VDate.MAXDATE, VDate.Today()).GetContacts().Last();
+			Assert.Equal("Jan Ohm", added.GetContact().GetContactPerson());
+			Assert.Equal(TypeOfContactEnum.Accounting, added.GetTypeOfContact());
+		}
+
+		[Fact]
+		public void AssignsACompanyByItsKey()
+		{
+			mForm.mCompanyFoundationListState.SetSelected(1);
+			mHost.RunAction("DetailAction");
+			CompanyFoundationAttributiveCompanyListState list = mForm.mCompanyFoundationAttributiveCompanyListState;
+			mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.NewAction.DoExecute();
+			mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.Grid.EditorMode = false;
+			string key = "1000";
+			list.GridDetailInvoked(0, 0, ref key, false);
+			mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.Grid.SetCellValue(0, 0, key);
+			Assert.Equal("Nordwind Handels GmbH", mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.Grid.GetCellValueAsString(2, 0));
+			list.EnableSave();
+			mHost.RunAction("SaveAction");
+			Assert.Equal("PC-1", CCompanyFoundation.GetObjectFromObjectId("PC-2", VDate.MAXDATE, VDate.Today()).GetAttributiveCompanys().Single().GetOidAttributiveCompany());
+		}
+
+		[Fact]
+		public void LooksUpAWorkingTime()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.WorkingTimeVEditPanel.Text = "TZ20";
+			mForm.mCompanyFoundationDetailState.SearchWorkingTime(false, "", frame.WorkingTimeVEditPanel.Text);
+			Assert.Equal("Teilzeit 20 Stunden", frame.WorkingTimeVEditPanel.Text);
+			Assert.Equal(20m, frame.WeekVNumberField.GetDecimal());
+			mHost.RunAction("SaveAction");
+			Assert.Equal("WT-20", CCompanyFoundation.GetObjectFromObjectId("PC-1", VDate.MAXDATE, VDate.Today()).GetCompanyFoundation().GetFoundation().GetOidWorkingTime());
+		}
+
+		[Fact]
+		public void ListsTheRegionsOfTheFederalStateChosen()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			mForm.mCompanyFoundationDetailState.SetRegionVComboBoxItems(frame.FederalStateVComboBox.Items.IndexOf("Bayern"));
+			Assert.Equal(new[] { "", "Augsburg", "München" }, frame.RegionForChurchTaxVComboBox.Items.Cast<string>());
+		}
+
+		[Fact]
+		public void RequiresASupplyPathForBeneoDatev()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.PageControl1.SelectedIndex = 1;
+			frame.FinancialAccountingProgramVComboBox.SelectedIndex = 2;
+			Assert.StartsWith("Bei Wechsel der eingesetzten FiBu", mHost.GetMessages().Last());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(VDetailState<CCompanyFoundation, EmptyData>.RequiredFieldText, mHost.GetMessages().Last());
+			Assert.Equal(FinancialAccountingProgramEnum.Own, CCompanyFoundation.GetObjectFromObjectId("PC-1", VDate.MAXDATE, VDate.Today()).GetCompanyFoundation().GetFinancialAccountingProgram());
+		}
+
+		[Fact]
+		public void ChecksTheEmployeesOfTheCompany()
+		{
+			Assert.True(mForm.EmployeeCheckUpAction.Enabled);
+			mForm.EmployeeCheckUpAction.DoExecute();
+			Assert.Contains("Mitarbeiter geprüft", mHost.GetMessages().Last());
+		}
+	}
+}
