@@ -655,12 +655,12 @@ namespace VAssetaccountingSetup
         }
 
         /// <summary>
-        /// Column 2 holds the standard flag and is given string format.
+        /// Column 2 holds the standard flag and is given check-box format.
         /// </summary>
         public void AccountsGridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
         {
             if (col == 2)
-                Format = VFormatType.STRING;
+                Format = VFormatType.CHECKBOX;
         }
 
         /// <summary>
