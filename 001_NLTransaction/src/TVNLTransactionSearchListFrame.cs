@@ -22,6 +22,7 @@ namespace NLTransaction
         public TVPanel Panel_Aligner;
         public VStateGrid Grid;
         public TVPanel VPanel1;
+        private NominalLedgerTransactionSearchListState mState;
         public TVPageControl PageControl1;
         public TabPage GeneralTabSheet;
         public TVLabel FromTransactionDateLabel;

@@ -13,6 +13,8 @@ namespace NLTransaction
 		public NominalLedgerTransactionDetailState mNominalLedgerTransactionDetailState;
 		public NominalLedgerTransactionDetailState mNominalLedgerTransactionSearchDetailState;
 		public NLBatchListState mNominalLedgerTransactionBatchListState;
+		public NominalLedgerTransactionListState mNominalLedgerTransactionListState;
+		public NominalLedgerTransactionSearchListState mNominalLedgerTransactionSearchListState;
 		public System.Windows.Forms.MenuStrip MainMenu1;
 		public System.Windows.Forms.ToolStripMenuItem ExtraMenuItem;
 		public System.Windows.Forms.ToolStripMenuItem SaveUnfinished2;

@@ -20,6 +20,7 @@ public partial class TVNominalLedgerTransactionListFrame : ImageListUserControl,
 	public VarCom10.VStateGrid Grid;
 	public VarCom10.TVPanel Panel1;
 	public VarCom10.TVLabel TransactionListLabel;
+	private NominalLedgerTransactionListState mState;
 	public VarCom10.TTntActionList ActionList1;
 	public Burkovsky.Controls.TTntAction NewAction;
 	public Burkovsky.Controls.TTntAction DeleteAction;

@@ -549,7 +549,7 @@ namespace VCostingQuantity
         {
             // Only the PLAN area uses a plan variant; RetrieveData relies on this visibility to
             // decide whether the variant is saved.
-            this.mFrame.PlanVariantVComboBox.Visible = mAreaTypes.GetEnum(this.mFrame.CostingAreaVComboBox.SelectedIndex) == CostingAreaTypeEnum.PLAN;
+            this.mFrame.PlanVariantVComboBox.Visible = mAreaTypes.GetEnum(this.mFrame.CostingAreaVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan;
             this.mFrame.PlanVariantVLabel.Visible = this.mFrame.PlanVariantVComboBox.Visible;
         }
 

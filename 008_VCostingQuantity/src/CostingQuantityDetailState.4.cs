@@ -836,7 +836,7 @@ namespace VCostingQuantity
                 {
                     id = ((BWObjectStruct)mCostTypeGroup).ObjectID;
                 }
-                if (mSelectCTDlg.GetSingleSelection(ref id, ref result, currCompany, HierarchyTypeEnum.cUStandardHierarchy, true))
+                if (mSelectCTDlg.GetSingleSelection(ref id, ref result, currCompany, HierarchyTypeEnum.CostType, true))
                 {
                     cancel = DialogResult.OK;
                 }

@@ -55,7 +55,7 @@ namespace VCostingQuantity
       }
 
       if (mSelectCTDlg.GetSingleSelection (ref oid, ref allCostCentres,
-          company, HierarchyTypeEnum.COST_UNIT, true) == true)
+          company, HierarchyTypeEnum.CostUnit, true) == true)
       {
         result = DialogResult.OK;
       }
@@ -120,7 +120,7 @@ namespace VCostingQuantity
       }
 
       if (mSelectCTDlg.GetSingleSelection (ref oid, ref allCostCentres,
-          company, HierarchyTypeEnum.COST_CENTRE, true) == true)
+          company, HierarchyTypeEnum.CostCentre, true) == true)
       {
         result = DialogResult.OK;
       }

@@ -637,9 +637,9 @@ namespace VCostingQuantity
 
 			planVariantOid = "";
 
-			// A plan variant is only taken for the start maintained area; for any other area type
+			// A plan variant is only taken for the plan area; for any other area type
 			// the plan variant stays an empty string.
-			if (mAreaTypes.GetEnum(mFrame.AreaTypeComboBox.SelectedIndex) == CostingAreaTypeEnum.StartMaintainedArea &&
+			if (mAreaTypes.GetEnum(mFrame.AreaTypeComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan &&
 				mFrame.VComboBoxPlanVariantsDK.SelectedIndex >= 0)
 			{
 				planVariantIndex = mFrame.VComboBoxPlanVariantsDK.SelectedIndex;

@@ -583,7 +583,7 @@ namespace VCostingQuantity
             CostingGroup costingGroup = null;
             string costingGroupOidHierarchy = null;
             currentCompany = mController.GetCurrentCompany();
-            hierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.COSTCENTRE, currentCompany.ObjectID);
+            hierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostCentre, currentCompany.ObjectID);
             matchedGroupHierarchy = null;
 
             // The first default cost centre hierarchy decides which group code goes in column 0.
@@ -661,7 +661,7 @@ namespace VCostingQuantity
             CostUnit costUnit = null;
             CostingGroup costingGroup = null;
             currentCompany = mController.GetCurrentCompany();
-            hierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.COSTUNIT, currentCompany.ObjectID);
+            hierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostUnit, currentCompany.ObjectID);
             matchedGroupHierarchy = null;
 
             for (j = 0; j < hierarchies.Count; j++)
@@ -734,7 +734,7 @@ namespace VCostingQuantity
             CostingGroup costingGroup = null;
             string costingGroupOidHierarchy = null;
             currentCompany = mController.GetCurrentCompany();
-            hierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.COSTTYPE, currentCompany.ObjectID);
+            hierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostType, currentCompany.ObjectID);
             matchedGroupHierarchy = null;
 
             for (j = 0; j < hierarchies.Count; j++)

@@ -405,9 +405,9 @@ namespace VCostingQuantity
 			CostingAreaTypeEnum selAreaType = mAreaTypes.GetEnum(mFrame.AreaTypeComboBox.SelectedIndex);
 			mShadowBo.DistributionKey.AreaType = selAreaType;
 
-			// A plan variant only applies to the KPter area type and only when one is selected
+			// A plan variant only applies to the plan area type and only when one is selected
 			// (index above -1); otherwise the oid is cleared to an empty string.
-			if(selAreaType == CostingAreaTypeEnum.KPter && mFrame.VComboBoxPlanVariantsDK.SelectedIndex > -1)
+			if(selAreaType == CostingAreaTypeEnum.Plan && mFrame.VComboBoxPlanVariantsDK.SelectedIndex > -1)
 			{
 				int i2 = mFrame.VComboBoxPlanVariantsDK.SelectedIndex;
 				mShadowBo.DistributionKey.OidPlanVariant = mPlanVariants.GetObject(ref i2).ObjectID;

@@ -594,7 +594,7 @@ namespace VCostingQuantity
 		private void AreaToVComboBoxChange(object Sender, EventArgs e)
 		{
 			//TvdId: 94489 PlanVariantsToVComboBox is only visible if toAreaIndex is 1 (PlanVariant)
-			PlanVariantsToVComboBox.Visible = (mAreasTo.GetEnum(AreaToVComboBox.SelectedIndex) == CostingAreaTypeEnum.catPlanVariant);
+			PlanVariantsToVComboBox.Visible = (mAreasTo.GetEnum(AreaToVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan);
 		}
 
 		private void VComboBoxYearToChange(object Sender, EventArgs e)
@@ -631,7 +631,7 @@ namespace VCostingQuantity
 		private void VComboBoxAreasChange(object Sender, EventArgs e)
 		{
 			//TvdId: 94489 PlanVariantsFromVComboBox is only visible if fromAreaIndex is 1 (PlanVariant)
-			PlanVariantsFromVComboBox.Visible = (mAreas.GetEnum(VComboBoxAreas.SelectedIndex) == CostingAreaTypeEnum.catPlanVariant);
+			PlanVariantsFromVComboBox.Visible = (mAreas.GetEnum(VComboBoxAreas.SelectedIndex) == CostingAreaTypeEnum.Plan);
 		}
 
 		private void TSelectAreaAndYearFromToDialog_Load(object sender, EventArgs e)

@@ -45,6 +45,17 @@ namespace VFormulaSession
 			this.mSessionTemplate = null;
 		}
 
+		/// <summary>
+		/// The states are built before the company box is filled; until then the current company is
+		/// the first one, which the box then selects.
+		/// </summary>
+		public override BaseWrapper.CompanyShort GetCurrentCompany()
+		{
+			BaseWrapper.CompanyShort company = base.GetCurrentCompany();
+			if (company == null && BaseWrapper.CompanyShort.GetCompanyShorts().Count > 0)
+				company = BaseWrapper.CompanyShort.GetCompanyShorts()[0];
+			return company;
+		}
 		public override Boolean IsCompanySelectionEnabled()
 		{
 			Boolean ret = true;

@@ -9,7 +9,7 @@ using CostingStringLists;
 
 namespace VFormulaSession {
 
-public class SessionDetailState : VNewDetailState<FormulaSession, EmptyData>
+public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyData>
 {
 	public static new string STATE_ID = "SessionDetailState";
 
@@ -270,7 +270,7 @@ public class SessionDetailState : VNewDetailState<FormulaSession, EmptyData>
 		mBo.CodeSession = "";
 		mBo.Description = "";
 		mBo.CreationDate = DateTime.Now;
-		mBo.CostUnitStateEnum = CostUnitAllocationStateEnum.UNALLOCATED;
+		mBo.CostUnitStateEnum = CostUnitAllocationStateEnum.InPreparation;
 		mBo.State = CostRateStatusEnum.WORKING_VERSION;
 		mBo.SessionSum = 0;
 		mBo.SessionSumFix = 0;
@@ -282,7 +282,7 @@ public class SessionDetailState : VNewDetailState<FormulaSession, EmptyData>
 		mBo.OidCostingYear = "";
 		mBo.OidCostingPeriodFrom = "";
 		mBo.OidCostingPeriodTo = "";
-		mBo.CostingAreaType = CostingAreaTypeEnum.PRODUCTION;
+		mBo.CostingAreaType = CostingAreaTypeEnum.Actual;
 		mBo.OidPlanVariant = "";
 		mFrame.FormulaVariantVEditPanel.Text = "";
 		NetHelpers.delVec<FormulaSessionResultOrder>(ref mResultOrders);
@@ -363,8 +363,9 @@ public class SessionDetailState : VNewDetailState<FormulaSession, EmptyData>
 			mPlanVariants.Dispose();
 		}
 		mPlanVariants = new PlanVariantStringList(mController.GetCurrentCompany(), costingYear);
+		mFrame.PlanVariantsVComboBox.Items.Clear();
 		mFrame.PlanVariantsVComboBox.Items.AddRange(mPlanVariants.Strings.ToArray());
-		mFrame.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.PLAN ? true : false);
+		mFrame.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan ? true : false);
 		mFrame.PlanVariantsVLabel.Visible = mFrame.PlanVariantsVComboBox.Visible;
 	}
 	/// <summary>

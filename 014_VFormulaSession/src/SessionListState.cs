@@ -4,15 +4,13 @@ using System.Windows.Forms;
 using VarCom10;
 using BasicCostingWrapper;
 using BaseWrapper;
-using VCostingEditBaseDialogs;
 using VCostingHelper;
 using MACache;
-using XLSExporter;
 using CostingDialogs;
 using CostingStringLists;
 
 namespace VFormulaSession {
-	public class SessionListState : NewCallbackListState<FormulaSession, FormulaSessionCallback, EmptyData>
+	public partial class SessionListState : NewCallbackListState<FormulaSession, FormulaSessionCallback, EmptyData>
 	{
 		public static string STATE_ID = "SessionListState";
 		private TVSessionListFrame mFrame;
@@ -255,7 +253,7 @@ namespace VFormulaSession {
             // The callback is stopped and the loaded sessions are dropped before reloading, so
             // rows from the earlier filter do not mix with the new result.
             StopCallback();
-            mBos.Clear();
+            mBos?.Clear();
             Reload();
         }
 
@@ -390,7 +388,7 @@ namespace VFormulaSession {
 
 		public void FillPlanVariants()
 		{
-			CostingYear year = new CostingYear();
+			CostingYear year = CostingYear.GetCurrentCostingYear(mController.GetCurrentCompany().ObjectID);
 
 			mPlanVariants = new PlanVariantStringList(mController.GetCurrentCompany(), year);
 
@@ -400,7 +398,7 @@ namespace VFormulaSession {
 
 			// The plan variant combo is shown only for the PLAN area type; GetFilter checks the
 			// same condition, so a hidden variant never reaches the filter.
-			bool doit = mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.PLAN;
+			bool doit = mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan;
 			mFrame.PlanVariantsVComboBox.Visible = doit;
 			mFrame.PlanVariantsVLabel.Visible = mFrame.PlanVariantsVComboBox.Visible;
 		}
@@ -545,7 +543,7 @@ namespace VFormulaSession {
 			// With no plan variants or a non-PLAN area, an empty OID is sent, which means no plan
 			// variant filter is applied.
 			if (mPlanVariants.Count > 0 &&
-				mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.PLAN)
+				mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan)
 			{
 				int planVariantIndex = mFrame.PlanVariantsVComboBox.SelectedIndex;
 				df.OidPlanVariant = 
@@ -575,20 +573,20 @@ namespace VFormulaSession {
 
 		public bool IsBookable()
 		{
-			return IsValid() ? GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.OPEN : false;
+			return IsValid() ? GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.Open : false;
 		}
 
 		public bool IsCloseable()
 		{
-			return IsValid() ? GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.BOOKED : false;
+			return IsValid() ? GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.Committed : false;
 		}
 
 		public bool IsReBookable()
 		{
 			// OPEN and BOOKED sessions can be rebooked; only BOOKED can be closed and only OPEN
 			// can be booked.
-			return IsValid() ? (GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.BOOKED) ||
-				(GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.OPEN)
+			return IsValid() ? (GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.Committed) ||
+				(GetSelected().CostUnitStateEnum == CostUnitAllocationStateEnum.Open)
                 : false;
 		}
 
@@ -632,7 +630,7 @@ namespace VFormulaSession {
 									fs.Delete();
 									fs.ClearBo(fs);
 									fs.IsAllocated = false;
-									fs.CostUnitStateEnum = CostUnitAllocationStateEnum.OPEN;
+									fs.CostUnitStateEnum = CostUnitAllocationStateEnum.Open;
 									SetChanged(true);
 									DoSave();
 									fs.Execute();
@@ -698,7 +696,7 @@ namespace VFormulaSession {
 						if (mFrame.Grid.IsSelected(0, i) &&
 							GetSelected().IsAllocated)
 						{
-							GetSelected().CostUnitStateEnum = CostUnitAllocationStateEnum.CLOSED;
+							GetSelected().CostUnitStateEnum = CostUnitAllocationStateEnum.Closed;
 							SetChanged(true);
 							Save();
 						}

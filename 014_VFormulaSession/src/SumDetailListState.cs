@@ -2,7 +2,6 @@ using System;
 
 using CostingStringLists;
 using BaseWrapper;
-using CostingHelper;
 using FrameworkWrapper;
 using VarCom10;
 using VCostingHelper;
@@ -15,7 +14,7 @@ namespace VFormulaSession
     /// <summary>
     /// List state for the variable breakdown of the total chosen in the sum list.
     /// </summary>
-    public class SumDetailListState : NewCallbackListState<FormulaSessionSumDetail, FormulaSessionSumDetailCallback, EmptyData>
+    public partial class SumDetailListState : NewCallbackListState<FormulaSessionSumDetail, FormulaSessionSumDetailCallback, EmptyData>
     {
 				public static String STATE_ID = "SumDetailListState";
 

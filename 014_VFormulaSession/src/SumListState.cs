@@ -3,7 +3,6 @@ using System.Drawing;
 
 using BasicCostingWrapper;
 using BaseWrapper;
-using CostingHelper;
 using CostingStringLists;
 using FrameworkStringLists;
 using FrameworkWrapper;
@@ -16,7 +15,7 @@ namespace VFormulaSession
   /// List state for formula session totals; each loaded row is kept only if Plausi accepts it
   /// against the cost centre and cost unit filters held by the controller.
   /// </summary>
-  public class SumListState : NewCallbackListState<FormulaSessionSum, FormulaSessionSumCallback, EmptyData>
+  public partial class SumListState : NewCallbackListState<FormulaSessionSum, FormulaSessionSumCallback, EmptyData>
   {
     public static String STATE_ID = "SumListState";
 
@@ -312,9 +311,8 @@ namespace VFormulaSession
 		}
 
 		/// <summary>
-		/// Filters apply in a fixed order and each active one overwrites the result, so only the
-		/// last active filter decides: with ToCC and FromCU both set, a row failing ToCC but
-		/// passing FromCU is still kept. With no filter set every row passes.
+		/// A row passes only when it passes every active filter: with ToCC and FromCU both set, a
+		/// row failing ToCC is dropped even when it passes FromCU. With no filter set every row passes.
 		/// </summary>
 		public Boolean Plausi(FormulaSessionSum bo)
 		{
@@ -342,7 +340,7 @@ namespace VFormulaSession
 			if ((!String.IsNullOrEmpty(this.mController.ToCC) && String.IsNullOrEmpty(this.mController.ToCC2)))
 			{
 				ccOid = this.ExtractCode(this.GetCCCode(bo.OidCostCentreDiff));
-				returnBoolean = ccOid.Contains(this.mController.ToCC);
+				returnBoolean &= ccOid.Contains(this.mController.ToCC);
 			}
 			if ((!(String.IsNullOrEmpty(this.mController.ToCC)) && !(String.IsNullOrEmpty(this.mController.ToCC2))))
 			{
@@ -357,12 +355,12 @@ namespace VFormulaSession
 				{
 					temp32 = false;
 				}
-				returnBoolean = temp32;
+				returnBoolean &= temp32;
 			}
 			if ((!String.IsNullOrEmpty(this.mController.ToCU) && String.IsNullOrEmpty(this.mController.ToCU2)))
 			{
 				toCompare = this.ExtractCode(this.GetCUCode(bo.OidCostUnitDiff));
-				returnBoolean = toCompare.Contains(this.mController.ToCU);
+				returnBoolean &= toCompare.Contains(this.mController.ToCU);
 			}
 			if ((!String.IsNullOrEmpty(this.mController.ToCU) && !String.IsNullOrEmpty(this.mController.ToCU2)))
 			{
@@ -375,12 +373,12 @@ namespace VFormulaSession
 				{
 					reihe = 0;
 				}
-				returnBoolean = reihe != 0;
+				returnBoolean &= reihe != 0;
 			}
 			if ((!(String.IsNullOrEmpty(this.mController.FromCC))) && (String.IsNullOrEmpty(this.mController.FromCC2)))
 			{
 				toCompare3 = ExtractCode(this.GetCCCode(bo.OidCostCentreOn));
-				returnBoolean = toCompare3.Contains(this.mController.FromCC);
+				returnBoolean &= toCompare3.Contains(this.mController.FromCC);
 			}
 			if (!String.IsNullOrEmpty(this.mController.FromCC) && !String.IsNullOrEmpty(this.mController.FromCC2))
 			{
@@ -393,12 +391,12 @@ namespace VFormulaSession
 				{
 					makespan = 0;
 				}
-				returnBoolean = makespan != 0;
+				returnBoolean &= makespan != 0;
 			}
 			if (!String.IsNullOrEmpty(this.mController.FromCU) && String.IsNullOrEmpty(this.mController.FromCU2)) {
 
 				maxi = ExtractCode(this.GetCUCode(bo.OidCostUnitOn));
-				returnBoolean = maxi.Contains(this.mController.FromCU);
+				returnBoolean &= maxi.Contains(this.mController.FromCU);
 			}
 			if ((!String.IsNullOrEmpty(this.mController.FromCU) && !String.IsNullOrEmpty(this.mController.FromCU2))) {
 				toCompare = ExtractCode(this.GetCUCode(bo.OidCostUnitOn));
@@ -408,7 +406,7 @@ namespace VFormulaSession
 				else {
 					conscientiousness = 0;
 				}
-				returnBoolean = conscientiousness != 0;
+				returnBoolean &= conscientiousness != 0;
 			}
 
 			return returnBoolean;

@@ -310,6 +310,8 @@ namespace VFormulaSession
             // 
             this.VImageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("VImageList1.ImageStream")));
             this.VImageList1.TransparentColor = System.Drawing.Color.Transparent;
+            // The image strip of the shipped resources is not here; the key names apply only when it is.
+            if (this.VImageList1.Images.Count > 0) {
             this.VImageList1.Images.SetKeyName(0, "0.bmp");
             this.VImageList1.Images.SetKeyName(1, "1.bmp");
             this.VImageList1.Images.SetKeyName(2, "2.bmp");
@@ -472,6 +474,7 @@ namespace VFormulaSession
             this.VImageList1.Images.SetKeyName(159, "159.bmp");
             this.VImageList1.Images.SetKeyName(160, "160.bmp");
             this.VImageList1.Images.SetKeyName(161, "161.bmp");
+            }
             // 
             // ActionList1
             // 

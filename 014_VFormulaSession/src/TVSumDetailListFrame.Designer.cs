@@ -231,6 +231,8 @@ namespace VFormulaSession
             // 
             this.VImageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("VImageList1.ImageStream")));
             this.VImageList1.TransparentColor = System.Drawing.Color.Transparent;
+            // The image strip of the shipped resources is not here; the key names apply only when it is.
+            if (this.VImageList1.Images.Count > 0) {
             this.VImageList1.Images.SetKeyName(0, "41.bmp");
             this.VImageList1.Images.SetKeyName(1, "42.bmp");
             this.VImageList1.Images.SetKeyName(2, "0.bmp");
@@ -253,6 +255,7 @@ namespace VFormulaSession
             this.VImageList1.Images.SetKeyName(19, "21.bmp");
             this.VImageList1.Images.SetKeyName(20, "22.bmp");
             this.VImageList1.Images.SetKeyName(21, "37.bmp");
+            }
             // 
             // VPanel1
             // 

@@ -8,7 +8,7 @@ namespace BasicCostingWrapper
     /// A cost centre of a company: code, short name, description, kind, manager, validity and the costing groups
     /// (one per hierarchy at most) it is placed in.
     /// </summary>
-    public class CostCentreBase : StoreRecord
+    public class CostCentreBase : StoreRecord, System.IDisposable
     {
         private string mOidCompany = "";
         private string mCode = "";
@@ -107,5 +107,10 @@ namespace BasicCostingWrapper
         public CostAllocationTypeEnum CostAllocationType3 { get { return mCostAllocationType3; } }
         public CostAllocationTypeEnum CostAllocationType4 { get { return mCostAllocationType4; } }
         public CostAllocationTypeEnum CostAllocationType5 { get { return mCostAllocationType5; } }
+
+        /// <summary>A plain record holds nothing to release; the views dispose what they are done with.</summary>
+        public void Dispose()
+        {
+        }
     }
 }

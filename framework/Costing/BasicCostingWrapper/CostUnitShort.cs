@@ -8,7 +8,7 @@ namespace BasicCostingWrapper
     /// The data of a cost unit (stored as <see cref="CostUnit"/>): code, names, state, kind, external order
     /// number, customer, manager, validity, carry-over flag, closing day, analysis codes and its costing groups.
     /// </summary>
-    public class CostUnitShort : StoreRecord
+    public class CostUnitShort : StoreRecord, System.IDisposable
     {
         protected string mOidCompany = "";
         protected string mCode = "";
@@ -90,5 +90,10 @@ namespace BasicCostingWrapper
         }
 
         public ValidityPeriod ValidPeriod { get { return new ValidityPeriod(mValidFrom, mValidUntil); } }
+
+        /// <summary>A plain record holds nothing to release; the views dispose what they are done with.</summary>
+        public void Dispose()
+        {
+        }
     }
 }

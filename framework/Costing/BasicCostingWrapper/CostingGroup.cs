@@ -7,7 +7,7 @@ namespace BasicCostingWrapper
     /// A group (folder) of a costing hierarchy: below the hierarchy's root (empty parent) or below another group.
     /// Items are placed in a group through their OidCostingGroups.
     /// </summary>
-    public class CostingGroup : StoreRecord
+    public class CostingGroup : StoreRecord, System.IDisposable
     {
         private string mOidHierarchy = "";
         private string mOidParentGroup = "";
@@ -87,6 +87,11 @@ namespace BasicCostingWrapper
                 }
                 return depth;
             }
+        }
+
+        /// <summary>A plain record holds nothing to release; the views dispose what they are done with.</summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -26,12 +26,53 @@ namespace BasicCostingWrapper
             mDescription = other.mDescription;
             mType = other.mType;
             mOidQuantityUnit = other.mOidQuantityUnit;
+            mValidFrom = other.mValidFrom;
+            mValidTo = other.mValidTo;
+            mIsFormulaResult = other.mIsFormulaResult;
+            mIsCarryOver = other.mIsCarryOver;
+            mIsMultipleAllocCT = other.mIsMultipleAllocCT;
+            mIsQuantityInCTRow = other.mIsQuantityInCTRow;
+            mIsObligatoryForCostType = other.mIsObligatoryForCostType;
         }
 
+        /// <summary>The short data of the company's quantities, by code, each carrying its quantity's oid.</summary>
+        public static System.Collections.Generic.List<CostingQuantityShort> GetCostingQuantityShorts(string oidCompany)
+        {
+            return CostingQuantity.GetCostingQuantities(oidCompany).ConvertAll(q => new CostingQuantityShort(q.CostingQuantityShort, q.ObjectID));
+        }
+
+        /// <summary>The short data of the quantities that pass the filter, by code.</summary>
+        public static System.Collections.Generic.List<CostingQuantityShort> GetCostingQuantityShortsWithFilter(CostingQuantityFilter filter)
+        {
+            return CostingQuantity.GetCostingQuantitiesWithFilter(filter).ConvertAll(q => new CostingQuantityShort(q.CostingQuantityShort, q.ObjectID));
+        }
+
+        private CostingQuantityShort(CostingQuantityShort other, string oidQuantity) : this(other)
+        {
+            mOid = oidQuantity;
+        }
+
+        public string ObjectID { get { return mOid; } }
         public string OidCompany { get { return mOidCompany; } set { mOidCompany = value; } }
         public string Code { get { return mCode; } set { mCode = value; } }
         public LocalizedString Description { get { return CostingText.ToLocalized(mDescription); } set { mDescription = value.GetString(); } }
         public CostingQuantityTypeEnum Type { get { return mType; } set { mType = value; } }
         public string OidQuantityUnit { get { return mOidQuantityUnit; } set { mOidQuantityUnit = value; } }
+
+        private System.DateTime mValidFrom = new System.DateTime(1900, 1, 1);
+        private System.DateTime mValidTo = new System.DateTime(2099, 12, 31);
+        private bool mIsFormulaResult;
+        private bool mIsCarryOver;
+        private bool mIsMultipleAllocCT;
+        private bool mIsQuantityInCTRow;
+        private bool mIsObligatoryForCostType;
+
+        public System.DateTime ValidFrom { get { return mValidFrom; } set { mValidFrom = value; } }
+        public System.DateTime ValidTo { get { return mValidTo; } set { mValidTo = value; } }
+        public bool IsFormulaResult { get { return mIsFormulaResult; } set { mIsFormulaResult = value; } }
+        public bool IsCarryOver { get { return mIsCarryOver; } set { mIsCarryOver = value; } }
+        public bool IsMultipleAllocCT { get { return mIsMultipleAllocCT; } set { mIsMultipleAllocCT = value; } }
+        public bool IsQuantityInCTRow { get { return mIsQuantityInCTRow; } set { mIsQuantityInCTRow = value; } }
+        public bool IsObligatoryForCostType { get { return mIsObligatoryForCostType; } set { mIsObligatoryForCostType = value; } }
     }
 }

@@ -10,6 +10,8 @@ namespace BasicCostingWrapper
         private string mOidCompany = "";
         private string mOidCostingYear = "";
         private PeriodDistributionTypeEnum mPeriodDistributionType = PeriodDistributionTypeEnum.Monthly;
+        private bool mIsTargetCostingEnabled;
+        private bool mIsNewDialog;
 
         public CostingSetup()
         {
@@ -21,6 +23,8 @@ namespace BasicCostingWrapper
             mOidCompany = other.mOidCompany;
             mOidCostingYear = other.mOidCostingYear;
             mPeriodDistributionType = other.mPeriodDistributionType;
+            mIsTargetCostingEnabled = other.mIsTargetCostingEnabled;
+            mIsNewDialog = other.mIsNewDialog;
         }
 
         /// <summary>The setup of the company's costing year; a VException when there is none.</summary>
@@ -43,5 +47,22 @@ namespace BasicCostingWrapper
         public PeriodDistributionTypeEnum PeriodDistributionType { get { return mPeriodDistributionType; } }
         /// <summary>The base currency of the setup's company.</summary>
         public FrameworkWrapper.VCurrency BaseCurrency { get { return ObjectStore.Get<Company>(mOidCompany).GetBaseCurrency(); } }
+        /// <summary>Whether the setup's costing year (the company's current one for the company-wide setup) uses direct costing.</summary>
+        public bool IsDirectCostingEnabled { get { CostingYear year = mOidCostingYear == "" ? CostingYear.GetCurrentCostingYear(mOidCompany) : CostingYear.GetCostingYear(mOidCostingYear); return year != null && year.IsDirectCosting; } }
+
+        /// <summary>Marginal costing is the direct costing of the setup's year.</summary>
+        public bool IsMarginalCosting { get { return IsDirectCostingEnabled; } }
+        public bool IsTargetCostingEnabled { get { return mIsTargetCostingEnabled; } }
+        /// <summary>Whether the views load their grids in portions (the newer dialogs).</summary>
+        public bool IsNewDialog { get { return mIsNewDialog; } }
+        /// <summary>The plan variants of the setup's costing year (the current year when the setup has none).</summary>
+        public System.Collections.Generic.List<PlanVariant> PlanVariants
+        {
+            get
+            {
+                CostingYear year = mOidCostingYear == "" ? CostingYear.GetCurrentCostingYear(mOidCompany) : CostingYear.GetCostingYear(mOidCostingYear);
+                return year == null ? new System.Collections.Generic.List<PlanVariant>() : PlanVariant.GetPlanVariants(mOidCompany, year.ObjectID);
+            }
+        }
     }
 }

@@ -70,5 +70,6 @@ namespace BasicCostingWrapper
         public bool IsDirectCosting { get { return mIsDirectCosting; } }
         public DateTime StartDate { get { return mStartDate; } }
         public DateTime EndDate { get { return mEndDate; } }
+        public FrameworkWrapper.Interval Interval { get { return new FrameworkWrapper.Interval(new VDate(mStartDate), new VDate(mEndDate)); } }
     }
 }

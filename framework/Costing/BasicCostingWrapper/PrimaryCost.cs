@@ -28,6 +28,7 @@ namespace BasicCostingWrapper
 
         public string OidCostCentre { get { return mOidCostCentre; } }
         public string OidCostUnit { get { return mOidCostUnit; } }
+        public string OidCostType { get { return mOidCostType; } }
         public decimal AmountFix { get { return mAmountFix; } }
         public decimal AmountVar { get { return mAmountVar; } }
     }
