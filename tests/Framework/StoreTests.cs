@@ -50,6 +50,17 @@ namespace Tests.Framework
 		}
 
 		[Fact]
+		public void OidsAreKeptPerClass()
+		{
+			// The seed has a primary cost and a payroll company both under "PC-1".
+			var company = ObjectStore.Get<PersonnelCompassignmentWrapper.PCompanyRoot>("PC-1");
+			ObjectStore.Commit(company);
+			ObjectStore.Delete(company);
+			Assert.Null(ObjectStore.Get<PersonnelCompassignmentWrapper.PCompanyRoot>("PC-1"));
+			Assert.NotNull(ObjectStore.Get<BasicCostingWrapper.PrimaryCost>("PC-1"));
+		}
+
+		[Fact]
 		public void EmptyStoreIsSeededOnceWithTheCompanies()
 		{
 			List<CompanyShort> companies = CompanyShort.GetCompanyShorts();

@@ -106,7 +106,7 @@ namespace BaseWrapper
                     if (!record.IsStored())
                         record.SetStoreOid((mNextOid++).ToString(CultureInfo.InvariantCulture));
                     XElement e = WriteRecord(record);
-                    int index = mRecords.FindIndex(r => (string)r.Attribute("oid") == record.GetStoreOid());
+                    int index = mRecords.FindIndex(r => IsStoredAs(r, record));
                     StoreRecord protocol = VFrameworkComponents.ProtocolEntry.Create(record, index < 0 ? null : mRecords[index], e);
                     if (index < 0)
                         mRecords.Add(e);
@@ -126,12 +126,18 @@ namespace BaseWrapper
                 Load();
                 foreach (StoreRecord record in records)
                 {
-                    XElement stored = mRecords.Find(r => (string)r.Attribute("oid") == record.GetStoreOid());
-                    mRecords.RemoveAll(r => (string)r.Attribute("oid") == record.GetStoreOid());
+                    XElement stored = mRecords.Find(r => IsStoredAs(r, record));
+                    mRecords.RemoveAll(r => IsStoredAs(r, record));
                     AddProtocol(stored == null ? null : VFrameworkComponents.ProtocolEntry.Create(record, stored, null));
                 }
                 Save();
             }
+        }
+
+        /// <summary>True when the element is that record: the same class and the same oid (oids are kept per class).</summary>
+        private static bool IsStoredAs(XElement e, StoreRecord record)
+        {
+            return (string)e.Attribute("oid") == record.GetStoreOid() && ResolveType(e.Name.LocalName) == record.GetType();
         }
 
         /// <summary>Stores the change-protocol entry of a commit or delete (none for null).</summary>
