@@ -15,6 +15,15 @@ namespace NomledgerHelpers
 		private CompanyShort mCompanyShort;
 		private FinanceSetupShort mFinanceSetup;
 		private VDate mDate = VDate.Today();
+		private FinancialYear mFinancialYear;
+
+		/// <summary>The ledgers whose financial years and periods the helper looks up.</summary>
+		public enum LedgerType
+		{
+			kLTNominal,
+			kLTPersonal,
+			kLTAsset
+		}
 
 		/// <summary>True when the company differs from the one the helper works for (so the caller must switch).</summary>
 		public bool CheckCompany(CompanyShort company)
@@ -62,9 +71,14 @@ namespace NomledgerHelpers
 			return currency;
 		}
 
-		/// <summary>The company's financial year that holds the helper's date; a VException when there is none.</summary>
+		/// <summary>
+		/// The financial year set last (SetFinancialYear), else the company's year that holds the helper's date;
+		/// a VException when there is none.
+		/// </summary>
 		public FinancialYear GetFinancialYear()
 		{
+			if (mFinancialYear != null)
+				return new FinancialYear(mFinancialYear);
 			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(GetCompanyShort().ObjectID)).FirstOrDefault(y => y.Contains(mDate));
 			if (year == null)
 				throw new VAccountingStateHelperException("There is no financial year for " + mDate + ".", 2);
@@ -80,9 +94,55 @@ namespace NomledgerHelpers
 			return year;
 		}
 
+		/// <summary>Sets the date; a financial year set before that doesn't hold it is dropped.</summary>
 		public void SetDate(VDate date)
 		{
 			mDate = new VDate(date);
+			if (mFinancialYear != null && !mFinancialYear.Contains(mDate))
+				mFinancialYear = null;
+		}
+
+		/// <summary>Sets the financial year GetFinancialYear answers (null: the one of the date again).</summary>
+		public void SetFinancialYear(FinancialYear year)
+		{
+			mFinancialYear = year == null || year.IsNew() ? null : new FinancialYear(year);
+		}
+
+		/// <summary>The open financial year that holds the helper's date; a VException when it is closed or missing.</summary>
+		public FinancialYear GetOpenFinancialYear(LedgerType ledgerType)
+		{
+			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(GetCompanyShort().ObjectID)).FirstOrDefault(y => y.Contains(mDate) && !y.IsClosed());
+			if (year == null)
+				throw new VAccountingStateHelperException("There is no open financial year for " + mDate + ".", 4);
+			return year;
+		}
+
+		/// <summary>The company's latest open financial year; a VException when none is open.</summary>
+		public FinancialYear GetLastOpenFinancialYear(LedgerType ledgerType)
+		{
+			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(GetCompanyShort().ObjectID)).LastOrDefault(y => !y.IsClosed());
+			if (year == null)
+				throw new VAccountingStateHelperException("Couldn't post without financial year", 5);
+			return year;
+		}
+
+		/// <summary>
+		/// True when the helper's date lies in an open financial year and its period there (if the year has
+		/// periods) is open.
+		/// </summary>
+		public bool IsFinancialPeriodOpen(LedgerType ledgerType)
+		{
+			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(GetCompanyShort().ObjectID)).FirstOrDefault(y => y.Contains(mDate));
+			if (year == null || year.IsClosed())
+				return false;
+			FinancialPeriod period = FinancialPeriod.GetFinancialPeriods(year).FirstOrDefault(p => p.GetStartDate() <= mDate && mDate <= p.GetEndDate());
+			return period == null || !period.IsClosed();
+		}
+
+		/// <summary>The country rules of the company.</summary>
+		public Jurisdiction GetJurisdiction()
+		{
+			return new Jurisdiction(GetCompanyShort().Jurisdiction);
 		}
 
 		/// <summary>Hands out a copy of the helper's date; the caller disposes it.</summary>

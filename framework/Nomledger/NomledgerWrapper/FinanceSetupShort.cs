@@ -60,6 +60,12 @@ namespace NomledgerWrapper
 			return ConversionTable.GetConversionTable(mOidConversionTable);
 		}
 
+		/// <summary>The conversion table the rates of nominal-ledger postings come from (the setup's table).</summary>
+		public ConversionTable GetNLTransactionRatesTable()
+		{
+			return GetConversionTable();
+		}
+
 		public void Dispose()
 		{
 		}

@@ -14,6 +14,7 @@ namespace NomledgerWrapper
 		private int mNumber;
 		private VDate mStartDate = new VDate();
 		private VDate mEndDate = new VDate();
+		private bool mClosed;
 
 		/// <summary>The periods of the financial year, by number.</summary>
 		public static List<FinancialPeriod> GetFinancialPeriods(FinancialYear financialYear)
@@ -51,6 +52,12 @@ namespace NomledgerWrapper
 		public VDate GetEndDate()
 		{
 			return mEndDate;
+		}
+
+		/// <summary>True when the period is closed for postings.</summary>
+		public bool IsClosed()
+		{
+			return mClosed;
 		}
 
 		public void Dispose()

@@ -61,6 +61,12 @@ namespace NomledgerWrapper
 			return mEndDate;
 		}
 
+		/// <summary>The last day of the year.</summary>
+		public VDate GetYearEndDate()
+		{
+			return mEndDate;
+		}
+
 		public bool IsClosed()
 		{
 			return mClosed;

@@ -16,9 +16,77 @@ namespace NomledgerWrapper
 		private ObjectID mOidTaxCode = new ObjectID();
 		private ObjectID mOidPersonalAccount = new ObjectID();
 
+		public NominalLedgerEntry()
+		{
+		}
+
+		public NominalLedgerEntry(NominalLedgerEntry other)
+		{
+			mOidAccount = new ObjectID(other.mOidAccount);
+			mDescription = new VString(other.mDescription);
+			mDebit = new VFixed(other.mDebit);
+			mCredit = new VFixed(other.mCredit);
+			mOidTaxCode = new ObjectID(other.mOidTaxCode);
+			mOidPersonalAccount = new ObjectID(other.mOidPersonalAccount);
+		}
+
+		/// <summary>A line of a posting taken from a preset line (account, description, amounts, tax code).</summary>
+		public NominalLedgerEntry(NominalEntryPreset preset)
+		{
+			mOidAccount = new ObjectID(preset.GetOidAccount());
+			mDescription = new VString(preset.GetDescription());
+			mDebit = new VFixed(preset.GetDebit());
+			mCredit = new VFixed(preset.GetCredit());
+			mOidTaxCode = new ObjectID(preset.GetOidTaxCode());
+		}
+
 		public ObjectID GetOidAccount()
 		{
 			return mOidAccount;
+		}
+
+		public void SetOidAccount(ObjectID oidAccount)
+		{
+			mOidAccount = new ObjectID(oidAccount);
+		}
+
+		/// <summary>The code of the line's account, empty when the account doesn't exist.</summary>
+		public VString GetAccountCode()
+		{
+			NominalLedgerItemShort account = mOidAccount.IsEmpty() ? null : ObjectStore.Get<NominalLedgerItemShort>(mOidAccount);
+			return account == null ? new VString() : new VString(account.GetCode());
+		}
+
+		public void SetDescription(VString description)
+		{
+			mDescription = new VString(description);
+		}
+
+		public void SetDebit(VFixed debit)
+		{
+			mDebit = new VFixed(debit);
+		}
+
+		public void SetCredit(VFixed credit)
+		{
+			mCredit = new VFixed(credit);
+		}
+
+		public void SetOidTaxCode(ObjectID oidTaxCode)
+		{
+			mOidTaxCode = new ObjectID(oidTaxCode);
+		}
+
+		/// <summary>The line as a preset line (for the split grid).</summary>
+		public NominalEntryPreset ToEntryPreset()
+		{
+			NominalEntryPreset preset = new NominalEntryPreset();
+			preset.SetOidAccount(mOidAccount);
+			preset.SetDescription(mDescription);
+			preset.SetDebit(mDebit);
+			preset.SetCredit(mCredit);
+			preset.SetOidTaxCode(mOidTaxCode);
+			return preset;
 		}
 
 		public VString GetDescription()
