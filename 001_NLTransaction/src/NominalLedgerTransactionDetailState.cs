@@ -9,7 +9,6 @@ using NomledgerWrapper;
 using Nomledger;
 using VarCom10;
 using VNLAccountOpenItem;
-using VPersonalAccountDialogs;
 using VInvoiceOrCreditNoteTransaction;
 using PersonalAccWrapper;
 using NomledgerComponents;
@@ -17,7 +16,7 @@ using NomledgerHelpers;
 
 namespace NLTransaction
 {
-	public class NominalLedgerTransactionDetailState : BaseTransactionDetailState<NominalLedgerTransaction, SumTotals, TransactionWithBatchTotals>, DataChangedListenerInterface<int>
+	public partial class NominalLedgerTransactionDetailState : BaseTransactionDetailState<NominalLedgerTransaction, SumTotals, TransactionWithBatchTotals>, DataChangedListenerInterface<int>
 	{
 		private TVNominalLedgerTransactionDetailPanel mFrame;
 		private TTntStringList mTaxTypeStringList;
@@ -102,7 +101,7 @@ namespace NLTransaction
 				mSplitState.SetDefaultGross(false);
 				mSplitState.SetWithTax(false);
 				mSplitState.SetTransactionType(NominalLedgerSplitState.TransactionType.TRANSACTION);
-				mSplitState.PostDescriptionArea = PostDescriptionAreaEnum.POST_TO_VAT_REPORT;
+				mSplitState.PostDescriptionArea = PostDescriptionAreaEnum.Pd_PostToVatReport;
 
 				mStringList = new TTntStringList();
 				mStringList.Add("Couldn't post without financial year");

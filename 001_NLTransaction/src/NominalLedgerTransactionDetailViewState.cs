@@ -11,7 +11,7 @@ using FrameworkStringLists;
 
 namespace NLTransaction
 {
-	public class NominalLedgerTransactionDetailViewState : VDetailState<NominalLedgerTransaction, SumTotals>
+	public partial class NominalLedgerTransactionDetailViewState : VDetailState<NominalLedgerTransaction, SumTotals>
 	{
 		public static string STATE_ID = "NominalLedgerTransactionDetailViewState";
 
@@ -43,7 +43,7 @@ namespace NLTransaction
 				mSplitState.SetWithTax(false);
 				mSplitState.SetTransactionType(NominalLedgerSplitState.TransactionType.NL);
 
-				mSplitState.PostDescriptionArea = PostDescriptionAreaEnum.None;
+				mSplitState.PostDescriptionArea = PostDescriptionAreaEnum.Pd_No;
 	    
 				mTaxTypeStringList = new TTntStringList();
 				mTaxTypeStringList.Add(" ");
@@ -383,7 +383,7 @@ namespace NLTransaction
 
 				AdjustGui(mStateHelper.GetJurisdiction());
 
-				mFrame.VTaxRegisterAndDocumentTypePanel1.SetDocumentCategory(DocumentCategoryEnum.NoCategory);
+				mFrame.VTaxRegisterAndDocumentTypePanel1.SetDocumentCategory(DocumentCategoryEnum.DC_UNDEFINED);
 				mFrame.VTaxRegisterAndDocumentTypePanel1.SetCompanyShort(mStateHelper.GetCompanyShort());	
 			}
 		}

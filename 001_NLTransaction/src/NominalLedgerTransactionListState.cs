@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using NLAccountingState;
 using NomledgerHelpers;
 using NomledgerWrapper;
 using VarCom10;
 using VInvoiceOrCreditNoteTransaction;
-using VInvoiceOrCreditNoteTransaction.Object;
 using VNLAccountOpenItem;
-using VNLAccountOpenItem.Object;
-using VNomledgerComponents;
-using VNomledgerStringLists;
 namespace NLTransaction
 {
 	public partial class NominalLedgerTransactionListState : BaseTransactionListState<NominalLedgerTransaction, TransactionWithBatchTotals, TransactionWithBatchTotalsCallback, TVNominalLedgerTransactionListFrame>

@@ -5,13 +5,11 @@ using BaseWrapper;
 using NomledgerWrapper;
 using VarCom10;
 using System.Windows.Forms;
-using VCostUnit;
 using NomledgerComponents;
 using VNLAccountOpenItem;
 using NomledgerStringLists;
 using BasicCostingWrapper;
 using CostingStringLists;
-using VPersonalAccStringLists;
 
 namespace NLTransaction
 {
@@ -102,7 +100,7 @@ namespace NLTransaction
                   {
                     decimal lTotal = lTransBase.GetTotal().ToDecimal();
                     string lTotalString = mAccountingStateHelper.GetBaseCurrency()
-                        .Format(lTotal);
+                        .Format(lTotal).ToString();
                     mGrid.SetCellValue(COL_TOTAL, mPos, lTotalString);
                   }
                   catch (VException)

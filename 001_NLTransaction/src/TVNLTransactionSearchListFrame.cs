@@ -239,7 +239,7 @@ namespace NLTransaction
             this.sharedImageList11 = new SharedImageList1(this.components);
             this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((SharedImageList1)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
             this.Panel_Aligner.SuspendLayout();
-            this.Grid.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.Grid).BeginInit();
             this.TablePopupMenu.SuspendLayout();
             this.VPanel1.SuspendLayout();
             this.PageControl1.SuspendLayout();
@@ -896,7 +896,7 @@ namespace NLTransaction
             base.Name = "TVNLTransactionSearchListFrame";
             base.Size = new Size(768, 552);
             this.Panel_Aligner.ResumeLayout(false);
-            this.Grid.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.Grid).EndInit();
             this.TablePopupMenu.ResumeLayout(false);
             this.VPanel1.ResumeLayout(false);
             this.PageControl1.ResumeLayout(false);

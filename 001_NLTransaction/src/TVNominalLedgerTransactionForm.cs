@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 using BaseWrapper;
+using Nomledger;
 using NomledgerWrapper;
 using VarCom10;
 namespace NLTransaction
@@ -169,7 +170,7 @@ namespace NLTransaction
 			{
 				// Return or Right counts as an Enter for the controller, except when focus sits on
 				// a TabControl. There those keys belong to page navigation.
-				mNominalLedgerTransactionController.SetEnterPressed(typeof(TabControl).IsInstanceOfType(NetHelpers.GetFocusedControlUC((UserControl)this)) == false);
+				mNominalLedgerTransactionController.SetEnterPressed(typeof(TabControl).IsInstanceOfType(NetHelpers.GetFocusedControlUC(this)) == false);
 			}
 		}
 		/// <summary>
@@ -237,6 +238,8 @@ namespace NLTransaction
 			// A non-empty ObjectID means the window was opened for one specific posting. The list
 			// is then loaded for that posting and its batch before the detail page becomes
 			// current.
+			string oidParameter = "OID";
+			TransactionSearchObjectDetails.ObjectID = mNominalLedgerTransactionController.GetParameterValue(ref oidParameter);
 			oid = new BaseWrapper.ObjectID(TransactionSearchObjectDetails.ObjectID);
 			try
 			{
@@ -266,7 +269,10 @@ namespace NLTransaction
 				{
 					// After this loop PrintPopupMenu is empty, and both print entries live in
 					// PrintButton's drop-down. UpdateVActions picks the default one from there.
-					PrintButton.DropDownItems.Add(PrintPopupMenu.Items[0]);
+					// (Mono's ToolStrip keeps the item in its old collection, so it is removed first.)
+					ToolStripItem item = PrintPopupMenu.Items[0];
+					PrintPopupMenu.Items.Remove(item);
+					PrintButton.DropDownItems.Add(item);
 				}
 			}
 			finally
@@ -1642,7 +1648,7 @@ namespace NLTransaction
 			this.FormClosed += FormDestroy;
 			this.FormClosing += FormCloseQuery;
 			this.Shown += TVNominalLedgerTransactionForm_Shown;
-			((UserControl)this).Load += TVNominalLedgerTransactionForm_Load;
+			this.Load += TVNominalLedgerTransactionForm_Load;
 			this.ClientToolBar.ResumeLayout(false);
 			this.ClientToolBar.PerformLayout();
 			this.InputLoopPopupMenu.ResumeLayout(false);

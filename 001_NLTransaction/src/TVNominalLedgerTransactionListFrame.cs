@@ -8,9 +8,6 @@ using VarCom10;
 using FrameworkWrapper;
 using Burkovsky.Controls;
 using Nomledger;
-using VCostingBaseDialogs;
-using VNomledgerHelpers;
-using VNomledgerComponents;
 
 namespace NLTransaction
 {

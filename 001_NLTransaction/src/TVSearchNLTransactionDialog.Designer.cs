@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using VarCom10;
 using BaseWrapper;
 using NomledgerWrapper;
-using VCostUnit;
 using NomledgerComponents;
 
 namespace NLTransaction

@@ -18,7 +18,7 @@ namespace Nomledger
 	/// (every line needs a known account and one number per side; a nominal-ledger preset must balance; the
 	/// percentages of a percentage preset must make 100% on each side they use). Listeners hear of every change.
 	/// </summary>
-	public class NominalLedgerSplitState : VState
+	public partial class NominalLedgerSplitState : VState
 	{
 		/// <summary>A change that alters the sums (the listeners recount).</summary>
 		public const int UPDATE_ALL = 0;
@@ -177,7 +177,7 @@ namespace Nomledger
 		/// <summary>A refresh notice: the accounts are read again for the helper's company.</summary>
 		public void CompanySelectionChanged(FrameworkStringLists.NotificationCodeEnum notification)
 		{
-			CompanySelectionChanged(0);
+			((VState)this).CompanySelectionChanged(0);
 		}
 
 		private static string AccountText(NominalLedgerItemShort account)
@@ -277,7 +277,7 @@ namespace Nomledger
 
 		private decimal Sum(bool debit)
 		{
-			return ReadLines().Sum(l => (decimal)(debit ? l.mEntry.GetDebit() : l.mEntry.GetCredit()));
+			return ReadLines().Sum(l => (decimal)(debit ? l.mEntry.GetDebit() : l.mEntry.GetCredit())) + TaxSum(debit);
 		}
 
 		private string FormatNumber(VFixed value)

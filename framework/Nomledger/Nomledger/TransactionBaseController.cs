@@ -12,5 +12,11 @@ namespace Nomledger
 		public TransactionBaseController(TVDocument document) : base(document)
 		{
 		}
+
+		/// <summary>The state the current state links under that navigation name (StateNavigation), or null.</summary>
+		public VState GetState(int navigation)
+		{
+			return mState == null ? null : mState.GetState(navigation);
+		}
 	}
 }

@@ -37,6 +37,7 @@ namespace NomledgerHelpers
 		{
 			mCompanyShort = company == null ? null : new CompanyShort(company);
 			mFinanceSetup = null;
+			mFinancialYear = null;
 		}
 
 		/// <summary>The company; a VAccountingStateHelperException while none is set.</summary>

@@ -18,5 +18,12 @@ namespace NomledgerStringLists
 		{
 			SetInputTax(inputTax);
 		}
+
+		/// <summary>The given codes (those of a posting's tax lines) on one side.</summary>
+		public NLTaxCodeWithAccountStringList(bool inputTax, System.Collections.Generic.List<NomledgerWrapper.TaxCodeWithAccount> taxCodes)
+			: base(taxCodes)
+		{
+			SetInputTax(inputTax);
+		}
 	}
 }

@@ -109,6 +109,23 @@ namespace NomledgerWrapper
 			return mOidTaxCode;
 		}
 
+		public bool HasTaxCode()
+		{
+			return TaxCode.GetTaxCode(mOidTaxCode) != null;
+		}
+
+		/// <summary>The line's tax code, or null.</summary>
+		public TaxCode GetTaxCode()
+		{
+			return TaxCode.GetTaxCode(mOidTaxCode);
+		}
+
+		/// <summary>The line's account, or null.</summary>
+		public NominalLedgerItemShort GetAccount()
+		{
+			return mOidAccount.IsEmpty() ? null : ObjectStore.Get<NominalLedgerItemShort>(mOidAccount);
+		}
+
 		public ObjectID GetOidPersonalAccount()
 		{
 			return mOidPersonalAccount;

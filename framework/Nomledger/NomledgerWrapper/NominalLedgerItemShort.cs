@@ -15,6 +15,7 @@ namespace NomledgerWrapper
 		protected VString mDescription = new VString();
 		protected VString mShortName = new VString();
 		protected bool mProfit;
+		protected bool mOpenItemManagement;
 
 		public NominalLedgerItemShort()
 		{
@@ -28,6 +29,7 @@ namespace NomledgerWrapper
 			mDescription = new VString(other.mDescription);
 			mShortName = new VString(other.mShortName);
 			mProfit = other.mProfit;
+			mOpenItemManagement = other.mOpenItemManagement;
 		}
 
 		/// <summary>The ledger's accounts of the given class, by code.</summary>
@@ -89,6 +91,12 @@ namespace NomledgerWrapper
 		public bool IsProfit()
 		{
 			return mProfit;
+		}
+
+		/// <summary>True when the account keeps open items (its debit and credit lines are allocated against each other).</summary>
+		public bool IsOpenItemManagement()
+		{
+			return mOpenItemManagement;
 		}
 
 		public void Dispose()

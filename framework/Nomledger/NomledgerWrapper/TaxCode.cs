@@ -21,6 +21,30 @@ namespace NomledgerWrapper
 		private VDate mValidFrom = new VDate("");
 		private VDate mValidUntil = new VDate("");
 
+		public TaxCode()
+		{
+		}
+
+		public TaxCode(TaxCode other)
+		{
+			mOid = other.GetStoreOid();
+			mOidLedger = new ObjectID(other.mOidLedger);
+			mCode = new VString(other.mCode);
+			mDescription = new VString(other.mDescription);
+			mRate = new VFixed(other.mRate);
+			mInputTax = other.mInputTax;
+			mOidTaxAccount = new ObjectID(other.mOidTaxAccount);
+			mNeedsConfirmation = other.mNeedsConfirmation;
+			mValidFrom = new VDate(other.mValidFrom);
+			mValidUntil = new VDate(other.mValidUntil);
+		}
+
+		/// <summary>True for the same stored tax code.</summary>
+		public bool IsEqual(TaxCode other)
+		{
+			return other != null && other.GetStoreOid() == mOid;
+		}
+
 		/// <summary>
 		/// The tax codes of the ledger (of every ledger for an empty oid) on that side that are valid on the
 		/// date (an empty date or an empty validity end accepts any), by code.

@@ -10,11 +10,14 @@ namespace VNLAccountOpenItem
 {
 	/// <summary>
 	/// The detail of a posting: saves it finished or unfinished (SetUnfinished before Save), drops its edits
-	/// (Cancel), opens the chart of accounts.
+	/// (Cancel), after a save offers the allocation of its lines on open-item accounts (OpenNLAllocation).
 	/// </summary>
-	public class BaseTransactionDetailState<T, D, R> : VDetailState<T, D>, TransactionInterface where T : NominalLedgerTransaction
+	public class BaseTransactionDetailState<T, D, R> : VDetailState<T, D>, TransactionInterface, NLAllocationSource where T : NominalLedgerTransaction
 	{
 		protected bool mAutoCreate = true;
+		/// <summary>The lines of the saved posting on open-item accounts, which the NL allocation takes.</summary>
+		protected List<NominalLedgerEntry> mNLAllocations = new List<NominalLedgerEntry>();
+		private NLAllocationFormHelper mNLAllocationFormHelper;
 
 		public BaseTransactionDetailState(VDocumentController controller, DataSource<T, D> dataSource) : base(controller, dataSource)
 		{
@@ -40,6 +43,32 @@ namespace VNLAccountOpenItem
 				return;
 			NotSaved();
 			Initialize();
+		}
+
+		public NominalLedgerTransaction GetAllocationTransaction()
+		{
+			return mBo;
+		}
+
+		public void SetNLAllocationFormHelper(NLAllocationFormHelper helper)
+		{
+			mNLAllocationFormHelper = helper;
+		}
+
+		/// <summary>True when the stored, finished posting has lines on open-item accounts to allocate.</summary>
+		public virtual bool IsOpenNLAllocationEnabled()
+		{
+			return mNLAllocationFormHelper != null && mBo != null && !mBo.IsNew() && !mBo.GetIsUnfinished()
+				&& mBo.GetEntries().Any(e => NLAllocationFormHelper.IsOpenItemAccount(e.GetOidAccount()));
+		}
+
+		/// <summary>Opens the NL allocation for the posting's lines on open-item accounts.</summary>
+		public virtual void OpenNLAllocation()
+		{
+			if (!IsOpenNLAllocationEnabled())
+				return;
+			mNLAllocations = mBo.GetEntries().Where(e => NLAllocationFormHelper.IsOpenItemAccount(e.GetOidAccount())).Select(e => new NominalLedgerEntry(e)).ToList();
+			mNLAllocationFormHelper.OpenNLAllocation(mBo, mNLAllocations);
 		}
 
 		/// <summary>Opens the chart of accounts of the company.</summary>

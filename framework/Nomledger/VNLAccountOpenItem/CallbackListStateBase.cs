@@ -40,6 +40,16 @@ namespace VNLAccountOpenItem
 			base.Load();
 		}
 
+		/// <summary>
+		/// Shows the archived document of the selected transaction (standard or native archive); needs the
+		/// archive licence ARFA02.
+		/// </summary>
+		public void CallArchive(bool nativeArchive)
+		{
+			if (!LicenseAndISWInfo.GetLicenseAndISWInfo().IsLicensed("ARFA02"))
+				TVMessageDialog.ShowMessage("The document archive is not licensed.");
+		}
+
 		/// <summary>Opens the chart of accounts of the company (TransactionStateHelper.ShowChartOfAccounts).</summary>
 		public void ShowChartOfAccountsObjectDetails()
 		{

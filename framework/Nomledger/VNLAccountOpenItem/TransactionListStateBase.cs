@@ -14,10 +14,11 @@ namespace VNLAccountOpenItem
 	/// A list of postings on a frame: new postings are created for the current company; Cancel reverses the
 	/// selected posting (_Cancel); the selected posting's line sums are the data its detail state reads.
 	/// </summary>
-	public class TransactionListStateBase<T, R, TCallback, F> : CallbackListStateBase<T, TCallback, SumTotals>, TransactionInterface
+	public class TransactionListStateBase<T, R, TCallback, F> : CallbackListStateBase<T, TCallback, SumTotals>, TransactionInterface, NLAllocationSource
 		where T : NominalLedgerTransaction where TCallback : VCallback
 	{
 		protected F mFrame;
+		private NLAllocationFormHelper mNLAllocationFormHelper;
 
 		public TransactionListStateBase(F frame, VStateGrid grid, VDocumentController controller) : base(grid, controller)
 		{
@@ -37,6 +38,12 @@ namespace VNLAccountOpenItem
 			T transaction = base.CreateImpl();
 			transaction.SetOidCompany(new ObjectID(mAccountingStateHelper.GetCompanyShort().ObjectID));
 			return transaction;
+		}
+
+		/// <summary>A new posting's row is written when it is saved (it has no date and year before).</summary>
+		public override bool FillAfterCreate()
+		{
+			return false;
 		}
 
 		/// <summary>The debit, credit and out-of-balance sums of the selected posting's lines.</summary>
@@ -112,6 +119,29 @@ namespace VNLAccountOpenItem
 		{
 			GetSelected().Cancel();
 			UpdateTotals(GetSelected());
+		}
+
+		public NominalLedgerTransaction GetAllocationTransaction()
+		{
+			return IsValid() ? GetSelected() : null;
+		}
+
+		public void SetNLAllocationFormHelper(NLAllocationFormHelper helper)
+		{
+			mNLAllocationFormHelper = helper;
+		}
+
+		/// <summary>True when the selected posting's open items can be allocated.</summary>
+		public bool IsOpenNLAllocationEnabled()
+		{
+			return mNLAllocationFormHelper != null && mNLAllocationFormHelper.IsOpenNLAllocationEnabled(mDocumentController);
+		}
+
+		/// <summary>Opens the NL allocation for the selected posting.</summary>
+		public void OpenNLAllocation()
+		{
+			if (IsOpenNLAllocationEnabled())
+				mNLAllocationFormHelper.OpenNLAllocation();
 		}
 
 		/// <summary>Deletes only what the posting allows (unfinished postings that are no reversal).</summary>

@@ -50,6 +50,18 @@ namespace BaseWrapper
 			return mValue.Length == 0;
 		}
 
+		/// <summary>True for an empty text.</summary>
+		public bool empty()
+		{
+			return mValue.Length == 0;
+		}
+
+		/// <summary>True when both texts are the same.</summary>
+		public bool IsEqual(VString other)
+		{
+			return mValue == (ReferenceEquals(other, null) ? "" : other.mValue);
+		}
+
 		public int GetLength()
 		{
 			return mValue.Length;

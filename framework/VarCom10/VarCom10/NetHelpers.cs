@@ -87,7 +87,7 @@ namespace VarCom10
 		}
 
 		/// <summary>The innermost focused control within a user control, or null.</summary>
-		public static Control GetFocusedControlUC(UserControl control)
+		public static Control GetFocusedControlUC(ContainerControl control)
 		{
 			Control focused = control;
 			ContainerControl container = control;

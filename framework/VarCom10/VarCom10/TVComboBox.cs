@@ -89,6 +89,14 @@ namespace VarCom10
 				VItems = mVItems;
 		}
 
+		/// <summary>Takes the items again from VItems, keeping the selected place where it still exists.</summary>
+		public void Reload()
+		{
+			int index = SelectedIndex;
+			LocaleChanged();
+			SelectedIndex = index < Items.Count ? index : -1;
+		}
+
 		public bool IsRequiredMissing()
 		{
 			return mRequired && SelectedIndex < 0 && Text.Trim().Length == 0;

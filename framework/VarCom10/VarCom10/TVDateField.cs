@@ -57,6 +57,13 @@ namespace VarCom10
 			SetText(date == DateTime.MinValue ? "" : date.ToString(VGrid.DateFormat));
 		}
 
+		/// <summary>The date as text (yyyy-MM-dd), empty when none is entered.</summary>
+		public string GetDateString()
+		{
+			VDate date = GetVDate();
+			return date.IsEmpty() ? "" : date.ToIdl();
+		}
+
 		public bool IsChanged()
 		{
 			return mChanged;
