@@ -29,8 +29,8 @@ namespace NLTransaction
 		}
 		public override TransactionWithBatchTotalsCallback GetCallback()
 		{
-			// New postings have no batch transactions, so no callback is returned.
-			return (!mDataSource.GetSelected().IsNew() ? NominalLedgerTransaction.GetBatchTransactions(mDataSource.GetSelected()) : null);
+			// Without a stored batch (none selected, or a new one) there are no batch transactions, so no callback is returned.
+			return (mDataSource.GetSelected() != null && !mDataSource.GetSelected().IsNew() ? NominalLedgerTransaction.GetBatchTransactions(mDataSource.GetSelected()) : null);
 		}
 		public override void FillData()
 		{

@@ -74,6 +74,19 @@ namespace Tests.P001
 			mForm.mNominalLedgerTransactionDetailState.EnableSave();
 		}
 
+		private void SelectDocumentType(string code)
+		{
+			ComboBox combo = Page().VTaxRegisterAndDocumentTypePanel1.DocumentTypeComboBox;
+			combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(code + " "));
+			mForm.mNominalLedgerTransactionDetailState.DocumentTypeComboBoxExit();
+		}
+
+		/// <summary>Clicks a button (also one on a page the window system doesn't show).</summary>
+		private static void Click(Button button)
+		{
+			typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+		}
+
 		private static List<NominalLedgerTransaction> Stored()
 		{
 			return NominalLedgerTransaction.GetTransactions(new ObjectID("CO-GB01"));
@@ -90,6 +103,136 @@ namespace Tests.P001
 			Assert.Equal(new[] { "ACC-GB-7500", "ACC-GB-1200" }, posted.GetEntries().Select(e => (string)e.GetOidAccount()));
 			Assert.False(posted.GetIsUnfinished());
 			Assert.False(ObjectStore.Get<Batch>(posted.GetOidBatch()).IsClosed);
+		}
+
+		/// <summary>Posts a balanced posting of that reference on the given date (the page is on a new posting).</summary>
+		private NominalLedgerTransaction Post(string date, string reference, string amount = "120")
+		{
+			Enter(date, reference, "7500", "1200", amount);
+			mHost.RunAction("SaveAction");
+			return Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == reference);
+		}
+
+		private NominalLedgerTransactionListState List()
+		{
+			return mForm.mNominalLedgerTransactionListState;
+		}
+
+		private NominalLedgerTransactionSearchListState Search()
+		{
+			return mForm.mNominalLedgerTransactionSearchListState;
+		}
+
+		[Fact]
+		public void RefusesUnbalancedPostingAndPostingsOutsideOpenPeriods()
+		{
+			Enter("2026-12-01", "R-2", "7500", "1200", "120", "100");
+			mHost.RunAction("SaveAction");
+			Assert.Equal("The lines are out of balance by " + 20m.ToString("N2") + ".", mMessages.Last());
+			Page().VTransactionDateFinancialYearPanel1.DateField.Text = "2026-01-20";
+			mForm.mNominalLedgerTransactionDetailState.TransactionDateFieldExit();
+			Assert.Contains(mMessages, m => m.Contains("closed financial period"));
+			SetLine(Page().NominalAccountSplitPanel1, 1, "1200", "", "120");
+			mHost.RunAction("SaveAction");
+			Assert.Equal("The financial period 1 of 2026 is closed.", mMessages.Last());
+			Page().VTransactionDateFinancialYearPanel1.DateField.Text = "2027-01-05";
+			mHost.RunAction("SaveAction");
+			Assert.Equal("Couldn't post without financial year", mMessages.Last());
+			Assert.DoesNotContain(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-2");
+		}
+
+		[Fact]
+		public void NumbersPostingsOfAnAutomaticDocumentType()
+		{
+			Enter("2026-12-02", "R-3", "7500", "1200", "50");
+			SelectDocumentType("GJ");
+			Assert.False(Page().SequenceNumberEdit.Enabled);
+			mHost.RunAction("SaveAction");
+			Assert.Equal("Sequence Number is: GJ0001", mMessages.Last());
+			Assert.Equal("GJ0001", (string)Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-3").GetSequenceNumber());
+		}
+
+		[Fact]
+		public void ProposesTheNextNumberOfATypedDocumentType()
+		{
+			SelectDocumentType("BK");
+			Assert.True(Page().SequenceNumberEdit.Enabled);
+			mForm.mNominalLedgerTransactionDetailState.SequenceNumberEditEnter();
+			Assert.Equal("BK100", Page().SequenceNumberEdit.Text);
+		}
+
+		[Fact]
+		public void SavesAnUnfinishedPostingWithoutPostingIt()
+		{
+			Enter("2026-12-03", "R-4", "7500", "1200", "80", "30");
+			mForm.SaveUnfinishedAction.DoExecute();
+			NominalLedgerTransaction parked = Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-4");
+			Assert.True(parked.GetIsUnfinished());
+			Assert.Empty(mMessages);
+		}
+
+		[Fact]
+		public void CancelDropsTheEdits()
+		{
+			Enter("2026-12-04", "R-5", "7500", "1200", "10");
+			Assert.True(mForm.CancelAction.DoExecute());
+			Assert.Equal("", Page().ReferenceEdit.Text);
+			Assert.False(mForm.mNominalLedgerTransactionDetailState.IsChanged());
+		}
+
+		[Fact]
+		public void ListsTheBatchesAndThePostingsOfTheSelectedOne()
+		{
+			Post("2026-12-05", "R-6");
+			mHost.RunAction("BackAction");
+			Assert.Same(List(), Controller().GetCurrentState());
+			Assert.Equal(new[] { "R-6" }, List().GetBoList().Select(t => (string)t.GetNominalTransactionBase().GetReferenceNumber()));
+			mHost.RunAction("BackAction");
+			NLBatchListState batches = mForm.mNominalLedgerTransactionBatchListState;
+			Assert.Same(batches, Controller().GetCurrentState());
+			Assert.False(batches.GetSelected().IsClosed);
+			Assert.Equal("1", mForm.BatchListPanel1.Grid.GetCellValueAsString(TVBatchListPanel.COL_COUNT, 0));
+		}
+
+		[Fact]
+		public void ReversesAPostingFromTheList()
+		{
+			Post("2026-12-06", "R-7");
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.VNominalLedgerTransactionListFrame1.CancelAction.Enabled);
+			mForm.VNominalLedgerTransactionListFrame1.CancelAction.DoExecute();
+			List<NominalLedgerTransaction> both = Stored().Where(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-7").ToList();
+			Assert.Equal(2, both.Count);
+			Assert.True(both.Single(t => !t.IsReversal()).GetNominalTransactionBase().IsCancelled());
+			Assert.Equal(120m, (decimal)both.Single(t => t.IsReversal()).GetEntries()[0].GetCredit());
+			Assert.False(List().IsCancellable());
+		}
+
+		[Fact]
+		public void DeletesOnlyUnfinishedPostings()
+		{
+			Post("2026-12-07", "R-8");
+			Enter("2026-12-07", "R-9", "7500", "1200", "5");
+			mForm.SaveUnfinishedAction.DoExecute();
+			mHost.RunAction("BackAction");
+			List<string> listed = List().GetBoList().Select(t => (string)t.GetNominalTransactionBase().GetReferenceNumber()).ToList();
+			List().SetSelected(listed.IndexOf("R-8"));
+			Assert.False(Controller().IsDeleteable());
+			List().SetSelected(listed.IndexOf("R-9"));
+			mHost.RunAction("DeleteAction");
+			Assert.DoesNotContain(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-9");
+		}
+
+		[Fact]
+		public void SearchesPostingsByFilterAndStops()
+		{
+			mForm.SearchAction.DoExecute();
+			Assert.Same(Search(), Controller().GetCurrentState());
+			Assert.Empty(Search().GetBoList());
+			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2026-02-01";
+			Click(mForm.VTransactionSearchListFrame1.StartButton);
+			Assert.Equal(new[] { "2602", "2603" }, Search().GetBoList().Select(t => (string)t.GetSequenceNumber()));
+			Assert.False(mForm.StopAction.Enabled);
 		}
 	}
 }

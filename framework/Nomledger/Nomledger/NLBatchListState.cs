@@ -114,6 +114,16 @@ namespace Nomledger
 			SelectGridRow();
 		}
 
+		/// <summary>Selects the user's open batch of the current company (none when there is none).</summary>
+		public void SelectOpenBatch()
+		{
+			CheckCompany();
+			if (mBos == null || !mLoaded)
+				Load();
+			mPos = mBos.FindIndex(b => !b.IsClosed);
+			SelectGridRow();
+		}
+
 		/// <summary>Batches are created by the postings, not by the user.</summary>
 		public override bool IsCreateable()
 		{

@@ -14,6 +14,7 @@ namespace VNLAccountOpenItem
 	/// </summary>
 	public class BaseTransactionDetailState<T, D, R> : VDetailState<T, D>, TransactionInterface, NLAllocationSource where T : NominalLedgerTransaction
 	{
+		/// <summary>Whether a new posting follows the one just saved (not after a failed save).</summary>
 		protected bool mAutoCreate = true;
 		/// <summary>The lines of the saved posting on open-item accounts, which the NL allocation takes.</summary>
 		protected List<NominalLedgerEntry> mNLAllocations = new List<NominalLedgerEntry>();
@@ -21,6 +22,26 @@ namespace VNLAccountOpenItem
 
 		public BaseTransactionDetailState(VDocumentController controller, DataSource<T, D> dataSource) : base(controller, dataSource)
 		{
+		}
+
+		/// <summary>Saves the posting; a failure is shown and leaves mAutoCreate off, so no new posting follows it.</summary>
+		public override void Save()
+		{
+			mAutoCreate = true;
+			try
+			{
+				DoSave();
+			}
+			catch (InternalException)
+			{
+				mAutoCreate = false;
+			}
+			catch (VException e)
+			{
+				mAutoCreate = false;
+				mDocumentController.ShowException(e);
+			}
+			mDocumentController.UpdateActions();
 		}
 
 		/// <summary>Marks the shown posting to be saved unfinished (parked) or finished (posted).</summary>

@@ -22,9 +22,14 @@ namespace VNLAccountOpenItem
 			mDataSource = batchState;
 		}
 
-		/// <summary>Loads the list again when the batch list has another batch selected than the one shown.</summary>
+		/// <summary>
+		/// Loads the list again when the batch list has another batch selected than the one shown; with none
+		/// selected there, the user's open batch is.
+		/// </summary>
 		public override void Initialize()
 		{
+			if (mDataSource != null && mDataSource.GetSelected() == null && mDataSource is NLBatchListState)
+				((NLBatchListState)mDataSource).SelectOpenBatch();
 			Batch batch = mDataSource == null ? null : mDataSource.GetSelected();
 			string oidBatch = batch == null ? "" : batch.GetStoreOid();
 			if (oidBatch != mOidLoadedBatch && mBos != null)
