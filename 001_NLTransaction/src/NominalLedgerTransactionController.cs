@@ -135,6 +135,35 @@ namespace NLTransaction
                 state.SetUnfinished(false);
             }
             base.Save();
+            FocusLoopField();
+        }
+
+        /// <summary>
+        /// After a save the cursor goes to the input-loop field chosen by the user (mLoop) on the
+        /// detail page.
+        /// </summary>
+        private void FocusLoopField()
+        {
+            TVNominalLedgerTransactionDetailPanel page = mForm.NominalLedgerTransactionDetailFrame_0;
+            if (mState != mForm.mNominalLedgerTransactionDetailState)
+            {
+                return;
+            }
+            switch (mLoop)
+            {
+                case TransactionBaseControllerInterface.Loop.TRANSACTION_DATE:
+                    page.VTransactionDateFinancialYearPanel1.DateField.Focus();
+                    break;
+                case TransactionBaseControllerInterface.Loop.DOCUMENT_DATE:
+                    page.DocumentDateField.Focus();
+                    break;
+                case TransactionBaseControllerInterface.Loop.REFERENCE_NUMBER:
+                    page.ReferenceEdit.Focus();
+                    break;
+                default:
+                    page.VTaxRegisterAndDocumentTypePanel1.DocumentTypeComboBox.Focus();
+                    break;
+            }
         }
         /// <summary>
         /// @short	Save the modified transaction but as an unfinished transaction

@@ -158,6 +158,21 @@ namespace NLTransaction
 				EnableSave();
 		}
 
+		/// <summary>The numeric-keypad "+" in the lines: the current line takes the amount that balances the posting.</summary>
+		public override void NotifyState(int stateEvent)
+		{
+			if (stateEvent == StateEvents.VK_ADD_KEY_PRESSED_EVENT && mCanEdit)
+			{
+				if (mSplitState.BalanceCurrentLine())
+				{
+					UpdateSums();
+					EnableSave();
+				}
+			}
+			else
+				base.NotifyState(stateEvent);
+		}
+
 		/// <summary>The input or output tax codes of the company's ledger valid on the date (read once per date).</summary>
 		private NLTaxCodeWithAccountStringList GetNLTaxCodeWithAccountStringList(bool inputTax, VDate date)
 		{

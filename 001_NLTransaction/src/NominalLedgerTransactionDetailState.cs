@@ -181,10 +181,9 @@ namespace NLTransaction
 				(mStringList as IDisposable).Dispose();
 			}
 
-			mSplitState.RemoveDataChangedListener(this);
-
 			if (mSplitState != null)
 			{
+				mSplitState.RemoveDataChangedListener(this);
 				mSplitState.Dispose();
 			}
 

@@ -19,6 +19,7 @@ namespace NLTransaction
 			mStringList.Add("Various");
 			string name = "NominalLedgerTransactionListStateStringList";
 			mDocumentController.AddStringList(ref name, mStringList);
+			SetPrintHelper(new VPrintHelper(this, controller));
 			mFrame.SetState(this);
 		}
 	}

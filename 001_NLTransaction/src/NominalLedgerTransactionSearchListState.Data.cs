@@ -63,6 +63,7 @@ namespace NLTransaction
 			mFrame.CostcenterComboBox.Items.AddRange(mTransactionCostcenterEnumStringList.Strings.ToArray());
 			mFrame.CostcenterComboBox.SelectedIndex = 0;
 
+			SetPrintHelper(new VPrintHelper(this, controller));
 			mFrame.SetState(this);
 		}
 	}

@@ -321,12 +321,12 @@ namespace NLTransaction
     }
 
     /// <summary>
-    /// A search list has nothing of its own to cancel, save or total, so these overrides do
-    /// nothing.
+    /// Reversing from the search list reverses the selected posting as the batch list does; the
+    /// search list has nothing of its own to save or total, so the other overrides do nothing.
     /// </summary>
     public override void _Cancel()
     {
-      
+      base._Cancel();
     }
 
     public override void _SaveImpl()

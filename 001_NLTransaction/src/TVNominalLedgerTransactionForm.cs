@@ -1953,7 +1953,10 @@ namespace NLTransaction
 		private void ToolbarTranslator_OnStartTranslate(System.Object sender, string Module)
 		{
 			CursorFocus1.DropDown.AllowMerge = true;
-			ExtraMenuItem.DropDownItems.RemoveAt(ExtraMenuItem.DropDownItems.Count - 1);
+			// Only the "Cursor Focus" entry of an earlier translation is replaced (not "Load Open Items").
+			ToolStripMenuItem lastItem = ExtraMenuItem.DropDownItems[ExtraMenuItem.DropDownItems.Count - 1] as ToolStripMenuItem;
+			if (lastItem != null && lastItem.DropDown == CursorFocus1.DropDown)
+				ExtraMenuItem.DropDownItems.RemoveAt(ExtraMenuItem.DropDownItems.Count - 1);
 			ExtraMenuItem.DropDownItems.Add(CursorFocus1.Text);
 			((ToolStripMenuItem) ExtraMenuItem.DropDownItems[ExtraMenuItem.DropDownItems.Count - 1]).DropDown = CursorFocus1.DropDown;
 			InputLoopToolButton.DropDown = CursorFocus1.DropDown;

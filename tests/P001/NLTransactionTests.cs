@@ -234,5 +234,128 @@ namespace Tests.P001
 			Assert.Equal(new[] { "2602", "2603" }, Search().GetBoList().Select(t => (string)t.GetSequenceNumber()));
 			Assert.False(mForm.StopAction.Enabled);
 		}
+
+		[Fact]
+		public void OpensTheGivenPostingFromAnotherView()
+		{
+			mHost.Dispose();
+			using (TestHost host = new TestHost())
+			{
+				TVNominalLedgerTransactionForm form = host.OpenView<TVNominalLedgerTransactionForm>("OID=NLT-GB01-2602;COMPANY=CO-GB01");
+				Assert.Same(form.mNominalLedgerTransactionDetailState, form.GetDocumentController().GetCurrentState());
+				Assert.Equal("2602", form.NominalLedgerTransactionDetailFrame_0.SequenceNumberEdit.Text);
+				Assert.Equal("BAT-GB01-1", form.mNominalLedgerTransactionBatchListState.GetSelected().GetStoreOid());
+			}
+		}
+
+		[Fact]
+		public void TakesTheRateOfAForeignCurrency()
+		{
+			Enter("2026-12-08", "R-10", "7500", "1200", "100");
+			Page().CurrencyComboBox.SelectedIndex = Page().CurrencyComboBox.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("USD"));
+			mForm.mNominalLedgerTransactionDetailState.CurrencyChanged();
+			Assert.Equal(0.8m, Page().RateEdit.GetDecimal());
+			mHost.RunAction("SaveAction");
+			NominalTransactionBase header = Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-10").GetNominalTransactionBase();
+			Assert.Equal("USD", header.GetForeignCurrencyRate().GetCurrency().Code);
+			Assert.Equal(80m, (decimal)header.GetForeignCurrencyRate().GetBaseTotal());
+		}
+
+		[Fact]
+		public void AppliesAPreset()
+		{
+			Page().PresetComboBox.SelectedIndex = 1;
+			mForm.mNominalLedgerTransactionDetailState.PresetComboBoxItemSelected();
+			Assert.Equal("7100 Rent", Page().NominalAccountSplitPanel1.Grid.Rows[0].Cells[TVNominalLedgerSplitPanel.COL_ACCOUNT].Value);
+			Assert.Equal(1500m.ToString("N2") + " GBP", Page().VTransactionSumPanel1.DebitSumLabel.Text);
+		}
+
+		[Fact]
+		public void NumpadPlusBalancesTheCurrentLine()
+		{
+			Enter("2026-12-09", "R-11", "7500", "1200", "70", "");
+			Page().NominalAccountSplitPanel1.Grid.CurrentCell = Page().NominalAccountSplitPanel1.Grid.Rows[1].Cells[0];
+			mForm.HandleKeyDown(mForm, new KeyEventArgs(Keys.Add));
+			mForm.HandleKeyPressed(mForm, new KeyPressEventArgs('+'));
+			Assert.Equal(70m.ToString("N2"), Page().NominalAccountSplitPanel1.Grid.Rows[1].Cells[TVNominalLedgerSplitPanel.COL_CREDIT].Value);
+		}
+
+		[Fact]
+		public void PrintsThePostingDocumentAndTheBatchJournal()
+		{
+			Post("2026-12-10", "R-12");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("PrintAction");
+			mHost.RunAction("BackAction");
+			mForm.PrintBatchAction.DoExecute();
+			string[] reports = System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports"));
+			Assert.Contains(reports, r => System.IO.Path.GetFileName(r).StartsWith("NLPostingDocument") && System.IO.File.ReadAllText(r).Contains("R-12"));
+			Assert.Contains(reports, r => System.IO.Path.GetFileName(r).StartsWith("NLBatchJournal") && System.IO.File.ReadAllText(r).Contains("R-12"));
+			Assert.False(mForm.ArchiveAction.Enabled);
+			Assert.False(mForm.ActionCallArchive.Enabled);
+		}
+
+		[Fact]
+		public void AllocatesBalancingOpenItems()
+		{
+			mForm.SearchAction.DoExecute();
+			mForm.VTransactionSearchListFrame1.ReferenceNumberEdit.Text = "";
+			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2025-03-01";
+			mForm.VTransactionSearchListFrame1.ToTranscationDateDateField.Text = "2025-03-01";
+			Click(mForm.VTransactionSearchListFrame1.StartButton);
+			Assert.True(mForm.NLAllocationAction.DoExecute());
+			VNLAccountOpenItem.NLAllocationListState allocation = mForm.mNLAllocationFormHelper.GetAllocationListState();
+			Assert.Same(allocation, Controller().GetCurrentState());
+			Assert.Equal(new[] { 1200m, 0m, 2400m }, allocation.GetBoList().Select(i => (decimal)i.GetDebit()));
+			allocation.GridCheckBoxClick(0, 0, true);
+			mHost.RunAction("SaveAction");
+			Assert.Contains("don't balance", mMessages.Last());
+			allocation.GridCheckBoxClick(0, 1, true);
+			mHost.RunAction("SaveAction");
+			Assert.Single(allocation.GetBoList());
+			Assert.Single(ObjectStore.GetAll<NLAccountAllocation>());
+		}
+
+		[Fact]
+		public void OpensTheChartOfAccountsAsAnotherView()
+		{
+			mForm.ChartOfAccountsAction.DoExecute();
+			Assert.Contains(mMessages, m => m.Contains("TVNominalLedgerForm"));
+		}
+
+		[Fact]
+		public void ClosingClosesTheBatchUnlessAskedNotTo()
+		{
+			Batch batch = ObjectStore.Get<Batch>(Post("2026-12-11", "R-13").GetOidBatch());
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.CloseWithoutCloseBatchAction.DoExecute());
+			Assert.False(ObjectStore.Get<Batch>(batch.GetStoreOid()).IsClosed);
+			TVNominalLedgerTransactionForm again = mHost.OpenView<TVNominalLedgerTransactionForm>("COMPANY=CO-GB01");
+			Assert.Contains("You have open batches. Do you want to continue one of them?", mMessages);
+			Assert.Same(again.mNominalLedgerTransactionBatchListState, again.GetDocumentController().GetCurrentState());
+			again.Close();
+			TestHost.Pump();
+			Assert.True(ObjectStore.Get<Batch>(batch.GetStoreOid()).IsClosed);
+		}
+
+		[Fact]
+		public void KeepsTheInputLoopOfTheUser()
+		{
+			mForm.InvoiceLoopReferenceNumberAction.DoExecute();
+			Setting stored = Setting.GetSettings(Priravio.Instance().GetUserID().ToString(), "NL_TRANSACTION").Single();
+			Assert.Equal(((int)TransactionBaseControllerInterface.Loop.REFERENCE_NUMBER).ToString(), stored.GetValue());
+			TVNominalLedgerTransactionForm again = mHost.OpenView<TVNominalLedgerTransactionForm>();
+			Assert.True(again.InvoiceLoopReferenceNumberAction.Checked);
+		}
+
+		[Fact]
+		public void SwitchingCompanyStartsAPostingOfThatCompany()
+		{
+			SelectCompany("DE01");
+			Enter("2026-12-12", "R-14", "4930", "1200", "40");
+			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-DE01")).Single());
+			mHost.RunAction("SaveAction");
+			Assert.Equal("CO-DE01", (string)NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).Single().GetOidCompany());
+		}
 	}
 }

@@ -98,9 +98,13 @@ namespace Nomledger
 			return IsValid() ? new TransactionWithBatchTotals(GetSelected()) : null;
 		}
 
-		/// <summary>Selects the batch of that oid (loading the list when needed); the open-only filter is lifted when it hides the batch.</summary>
+		/// <summary>
+		/// Selects the batch of that oid (loading the list when needed); the open-only filter is lifted when it
+		/// hides the batch, and another user's batch joins the list.
+		/// </summary>
 		public void SelectBatch(string oidBatch)
 		{
+			CheckCompany();
 			if (mBos == null || !mLoaded)
 				Load();
 			int pos = mBos.FindIndex(b => b.GetStoreOid() == oidBatch);
@@ -109,6 +113,13 @@ namespace Nomledger
 				SetOnlyOpenBatches(false);
 				Load();
 				pos = mBos.FindIndex(b => b.GetStoreOid() == oidBatch);
+			}
+			Batch other = pos < 0 ? ObjectStore.Get<Batch>(oidBatch) : null;
+			if (other != null)
+			{
+				mBos.Add(other);
+				FillGrid();
+				pos = mBos.Count - 1;
 			}
 			mPos = pos;
 			SelectGridRow();

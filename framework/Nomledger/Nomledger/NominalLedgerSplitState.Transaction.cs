@@ -117,6 +117,26 @@ namespace Nomledger
 			mForeignCurrencyRate = null;
 		}
 
+		/// <summary>
+		/// Puts the amount that balances the lines into the current line (on the credit side when the debits
+		/// are higher, else on the debit side); false when the lines balance or no line is current.
+		/// </summary>
+		public bool BalanceCurrentLine()
+		{
+			System.Windows.Forms.DataGridViewRow row = mFrame.Grid.CurrentRow;
+			decimal difference = Sum(true) - Sum(false);
+			if (row == null || difference == 0m)
+				return false;
+			if (row.IsNewRow)
+				row = mFrame.Grid.Rows[mFrame.Grid.Rows.Add()];
+			decimal debit = (decimal)ParseNumber(Text(row, TVNominalLedgerSplitPanel.COL_DEBIT), new Line());
+			decimal credit = (decimal)ParseNumber(Text(row, TVNominalLedgerSplitPanel.COL_CREDIT), new Line());
+			decimal balance = debit - credit - difference;
+			row.Cells[TVNominalLedgerSplitPanel.COL_DEBIT].Value = balance > 0m ? FormatNumber(new VFixed(balance)) : "";
+			row.Cells[TVNominalLedgerSplitPanel.COL_CREDIT].Value = balance < 0m ? FormatNumber(new VFixed(-balance)) : "";
+			return true;
+		}
+
 		private List<NominalLedgerEntry> TaxLines(List<NominalEntryPreset> lines)
 		{
 			List<NominalLedgerEntry> taxLines = new List<NominalLedgerEntry>();

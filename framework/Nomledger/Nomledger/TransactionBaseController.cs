@@ -13,6 +13,17 @@ namespace Nomledger
 		{
 		}
 
+		/// <summary>Fills the company combo box; a view opened for a company (parameter COMPANY=oid) starts with it.</summary>
+		public override void InitCompanyComboBox(TVCompanyComboBox comboBox)
+		{
+			base.InitCompanyComboBox(comboBox);
+			string name = "COMPANY";
+			string oidCompany = GetParameterValue(ref name);
+			int index = comboBox == null || oidCompany.Length == 0 ? -1 : comboBox.GetCompanies().FindIndex(c => c.ObjectID == oidCompany);
+			if (index >= 0)
+				SetCurrentCompanyIndex(index);
+		}
+
 		/// <summary>The state the current state links under that navigation name (StateNavigation), or null.</summary>
 		public VState GetState(int navigation)
 		{

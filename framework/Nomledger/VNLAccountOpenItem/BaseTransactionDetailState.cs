@@ -44,6 +44,18 @@ namespace VNLAccountOpenItem
 			mDocumentController.UpdateActions();
 		}
 
+		/// <summary>Leaving the page drops a new posting the user hasn't touched (it leaves the list).</summary>
+		public override void Exit()
+		{
+			VState list = GetListState();
+			if (mBo != null && IsNew() && !mChanged && list != null)
+			{
+				list.NotSaved();
+				mBo = default(T);
+			}
+			base.Exit();
+		}
+
 		/// <summary>Marks the shown posting to be saved unfinished (parked) or finished (posted).</summary>
 		public virtual void SetUnfinished(bool unfinished)
 		{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BaseWrapper;
 using Nomledger;
 using NomledgerWrapper;
@@ -36,6 +37,22 @@ namespace VNLAccountOpenItem
 				ClearBos();
 			mOidLoadedBatch = oidBatch;
 			base.Initialize();
+		}
+
+		/// <summary>Loads the objects GetBos names (one given posting) when it names any, else the batch's postings.</summary>
+		public override void Load()
+		{
+			List<T> bos = GetBos();
+			if (bos == null || bos.Count == 0)
+			{
+				base.Load();
+				return;
+			}
+			mBos = bos;
+			mLoaded = true;
+			mPos = 0;
+			FillGrid();
+			SelectGridRow();
 		}
 
 		/// <summary>Without a selected batch the list is empty.</summary>
