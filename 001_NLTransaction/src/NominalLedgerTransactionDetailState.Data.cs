@@ -15,6 +15,12 @@ namespace NLTransaction
 	{
 		private bool mCreating;	///< Set while Initialize creates the new posting the page opens with
 		private VDate mTaxListDate;	///< The date the input and output tax code lists were read for
+		private TVSearchNLTransactionDialog mSearchNLTransactionDialog;	///< The posting search of the correction document (made once)
+
+		private TVSearchNLTransactionDialog GetSearchNLTransactionDialog()
+		{
+			return mSearchNLTransactionDialog ?? (mSearchNLTransactionDialog = new TVSearchNLTransactionDialog(mDocumentController));
+		}
 
 		/// <summary>
 		/// Shows the posting the list has selected; with none, a new posting is created (its date and

@@ -171,6 +171,11 @@ namespace NLTransaction
 				mSearchTransactionDialog.Dispose();
 			}
 
+			if (mSearchNLTransactionDialog != null)
+			{
+				mSearchNLTransactionDialog.Dispose();
+			}
+
 			if (mTaxTypeStringList != null && mTaxTypeStringList is IDisposable)
 			{
 				(mTaxTypeStringList as IDisposable).Dispose();
@@ -1235,6 +1240,7 @@ namespace NLTransaction
 				mFrame.VTaxRegisterAndDocumentTypePanel1.SetDocumentCategory(DocumentCategoryEnum.NOMINAL_LEDGER);
 
 				mFrame.VTaxRegisterAndDocumentTypePanel1.SetCompanyShort(mStateHelper.GetCompanyShort());
+				mSearchTransactionDialog.SetCompanyShort(mStateHelper.GetCompanyShort());
 
 				using (InvoiceOrCreditNoteTransaction cPuraIvaTransaction = new InvoiceOrCreditNoteTransaction())
 				{
@@ -1443,6 +1449,9 @@ namespace NLTransaction
 			mFrame.TaxPointDateField.Visible = jurisdiction.UsesTaxDate;
 			mFrame.TaxPointLabel.Visible = jurisdiction.UsesTaxDate;
 
+			// The Pura-IVA link shows where the jurisdiction uses it (the designer hides its panel).
+			mFrame.PuraIvaPanel.Visible = jurisdiction.UsesPuraIva && !mIsRecurring;
+
 			bool isSwz = LicenseAndISWInfo.GetLicenseAndISWInfo().IsBrarivex();
 			mFrame.OrderNumberPanel.Visible = LicenseAndISWInfo.GetLicenseAndISWInfo().IsDorleBex() || LicenseAndISWInfo.GetLicenseAndISWInfo().UseProjectNoInNlTransaction();
 
@@ -1472,6 +1481,7 @@ namespace NLTransaction
 			else if (jurisdiction.UsesCorrectionDocument && !mIsRecurring)
 			{
 				mFrame.ValueDatePanel.Visible = false;
+				mFrame.CorrectionDocumentVPanel.Visible = true;
 			}
 			else
 			{
@@ -1536,8 +1546,52 @@ namespace NLTransaction
 			}
 		}
 
+		/// <summary>
+		/// Searches the posting this one corrects (a correction document) with the posting search, as
+		/// SearchPuraIva does with its dialog
+		/// </summary>
 		private void SearchCorrectionDocument(bool mustShow)
 		{
+			string correctionString = mFrame.CorrectionDocumentVEditPanel.Text.ToString();
+			if (!mFrame.CorrectionDocumentVEditPanel.IsChanged() && !mustShow)
+			{
+				return;
+			}
+
+			if (!mustShow && correctionString.Length == 0)
+			{
+				using (NominalLedgerTransaction cCorrectionDocumentTransaction = new NominalLedgerTransaction())
+				{
+					mCorrectionDocumentTransaction.op_Assign(cCorrectionDocumentTransaction);
+				}
+				mOidCorrectionDocumentTransaction = "";
+			}
+			else
+			{
+				TVSearchNLTransactionDialog dialog = GetSearchNLTransactionDialog();
+				dialog.SetReferenceNumber(new VString(correctionString));
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					NominalLedgerTransaction cTransaction = dialog.GetSelected();
+					if (cTransaction != null)
+					{
+						mCorrectionDocumentTransaction.op_Assign(cTransaction);
+						mOidCorrectionDocumentTransaction = cTransaction.GetObjectID();
+
+						mFrame.CorrectionDocumentVEditPanel.Text = cTransaction.GetNominalTransactionBase().GetReferenceNumber().ToString();
+					}
+					else
+					{
+						using (NominalLedgerTransaction cCorrectionDocumentTransaction = new NominalLedgerTransaction())
+						{
+							mCorrectionDocumentTransaction.op_Assign(cCorrectionDocumentTransaction);
+						}
+						mOidCorrectionDocumentTransaction = "";
+
+						mFrame.CorrectionDocumentVEditPanel.Text = "";
+					}
+				}
+			}
 		}
 
 		/// <summary>

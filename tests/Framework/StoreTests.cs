@@ -64,13 +64,13 @@ namespace Tests.Framework
 		public void EmptyStoreIsSeededOnceWithTheCompanies()
 		{
 			List<CompanyShort> companies = CompanyShort.GetCompanyShorts();
-			Assert.Equal(new[] { "DE01", "DE02", "GB01" }, companies.Select(c => c.Code));
+			Assert.Equal(new[] { "DE01", "DE02", "ES01", "GB01", "PL01" }, companies.Select(c => c.Code));
 			Assert.Equal(new[] { "DE02" }, CompanyShort.GetConsolidatedCompaniesOfCompany(companies[0].ObjectID).Select(c => c.Code));
-			Assert.Equal("GBP", Company.GetCompany(companies[2].ObjectID).GetBaseCurrency().Code);
+			Assert.Equal("GBP", Company.GetCompany(companies[3].ObjectID).GetBaseCurrency().Code);
 
 			ObjectStore.Delete(ObjectStore.Get<CompanyShort>(companies[1].ObjectID));
 			ObjectStore.Reset();
-			Assert.Equal(new[] { "DE01", "GB01" }, CompanyShort.GetCompanyShorts().Select(c => c.Code));
+			Assert.Equal(new[] { "DE01", "ES01", "GB01", "PL01" }, CompanyShort.GetCompanyShorts().Select(c => c.Code));
 		}
 
 		[Fact]

@@ -357,5 +357,62 @@ namespace Tests.P001
 			mHost.RunAction("SaveAction");
 			Assert.Equal("CO-DE01", (string)NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).Single().GetOidCompany());
 		}
+
+		/// <summary>Answers the next modal form of that type once it shows.</summary>
+		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void LinksAPuraIvaInvoiceOrCreditNote()
+		{
+			SelectCompany("ES01");
+			Assert.True(Page().PuraIvaPanel.Visible);
+			Enter("2026-12-13", "R-15", "4930", "1200", "121");
+			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-ES01")).Single());
+			WhenShown<VInvoiceOrCreditNoteTransaction.TVSearchTransactionDialog>(dialog =>
+			{
+				Assert.Equal(new[] { "FV-2026-7", "FR-2026-1" }, dialog.GetTransactions().Select(t => (string)t.GetReferenceNumber()));
+				dialog.SetSelected(1);
+				dialog.DialogResult = DialogResult.OK;
+			});
+			mForm.mNominalLedgerTransactionDetailState.PuraIvaEditPanelButtonClick();
+			Assert.Equal("FR-2026-1", Page().PuraIvaEditPanel.Text);
+			mHost.RunAction("SaveAction");
+			NominalLedgerTransaction posted = NominalLedgerTransaction.GetTransactions(new ObjectID("CO-ES01")).Single();
+			Assert.Equal("INV-ES01-2", (string)posted.GetPuraIvaTo().GetOidInvoiceOrCreditNote());
+		}
+
+		[Fact]
+		public void LinksTheCorrectedPosting()
+		{
+			SelectCompany("PL01");
+			Assert.True(Page().CorrectionDocumentVPanel.Visible);
+			Enter("2026-12-13", "R-16", "4210", "1200", "100");
+			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-PL01")).Single());
+			Page().HasCorrectionDocumentVCheckBox.Checked = true;
+			WhenShown<TVSearchNLTransactionDialog>(dialog =>
+			{
+				Click(dialog.VTransactionSearchListFrame1.StartButton);
+				dialog.DialogResult = DialogResult.OK;
+			});
+			Page().CorrectionDocumentVEditPanel.Text = "PL-RENT";
+			mForm.mNominalLedgerTransactionDetailState.CorrectionDocumentEditPanelButtonClick();
+			Assert.Equal("PL-RENT-05", Page().CorrectionDocumentVEditPanel.Text);
+			mHost.RunAction("SaveAction");
+			NominalLedgerTransaction posted = NominalLedgerTransaction.GetTransactions(new ObjectID("CO-PL01")).Single(t => t.GetStoreOid() != "NLT-PL01-1");
+			Assert.True(posted.GetIsCorrectionDocument());
+			Assert.Equal("NLT-PL01-1", (string)posted.GetCorrectionDocument().GetOidInvoiceOrCreditNote());
+		}
 	}
 }
