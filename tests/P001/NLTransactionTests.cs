@@ -224,7 +224,7 @@ namespace Tests.P001
 		}
 
 		[Fact]
-		public void SearchesPostingsByFilterAndStops()
+		public void SearchesPostingsByFilterAndReversesOne()
 		{
 			mForm.SearchAction.DoExecute();
 			Assert.Same(Search(), Controller().GetCurrentState());
@@ -233,6 +233,9 @@ namespace Tests.P001
 			Click(mForm.VTransactionSearchListFrame1.StartButton);
 			Assert.Equal(new[] { "2602", "2603" }, Search().GetBoList().Select(t => (string)t.GetSequenceNumber()));
 			Assert.False(mForm.StopAction.Enabled);
+			Search().SetSelected(0);
+			Assert.True(mForm.VTransactionSearchListFrame1.ReverseAction.DoExecute());
+			Assert.True(NominalLedgerTransaction.GetTransaction("NLT-GB01-2602").GetNominalTransactionBase().IsCancelled());
 		}
 
 		[Fact]
