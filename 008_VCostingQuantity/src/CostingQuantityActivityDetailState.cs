@@ -332,7 +332,7 @@ namespace VCostingQuantity
             this.mDocumentController.SetBoInterface(this.mBo);
 
             mFrame.AnalysisFilterPanel1.SetCompanyShort(mController.GetCurrentCompany());
-            mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(AnalysisCodeCategoryEnum.QUANTITY);
+            mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(AnalysisCodeCategoryEnum.ACTIVITY);
 
 			// Plan variants depend on the costing year of the booking's transaction date, so the
 			// list must exist before FillData or the defaults below use it.
@@ -520,7 +520,7 @@ namespace VCostingQuantity
                 DateTime transactionDate = this.mBo.TransactionDate;
                 // If no costing year exists for the transaction date the error is shown and the
                 // existing plan variant list is kept unchanged.
-                year = new BasicCostingWrapper.CostingYear(BasicCostingWrapper.CostingYear.GetCostingYearForDate(this.mController.GetCurrentCompany(), transactionDate));
+                year = new BasicCostingWrapper.CostingYear(BasicCostingWrapper.CostingYear.GetCostingYearForDate(this.mController.GetCurrentCompany().ObjectID, transactionDate));
             }
             catch (BaseWrapper.VException exception)
             {

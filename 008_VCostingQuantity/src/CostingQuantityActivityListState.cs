@@ -144,6 +144,31 @@ namespace VCostingQuantity
         {
 
         }
+
+        /// <summary>The activities of the data source's quantity, opened from its detail state (the parent).</summary>
+        public CostingQuantityActivityListState(TVCostingQuantityActivityListFrame frame, CostingQuantityController controller,
+            DataSource<CostingQuantity, EmptyData> dataSource, CostingQuantityDetailState parent)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mParent = parent;
+            SetGrid(frame.Grid);
+            mAreaTypes = new AreaTypeStringList();
+            mActCostingTypes = new ActCostingTypeEnumStringList();
+            mCache = new KoreCache();
+            mCUDialog = new TVTinyCUForm();
+            mCCDialog = new TVTinyCCForm();
+        }
+
+        /// <summary>Names the analysis code columns and loads the bookings of the quantity's current key.</summary>
+        public override void Initialize()
+        {
+            FillHeaderAnalyseCodes();
+            SetLoaded(false);
+            base.Initialize();
+        }
         public override string GetId()
         {
             string ret = STATE_ID;

@@ -6,11 +6,9 @@ using BaseWrapper;
 using BasicCostingWrapper;
 using CostingEditDialogs;
 using CostingStringLists;
-using FrameworkDialogs;
 using FrameworkStringLists;
 using IGF.Framework.Classes;
 using VarCom10;
-using VCostingBaseDialogs;
 using VCostingHelper;
 
 namespace VCostingQuantity
@@ -350,16 +348,16 @@ namespace VCostingQuantity
 				}
 				else
 				{
-					// Column 2 can be edited only with direct costing enabled and a direct or
-					// indirect cost type. All other columns also need the Direct type, a quantity
+					// Column 2 can be edited only with direct costing enabled and a normal or
+					// fixed/variable type. All other columns also need the Normal type, a quantity
 					// that is not obligatory, and at least one cost centre.
-					canEdit = mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.DirectCost 
-						|| mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.IndirectCost;
+					canEdit = mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.Normal 
+						|| mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.cTFixVar;
 				}
 			}
 				
 				
-			else if(mShadowBo.CostingQuantityShort.Type != CostingQuantityTypeEnum.DirectCost)
+			else if(mShadowBo.CostingQuantityShort.Type != CostingQuantityTypeEnum.Normal)
 				canEdit = false;
 			else if(mShadowBo.CostingQuantityShort.IsObligatoryForCostType)
 				canEdit = false;

@@ -68,7 +68,7 @@ namespace VCostingQuantity
 				int iRow = mFrame.CUDistributionGrid.CurrentCell.RowIndex;
 				// Column 1 of the cost unit grid holds the row's sum or average, the same value
 				// that DVValue reads for cost centres.
-				CUDValue = mFrame.CUDistributionGrid[1, iRow].Value.ToString().ToDecimal();
+				CUDValue = MAStringHelper.ToDecimal(mFrame.CUDistributionGrid[1, iRow].Value.ToString());
 
 				if (iRow >= mFrame.CUDistributionGrid.RowCount)
 				{
@@ -86,8 +86,8 @@ namespace VCostingQuantity
             {
                 if (mFrame.TypeComboBox.SelectedIndex >= 0)
                 {
-				    AmountCCBase = mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.AmountCostCentreBase;
-                    AmountCTType = mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.AmountCostType;
+				    AmountCCBase = mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.COST_BASIS;
+                    AmountCTType = mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.cTAmount;
 				    NormalType = mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.Normal;
                 }
             }
@@ -585,7 +585,7 @@ namespace VCostingQuantity
 
             CostingSetup masterData;
             masterData = mCostingSetup;
-			PeriodTypeEnum periodType = masterData.PeriodDistributionType;
+			PeriodDistributionTypeEnum periodType = masterData.PeriodDistributionType;
 
 			interval = year.Interval;
 			mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), periodType);
@@ -715,7 +715,7 @@ namespace VCostingQuantity
 			int cyInd = mFrame.CostingYearComboBox.SelectedIndex;
 			year = mCostingYears.GetObject(ref cyInd);
 			yearTag = year.ObjectID;
-			PeriodTypeEnum periodType = mCostingSetup.PeriodDistributionType;
+			PeriodDistributionTypeEnum periodType = mCostingSetup.PeriodDistributionType;
 			interval = year.Interval;
 			
 			//Grid initiallisieren:

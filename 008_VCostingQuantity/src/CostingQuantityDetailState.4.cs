@@ -12,8 +12,6 @@ using FrameworkWrapper;
 using BasicCostingWrapper;
 using CostingStringLists;
 using FrameworkStringLists;
-using VCostingEditBaseDialogs;
-using VCostingBaseDialogs;
 using CostingEditDialogs;
 
 namespace VCostingQuantity
@@ -146,7 +144,7 @@ namespace VCostingQuantity
                 CanEdit = false;
                 return;
             }
-            if (mShadowBo.CostingQuantityShort.Type != CostingQuantityTypeEnum.cTAmount)
+            if (mShadowBo.CostingQuantityShort.Type != CostingQuantityTypeEnum.Normal)
             {
                 CanEdit = false;
                 return;
@@ -238,7 +236,7 @@ namespace VCostingQuantity
 
                 mFrame.VCheckBoxAlleKST.Checked = false;
                 VCheckBoxAlleKSTClick();
-                List<CostCentreShort> selectedCCs = mCCDialog.GetSelectedCCs();
+                List<CostCentreBase> selectedCCs = mCCDialog.GetSelectedCCs();
 
                 for (int i = 0; i < selectedCCs.Count; i++)
                 {

@@ -7,8 +7,6 @@ using BaseWrapper;
 using BasicCostingWrapper;
 
 using VarCom10;
-using VCostingBaseDialogs;
-using VCostingEditBaseDialogs;
 using VBusinessGraphics;
 using VCostingHelper;
 
@@ -379,7 +377,7 @@ namespace VCostingQuantity
       // views stay consistent.
       bool showFixVar = mCostingSetup.IsDirectCostingEnabled &&
         mFrame.TypeComboBox.SelectedIndex ==
-        mTypesNotEmpty.GetIndex (CostingQuantityTypeEnum.FIXVAR);
+        mTypesNotEmpty.GetIndex (CostingQuantityTypeEnum.cTFixVar);
 
       if (showFixVar == true)
       {
@@ -454,7 +452,7 @@ namespace VCostingQuantity
           for (int j = 0; j < countColumn; j++)
           {
             int column = j + 3;
-            Fixed tntFixed;
+            VFixed tntFixed;
             tntFixed = mFrame.DistributionGrid.GetCellValueAsFixed (column, rowIndex);
             string label;
             label = ((DataGridView)mFrame.DistributionGrid).Columns[column].HeaderText;

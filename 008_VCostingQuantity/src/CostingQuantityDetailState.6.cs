@@ -65,7 +65,7 @@ namespace VCostingQuantity
                
 			// The fixed and variable grids only get footers when direct costing is on and the
 			// direct material amount type is selected.
-			if (mCostingSetup != null && mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.DirectMaterialAmount))
+			if (mCostingSetup != null && mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.cTFixVar))
                     isDM = true;
                else
                     isDM = false;
@@ -91,7 +91,7 @@ namespace VCostingQuantity
 
                // Unlike the cost centre version, this one has no null check on mCostingSetup, so
                // it must only be called once the setup is loaded.
-               if (mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.DirectMaterialAmount))
+               if (mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.cTFixVar))
                     isDM = true;
                else
                     isDM = false;
@@ -178,7 +178,7 @@ namespace VCostingQuantity
 			CostingYear costingYear;
 			string costingYearOid;
 			string companyOid;
-			PeriodTypeEnum pType;
+			PeriodDistributionTypeEnum pType;
 			int yearIndex;
 
 			// The traffic light shows red when the loaded range covers fewer rows than the
@@ -257,7 +257,7 @@ namespace VCostingQuantity
 			CostingYear costingYear;
 			string costingYearOid;
 			string companyOid;
-			PeriodTypeEnum pType;
+			PeriodDistributionTypeEnum pType;
 			int yearIndex;
 
 			mGridLoader.SetValues((uint)mCurrentCUDistris.Count, from, to);
@@ -327,7 +327,7 @@ namespace VCostingQuantity
                CostingYear costingYear;
                string costingYearOid;
                string companyOid;
-               PeriodTypeEnum pType;
+               PeriodDistributionTypeEnum pType;
                string s, ErrorMessage;
                decimal db, dbs;
                DateTime dt_to, dt_from;
@@ -479,7 +479,7 @@ namespace VCostingQuantity
                CostingYear costingYear;
                string costingYearOid;
                string companyOid;
-               PeriodTypeEnum pType;
+               PeriodDistributionTypeEnum pType;
                string s, ErrorMessage;
                decimal db, dbs;
                DateTime dt_to, dt_from;

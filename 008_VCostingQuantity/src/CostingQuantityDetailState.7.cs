@@ -6,7 +6,6 @@ using BaseWrapper;
 using BasicCostingWrapper;
 using IGF.Framework.Classes;
 using MAGrids;
-using VCostingEditBaseDialogs;
 using VCostingHelper;
 using VarCom10;
 using CostingStringLists;
@@ -17,7 +16,7 @@ namespace VCostingQuantity
 {
     public partial class CostingQuantityDetailState : VNewDetailState<CostingQuantity, EmptyData>
     {
-        public static string STATE_ID;
+        public static string STATE_ID = "CostingQuantityDetailState";
 
         #region Methods
 
@@ -529,7 +528,7 @@ namespace VCostingQuantity
             bool b;
 
             // The Ermittlung tab is shown only for the AMOUNTS type.
-            if (mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.AMOUNTS))
+            if (mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.cTAmount))
                 b = true;
             else
                 b = false;
@@ -543,7 +542,7 @@ namespace VCostingQuantity
 
             bool aBoolean;
 
-            if (mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.AMOUNTS)
+            if (mTypesNotEmpty.GetEnum(mFrame.TypeComboBox.SelectedIndex) == CostingQuantityTypeEnum.cTAmount)
                 aBoolean = true;
             else
                 aBoolean = false;

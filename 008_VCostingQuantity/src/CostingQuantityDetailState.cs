@@ -8,12 +8,10 @@ using BaseWrapper;
 using BasicCostingWrapper;
 using CostingEditDialogs;
 using CostingStringLists;
-using VCostingBaseDialogs;
 using ForwardSoftware.Windows.Forms;
 using FrameworkWrapper;
 using FrameworkStringLists;
 
-using AnalysisFilter;
 
 using VarCom10;
 using IGF.Framework.Classes;
@@ -441,7 +439,7 @@ namespace VCostingQuantity
 
 			// Amount options are only copied for the CT type. For other types HasAmount and the
 			// group oids keep whatever the working copy already held.
-			if(mShadowBo.CostingQuantityShort.Type == CostingQuantityTypeEnum.CT)
+			if(mShadowBo.CostingQuantityShort.Type == CostingQuantityTypeEnum.cTAmount)
 			{
 				mShadowBo.DistributionKey.HasAmount = true;
 				mShadowBo.DistributionKey.Amount.AllCostCentres = mFrame.VCheckBoxAlleKST.Checked;
@@ -492,7 +490,7 @@ namespace VCostingQuantity
 
 			// The flag is only kept while the CT entry is selected; for every other type it is
 			// forced to false so a hidden checkbox state is never saved.
-			if (mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.CT))
+			if (mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.cTQuantityInCT))
 				mShadowBo.CostingQuantityShort.IsQuantityInCTRow = mFrame.IsQuantityInCTRowVCheckBox.Checked;
 			else
 				mShadowBo.CostingQuantityShort.IsQuantityInCTRow = false;
@@ -651,7 +649,9 @@ namespace VCostingQuantity
 					}
 				}
 
-				BasicCostingWrapper.CostingYear cYear = new BasicCostingWrapper.CostingYear();
+				// The plan variants are those of the selected costing year.
+				int yearIndex = mFrame.CostingYearComboBox.SelectedIndex;
+				BasicCostingWrapper.CostingYear cYear = mCostingYears.GetObject(ref yearIndex) ?? new BasicCostingWrapper.CostingYear();
 				mPlanVariants = new PlanVariantStringList(mController.GetCurrentCompany(), cYear);
 				mFrame.VComboBoxPlanVariantsDK.VItems = mPlanVariants;
 				// The first plan variant is selected when the years were just reloaded or when

@@ -1,4 +1,3 @@
-using VCostingBaseDialogs;
 using VCostingHelper;
 using VarCom10;
 using CostingStringLists;
@@ -11,7 +10,6 @@ using BaseWrapper;
 using FrameworkWrapper;
 using FrameworkStringLists;
 using BasicCostingWrapper;
-using VCostingEditBaseDialogs;
 namespace VCostingQuantity
 {
 	
@@ -133,7 +131,7 @@ namespace VCostingQuantity
 			}
 			companyShort = mController.GetCurrentCompany();
 			mFrame.AnalysisFilterPanel1.SetCompanyShort(companyShort);
-			mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(AnalysisCodeCategoryEnum.eCOSTING_ANALYSIS4);
+			mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(AnalysisCodeCategoryEnum.QUANTITY);
 			mDocumentController.UpdateActions();
 		}
 		
@@ -258,7 +256,7 @@ namespace VCostingQuantity
 				// Checked rows are collected first as data indices, mapped through
 				// CellToDataRowIndex, so that grid sorting does not change which objects are
 				// deleted.
-				for (int i = 0; i <= mBos.Count; i++)
+				for (int i = 0; i < mBos.Count; i++)
 				{
 					ShowProgressBar(i, mGrid.RowCount, ref message, 1, 2, 0, false);
 					if (mGrid.GetCellValueAsBool(0, mGrid.CellToDataRowIndex(i)))
@@ -380,7 +378,7 @@ namespace VCostingQuantity
 				// through to the filter path.
 				if (!flag && string.IsNullOrEmpty(mFrame.VEdit1.Text))
 				{
-					if (mFrame.QUComboBox.SelectedIndex < 0)
+					if (mFrame.QUComboBox.SelectedIndex <= 0)
 					{
 						if (mFrame.VComboBox1.SelectedIndex <= 0)
 						{
@@ -435,11 +433,11 @@ namespace VCostingQuantity
 					costingQuantityFilter.IsWithValueSummary = mFrame.ValuesCheckBox.Checked;
 					costingQuantityFilter.IsWithStateDisplay = mFrame.VCheckBoxStatus.Checked;
 					// Index 0 of the unit combo means no unit filter and sends an empty string.
-					// Any other index sends that entry's Code.
+					// Any other index sends that entry's oid.
 					if (mFrame.QUComboBox.SelectedIndex > 0)
 					{
 						int selectedIndex = mFrame.QUComboBox.SelectedIndex;
-						costingQuantityFilter.OidQuantityUnit = mQuantityUnitList.GetObject(ref selectedIndex).Code;
+						costingQuantityFilter.OidQuantityUnit = mQuantityUnitList.GetObject(ref selectedIndex).ObjectID;
 					}
 					else
 					{
@@ -492,7 +490,7 @@ namespace VCostingQuantity
 			{
 				// The extra menu item is enabled only for dynamic quantities, the same rule that
 				// HasActivities checks.
-				mFrame.toolStripMenuItem1.Enabled = (GetSelected().CostingQuantityShort.Type == CostingQuantityTypeEnum.eDYNAMIC);
+				mFrame.toolStripMenuItem1.Enabled = (GetSelected().CostingQuantityShort.Type == CostingQuantityTypeEnum.COST_BASIS);
 			}
 			else
 			{
@@ -835,7 +833,7 @@ namespace VCostingQuantity
 			{
 				return false;
 			}
-			return GetSelected().CostingQuantityShort.Type == CostingQuantityTypeEnum.eDYNAMIC;
+			return GetSelected().CostingQuantityShort.Type == CostingQuantityTypeEnum.COST_BASIS;
 		}
 		
 		/// <summary>
@@ -912,7 +910,7 @@ namespace VCostingQuantity
 			{
 				InitProgressBar(false);
 				((Control)mFrame).Refresh();
-				for (int i = 0; i <= mBos.Count; i++)
+				for (int i = 0; i < mBos.Count; i++)
 				{
 					string message = mTexts.Strings[5];
 					ShowProgressBar(i, mBos.Count, ref message, 1, 1, 0, false);
@@ -972,7 +970,7 @@ namespace VCostingQuantity
 				InitProgressBar(false);
 				((Control)mFrame).Refresh();
 				uint num2 = 0u;
-				for (int i = 0; i <= mBos.Count; i++)
+				for (int i = 0; i < mBos.Count; i++)
 				{
 					string message = mTexts.Strings[6];
 					ShowProgressBar(i, mBos.Count, ref message, 1, 1, 0, false);
@@ -985,7 +983,6 @@ namespace VCostingQuantity
 						costingQuantityShort = GetSelected().CostingQuantityShort;
 						try
 						{
-							GetSelected();
 							CostingQuantity.CopyIntoNewYear(costingQuantityShort, currentCompany.ObjectID, oidSelectedYearFrom, oidSelectedYearTo, selectedAreaFrom, selectedAreaTo, oidSelectedPlanVariantFrom, oidSelectedPlanVariantTo);
 						}
 						catch (VException exception)
@@ -1036,7 +1033,7 @@ namespace VCostingQuantity
 		
 		/// <summary>
 		/// Corrects the sums of the selected quantity only, for the chosen year, area, plan variant
-		/// and period range. The two "" arguments are passed as they stand.
+		/// and period range, up to the dialog's to-year and its plan variant.
 		/// </summary>
 		public void DoCorrection()
 		{
@@ -1052,7 +1049,7 @@ namespace VCostingQuantity
 					string oidSelectedYearFrom = tCorrectDialog.GetOidSelectedYearFrom();
 					CostingAreaTypeEnum selectedAreaFrom = tCorrectDialog.GetSelectedAreaFrom();
 					string oidSelectedPlanVariantFrom = tCorrectDialog.GetOidSelectedPlanVariantFrom();
-					CostingQuantity.CorrectSums(GetSelected().ObjectID, mController.GetCurrentCompany().ObjectID, oidSelectedYearFrom, "", selectedAreaFrom, oidSelectedPlanVariantFrom, "", tCorrectDialog.GetOidSelectedPeriodFrom(), tCorrectDialog.GetOidSelectedPeriodTo(), tCorrectDialog.IsWithCancellation, tCorrectDialog.IsOnlyCancellation);
+					CostingQuantity.CorrectSums(GetSelected().ObjectID, mController.GetCurrentCompany().ObjectID, oidSelectedYearFrom, tCorrectDialog.GetOidSelectedYearTo(), selectedAreaFrom, oidSelectedPlanVariantFrom, tCorrectDialog.GetOidSelectedPlanVariantTo(), tCorrectDialog.GetOidSelectedPeriodFrom(), tCorrectDialog.GetOidSelectedPeriodTo(), tCorrectDialog.IsWithCancellation, tCorrectDialog.IsOnlyCancellation);
 					TVMessageDialog.MessageDlg(mTexts.Strings[10], MessageBoxIcon.Asterisk, MessageBoxButtons.OK);
 				}
 				catch (VException ex)

@@ -39,6 +39,34 @@ namespace VCostingQuantity
 		List<QuantityAnalysisRow> rowsCC;
 		List<QuantityAnalysisRow> rowsCU;
 
+		/// <summary>The multi-year view of the data source's quantity.</summary>
+		public CostingQuantityYearListState(TVCostingQuantityYearListFrame frame, CostingQuantityController controller,
+			DataSource<CostingQuantity, EmptyData> dataSource)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mDataSource = dataSource;
+			mAreaTypes = new AreaTypeStringList();
+			mPlanItems = new TTntStringList();
+			mPlanItems.Add("Standard plan variant");
+			mMessage = new TTntStringList();
+			mMessage.Add("Cost centre / cost unit");
+			GetTranslator().Register(mAreaTypes, "YearViewAreaTypes");
+			GetTranslator().Register(mPlanItems, "YearViewPlanItems");
+			GetTranslator().Register(mMessage, "YearViewMessages");
+			// The leading plan variant entry is there before the area box is first set (SetYears adds the rest).
+			mFrame.PlanVariantVComboBox.Items.Add(mPlanItems.Strings[0]);
+		}
+
+		/// <summary>Offers the company's costing years and loads the analysis of the quantity.</summary>
+		public override void Initialize()
+		{
+			SetYears();
+			SetLoaded(false);
+			base.Initialize();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing) {
@@ -114,10 +142,14 @@ namespace VCostingQuantity
 
 			// Both grids get one column per analysis column plus a leading text column for the row
 			// header. The column layout is taken from the first row of each list, so every row is
-			// expected to carry the same columns in the same order. An empty list, or a list left
-			// null after a failed load, fails here.
-			mFrame.GridCC.ColumnCount = rowsCC[0].Columns.Count + 1;
-			mFrame.GridCU.ColumnCount = rowsCU[0].Columns.Count + 1;
+			// expected to carry the same columns in the same order.
+			// A list that is empty or null after a failed load gives a grid of the header column only.
+			QuantityAnalysisRow firstCC = rowsCC != null && rowsCC.Count > 0 ? rowsCC[0] : new QuantityAnalysisRow();
+			QuantityAnalysisRow firstCU = rowsCU != null && rowsCU.Count > 0 ? rowsCU[0] : new QuantityAnalysisRow();
+			rowsCC = rowsCC ?? new List<QuantityAnalysisRow>();
+			rowsCU = rowsCU ?? new List<QuantityAnalysisRow>();
+			mFrame.GridCC.ColumnCount = firstCC.Columns.Count + 1;
+			mFrame.GridCU.ColumnCount = firstCU.Columns.Count + 1;
 
 			ColumnNamesCC = new System.Collections.Generic.List<string>();
 
@@ -128,7 +160,7 @@ namespace VCostingQuantity
 			ColumnNamesCC.Add("Col0");
 
 			j = 1;
-			foreach (QuantityAnalysisColumn i in rowsCC[0].Columns) {
+			foreach (QuantityAnalysisColumn i in firstCC.Columns) {
 				this.mTableCC.Columns.Add(new DataColumn("Col" + j, typeof(decimal)));
 				mFrame.GridCC.Columns[j].HeaderText = i.ColumnHeader;
 				ColumnNamesCC.Add("Col" + j);
@@ -142,7 +174,7 @@ namespace VCostingQuantity
 			ColumnNamesCU.Add("Col0");
 
 			j = 1;
-			foreach (QuantityAnalysisColumn i in rowsCU[0].Columns) {
+			foreach (QuantityAnalysisColumn i in firstCU.Columns) {
 				this.mTableCU.Columns.Add(new DataColumn("Col" + j, typeof(decimal)));
 				mFrame.GridCU.Columns[j].HeaderText = i.ColumnHeader;
 				ColumnNamesCU.Add("Col" + j);

@@ -4,7 +4,6 @@ namespace VCostingQuantity
     using System.Drawing;
     using System.Windows.Forms;
     using VarCom10;
-    using VCostingBaseDialogs;
     using System.ComponentModel;
 
 	public partial class TCorrectDialog

@@ -6,7 +6,6 @@ namespace VCostingQuantity
   using System.Windows.Forms;
   using System.Runtime.ExceptionServices;
 
-  using VCostingBaseDialogs;
   using VarCom10;
   using CostingStringLists;
   using BaseWrapper;
@@ -150,12 +149,17 @@ namespace VCostingQuantity
       return returnValue;
     }
 
+    public CostingAreaTypeEnum GetSelectedAreaFrom()
+    {
+      return mAreas.GetEnum(VComboBoxAreas.SelectedIndex);
+    }
+
     public string GetOidSelectedPlanVariantFrom()
     {
       string returnValue;
       PlanVariant planVariant = null;
 
-      if(mAreasTo.GetEnum(VComboBoxAreas.SelectedIndex) !=
+      if(mAreas.GetEnum(VComboBoxAreas.SelectedIndex) !=
         CostingAreaTypeEnum.Plan)
         returnValue = "";
       else {

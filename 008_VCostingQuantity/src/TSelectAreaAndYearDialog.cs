@@ -112,6 +112,11 @@ namespace VCostingQuantity
 			return "";
 		}
 
+		public CostingAreaTypeEnum GetSelectedArea()
+		{
+			return mAreas.GetEnum( VComboBoxAreas.SelectedIndex );
+		}
+
 		public bool AreaIsNoPlan()
 		{
 			// Any area type other than Plan counts as non-planning.

@@ -129,6 +129,14 @@ namespace VCostingQuantity
 		}
 
 
+		public CostingAreaTypeEnum GetSelectedAreaFrom()
+		{
+			return mAreas.GetEnum(VComboBoxAreas.SelectedIndex);
+		}
+		public CostingAreaTypeEnum GetSelectedAreaTo()
+		{
+			return mAreasTo.GetEnum(AreaToVComboBox.SelectedIndex);
+		}
 		public void FillComboBoxes()
 		{
 			GuiHelper.TranslateComponent(this);

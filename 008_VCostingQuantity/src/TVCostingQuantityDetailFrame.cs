@@ -256,6 +256,7 @@ namespace VCostingQuantity
 			VCheckBoxAlleKOA.Click += delegate { if (mState != null) mState.VCheckBoxAlleKOAClick(); };
 			TypeComboBox.SelectionChangeCommitted += delegate { if (mState != null) mState.TypeComboBoxChanged(); };
 			QUComboBox.SelectionChangeCommitted += delegate { if (mState != null) mState.QUChange(); };
+			CostingYearComboBox.SelectionChangeCommitted += delegate { if (mState != null) mState.SetCostingYear(); };
 			foreach (TVComboBox c in new TVComboBox[] { CostingYearComboBox, AreaTypeComboBox, VComboBoxPlanVariantsDK, BPDComboBox })
 				c.SelectionChangeCommitted += delegate { if (mState != null) mState.YearChange(); };
 			AverageComboBox.SelectionChangeCommitted += delegate { if (mState != null) mState.AverageValueChecked(); };

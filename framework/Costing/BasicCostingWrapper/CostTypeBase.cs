@@ -34,5 +34,7 @@ namespace BasicCostingWrapper
 
         public CostTypeBaseShort CostTypeBaseShortObj { get { return new CostTypeBaseShort(this); } }
         public List<string> OidCostingGroups { get { return mOidCostingGroups; } }
+        /// <summary>The costing groups the cost type belongs to.</summary>
+        public List<CostingGroup> CGroups { get { return mOidCostingGroups.ConvertAll(o => CostingGroup.GetCostingGroup(o)); } }
     }
 }

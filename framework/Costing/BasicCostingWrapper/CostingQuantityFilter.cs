@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace BasicCostingWrapper
 {
     /// <summary>
-    /// Selects the quantities of a company: code prefix, type, quantity unit and analysis codes (an empty value does
-    /// not filter); the two flags ask for the value summary and the state display with the result.
+    /// Selects the quantities of a company: code prefix, type (NotDefined: any), quantity unit and analysis codes the quantity must all carry
+    /// (an empty value does not filter); the two flags ask for the value summary and the state display with the result.
     /// </summary>
     public class CostingQuantityFilter
     {
@@ -20,14 +20,14 @@ namespace BasicCostingWrapper
         public bool Matches(CostingQuantity quantity)
         {
             CostingQuantityShort s = quantity.CostingQuantityShort;
-            if (s.OidCompany != OidCompany || s.Type != Type)
+            if (s.OidCompany != OidCompany || (Type != CostingQuantityTypeEnum.NotDefined && s.Type != Type))
                 return false;
             if (!string.IsNullOrEmpty(Code) && !s.Code.StartsWith(Code, System.StringComparison.OrdinalIgnoreCase))
                 return false;
             if (!string.IsNullOrEmpty(OidQuantityUnit) && s.OidQuantityUnit != OidQuantityUnit)
                 return false;
             for (int i = 0; AnalysisCodes != null && i < AnalysisCodes.Count; i++)
-                if (!string.IsNullOrEmpty(AnalysisCodes[i]) && (i >= quantity.AnalysisCodes.Count || quantity.AnalysisCodes[i] != AnalysisCodes[i]))
+                if (!string.IsNullOrEmpty(AnalysisCodes[i]) && !quantity.AnalysisCodes.Contains(AnalysisCodes[i]))
                     return false;
             return true;
         }

@@ -52,6 +52,12 @@ namespace BasicCostingWrapper
             mOid = oidQuantity;
         }
 
+        /// <summary>Keeps the oid of the quantity that holds this data.</summary>
+        internal void SetQuantityOid(string oidQuantity)
+        {
+            mOid = oidQuantity;
+        }
+
         public string ObjectID { get { return mOid; } }
         public string OidCompany { get { return mOidCompany; } set { mOidCompany = value; } }
         public string Code { get { return mCode; } set { mCode = value; } }
@@ -74,5 +80,11 @@ namespace BasicCostingWrapper
         public bool IsMultipleAllocCT { get { return mIsMultipleAllocCT; } set { mIsMultipleAllocCT = value; } }
         public bool IsQuantityInCTRow { get { return mIsQuantityInCTRow; } set { mIsQuantityInCTRow = value; } }
         public bool IsObligatoryForCostType { get { return mIsObligatoryForCostType; } set { mIsObligatoryForCostType = value; } }
+    
+        /// <summary>A stored quantity has its value summary.</summary>
+        public bool HasDistributionValueSummaries { get { return mOid.Length != 0; } }
+
+        /// <summary>The actual and plan values and the target-sum states of the quantity for the current and two previous costing years.</summary>
+        public DistributionValueSummary DistributionValueSummaries { get { return new DistributionValueSummary(mOidCompany, mOid); } }
     }
 }

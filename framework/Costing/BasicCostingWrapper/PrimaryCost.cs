@@ -26,6 +26,7 @@ namespace BasicCostingWrapper
                 && (area != CostingAreaTypeEnum.Plan || c.mOidPlanVariant == (oidPlanVariant ?? "")));
         }
 
+        public DateTime Date { get { return mDate; } }
         public string OidCostCentre { get { return mOidCostCentre; } }
         public string OidCostUnit { get { return mOidCostUnit; } }
         public string OidCostType { get { return mOidCostType; } }

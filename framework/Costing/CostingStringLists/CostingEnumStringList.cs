@@ -7,7 +7,7 @@ namespace CostingStringLists
     /// A translatable list of the texts of an enum's values, in a fixed order; a combo's index maps back to
     /// the value through <see cref="GetEnum"/>.
     /// </summary>
-    public class CostingEnumStringList<T> : TTntStringList where T : struct
+    public class CostingEnumStringList<T> : VStringList where T : struct
     {
         protected void AddEnum(string text, T value)
         {

@@ -5,5 +5,8 @@ namespace CostingStringLists
     /// </summary>
     public class CostingQuantityTypeNotEmptyEnumStringList : CostingQuantityTypeEnumStringList
     {
+        public CostingQuantityTypeNotEmptyEnumStringList() : base(false)
+        {
+        }
     }
 }

@@ -145,6 +145,39 @@ namespace VarCom10
 				Invalidate();
 		}
 
+		public int GetColumnCount()
+		{
+			return ColumnCount;
+		}
+
+		/// <summary>Adds a text column at the end.</summary>
+		public void AppendColumn()
+		{
+			Columns.Add("Col" + ColumnCount, "");
+		}
+
+		public void RemoveColumn(int col)
+		{
+			if (col >= 0 && col < ColumnCount)
+			{
+				HideInplaceEdit();
+				Columns.RemoveAt(col);
+			}
+		}
+
+		public void SetHeaderText(int col, string text)
+		{
+			if (col >= 0 && col < ColumnCount)
+				Columns[col].HeaderText = text;
+		}
+
+		/// <summary>Blanks the header of every column.</summary>
+		public void ClearHeaderText()
+		{
+			foreach (DataGridViewColumn column in Columns)
+				column.HeaderText = "";
+		}
+
 		public void RemoveRow(int row)
 		{
 			if (IsRowIndexValid(row))
@@ -218,6 +251,14 @@ namespace VarCom10
 		public void AddCellImage(int col, int row, int imageIndex)
 		{
 			mCellImages[Key(col, row)] = imageIndex;
+			if (col >= 0 && col < ColumnCount && IsRowIndexValid(row))
+				InvalidateCell(col, row);
+		}
+
+		/// <summary>Removes the image of one cell.</summary>
+		public void ClearCellImages(int col, int row)
+		{
+			mCellImages.Remove(Key(col, row));
 			if (col >= 0 && col < ColumnCount && IsRowIndexValid(row))
 				InvalidateCell(col, row);
 		}
