@@ -37,6 +37,9 @@ namespace VCostingQuantity
 				{
 					GetmBo();
 					GetCostingSetup();
+					// the company has no accounting analysis code tables to preset
+					if (mAnalysisCodesForAccountingTables == null)
+						mAnalysisCodesForAccountingTables = new List<FrameworkWrapper.AnalysisCodeTable>();
 					mBudgetPeriodsDistributors.Clear();
 					mFrame.BPDComboBox.Items.Clear();
 					mFrame.BPDComboBox.Items.Add(" ");

@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseWrapper;
+using BasicCostingWrapper;
+using Burkovsky.Controls;
+using CostingEditDialogs;
+using Tests.Framework;
+using VarCom10;
+using VCostingQuantity;
+using Xunit;
+
+namespace Tests.P008
+{
+	/// <summary>The jobs of the costing-quantity view (008), run from the main window on the seed records.</summary>
+	public class CostingQuantityTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private readonly TVCostingQuantityForm mForm;
+		private readonly List<string> mBoxes = new List<string>();
+
+		public CostingQuantityTests()
+		{
+			mForm = mHost.OpenView<TVCostingQuantityForm>();
+		}
+
+		public void Dispose()
+		{
+			mHost.Dispose();
+		}
+
+		private TVCostingQuantityListFrame List()
+		{
+			return mForm.VCostingQuantityListFrame1;
+		}
+
+		private TVCostingQuantityDetailFrame Detail()
+		{
+			return mForm.VCostingQuantityDetailFrame1;
+		}
+
+		private List<string> Listed()
+		{
+			var result = new List<string>();
+			for (int row = 0; row < List().Grid.GetRowCount(); row++)
+				result.Add(List().Grid.GetCellValueAsString(1, row));
+			return result.Where(c => c.Length != 0).ToList();
+		}
+
+		/// <summary>Lists the quantities and selects the one of that code.</summary>
+		private void Select(string code)
+		{
+			mHost.RunAction("ReloadAction");
+			int row = Listed().IndexOf(code);
+			Assert.True(row >= 0, code + " listed");
+			List().Grid.SelectRow(row);
+			TestHost.Pump();
+		}
+
+		private void Check(params string[] codes)
+		{
+			foreach (string code in codes)
+				List().Grid.SetCellValue(0, Listed().IndexOf(code), true);
+		}
+
+		/// <summary>Runs the action on the next visible form of type T and closes the framework's message boxes meanwhile.</summary>
+		private void Run(Action start, params KeyValuePair<Type, Action<Form>>[] dialogs)
+		{
+			var pending = dialogs.ToList();
+			Exception failure = null;
+			using (var timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+					{
+						if (form.GetType().Name.Contains("MessageBox"))
+						{
+							mBoxes.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+							form.Close();
+						}
+						else if (pending.Count > 0 && pending[0].Key.IsInstanceOfType(form))
+						{
+							Action<Form> act = pending[0].Value;
+							pending.RemoveAt(0);
+							try { act(form); }
+							catch (Exception ex) { failure = ex; form.DialogResult = DialogResult.Cancel; }
+						}
+					}
+				};
+				timer.Start();
+				start();
+				TestHost.Pump();
+			}
+			if (failure != null)
+				throw new Exception("failed inside the dialog", failure);
+			Assert.Empty(pending);
+		}
+
+		private static KeyValuePair<Type, Action<Form>> On<T>(Action<T> act) where T : Form
+		{
+			return new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f));
+		}
+
+		/// <summary>Picks the rows of those codes in a search dialog's grid and confirms.</summary>
+		private static void Pick(DataGridView grid, Button search, Button ok, params string[] codes)
+		{
+			search.PerformClick();
+			grid.ClearSelection();
+			foreach (DataGridViewRow row in grid.Rows)
+				if (row.Cells.Cast<DataGridViewCell>().Any(c => codes.Contains(Convert.ToString(c.Value))))
+					row.Selected = true;
+			ok.PerformClick();
+		}
+
+		private static DistributionKey Key(string oidQuantity, string oidYear, CostingAreaTypeEnum area, string oidPlanVariant = "")
+		{
+			return ObjectStore.GetAll<DistributionKey>(k => k.OidCostingQuantity == oidQuantity && k.OidCostingYear == oidYear
+				&& k.AreaType == area && k.OidPlanVariant == oidPlanVariant).SingleOrDefault();
+		}
+
+		private static TTntAction Action(TVCostingQuantityForm form, string name)
+		{
+			return (TTntAction)typeof(TVCostingQuantityForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+		}
+
+		[Fact]
+		public void ListsQuantitiesByFilter()
+		{
+			Assert.Same(mForm.mCostingQuantityListState, mForm.GetDocumentController().GetCurrentState());
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "HRS", "KWH", "MAT", "MCH" }, Listed());
+			List().QUComboBox.SelectedIndex = List().QUComboBox.Items.IndexOf("h Hours");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "HRS", "MCH" }, Listed());
+			List().QUComboBox.SelectedIndex = 0;
+			List().VComboBox1.SelectedIndex = List().VComboBox1.Items.IndexOf("Amount");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "MAT" }, Listed());
+			// the value overview: actual and plan of 2026 with the target-sum state image (2400 of 2400: balanced)
+			List().VComboBox1.SelectedIndex = 0;
+			List().VEdit1.Text = "H";
+			List().ValuesCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "HRS" }, Listed());
+			Assert.Equal(2400m, Convert.ToDecimal(List().Grid.GetCellValue(8, 0)));
+			Assert.Equal(2520m, Convert.ToDecimal(List().Grid.GetCellValue(9, 0)));
+			Assert.Equal(2160m, Convert.ToDecimal(List().Grid.GetCellValue(12, 0)));
+		}
+
+		[Fact]
+		public void CodeParameterFiltersTheList()
+		{
+			var form = mHost.OpenView<TVCostingQuantityForm>("CODE=MA");
+			Assert.Equal("MA", form.VCostingQuantityListFrame1.VEdit1.Text);
+			Assert.Equal("MAT", form.VCostingQuantityListFrame1.Grid.GetCellValueAsString(1, 0));
+			Assert.Single(form.mCostingQuantityListState.GetBoList());
+		}
+
+		/// <summary>Types a period value into a cost centre row, as the grid's edit does.</summary>
+		private void EnterCC(int row, int col, decimal value)
+		{
+			Detail().DistributionGrid.CurrentCell = Detail().DistributionGrid[col, row];
+			Detail().DistributionGrid.SetCellValue(col, row, value);
+			mForm.mCostingQuantityDetailState.UpdateGridRow(col);
+		}
+
+		private void EnterCU(int row, int col, decimal value)
+		{
+			Detail().CUDistributionGrid[col, row].Value = value;
+			mForm.mCostingQuantityDetailState.UpdateCUGridRow(col);
+		}
+
+		[Fact]
+		public void CreatesAQuantityWithPeriodQuantitiesAndReopensIt()
+		{
+			mHost.RunAction("ReloadAction");
+			mHost.RunAction("NewAction");
+			Assert.Same(mForm.mCostingQuantityDetailState, mForm.GetDocumentController().GetCurrentState());
+			Detail().CodeEdit.Text = "PCS";
+			Detail().DescriptionEdit.Text = "Produced pieces";
+			Detail().QUComboBox.SelectedIndex = Detail().QUComboBox.Items.IndexOf("pcs Pieces");
+			Detail().CostingYearComboBox.SelectedIndex = Detail().CostingYearComboBox.Items.IndexOf("2026");
+			// adding rows to a new quantity stores it first (the question is answered yes)
+			Run(() => Detail().AddCCDistribution.DoExecute(),
+				On<TVTinyCCForm>(d => Pick(d.ItemsGrid, d.Button1, d.OkButton, "1000", "2000")));
+			Assert.Contains("The quantity item must be stored before you edit this property. Do you want to continue?", mHost.GetMessages());
+			Run(() => Detail().ActionAddCUDistribution.DoExecute(),
+				On<TVTinyCUForm>(d => Pick(d.ItemsGrid, d.StartButton, d.OkButton, "K100")));
+			int cc1000 = Detail().DistributionGrid.GetCellValueAsString(0, 0).StartsWith("1000") ? 0 : 1;
+			EnterCC(cc1000, 3, 10);
+			EnterCC(cc1000, 4, 20);
+			EnterCC(1 - cc1000, 5, 30);
+			EnterCU(0, 2, 7);
+			mHost.RunAction("SaveAction");
+			CostingQuantity stored = CostingQuantity.GetCostingQuantities("CO-DE01").Single(q => q.CostingQuantityShort.Code == "PCS");
+			Assert.Equal("QU-PCS", stored.CostingQuantityShort.OidQuantityUnit);
+			DistributionKey key = Key(stored.ObjectID, "KJ-2026", CostingAreaTypeEnum.Actual);
+			Assert.Equal(new decimal[] { 10, 20, 0 }, key.CostCentreDistributions.Single(d => d.CCCode == "1000").Quantities.Take(3));
+			Assert.Equal(30m, key.CostCentreDistributions.Single(d => d.CCCode == "2000").Quantities[2]);
+			Assert.Equal(7m, key.CostUnitDistributions.Single().Quantities[0]);
+			// reopened from the list, the page shows them again
+			mHost.RunAction("BackAction");
+			Select("PCS");
+			mHost.RunAction("DetailAction");
+			Assert.Equal("PCS", Detail().CodeEdit.Text);
+			Assert.Equal(30m, Detail().DistributionGrid.GetCellValueAsFixed(1, cc1000).ToDecimal());
+			Assert.Equal(20m, Detail().DistributionGrid.GetCellValueAsFixed(4, cc1000).ToDecimal());
+			Assert.Equal(7m, Convert.ToDecimal(Detail().CUDistributionGrid[2, 0].Value));
+		}
+	}
+}
