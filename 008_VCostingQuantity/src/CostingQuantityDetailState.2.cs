@@ -324,7 +324,7 @@ namespace VCostingQuantity
 				{
 					mShadowBo.DistributionKey = new DistributionKey(dks[0]);
 				}
-				else if(string.IsNullOrEmpty(mShadowBo.DistributionKey.OidCostingYear))
+				else if(mShadowBo.DistributionKey.OidCostingYear != filter.OidCostingYear || mShadowBo.DistributionKey.AreaType != areaType || mShadowBo.DistributionKey.OidPlanVariant != planVar)
 				{
 					MakeNewDistributionKey();
 				}

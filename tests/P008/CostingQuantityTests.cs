@@ -210,5 +210,64 @@ namespace Tests.P008
 			Assert.Equal(20m, Detail().DistributionGrid.GetCellValueAsFixed(4, cc1000).ToDecimal());
 			Assert.Equal(7m, Convert.ToDecimal(Detail().CUDistributionGrid[2, 0].Value));
 		}
+
+		/// <summary>Opens the quantity of that code in the detail page.</summary>
+		private void Open(string code)
+		{
+			Select(code);
+			mHost.RunAction("DetailAction");
+			Assert.Same(mForm.mCostingQuantityDetailState, mForm.GetDocumentController().GetCurrentState());
+		}
+
+		[Fact]
+		public void RefusesAQuantityWithoutCodeOrUnit()
+		{
+			mHost.RunAction("ReloadAction");
+			mHost.RunAction("NewAction");
+			Detail().DescriptionEdit.Text = "Nameless";
+			mHost.RunAction("SaveAction");
+			Assert.Contains("A quantity needs a code.", mHost.GetMessages());
+			Detail().CodeEdit.Text = "NOU";
+			mHost.RunAction("SaveAction");
+			Assert.Contains("A quantity needs a quantity unit.", mHost.GetMessages());
+			Assert.DoesNotContain(CostingQuantity.GetCostingQuantities("CO-DE01"), q => q.CostingQuantityShort.Code == "NOU");
+		}
+
+		[Fact]
+		public void SpreadsATotalWithTheRemainderInTheLastPeriod()
+		{
+			Open("HRS");
+			Assert.Equal(1320m, Detail().DistributionGrid.GetCellValueAsFixed(1, 0).ToDecimal());
+			EnterCC(0, 1, 100);
+			mHost.RunAction("SaveAction");
+			List<decimal> periods = Key("KM-HRS", "KJ-2026", CostingAreaTypeEnum.Actual).CostCentreDistributions[0].Quantities;
+			Assert.Equal(8.33m, Math.Round(periods[0], 2));
+			Assert.Equal(8.37m, Math.Round(periods[11], 2));
+			Assert.Equal(100m, periods.Sum(p => Math.Round(p, 2)));
+			// the average shows the mean of the periods
+			Detail().AverageComboBox.SelectedIndex = 0;
+			mForm.mCostingQuantityDetailState.AverageValueChecked();
+			Assert.Equal(90m, Detail().DistributionGrid.GetCellValueAsFixed(1, 1).ToDecimal());
+		}
+
+		[Fact]
+		public void LoadsTheKeyOfTheChosenYearAreaAndPlanVariant()
+		{
+			Open("HRS");
+			Detail().AreaTypeComboBox.SelectedIndex = 1;
+			mForm.mCostingQuantityDetailState.YearChange();
+			Assert.Equal(1440m, Detail().DistributionGrid.GetCellValueAsFixed(1, 0).ToDecimal());
+			Assert.Equal(2500m, Detail().DistributeValueNumberField.GetDecimal());
+			Detail().CostingYearComboBox.SelectedIndex = Detail().CostingYearComboBox.Items.IndexOf("2025");
+			mForm.mCostingQuantityDetailState.SetCostingYear();
+			Detail().AreaTypeComboBox.SelectedIndex = 0;
+			mForm.mCostingQuantityDetailState.YearChange();
+			Assert.Equal(1200m, Detail().DistributionGrid.GetCellValueAsFixed(1, 0).ToDecimal());
+			// no key for a year: a new, empty one
+			Detail().AreaTypeComboBox.SelectedIndex = 1;
+			mForm.mCostingQuantityDetailState.YearChange();
+			Assert.Equal(0, mForm.mCostingQuantityDetailState.GetCurrentCCDistrisSize());
+			Assert.Equal("KJ-2025", mForm.mCostingQuantityDetailState.GetShadowBo().DistributionKey.OidCostingYear);
+		}
 	}
 }

@@ -10,6 +10,12 @@ namespace BasicCostingWrapper
     {
         private CostingQuantityShort mCostingQuantityShort = new CostingQuantityShort();
 
+        static CostingQuantity()
+        {
+            VExceptionMgr.SetText("CostingQuantity", 10001, "A quantity needs a code.");
+            VExceptionMgr.SetText("CostingQuantity", 10002, "A quantity needs a quantity unit.");
+        }
+
         public CostingQuantity()
         {
         }
@@ -77,9 +83,9 @@ namespace BasicCostingWrapper
         public void Commit()
         {
             if (mCostingQuantityShort.Code.Length == 0)
-                throw new VException("Costing", "A quantity needs a code.", 10001);
+                VExceptionMgr.ThrowException("CostingQuantity", 10001);
             if (mCostingQuantityShort.OidQuantityUnit.Length == 0)
-                throw new VException("Costing", "A quantity needs a quantity unit.", 10002);
+                VExceptionMgr.ThrowException("CostingQuantity", 10002);
             ObjectStore.Commit(this);
             if (mDistributionKey != null && mDistributionKey.OidCostingYear.Length != 0)
             {
