@@ -158,7 +158,7 @@ namespace VCostingQuantity
 				SetLast((mCostingQuantityController.IsLastItem() ? 0 : 1) != 0);
 				SetFirst((mCostingQuantityController.IsFirstItem() ? 0 : 1) != 0);
 				SetSave(mCostingQuantityController.IsSaveable());
-				SetNew((mCostingQuantityController.IsCreateable() || mCostingQuantityActivityDetailState != null && mCostingQuantityActivityDetailState.IsCurrentState()));
+				SetNew((mCostingQuantityController.IsCreateable() && !(mCostingQuantityActivityDetailState != null && mCostingQuantityActivityDetailState.IsCurrentState())));
 				SetDelete(mCostingQuantityController.IsDeleteable());
 				SetPrint(mCostingQuantityController.IsPrintable());
 				ShowActivitiesAction.Enabled = mCostingQuantityDetailState != null && mCostingQuantityDetailState.HasActivities() && mCostingQuantityController.GetCurrentState() == mCostingQuantityDetailState;

@@ -269,5 +269,55 @@ namespace Tests.P008
 			Assert.Equal(0, mForm.mCostingQuantityDetailState.GetCurrentCCDistrisSize());
 			Assert.Equal("KJ-2025", mForm.mCostingQuantityDetailState.GetShadowBo().DistributionKey.OidCostingYear);
 		}
+
+		private TVCostingQuantityActivityDetailFrame Booking()
+		{
+			return mForm.VCostingQuantityActivityDetailFrame1;
+		}
+
+		[Fact]
+		public void ListsAddsAndEditsActivities()
+		{
+			Open("MCH");
+			Assert.True(mForm.ShowActivitiesAction.Enabled);
+			Assert.True(mForm.ShowActivitiesAction.DoExecute());
+			TestHost.Pump();
+			Assert.Same(mForm.mCostingQuantityActivityListState, mForm.GetDocumentController().GetCurrentState());
+			DBGridRows(3);
+			// a new booking of 12 hours from 2000 to 2100 in March
+			mHost.RunAction("NewAction");
+			mHost.RunAction("DetailAction");
+			Assert.Same(mForm.mCostingQuantityActivityDetailState, mForm.GetDocumentController().GetCurrentState());
+			Booking().Menge_VNumberField.SetDecimal(12);
+			Booking().ReferenceNumberVEdit.Text = "R-9";
+			Booking().SequenceNoVEdit.Text = "9";
+			Booking().Date_VDateField.SetDate(new DateTime(2026, 3, 5));
+			Type(Booking().CCFromVEditPanel, "2000");
+			Type(Booking().CCToVEditPanel, "2100");
+			mHost.RunAction("SaveAction");
+			Activity added = Activity.GetActivitiesForDistributionKey("KD-MCH-26A").Single(a => a.ReferenceNumber == "R-9");
+			Assert.Equal(12m, added.Quantity);
+			Assert.Equal("KS-2100", added.OidCostCentreTo);
+			Assert.True(added.IsManuallyEdited);
+			// the sender may not be the receiver
+			Type(Booking().CCToVEditPanel, "2000");
+			Booking().DescriptionVEdit.Text = "changed";
+			mHost.RunAction("SaveAction");
+			Assert.Equal("KS-2100", Activity.GetActivitiesForDistributionKey("KD-MCH-26A").Single(a => a.ReferenceNumber == "R-9").OidCostCentreTo);
+			Assert.Contains(mHost.GetMessages(), m => m.IndexOf("same", StringComparison.OrdinalIgnoreCase) >= 0 || m.Contains("is the sender"));
+		}
+
+		/// <summary>Types into an edit panel and leaves it, as the user does.</summary>
+		private static void Type(TVEditPanel panel, string text)
+		{
+			panel.EditControl.Text = text;
+			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { EventArgs.Empty });
+			TestHost.Pump();
+		}
+
+		private void DBGridRows(int count)
+		{
+			Assert.Equal(count, mForm.VCostingQuantityActivityListFrame1.Grid.Rows.Count);
+		}
 	}
 }
