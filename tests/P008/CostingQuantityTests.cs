@@ -79,7 +79,11 @@ namespace Tests.P008
 						if (form.GetType().Name.Contains("MessageBox"))
 						{
 							mBoxes.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
-							form.Close();
+							Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
+							if (yes != null)
+								yes.PerformClick();
+							else
+								form.Close();
 						}
 						else if (pending.Count > 0 && pending[0].Key.IsInstanceOfType(form))
 						{
@@ -318,6 +322,77 @@ namespace Tests.P008
 		private void DBGridRows(int count)
 		{
 			Assert.Equal(count, mForm.VCostingQuantityActivityListFrame1.Grid.Rows.Count);
+		}
+
+		/// <summary>Chooses an entry of a combo box as the user does.</summary>
+		private static void Choose(ComboBox box, string text)
+		{
+			box.SelectedIndex = box.Items.Cast<object>().Select(i => i.ToString()).ToList().FindIndex(i => i.StartsWith(text));
+			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void CalculatesTheCheckedQuantitiesFromTheirActivities()
+		{
+			mHost.RunAction("ReloadAction");
+			Check("MCH");
+			Run(() => mForm.ActionCalculateAll.DoExecute(), On<TSelectAreaAndYearDialog>(d =>
+			{
+				Choose(d.VComboBoxYears, "2026");
+				Choose(d.VComboBoxAreas, "Actual");
+				d.OkButton.PerformClick();
+			}));
+			DistributionKey key = Key("KM-MCH", "KJ-2026", CostingAreaTypeEnum.Actual);
+			// received by 2100: 40 in January, 25 - 5 in February; cost unit K100: 40 in January
+			Assert.Equal(new decimal[] { 40, 20, 0 }, key.CostCentreDistributions.Single(d => d.CCCode == "2100").Quantities.Take(3));
+			Assert.Equal(40m, key.CostUnitDistributions.Single(d => d.CUCode == "K100").Quantities[0]);
+			Assert.Equal(60m, key.CostCentreQuantitySum);
+			Assert.Single(mBoxes);
+		}
+
+		[Fact]
+		public void CopiesTheCheckedQuantitiesIntoAnotherYearAreaAndPlanVariant()
+		{
+			mHost.RunAction("ReloadAction");
+			Check("HRS");
+			Run(() => mForm.ActionCopyAll.DoExecute(), On<TSelectAreaAndYearFromToDialog>(d =>
+			{
+				Choose(d.VComboBoxYearFrom, "2025");
+				Choose(d.VComboBoxAreas, "Actual");
+				Choose(d.VComboBoxYearTo, "2026");
+				Choose(d.AreaToVComboBox, "Plan");
+				Choose(d.PlanVariantsToVComboBox, "PV2");
+				d.OkButton.PerformClick();
+			}));
+			DistributionKey copy = Key("KM-HRS", "KJ-2026", CostingAreaTypeEnum.Plan, "KP-2026-2");
+			Assert.Equal(new[] { "1000", "2000" }, copy.CostCentreDistributions.Select(d => d.CCCode));
+			Assert.Equal(100m, copy.CostCentreDistributions[0].Quantities[11]);
+			Assert.Equal(2160m, copy.CostCentreQuantitySum);
+			// a quantity without a key in the source year is refused (10008)
+			mHost.RunAction("ReloadAction");
+			Check("KWH");
+			Run(() => mForm.ActionCopyAll.DoExecute(), On<TSelectAreaAndYearFromToDialog>(d => d.OkButton.PerformClick()));
+			Assert.Contains(mHost.GetMessages(), m => m.Contains("no distribution key to copy"));
+		}
+
+		[Fact]
+		public void CorrectsTheSumsDeletingTheCancellations()
+		{
+			Select("MCH");
+			Run(() => List().toolStripMenuItem1.PerformClick(), On<TCorrectDialog>(d =>
+			{
+				Choose(d.VComboBoxYearFrom, "2026");
+				Choose(d.VComboBoxYearTo, "2026");
+				Choose(d.PeriodToComboBox, "12/2026");
+				d.IsWithCancellationBox.Checked = true;
+				((TVEdit)typeof(TCorrectDialog).GetField("PasswordEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Text = "<correction-password>";
+				d.OkButton.PerformClick();
+			}));
+			Assert.Contains("The sums are corrected.", mHost.GetMessages());
+			Assert.Null(ObjectStore.Get<Activity>("KB-A3"));
+			DistributionKey key = Key("KM-MCH", "KJ-2026", CostingAreaTypeEnum.Actual);
+			Assert.Equal(25m, key.CostCentreDistributions.Single().Quantities[1]);
+			Assert.Equal(65m, key.CostCentreQuantitySum);
 		}
 	}
 }

@@ -94,6 +94,16 @@ namespace BasicCostingWrapper
             }
         }
 
+        /// <summary>Deletes the quantity with its distribution keys and their activity bookings.</summary>
+        public void Delete()
+        {
+            List<DistributionKey> keys = ObjectStore.GetAll<DistributionKey>(k => k.OidCostingQuantity == mOid);
+            foreach (DistributionKey key in keys)
+                ObjectStore.Delete(Activity.GetActivitiesForDistributionKey(key.ObjectID).ToArray());
+            ObjectStore.Delete(keys.ToArray());
+            ObjectStore.Delete(this);
+        }
+
         /// <summary>Reads the stored quantity again; the current key is kept if it is stored.</summary>
         public void Reload()
         {
