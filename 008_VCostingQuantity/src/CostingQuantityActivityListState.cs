@@ -166,6 +166,23 @@ namespace VCostingQuantity
         public override void Initialize()
         {
             FillHeaderAnalyseCodes();
+            // Opened by a double-click on a period cell: that period and that row's cost centre (as receiver) or cost unit.
+            if (mParent.mSetDefault)
+            {
+                mParent.mSetDefault = false;
+                ClearFilter();
+                SetTransactionDate();
+                if (!string.IsNullOrEmpty(mParent.mOidCC))
+                {
+                    mCostCentreTo = new CostCentreBase(CostCentreBase.GetCostCentreBase(mParent.mOidCC));
+                    mFrame.CCToEditPanel.Text = mCostCentreTo.Code;
+                }
+                if (!string.IsNullOrEmpty(mParent.mOidCU))
+                {
+                    mCostUnit = new CostUnitShort(CostUnitShort.GetCostUnitShort(mParent.mOidCU));
+                    mFrame.CUEditPanel.Text = mCostUnit.Code;
+                }
+            }
             SetLoaded(false);
             base.Initialize();
         }

@@ -498,7 +498,7 @@ namespace VCostingQuantity
                 mAmountCostCentreBases = new List<CostCentreBase>();
                 amount.CostCentreBases = new List<CostCentreBase>(mAmountCostCentreBases);
             }
-            if (mFrame.PageControl3.TabIndex != 3)
+            if (mFrame.PageControl3.ActivePageIndex != 3)
             {
                 ClearCCGroup();
                 if(mCostCentreGroup != null)
@@ -530,7 +530,7 @@ namespace VCostingQuantity
                 mAmountCostUnitShorts = new List<CostUnitShort>();
                 amount.CostUnitShorts = new List<CostUnitShort>(mAmountCostUnitShorts);
             }
-            if (mFrame.PageControl3.TabIndex != 3)
+            if (mFrame.PageControl3.ActivePageIndex != 3)
             {
                 ClearCUGroup();
                 if (mCostUnitGroup != null)
@@ -564,7 +564,7 @@ namespace VCostingQuantity
                 mAmountCostTypeBases = new List<CostTypeBase>();
                 amount.CostTypeBases = new List<CostTypeBase>(mAmountCostTypeBases);
             }
-            if(mFrame.PageControl3.TabIndex != 3)
+            if(mFrame.PageControl3.ActivePageIndex != 3)
             {
               ClearCTGroup();
               if (mCostTypeGroup != null)
@@ -697,7 +697,7 @@ namespace VCostingQuantity
             TTntStringList analysisCodeCell = null;
             int j;
             bool result = false;
-            if (String.Empty != null)
+            if (String.IsNullOrEmpty(oldValue))
             {
                 result = true;
             }
@@ -822,7 +822,7 @@ namespace VCostingQuantity
             {
                 return;
             }
-            if (!bMustShow && !mFrame.CUGroupVEditPanel.IsChanged())
+            if (!bMustShow && !mFrame.CTGroupVEditPanel.IsChanged())
             {
                 return;
             }

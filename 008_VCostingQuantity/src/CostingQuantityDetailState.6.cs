@@ -196,7 +196,7 @@ namespace VCostingQuantity
 			interval = costingYear.Interval;
 			// Periods come from the costing year selected in the combo box, split by the period
 			// type in the costing setup; the column count below follows from them.
-			mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
+			mCUPeriodsFix = mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
              
 			#region CUDistributionGridFix
 
@@ -271,7 +271,7 @@ namespace VCostingQuantity
 			costingYearOid = costingYear.ObjectID;
 			pType = mCostingSetup.PeriodDistributionType;
 			interval = costingYear.Interval;
-			mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
+			mCUPeriodsVar = mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
 
 			#region CUDistributionGridVar
 
@@ -539,7 +539,7 @@ namespace VCostingQuantity
 			}
 
                mFrame.DistributionGridVar.VFixedColumns = 1;
-			mFrame.SumCCGrid.VFixedColumns = 1;
+			mFrame.SumCCGridVar.VFixedColumns = 1;
 
 			for (i = 0;i < mPeriodsVar.Count;i++)
 				mFrame.DistributionGridVar.SetHeaderText(i + 3, mPeriodsVar[i].GetDescription().GetString());

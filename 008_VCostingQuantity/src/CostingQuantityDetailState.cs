@@ -393,11 +393,11 @@ namespace VCostingQuantity
 			mShadowBo.CostingQuantityShort.ValidTo = this.mFrame.ToDateField.GetDate();
 
 			tempOID = "";
-			// Index 0 is the blank entry added in the constructor, so only a real code is looked
-			// up by its text in the distributor list.
+			// Index 0 is the blank entry added in the constructor, so only a real entry is looked
+			// up by its place in the distributor list.
 			if (mFrame.BPDComboBox.SelectedIndex > 0)
 			{
-				tempOID = mBudgetPeriodsDistributors[mFrame.BPDComboBox.SelectedText].ObjectID;
+				tempOID = mBudgetPeriodsDistributors.Values[mFrame.BPDComboBox.SelectedIndex - 1].ObjectID;
 			}
 
 			CostingAreaTypeEnum selAreaType = mAreaTypes.GetEnum(mFrame.AreaTypeComboBox.SelectedIndex);

@@ -73,6 +73,8 @@ namespace VCostingQuantity {
         private VDataGridEditColumn Column_mess;
         private ToolStripSeparator toolStripSeparator2;
         public ToolStripMenuItem toolStripMenuItem1;
+        public ToolStripMenuItem CalcAll1;
+        public ToolStripMenuItem Copy1;
         private ToolStripSeparator toolStripSeparator1;
         public CostingQuantityListState mState;
         public SharedImageList1 sharedImageList1;
@@ -145,6 +147,8 @@ namespace VCostingQuantity {
             this.Reverse1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.CalcAll1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.Copy1 = new System.Windows.Forms.ToolStripMenuItem();
             this.sharedImageList1 = new VarCom10.SharedImageList1(this.components);
             this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(this.sharedImageList1)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList1.GetSharedImageLists())).BaseImageListSmall);
             this.PageControl1 = new TVPageControl();
@@ -418,6 +422,8 @@ namespace VCostingQuantity {
             this.DeselectAll1,
             this.Reverse1,
             this.toolStripSeparator2,
+            this.CalcAll1,
+            this.Copy1,
             this.toolStripMenuItem1};
             this.TablePopupMenu.Items.AddRange(loc2);
             this.TablePopupMenu.Name = "TablePopupMenu";
@@ -517,6 +523,9 @@ namespace VCostingQuantity {
             this.toolStripMenuItem1.Size = new System.Drawing.Size(135, 22);
             this.toolStripMenuItem1.Text = "Correction";
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            // the calculate and copy actions of the checked rows
+            this.ActionList1.SetAction(this.CalcAll1, this.ActionCalcAll);
+            this.ActionList1.SetAction(this.Copy1, this.ActionCopy);
             // 
             // PageControl1
             // 

@@ -79,7 +79,7 @@ namespace Tests.P008
 						if (form.GetType().Name.Contains("MessageBox"))
 						{
 							mBoxes.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
-							Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
+							Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "&Yes", "OK" }.Contains(b.Text));
 							if (yes != null)
 								yes.PerformClick();
 							else
@@ -393,6 +393,72 @@ namespace Tests.P008
 			DistributionKey key = Key("KM-MCH", "KJ-2026", CostingAreaTypeEnum.Actual);
 			Assert.Equal(25m, key.CostCentreDistributions.Single().Quantities[1]);
 			Assert.Equal(65m, key.CostCentreQuantitySum);
+		}
+
+		private static void Click(Control control)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+			TestHost.Pump();
+		}
+
+		[Fact]
+		public void DeterminesAndCalculatesAnAmountQuantity()
+		{
+			Open("MAT");
+			Assert.True(Detail().PageControl1.TabPages.Contains(Detail().TabSheetErmittlung));
+			Assert.Equal("MAT", Detail().CTGroupVEditPanel.Text);
+			Assert.False(Detail().VCheckBoxAlleKOA.Checked);
+			// the material cost types: 50000 on 2000 in March 2026
+			Assert.True(mForm.ActionCalculateSingle.Enabled, "enabled");
+			Assert.True(mForm.ActionCalculateSingle.DoExecute());
+			Assert.Equal(50000m, Key("KM-MAT", "KJ-2026", CostingAreaTypeEnum.Actual).CostCentreDistributions.Single(d => d.CCCode == "2000").Quantities[2]);
+			Assert.Equal(50000m, Detail().DistributionGrid.GetCellValueAsFixed(1, 0).ToDecimal());
+			// all cost types instead of the group (the group is dropped on the question)
+			Run(() => Click(Detail().VCheckBoxAlleKOA));
+			Assert.True(Detail().VCheckBoxAlleKOA.Checked, "checked");
+			mHost.RunAction("SaveAction");
+			Amount amount = Key("KM-MAT", "KJ-2026", CostingAreaTypeEnum.Actual).Amount;
+			Assert.True(amount.AllCostTypes);
+			Assert.Equal("", amount.OidCostTypeGroup);
+			mForm.ActionCalculateSingle.DoExecute();
+			DistributionKey key = Key("KM-MAT", "KJ-2026", CostingAreaTypeEnum.Actual);
+			Assert.Equal(107000m, key.CostCentreQuantitySum);
+			Assert.Equal(new decimal[] { 0, 0, 12000, 11000 }, key.CostCentreDistributions.Single(d => d.CCCode == "1000").Quantities.Take(4));
+		}
+
+		[Fact]
+		public void ShowsTheYearViewAndDrillsDownIntoAYear()
+		{
+			Open("HRS");
+			Assert.True(Action(mForm, "YearViewAction").DoExecute());
+			TestHost.Pump();
+			Assert.Same(mForm.mCostingQuantityYearListState, mForm.GetDocumentController().GetCurrentState());
+			DataGridView grid = mForm.VCostingQuantityYearListFrame1.GridCC;
+			Assert.Equal(new[] { "", "2025", "2026" }, grid.Columns.Cast<DataGridViewColumn>().Skip(0).Select(c => c.HeaderText).Select((h, i) => i == 0 ? "" : h));
+			Assert.Equal("1000 Administration", grid[0, 0].Value);
+			Assert.Equal(1200m, grid[1, 0].Value);
+			Assert.Equal(1320m, grid[2, 0].Value);
+			// a cell of 2025 opens that year's key in the detail page
+			mForm.mCostingQuantityYearListState.DblClick(true, new DataGridViewCellEventArgs(1, 0));
+			TestHost.Pump();
+			Assert.Same(mForm.mCostingQuantityDetailState, mForm.GetDocumentController().GetCurrentState());
+			Assert.Equal("2025", Detail().CostingYearComboBox.Text);
+			Assert.Equal(1200m, Detail().DistributionGrid.GetCellValueAsFixed(1, 0).ToDecimal());
+		}
+
+		[Fact]
+		public void ChecksRowsAndDeletesTheCheckedQuantities()
+		{
+			mHost.RunAction("ReloadAction");
+			List().SelectAll1.PerformClick();
+			Assert.True(Enumerable.Range(0, 4).All(r => List().Grid.GetCellValueAsBool(0, r)));
+			List().Reverse1.PerformClick();
+			Assert.False(Enumerable.Range(0, 4).Any(r => List().Grid.GetCellValueAsBool(0, r)));
+			Check("KWH", "MCH");
+			Run(() => mHost.RunAction("DeleteAction"));
+			Assert.Equal(new[] { "HRS", "MAT" }, Listed());
+			Assert.Null(ObjectStore.Get<DistributionKey>("KD-MCH-26A"));
+			Assert.Null(ObjectStore.Get<Activity>("KB-A1"));
 		}
 	}
 }
