@@ -434,9 +434,8 @@ namespace VCostingQuantity
           + " - " + mFrame.DistributionGrid.GetCellValueAsString (0,
         mFrame.DistributionGrid.CellToDataRowIndex(NewRow));
         int i;
-        // The last two grid rows are excluded from the series, since the loop stops at row count
-        // minus 3.
-        for (i = 0; i <= mFrame.DistributionGrid.GetRowCount() - 3; i++)
+        // Every cost centre row is a series (the sums are in the footer grid).
+        for (i = 0; i < mFrame.DistributionGrid.GetRowCount(); i++)
         {
           // View row positions are mapped to data rows so that sorting does not mismatch labels
           // and values.

@@ -309,6 +309,14 @@ namespace Tests.P008
 			mHost.RunAction("SaveAction");
 			Assert.Equal("KS-2100", Activity.GetActivitiesForDistributionKey("KD-MCH-26A").Single(a => a.ReferenceNumber == "R-9").OidCostCentreTo);
 			Assert.Contains(mHost.GetMessages(), m => m.IndexOf("same", StringComparison.OrdinalIgnoreCase) >= 0 || m.Contains("is the sender"));
+			// back in the list, the booking is deleted
+			mHost.SetAnswer(DialogResult.No);
+			mHost.RunAction("BackAction");
+			mHost.SetAnswer(DialogResult.Yes);
+			DBGridRows(4);
+			mHost.RunAction("DeleteAction");
+			DBGridRows(3);
+			Assert.DoesNotContain(Activity.GetActivitiesForDistributionKey("KD-MCH-26A"), a => a.ReferenceNumber == "R-9");
 		}
 
 		/// <summary>Types into an edit panel and leaves it, as the user does.</summary>
@@ -459,6 +467,19 @@ namespace Tests.P008
 			Assert.Equal(new[] { "HRS", "MAT" }, Listed());
 			Assert.Null(ObjectStore.Get<DistributionKey>("KD-MCH-26A"));
 			Assert.Null(ObjectStore.Get<Activity>("KB-A1"));
+		}
+
+		[Fact]
+		public void ChartsARowsPeriodValues()
+		{
+			Open("HRS");
+			Detail().DistributionGrid.CurrentCell = Detail().DistributionGrid[0, 1];
+			mForm.mCostingQuantityDetailState.MakeSumChartMirrorCC();
+			Assert.Equal(2, Detail().PageControl1.ActivePageIndex);
+			Assert.StartsWith("HRS - 2026", Detail().chartControlCostCentres.ChartTitleText);
+			var series = (List<VBusinessGraphics.TVBarChartSeries>)typeof(VBusinessGraphics.TVChartControl).GetField("mSeries", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Detail().chartControlCostCentres);
+			Assert.Equal(2, series.Count);
+			Assert.Equal(90d, series[1].ChartValues[0].Value);
 		}
 	}
 }
