@@ -152,6 +152,20 @@ namespace Tests.P008
 			Assert.Equal(2400m, Convert.ToDecimal(List().Grid.GetCellValue(8, 0)));
 			Assert.Equal(2520m, Convert.ToDecimal(List().Grid.GetCellValue(9, 0)));
 			Assert.Equal(2160m, Convert.ToDecimal(List().Grid.GetCellValue(12, 0)));
+			// status images: actual 2400 of 2400 balanced (110), plan 2500 against 2520 under (112)
+			List().VCheckBoxStatus.Checked = true;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(110, Image(8, 0));
+			Assert.Equal(112, Image(9, 0));
+			Assert.Equal(110, Image(20, 0));
+		}
+
+		private int Image(int col, int row)
+		{
+			object key = typeof(VGrid).GetMethod("Key", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { col, row });
+			var images = (Dictionary<long, int>)typeof(VGrid).GetField("mCellImages", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(List().Grid);
+			int image;
+			return images.TryGetValue((long)key, out image) ? image : -1;
 		}
 
 		[Fact]

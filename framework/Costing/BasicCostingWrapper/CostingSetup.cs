@@ -40,7 +40,7 @@ namespace BasicCostingWrapper
         public static PlanVariant GetPlanVariantStandard(string oidCompany)
         {
             CostingYear year = CostingYear.GetCurrentCostingYear(oidCompany);
-            return PlanVariant.GetPlanVariants(oidCompany, year.ObjectID).Find(v => v.IsStandard);
+            return year == null ? null : PlanVariant.GetPlanVariants(oidCompany, year.ObjectID).Find(v => v.IsStandard);
         }
 
         public string ObjectID { get { return mOid; } }
