@@ -187,7 +187,7 @@ namespace VCostingAllocationSession
 				case 6: 
 				case 9: 
 					// Amount and quantity columns always show two decimal places.
-					Format = VFormatType.INTEGER;
+					Format = VFormatType.NUMBER;
 					DecimalPlaces = 2;
 					break;
 				

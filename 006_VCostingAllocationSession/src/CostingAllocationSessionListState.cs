@@ -596,7 +596,7 @@ namespace VCostingAllocationSession
 					int row = mGrid.ViewToDataRowIndex(mGrid.SelectedRows[index].Index);
 					if (row >= 0 && row < mBos.Count) {
 						mPos = row;
-						if (!GetSelected().IsNew()) {
+						if (!GetSelected().IsNew() && IsRepeatable()) {
 							// Save and delete prompts are turned off for each row and restored
 							// afterwards, even when the repeat throws, because the exception is
 							// caught inside.

@@ -253,6 +253,17 @@ namespace Tests.P006
 		}
 
 		[Fact]
+		public void EntryAmountsKeepTheirCents()
+		{
+			Book("UL-2026-03");
+			mHost.RunAction("DetailAction");
+			VStateGrid entries = mForm.VCostingAllocationSessionDetailFrame1.VCostingAllocationSessionEntryListFrame1.Grid;
+			Detail().mCCSumState.SetSelected(1);
+			Detail().FilterButtonClick(null, EventArgs.Empty);
+			Assert.Contains("3,466.66|3,333.33|133.33", Enumerable.Range(0, entries.RowCount).Select(r => entries.GetCellValueAsString(4, r) + "|" + entries.GetCellValueAsString(5, r) + "|" + entries.GetCellValueAsString(6, r)));
+		}
+
+		[Fact]
 		public void DeletesSelectedRunWithItsResults()
 		{
 			Book("UL-2026-03");
@@ -273,6 +284,11 @@ namespace Tests.P006
 			Assert.Equal(CostUnitAllocationStateEnum.Closed, Stored("UL-2026-03").State);
 			Select("UL-2026-03R");
 			Assert.False(List().IsCloseable());
+			// a closed run is not repeated from the list's menu either
+			Select("UL-2026-03");
+			var repeat = (TTntAction)typeof(TVCostingAllocationSessionListFrame).GetField("RepeatAction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mForm.VCostingAllocationSessionListFrame1);
+			repeat.DoExecute();
+			Assert.Equal(CostUnitAllocationStateEnum.Closed, Stored("UL-2026-03").State);
 		}
 
 		[Fact]
