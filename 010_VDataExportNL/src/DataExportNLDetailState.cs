@@ -385,6 +385,11 @@ namespace VDataExportNL
 				this.mFrame.genPathEditPanel.Focus();
 				throw new BaseWrapper.VException("Priravio", this.mStringList.Strings[3], 0);
 			}
+			if (File.Exists(text))
+			{
+				this.mFrame.genPathEditPanel.Focus();
+				throw new BaseWrapper.VException("Priravio", this.mStringList.Strings[4], 0);
+			}
 		}
 		
 		public override void Print()

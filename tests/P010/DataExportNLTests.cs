@@ -152,6 +152,18 @@ namespace Tests.P010
 		}
 
 		[Fact]
+		public void ExportRefusesFolderThatIsAFile()
+		{
+			OpenDetail("Audit 2026");
+			string file = Path.Combine(mHost.GetDataFolder(), "out.txt");
+			File.WriteAllText(file, "x");
+			Frame().genPathEditPanel.Text = file;
+			Assert.True(mForm.ExportAction.DoExecute());
+			Assert.Equal("Path is not a valid folder.", mMessages.Last());
+			Assert.True(mForm.ExportAction.Enabled);
+		}
+
+		[Fact]
 		public void DeletesPreset()
 		{
 			OpenDetail("Q1 customers");
