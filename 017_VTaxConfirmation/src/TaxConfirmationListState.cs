@@ -1002,10 +1002,10 @@ namespace VTaxConfirmation {
             if ((size >= 7)) {
                 date = GetFormatedDateToWrite(listOfParameters[6]);
                 if ((string.IsNullOrEmpty(date) == false)) {
+                    // The row is ticked as a manual tick does (clearing the tax code and account),
+                    // then the file's tax date replaces the transaction's own tax date.
+                    this.GridCheckBoxClick(0, index, true);
                     mGrid.SetCellValue(3, index, date);
-                    // The base handler is called directly so this class's checkbox handling does
-                    // not overwrite the tax date just written with the transaction's own tax date.
-                    base.GridCheckBoxClick(0, index, true);
                     mGrid.SetCellValue(0, index, true);
                     mGrid.SelectCellAt(3, index);
                     return "";

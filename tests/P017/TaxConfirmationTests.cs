@@ -242,5 +242,17 @@ namespace Tests.P017
 			Assert.Equal("U19", (string)replaced.TaxCode.GetCode());
 			Assert.Equal("1776", (string)replaced.Account.GetCode());
 		}
+
+		[Fact]
+		public void ImportedTaxDateClearsTheReplacementCode()
+		{
+			Search("01.03.2026", "31.03.2026");
+			Import(true, "DE01;L2000;f;ER-2001;20.03.2026;2001;;U19;1776");
+			Import(true, "DE01;L2000;f;ER-2001;20.03.2026;2001;31.03.2026");
+			mHost.RunAction("SaveAction");
+			TaxConfirmation stored = Stored("INV-DE01-4");
+			Assert.Equal(new DateTime(2026, 3, 31), stored.Date);
+			Assert.False(stored.HasTaxCode || stored.HasAccount);
+		}
 	}
 }
