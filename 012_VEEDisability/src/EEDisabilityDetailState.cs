@@ -229,6 +229,7 @@ namespace VEEDisability
                     // input fields are disabled and the exception is handed to the handler, and
                     // the blank object created above is used for display.
                     wfBo = new EEDisability(EEDisability.GetStructBeforeCreate(mEmployeeShort.GetObjectID(), BaseWrapper.VDate.MAXDATE));
+                    mHistory = new DisabilityTP(wfBo.GetHistory());
                 }
                 catch (BaseWrapper.VException exception)
                 {

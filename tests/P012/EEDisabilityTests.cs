@@ -155,6 +155,9 @@ namespace Tests.P012
 			DisabilityRoot root = ObjectStore.GetAll<DisabilityRoot>(r => r.GetOidEmployee() == "PE-1004").Single();
 			Assert.Equal("VA-HH-0001", root.GetReferenceNoProof());
 			Assert.Equal(VDate.Today(), Stored(root.GetStoreOid()).Single().GetValidFrom());
+			// the employee's master data stay shown after the save
+			Assert.Equal("Programmierer", frame.OccupationDesignationVEdit.Text);
+			Assert.Equal("12345678", frame.StdCompanyNumberVEdit.Text);
 		}
 
 		[Fact]
