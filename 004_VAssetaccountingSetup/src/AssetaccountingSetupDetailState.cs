@@ -1227,6 +1227,7 @@ namespace VAssetaccountingSetup
             delVec(ref mAnalysisCodeTables);
 
             mAnalysisCodeTables = null;
+            mFrame.SplitAnalysisCodeComboBox.Items.Clear();
 
             try
             {
@@ -1235,7 +1236,6 @@ namespace VAssetaccountingSetup
                 for (i = 0; i < mAnalysisCodeTables.Count; ++i)
                     mCodeTablesStringList.Add(mAnalysisCodeTables[i].GetLocalizedShortName().ToString());
 
-                mFrame.SplitAnalysisCodeComboBox.Items.Clear();
                 mFrame.SplitAnalysisCodeComboBox.Items.AddRange(mCodeTablesStringList.Strings.ToArray());
             }
             catch (VException vexp)

@@ -126,6 +126,16 @@ namespace Tests.P004
 		}
 
 		[Fact]
+		public void SplitTablesAreThoseOfTheCompanyShown()
+		{
+			Assert.Contains("Standort", Frame().SplitAnalysisCodeComboBox.Items.Cast<object>());
+			mHost.RunAction("BackAction");
+			SelectCompany("DE02");
+			mHost.RunAction("NewAction");
+			Assert.Empty(Frame().SplitAnalysisCodeComboBox.Items);
+		}
+
+		[Fact]
 		public void CreatesSetupOnlyWhereNoneExists()
 		{
 			mHost.RunAction("BackAction");
