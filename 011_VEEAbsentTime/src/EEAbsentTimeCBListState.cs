@@ -51,6 +51,7 @@ namespace VEEAbsentTime
       mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
       mFrame.ListDisplayForFilterVComboBox.Items.AddRange(mListDisplayStringListForFilter.Strings.ToArray());
       mFrame.VEEAbsentTimeFastListFrame1.GetState().SetController(controller);
+      mFrame.VEEAbsentTimeFastListFrame1.Grid.CellValueChanged += delegate { EnableSave(); };
       ClearFilterFields();
     }
 
@@ -1080,6 +1081,17 @@ namespace VEEAbsentTime
     public bool IsFastSave()
     {
       return mFrame.VPageControl1.ActivePage == mFrame.FastEntryTabSheet;
+    }
+
+    /// <summary>
+    /// Save saves the lines of the fast-entry page while it is shown.
+    /// </summary>
+    public override void DoSave()
+    {
+      if (IsFastSave())
+        FastSave();
+      else
+        base.DoSave();
     }
 
     /// <summary>

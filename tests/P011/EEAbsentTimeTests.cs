@@ -177,9 +177,14 @@ namespace Tests.P011
 			mFrame.VEEAbsentTimeFastListFrame1.Grid.Rows.Add("1002", "K", "32.12.2026", "");
 			Assert.True(mList.DateHasError());
 			mFrame.VEEAbsentTimeFastListFrame1.Grid.Rows[1].Cells[2].Value = "10.11.2026";
-			mList.FastSave();
+			Assert.True(mHost.RunAction("SaveAction"));
 			Assert.Contains("already absent", mMessages.Last());
 			Assert.True(mList.IsChanged());
+			// the line left is saved when the page is left
+			mFrame.VEEAbsentTimeFastListFrame1.Grid.Rows[0].Cells[2].Value = "01.12.2027";
+			mFrame.VPageControl1.SelectedIndex = 0;
+			Assert.Equal(2, Stored("PE-1002").Count(a => !a.GetRoot().GetIsDeleted()));
+			Assert.False(mList.IsChanged());
 			Assert.Equal("Unbezahlte Freistellung", PersonnelWrapper.AbsentTime.GetFullObjectFromObjectId(
 				Stored("PE-1004").Single(a => !a.GetRoot().GetIsDeleted()).GetRoot().GetOidAbsentTime(), VDate.Today(), VDate.Today()).GetHistory().GetShortDescrition());
 		}
