@@ -87,6 +87,17 @@ namespace Tests.P002
 		}
 
 		[Fact]
+		public void ReloadKeepsThePresetShown()
+		{
+			SelectCompany("GB01");
+			List().SortByColumn(1, true);
+			TVNominalTransactionPresetDetailFrame frame = OpenDetail("RENT");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "RENT", "OFFICE" }, ListedCodes());
+			Assert.Equal("RENT", frame.CodeEdit.Text);
+		}
+
+		[Fact]
 		public void ListsPresetsOfSelectedCompany()
 		{
 			Assert.Same(List(), Controller().GetCurrentState());

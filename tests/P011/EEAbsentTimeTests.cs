@@ -144,6 +144,19 @@ namespace Tests.P011
 		}
 
 		[Fact]
+		public void KeepsTheShownAbsenceSelectedOnGoingBack()
+		{
+			mFrame.Grid.SetCellValue(13, 0, new VFixed(32m));
+			mList.EnableSave();
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("NextAction");
+			mHost.RunAction("BackAction");
+			Assert.Equal(1, mList.GetPos());
+			Assert.Equal(1002, mList.GetSelected().GetRoot().GetEmployeeShort().GetPersonnelNumber());
+		}
+
+		[Fact]
 		public void RefusesAnAbsenceOverlappingAnother()
 		{
 			mHost.RunAction("NewAction");

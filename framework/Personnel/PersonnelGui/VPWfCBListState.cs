@@ -9,8 +9,8 @@ namespace PersonnelGui
 	/// <summary>
 	/// An editable list page of a payroll view that reads its records from a result set (GetCallback) and can run
 	/// as a step of the employee-entry workflow: started there it lists a new record of the workflow's employee,
-	/// or in the copy of an employee the reference employee's records. After loading, the record the controller
-	/// remembers is selected again (SetmPos) and the selection shown (SetGridFormat). The current values and the
+	/// or in the copy of an employee the reference employee's records. After a save, loading selects the record the
+	/// controller remembers as saved (SetmPos) and the selection shown (SetGridFormat). The current values and the
 	/// complete history of the selected record are shown in the same grid until the next reload.
 	/// </summary>
 	public abstract class VPWfCBListState<T, TCallback, D> : NewCallbackListState<T, TCallback, D> where T : class where TCallback : VCallback
@@ -47,10 +47,25 @@ namespace PersonnelGui
 			return null;
 		}
 
+		/// <summary>True from a save until another record is selected: SetmPos finds the saved record after loading.</summary>
+		private bool mSaved;
+
+		protected override void AfterSave()
+		{
+			base.AfterSave();
+			mSaved = true;
+		}
+
+		public override bool SetSelected(int row)
+		{
+			mSaved = false;
+			return base.SetSelected(row);
+		}
+
 		public override void Load()
 		{
 			base.Load();
-			if (mBos != null && mBos.Count > 0)
+			if (mSaved && mBos != null && mBos.Count > 0)
 			{
 				SetmPos();
 				SelectGridRow();

@@ -38,6 +38,7 @@ namespace VarCom10
 		/// </summary>
 		public override void Load()
 		{
+			T selected = GetPos(mPos);
 			int oldPos = mPos;
 			try
 			{
@@ -70,7 +71,7 @@ namespace VarCom10
 						}
 					}
 					if (SelectedBoAfterLoad() && mBos.Count > 0)
-						mPos = Math.Max(0, Math.Min(oldPos, mBos.Count - 1));
+						mPos = PosAfterLoad(selected, oldPos);
 					SelectGridRow();
 				}
 			}

@@ -51,9 +51,10 @@ namespace VarCom10
 			return true;
 		}
 
-		/// <summary>Loads the objects and fills the grid, keeping the selection where it can.</summary>
+		/// <summary>Loads the objects and fills the grid, keeping the selected object selected where it can.</summary>
 		public virtual void Load()
 		{
+			T selected = GetPos(mPos);
 			int oldPos = mPos;
 			try
 			{
@@ -64,7 +65,7 @@ namespace VarCom10
 					mLoaded = true;
 					FillGrid();
 					if (SelectedBoAfterLoad() && mBos.Count > 0)
-						mPos = Math.Max(0, Math.Min(oldPos, mBos.Count - 1));
+						mPos = PosAfterLoad(selected, oldPos);
 					else
 						mPos = -1;
 					SelectGridRow();
@@ -77,6 +78,18 @@ namespace VarCom10
 				FillGrid();
 				LoadExceptionHandler(e);
 			}
+		}
+
+		/// <summary>
+		/// The position of the object selected before loading (a loaded copy of the same stored record counts as it),
+		/// else the old position within the list.
+		/// </summary>
+		protected int PosAfterLoad(T selected, int oldPos)
+		{
+			StoreRecord record = selected as StoreRecord;
+			int pos = mBos.FindIndex(bo => Equals(bo, selected) || (record != null && record.IsStored() && bo != null
+				&& bo.GetType() == record.GetType() && ((StoreRecord)(object)bo).GetStoreOid() == record.GetStoreOid()));
+			return pos >= 0 ? pos : Math.Max(0, Math.Min(oldPos, mBos.Count - 1));
 		}
 
 		/// <summary>Writes every object's row into the grid.</summary>
