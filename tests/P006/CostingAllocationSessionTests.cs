@@ -253,6 +253,21 @@ namespace Tests.P006
 		}
 
 		[Fact]
+		public void ATypedCostCentreMarksTheFilterStale()
+		{
+			Book("UL-2026-03");
+			mHost.RunAction("DetailAction");
+			TVCostingAllocationSessionDetailFrame frame = mForm.VCostingAllocationSessionDetailFrame1;
+			Detail().mCCSumState.SetSelected(2);
+			Detail().FilterButtonClick(null, EventArgs.Empty);
+			frame.FromCCEditPanel.GetEdit().Text = "11";
+			typeof(System.Windows.Forms.Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frame.FromCCEditPanel, new object[] { EventArgs.Empty });
+			Assert.Equal("1100", frame.FromCCEditPanel.Text);
+			Assert.Equal(System.Drawing.Color.LightGreen, frame.FilterButton.BackColor);
+			Assert.Equal(1, frame.VCostingAllocationSessionEntryListFrame1.Grid.RowCount);
+		}
+
+		[Fact]
 		public void DeletesSelectedRunWithItsResults()
 		{
 			Book("UL-2026-03");

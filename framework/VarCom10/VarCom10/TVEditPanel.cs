@@ -43,7 +43,7 @@ namespace VarCom10
 			Height = mEdit.Height;
 		}
 
-		/// <summary>The text of the field.</summary>
+		/// <summary>The text of the field; setting it from code leaves the changed flag as the user's change left it.</summary>
 		[Browsable(true)]
 		[EditorBrowsable(EditorBrowsableState.Always)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
@@ -56,7 +56,6 @@ namespace VarCom10
 				try
 				{
 					mEdit.Text = value ?? "";
-					mChanged = false;
 				}
 				finally
 				{
