@@ -96,7 +96,8 @@ namespace VFormulaSession
         /// <summary>Drops the loaded results (the detail is left for another session).</summary>
         public void DoDelBos()
         {
-            mBos.Clear();
+            if (mBos != null)
+                mBos.Clear();
             mPos = -1;
             mGrid.Empty();
         }

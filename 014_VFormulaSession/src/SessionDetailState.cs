@@ -203,7 +203,12 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 		}
 		else
 		{
-			FillData();
+			// Showing the session is no change of it (a new one is unsaved).
+			using (new Guard(mDocumentController))
+			{
+				FillData();
+			}
+			mChanged = IsNew();
 		}
 		mController.SetSelectedSession(mBo);
 		mDocumentController.UpdateActions();
@@ -779,6 +784,9 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 	}
 	public void Booking()
 	{
+		// The controller books the list's selected rows: the row of the session shown is selected first.
+		SessionListState list = (SessionListState)mDataSource;
+		list.GetGrid().SelectRow(list.GetPos());
 		mController.Booking();
 	}
 	public bool DoEmpty

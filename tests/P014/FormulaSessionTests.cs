@@ -96,6 +96,32 @@ namespace Tests.P014
 		}
 
 		[Fact]
+		public void BackFromTheDetailReturnsToTheList()
+		{
+			ListAndSelect("FS-Q2");
+			mHost.RunAction("DetailAction");
+			Assert.True(mHost.RunAction("BackAction"));
+			Assert.Same(mForm.mSessionListState, mForm.GetDocumentController().GetCurrentState());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void BookInTheDetailBooksTheSessionShown()
+		{
+			ListAndSelect("FS-MAR");
+			Assert.True(mHost.RunAction("NewAction"));
+			TVSessionDetailFrame frame = mForm.VSessionDetailFrame1;
+			frame.NameVEdit.Text = "FS-APR";
+			frame.VPageControl1.ActivePage = frame.TntTabSheetOrder;
+			frame.VariantVGrid.SelectRow(0);
+			((SessionDetailState)mForm.GetDocumentController().GetCurrentState()).AddTntBitBtnClick();
+			Assert.True(mHost.RunAction("SaveAction"));
+			Assert.True(mForm.BookActionF.DoExecute());
+			Assert.True(ObjectStore.GetAll<FormulaSession>(s => s.CodeSession == "FS-APR").Single().IsAllocated);
+			Assert.False(Stored("FS-1").IsAllocated);
+		}
+
+		[Fact]
 		public void ClosesBookedSessionsOnly()
 		{
 			ListAndSelect("FS-MAR");
