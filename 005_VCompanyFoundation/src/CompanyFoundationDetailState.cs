@@ -375,7 +375,7 @@ namespace VCompanyFoundation
 				}
 				else
 				{
-					mFrame.FederalStateVComboBox.SelectedIndex = 0;
+					mFrame.FederalStateVComboBox.SelectedIndex = -1;
 				}
 
 				// The region combos are only positioned when a federal state is set, because their
@@ -529,6 +529,7 @@ namespace VCompanyFoundation
 				{
 					mFrame.SuperordinatedCompanyForConsolidationSearchVEditPanel.Text = "";
 				}
+				mSuperordinatedCompanyForConsolidationSearchVEditPanelText = mFrame.SuperordinatedCompanyForConsolidationSearchVEditPanel.Text;
 
 				mFrame.CommunityCodeVEdit.Text = mFoundation.GetCommunityCode();
 
@@ -747,6 +748,13 @@ namespace VCompanyFoundation
 			mController.SetmVDate(new VDate(mBo.GetValidFrom()));
 		}
 
+		/// <summary>After a save the page (and the list's row) show the stored record, read again (its root is stored now).</summary>
+		protected override void AfterSave()
+		{
+			Initialize();
+			base.AfterSave();
+		}
+
 		public override string GetId()
 		{
 			string l_Result = STATE_ID;
@@ -810,6 +818,65 @@ namespace VCompanyFoundation
 		}
 		// $$rnfg$$
 		#endregion VLitt_Manual_SearchWorkingTime
+
+		/// <summary>
+		/// Looks the state up (other: the other state) as the working-time lookup does: the typed text resolved
+		/// against the states valid on the valid-from day, else (or when asked for) the search. A cancelled search
+		/// shows the state held again; an emptied field clears it.
+		/// </summary>
+		public void SearchState(bool mustShow, bool other)
+		{
+			TVEditPanel l_Panel = other ? mFrame.OtherStateSearchVEditPanel : mFrame.StateSearchVEditPanel;
+			string l_Text = other ? mOtherStateSearchVEditPanelText : mStateSearchVEditPanelText;
+			if (l_Text == l_Panel.Text && !mustShow)
+				return;
+			string l_Oid = other ? mFoundation.GetOidOtherState() : mFoundation.GetOidState();
+			PForms.TVStateSearchForm l_Form = mController.GetStateSearchForm();
+			l_Form.ShowStates(mustShow, "", l_Panel.Text, new VDate(mFrame.ValidFromVDateField.GetVDate()), new VDate(mFrame.ValidFromVDateField.GetVDate()));
+			if (l_Form.DialogResult == System.Windows.Forms.DialogResult.OK)
+			{
+				l_Panel.Text = l_Form.GetSelected().GetHistory().GetLongDescription();
+				l_Oid = l_Form.GetSelected().GetObjectID();
+			}
+			else if (l_Panel.Text.Trim().Length > 0)
+				l_Panel.Text = l_Text;
+			else
+				l_Oid = "";
+			if (other)
+			{
+				mFoundation.SetOidOtherState(l_Oid);
+				mOtherStateSearchVEditPanelText = l_Panel.Text;
+			}
+			else
+			{
+				mFoundation.SetOidState(l_Oid);
+				mStateSearchVEditPanelText = l_Panel.Text;
+			}
+		}
+
+		/// <summary>
+		/// Looks the superordinated company up as the working-time lookup does: the typed key or name resolved
+		/// against the companies, else (or when asked for) the company search. A cancelled search shows the company
+		/// held again; an emptied field clears it.
+		/// </summary>
+		public void SearchSuperordinatedCompany(bool mustShow)
+		{
+			TVEditPanel l_Panel = mFrame.SuperordinatedCompanyForConsolidationSearchVEditPanel;
+			if (mSuperordinatedCompanyForConsolidationSearchVEditPanelText == l_Panel.Text && !mustShow)
+				return;
+			PForms.TVCompanyFoundationSearchForm l_Form = mController.GetCompanyFoundationSearchForm();
+			l_Form.ShowCompanyFoundations(mustShow, "", l_Panel.Text);
+			if (l_Form.DialogResult == System.Windows.Forms.DialogResult.OK)
+			{
+				l_Panel.Text = l_Form.GetSelected().GetCompanyFoundation().GetFoundation().GetLongDescription();
+				mOidSuperordinatedCompanyForConsolidation = l_Form.GetSelected().GetPCompanyRoot().GetObjectID();
+			}
+			else if (l_Panel.Text.Trim().Length > 0)
+				l_Panel.Text = mSuperordinatedCompanyForConsolidationSearchVEditPanelText;
+			else
+				mOidSuperordinatedCompanyForConsolidation = "";
+			mSuperordinatedCompanyForConsolidationSearchVEditPanelText = l_Panel.Text;
+		}
 
 		#region VLitt_Manual_SetCalculationStartVDateField
 		// $$rnfg$$ VLitt_Manual_SetCalculationStartVDateField 37.21

@@ -98,8 +98,9 @@ namespace VCompanyFoundation
 				return;
 			CCompanyFoundation company = GetSelected();
 			Foundation foundation = company.GetCompanyFoundation().GetFoundation();
-			CCompanyFoundation next = mBos.Find(s => s.GetValidFrom() > company.GetValidFrom() && !s.IsReplaced());
-			CCompanyFoundation newer = mBos.Find(s => s.GetValidFrom() == company.GetValidFrom() && s.GetEffectiveFrom() > company.GetEffectiveFrom());
+			string root = company.GetPCompanyRoot().GetObjectID();
+			CCompanyFoundation next = mBos.Find(s => s.GetPCompanyRoot().GetObjectID() == root && s.GetValidFrom() > company.GetValidFrom() && !s.IsReplaced());
+			CCompanyFoundation newer = mBos.Find(s => s.GetPCompanyRoot().GetObjectID() == root && s.GetValidFrom() == company.GetValidFrom() && s.GetEffectiveFrom() > company.GetEffectiveFrom());
 			mGrid.SetCellValue(0, mPos, company.GetPCompanyRoot().GetPCompanyKey());
 			mGrid.SetCellValue(1, mPos, company.GetEffectiveFrom());
 			mGrid.SetCellValue(2, mPos, newer != null ? newer.GetEffectiveFrom().AddDay(-1) : VDate.MAXDATE);

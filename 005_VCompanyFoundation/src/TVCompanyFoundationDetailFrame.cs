@@ -367,6 +367,17 @@ namespace VCompanyFoundation
 			ERAModelVEditPanel.OnButtonClick += s => { if (mState != null) mState.SearchERAModel(true, "", ERAModelVEditPanel.Text); };
 			ERAModelVEditPanel.OnPanelExit += s => { if (mState != null && mState.IsValid()) mState.SearchERAModel(false, "", ERAModelVEditPanel.Text); };
 			EMailVEditPanel.OnButtonClick += s => { if (mState != null) mState.DisplayEmailInBrowser(EMailVEditPanel.Text); };
+			StateSearchVEditPanel.OnButtonClick += s => { if (mState != null) mState.SearchState(true, false); };
+			StateSearchVEditPanel.OnPanelExit += s => { if (mState != null && mState.IsValid()) mState.SearchState(false, false); };
+			OtherStateSearchVEditPanel.OnButtonClick += s => { if (mState != null) mState.SearchState(true, true); };
+			OtherStateSearchVEditPanel.OnPanelExit += s => { if (mState != null && mState.IsValid()) mState.SearchState(false, true); };
+			SuperordinatedCompanyForConsolidationSearchVEditPanel.OnButtonClick += s => { if (mState != null) mState.SearchSuperordinatedCompany(true); };
+			SuperordinatedCompanyForConsolidationSearchVEditPanel.OnPanelExit += s => { if (mState != null && mState.IsValid()) mState.SearchSuperordinatedCompany(false); };
+			// the company's key and description are shown, not entered here
+			KeyVEdit.ReadOnly = true;
+			DescriptionVEdit.ReadOnly = true;
+			// a stored company has a federal state (the state reports one missing as missing read rights)
+			FederalStateVComboBox.Required = true;
 			PAddressPanel1.Changed += Change;
 			OtherPAddressPanel.Changed += Change;
 			LogoImage.SizeMode = PictureBoxSizeMode.Zoom;

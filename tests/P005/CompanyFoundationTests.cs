@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BaseWrapper;
 using PersonnelCompassignmentWrapper;
@@ -53,6 +54,12 @@ namespace Tests.P005
 			timer.Start();
 		}
 
+		/// <summary>Leaves the lookup field as the user does (tabbing out of it).</summary>
+		private static void Leave(Control field)
+		{
+			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
+		}
+
 		[Fact]
 		public void ListsCompaniesByFilter()
 		{
@@ -65,6 +72,10 @@ namespace Tests.P005
 			mForm.VCompanyFoundationListFrame1.IsSuperiorVComboBox.SelectedIndex = 1;
 			mHost.RunAction("ReloadAction");
 			Assert.Equal(new[] { "1000" }, Keys(mForm.mCompanyFoundationListState));
+			// each company's validity is its own: 2000 has no later entry
+			mForm.VCompanyFoundationListFrame1.IsSuperiorVComboBox.SelectedIndex = 0;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new VDate(VDate.MAXDATE), mForm.VCompanyFoundationListFrame1.Grid.GetCellValueAsVDate(4, 1));
 		}
 
 		[Fact]
@@ -105,6 +116,7 @@ namespace Tests.P005
 			Assert.Equal("Hamburg", frame.RegionForCalendarVComboBox.Text);
 			Assert.Equal("Anna Berg", frame.VCompanyFoundationContactListFrame1.Grid.GetCellValueAsString(1, 0));
 			Assert.Equal("Nordwind Logistik", frame.VCompanyFoundationAttributiveCompanyListFrame1.Grid.GetCellValueAsString(1, 0));
+			Assert.True(frame.KeyVEdit.ReadOnly && frame.DescriptionVEdit.ReadOnly);
 			mHost.RunAction("NextAction");
 			Assert.Equal("2000", frame.PCompanyKeyVEditField.Text);
 			Assert.Equal("Bayern", frame.FederalStateVComboBox.Text);
@@ -120,6 +132,7 @@ namespace Tests.P005
 			frame.CompanyVComboBox.SelectedIndex = frame.CompanyVComboBox.Items.IndexOf("DE02 Nordwind Logistik GmbH");
 			Assert.Equal("DE02", frame.PCompanyKeyVEditField.Text);
 			Assert.False(frame.PCompanyKeyVEditField.Enabled);
+			frame.FederalStateVComboBox.SelectedIndex = 0;
 			mHost.RunAction("SaveAction");
 			PCompanyRoot root = ObjectStore.GetAll<PCompanyRoot>(r => r.GetPCompanyKey() == "DE02").Single();
 			Assert.Equal("CO-DE02", root.GetOidCompany());
@@ -128,10 +141,59 @@ namespace Tests.P005
 		}
 
 		[Fact]
+		public void SavesANewCompanyTwiceOnceItsFederalStateIsChosen()
+		{
+			mHost.RunAction("NewAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.PCompanyKeyVEditField.Text = "GB01";
+			frame.ShortDescriptionVEdit.Text = "Northwind UK";
+			frame.PAddressPanel1.StreetVEdit.Text = "1 High Street";
+			// no federal state is chosen for it
+			mHost.RunAction("SaveAction");
+			Assert.Equal(VDetailState<CCompanyFoundation, EmptyData>.RequiredFieldText, mHost.GetMessages().Single());
+			Assert.Empty(ObjectStore.GetAll<PCompanyRoot>(r => r.GetPCompanyKey() == "GB01"));
+			frame.FederalStateVComboBox.SelectedIndex = frame.FederalStateVComboBox.Items.IndexOf("Bayern");
+			mHost.RunAction("SaveAction");
+			Assert.Equal("1 High Street", frame.PAddressPanel1.StreetVEdit.Text);
+			frame.ShortDescriptionVEdit.Text = "Northwind Ltd";
+			mHost.RunAction("SaveAction");
+			Assert.Single(mHost.GetMessages());
+			PCompanyRoot root = ObjectStore.GetAll<PCompanyRoot>(r => r.GetPCompanyKey() == "GB01").Single();
+			Foundation stored = CCompanyFoundation.GetObjectFromObjectId(root.GetObjectID(), VDate.MAXDATE, VDate.Today()).GetCompanyFoundation().GetFoundation();
+			Assert.Equal("Northwind Ltd", stored.GetShortDescription());
+			Assert.Equal("FS-BY", stored.GetOidFederalState());
+			// the list shows 1000 still effective: GB01's entries are not its own
+			mHost.RunAction("BackAction");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new VDate(VDate.MAXDATE), mForm.VCompanyFoundationListFrame1.Grid.GetCellValueAsVDate(2, 0));
+		}
+
+		[Fact]
+		public void LooksUpStatesAndTheSuperordinatedCompany()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.StateSearchVEditPanel.Text = "de";
+			Leave(frame.StateSearchVEditPanel);
+			Assert.Equal("Deutschland", frame.StateSearchVEditPanel.Text);
+			WhenShown<TVStateSearchForm>(f => f.DialogResult = DialogResult.OK);
+			frame.OtherStateSearchVEditPanel.PerformButtonClick();
+			Assert.Equal("Deutschland", frame.OtherStateSearchVEditPanel.Text);
+			frame.SuperordinatedCompanyForConsolidationSearchVEditPanel.Text = "2000";
+			Leave(frame.SuperordinatedCompanyForConsolidationSearchVEditPanel);
+			Assert.Equal("Nordwind Logistik GmbH", frame.SuperordinatedCompanyForConsolidationSearchVEditPanel.Text);
+			mHost.RunAction("SaveAction");
+			CCompanyFoundation stored = CCompanyFoundation.GetObjectFromObjectId("PC-1", VDate.MAXDATE, VDate.Today());
+			Assert.Equal("ST-DE", stored.GetCompanyFoundation().GetFoundation().GetOidOtherState());
+			Assert.Equal("PC-2", stored.GetPCompanyRoot().GetOidSuperordinatedCompanyForConsolidation());
+		}
+
+		[Fact]
 		public void RefusesAKeyAlreadyUsed()
 		{
 			mHost.RunAction("NewAction");
 			mForm.VCompanyFoundationDetailFrame1.PCompanyKeyVEditField.Text = "2000";
+			mForm.VCompanyFoundationDetailFrame1.FederalStateVComboBox.SelectedIndex = 0;
 			mHost.RunAction("SaveAction");
 			Assert.Contains("already used", mHost.GetMessages().Last());
 			Assert.Single(ObjectStore.GetAll<PCompanyRoot>(r => r.GetPCompanyKey() == "2000"));
