@@ -67,6 +67,21 @@ namespace Tests.P009
 		}
 
 		[Fact]
+		public void DrawsTheItemsOfTheOwnerDrawnVariantCombo()
+		{
+			TVComboBox combo = ListFrame().VariantFromVComboBox;
+			Assert.Equal(DrawMode.OwnerDrawFixed, combo.DrawMode);
+			using (var bitmap = new System.Drawing.Bitmap(150, 20))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				graphics.Clear(System.Drawing.Color.White);
+				var e = new DrawItemEventArgs(graphics, combo.Font, new System.Drawing.Rectangle(0, 0, 150, 20), 0, DrawItemState.None, System.Drawing.Color.Black, System.Drawing.Color.White);
+				typeof(ComboBox).GetMethod("OnDrawItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(combo, new object[] { e });
+				Assert.Contains(Enumerable.Range(0, 150 * 20), i => bitmap.GetPixel(i % 150, i / 150).R < 128);
+			}
+		}
+
+		[Fact]
 		public void ListsRunsByFilter()
 		{
 			Assert.Same(List(), mForm.GetDocumentController().GetCurrentState());

@@ -102,6 +102,16 @@ namespace VarCom10
 			base.OnSelectedIndexChanged(e);
 		}
 
+		/// <summary>An owner-drawn combo draws its items (background, text, focus) before its DrawItem handlers run.</summary>
+		protected override void OnDrawItem(DrawItemEventArgs e)
+		{
+			e.DrawBackground();
+			if (e.Index >= 0 && e.Index < Items.Count)
+				TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+			e.DrawFocusRectangle();
+			base.OnDrawItem(e);
+		}
+
 		private void ShowRequired()
 		{
 			BackColor = RequiredField.BackColorOf(mRequired && Enabled, SelectedIndex < 0 && Text.Length == 0, mRequiredColor, SystemColors.Window);
