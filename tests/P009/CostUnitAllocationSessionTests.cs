@@ -175,6 +175,19 @@ namespace Tests.P009
 		}
 
 		[Fact]
+		public void APeriodChosenWithTheKeyboardSetsTheToPeriodAndDate()
+		{
+			mHost.RunAction("NewAction");
+			TVCostUnitAllocationSessionDetailFrame frame = mForm.VCostUnitAllocationSessionDetailFrame1;
+			frame.PeriodFromVComboBox.SelectedIndex = 2;
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(frame.PeriodFromVComboBox, new object[] { new KeyEventArgs(Keys.Down) });
+			Assert.Equal(3, frame.PeriodFromVComboBox.SelectedIndex);
+			Assert.Equal(3, frame.ComboBoxToPeriod.SelectedIndex);
+			Assert.Equal(new VDate(new DateTime(2026, 4, 30)), frame.BelegVDateField.GetVDate());
+		}
+
+		[Fact]
 		public void EditsRunAndBooksItFromDetail()
 		{
 			ListAll("KTR-2026-03/VAR2");

@@ -14,6 +14,7 @@ namespace VarCom10
 		private bool mRequired;
 		private Color mRequiredColor = RequiredField.DefaultColor;
 		private int mLastIndex = -1;
+		private bool mCommitted;
 
 		public TVComboBox()
 		{
@@ -100,6 +101,32 @@ namespace VarCom10
 			mLastIndex = SelectedIndex;
 			ShowRequired();
 			base.OnSelectedIndexChanged(e);
+		}
+
+		/// <summary>A choice made with a key raises SelectionChangeCommitted, as a choice with the mouse does (Mono raises it only for that).</summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			CommitKeyChoice(delegate { base.OnKeyDown(e); });
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			CommitKeyChoice(delegate { base.OnKeyPress(e); });
+		}
+
+		private void CommitKeyChoice(Action key)
+		{
+			int index = SelectedIndex;
+			mCommitted = false;
+			key();
+			if (SelectedIndex != index && !mCommitted)
+				OnSelectionChangeCommitted(EventArgs.Empty);
+		}
+
+		protected override void OnSelectionChangeCommitted(EventArgs e)
+		{
+			mCommitted = true;
+			base.OnSelectionChangeCommitted(e);
 		}
 
 		/// <summary>An owner-drawn combo draws its items (background, text, focus) before its DrawItem handlers run.</summary>
