@@ -300,9 +300,12 @@ namespace VarCom10
 			int col = CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumn();
 			if (col < 0)
 				return;
+			bool moves = CurrentCell == null || CurrentCell.RowIndex != row;
 			ClearSelection();
 			CurrentCell = this[col, row];
 			Rows[row].Selected = true;
+			if (!moves)
+				TellRowChanging(row);
 		}
 
 		public void SelectRows(int first, int last)
@@ -549,6 +552,29 @@ namespace VarCom10
 				ControlPaint.DrawCheckBox(e.Graphics, box, ValueToBool(e.Value) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
 			}
 			e.Handled = true;
+		}
+
+		private int mCurrentRow = -1;
+
+		/// <summary>
+		/// A plain grid tells OnRowChanging when another row becomes current and when SelectRow selects one (a
+		/// VStateGrid asks it itself before telling its state).
+		/// </summary>
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			base.OnCurrentCellChanged(e);
+			int row = CurrentCell == null ? -1 : CurrentCell.RowIndex;
+			if (row != mCurrentRow)
+				TellRowChanging(row);
+		}
+
+		private void TellRowChanging(int row)
+		{
+			int oldRow = mCurrentRow;
+			mCurrentRow = row;
+			bool allow = true;
+			if (!(this is VStateGrid) && row >= 0 && OnRowChanging != null)
+				OnRowChanging(this, oldRow, row, ref allow);
 		}
 
 		/// <summary>Asks OnRowChanging / OnCellChanging whether the current cell may move.</summary>

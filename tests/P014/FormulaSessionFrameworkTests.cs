@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using BaseWrapper;
+using BasicCostingWrapper;
+using Tests.Framework;
+using VarCom10;
+using VFormulaSession;
+using Xunit;
+
+namespace Tests.P014
+{
+	/// <summary>The framework's grids, tabs and costing years as the formula session view (014) uses them.</summary>
+	public class FormulaSessionFrameworkTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private readonly TVSessionForm mForm;
+
+		public FormulaSessionFrameworkTests()
+		{
+			mForm = mHost.OpenView<TVSessionForm>();
+			mHost.RunAction("ReloadAction");
+		}
+
+		public void Dispose()
+		{
+			mHost.Dispose();
+		}
+
+		/// <summary>New, then the Order tab with the formulas of those rows of the available grid added in turn.</summary>
+		private TVSessionDetailFrame NewSessionWithFormulas(params int[] rows)
+		{
+			Assert.True(mHost.RunAction("NewAction"));
+			TVSessionDetailFrame frame = mForm.VSessionDetailFrame1;
+			frame.NameVEdit.Text = "FS-NEW";
+			frame.VPageControl1.ActivePage = frame.TntTabSheetOrder;
+			TestHost.Pump();
+			foreach (int row in rows)
+			{
+				frame.VariantVGrid.ClearSelection();
+				frame.VariantVGrid.SelectRow(row);
+				((SessionDetailState)mForm.GetDocumentController().GetCurrentState()).AddTntBitBtnClick();
+			}
+			return frame;
+		}
+
+		[Fact]
+		public void UpAndDownFollowTheSelectedFormula()
+		{
+			TVSessionDetailFrame frame = NewSessionWithFormulas(1, 0);
+			frame.SelectionVGrid.SelectRow(0);
+			Assert.False(frame.UpTntSpeedButton.Enabled);
+			Assert.True(frame.DownTntSpeedButton.Enabled);
+			string first = frame.SelectionVGrid.GetCellValueAsString(0, 0);
+			frame.DownTntSpeedButton.PerformClick();
+			Assert.Equal(first, frame.SelectionVGrid.GetCellValueAsString(0, 1));
+			Assert.True(frame.UpTntSpeedButton.Enabled);
+			Assert.False(frame.DownTntSpeedButton.Enabled);
+		}
+	}
+}
