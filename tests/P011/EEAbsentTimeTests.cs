@@ -144,6 +144,19 @@ namespace Tests.P011
 		}
 
 		[Fact]
+		public void KeepsTheShownAbsenceSelectedOnGoingBack()
+		{
+			mFrame.Grid.SetCellValue(13, 0, new VFixed(32m));
+			mList.EnableSave();
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("NextAction");
+			mHost.RunAction("BackAction");
+			Assert.Equal(1, mList.GetPos());
+			Assert.Equal(1002, mList.GetSelected().GetRoot().GetEmployeeShort().GetPersonnelNumber());
+		}
+
+		[Fact]
 		public void RefusesAnAbsenceOverlappingAnother()
 		{
 			mHost.RunAction("NewAction");
@@ -177,9 +190,14 @@ namespace Tests.P011
 			mFrame.VEEAbsentTimeFastListFrame1.Grid.Rows.Add("1002", "K", "32.12.2026", "");
 			Assert.True(mList.DateHasError());
 			mFrame.VEEAbsentTimeFastListFrame1.Grid.Rows[1].Cells[2].Value = "10.11.2026";
-			mList.FastSave();
+			Assert.True(mHost.RunAction("SaveAction"));
 			Assert.Contains("already absent", mMessages.Last());
 			Assert.True(mList.IsChanged());
+			// the line left is saved when the page is left
+			mFrame.VEEAbsentTimeFastListFrame1.Grid.Rows[0].Cells[2].Value = "01.12.2027";
+			mFrame.VPageControl1.SelectedIndex = 0;
+			Assert.Equal(2, Stored("PE-1002").Count(a => !a.GetRoot().GetIsDeleted()));
+			Assert.False(mList.IsChanged());
 			Assert.Equal("Unbezahlte Freistellung", PersonnelWrapper.AbsentTime.GetFullObjectFromObjectId(
 				Stored("PE-1004").Single(a => !a.GetRoot().GetIsDeleted()).GetRoot().GetOidAbsentTime(), VDate.Today(), VDate.Today()).GetHistory().GetShortDescrition());
 		}
