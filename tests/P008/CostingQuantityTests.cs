@@ -266,6 +266,11 @@ namespace Tests.P008
 			Detail().AverageComboBox.SelectedIndex = 0;
 			mForm.mCostingQuantityDetailState.AverageValueChecked();
 			Assert.Equal(90m, Detail().DistributionGrid.GetCellValueAsFixed(1, 1).ToDecimal());
+			// a row taken out of the key
+			Detail().DistributionGrid.CurrentCell = Detail().DistributionGrid[0, 1];
+			Assert.True(Detail().RemoveCCDistribution.DoExecute());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(new[] { "1000" }, Key("KM-HRS", "KJ-2026", CostingAreaTypeEnum.Actual).CostCentreDistributions.Select(d => d.CCCode));
 		}
 
 		[Fact]
