@@ -56,5 +56,23 @@ namespace Tests.P014
 			Assert.True(frame.UpTntSpeedButton.Enabled);
 			Assert.False(frame.DownTntSpeedButton.Enabled);
 		}
+
+		[Fact]
+		public void NewStartsInTheCurrentCostingYear()
+		{
+			NewSessionWithFormulas();
+			Assert.Empty(mHost.GetMessages());
+			Assert.Equal("2026", mForm.VSessionDetailFrame1.YearFromVComboBox.Text);
+		}
+
+		[Fact]
+		public void ACompanyWithoutCostingYearIsRefusedWithAMessage()
+		{
+			VDocumentController controller = mForm.GetDocumentController();
+			controller.SetCurrentCompanyIndex(controller.GetCompanyComboBox().GetCompanies().FindIndex(c => c.Code == "DE02"));
+			TestHost.Pump();
+			Assert.Equal("The company has no costing year", mHost.GetMessages().Last());
+			Assert.Equal("DE02", controller.GetCurrentCompany().Code);
+		}
 	}
 }

@@ -37,13 +37,10 @@ namespace BasicCostingWrapper
             return result;
         }
 
-        /// <summary>The stored costing year of that oid; a VException when there is none.</summary>
+        /// <summary>The stored costing year of that oid; null when there is none.</summary>
         public static CostingYear GetCostingYear(string oid)
         {
-            CostingYear year = ObjectStore.Get<CostingYear>(oid);
-            if (year == null)
-                throw new VException("Costing year " + oid + " not found");
-            return year;
+            return ObjectStore.Get<CostingYear>(oid);
         }
 
         /// <summary>The company's costing year that holds the day; a VException when there is none.</summary>

@@ -69,11 +69,12 @@ namespace VarCom10
 
 		/// <summary>
 		/// Makes a state current: the current one is asked about unsaved changes (it stays when the user
-		/// cancels) and left, the new one's page is shown and the state initialized. Answers whether it changed.
+		/// cancels) and left, the new one's page is shown and the state initialized. Answers whether it changed
+		/// (the current state stays as it is).
 		/// </summary>
 		public virtual bool SetState(VState state)
 		{
-			if (state == null || mChangingState)
+			if (state == null || mChangingState || state == mState)
 				return false;
 			if (mState != null && mState != state)
 			{
@@ -363,7 +364,14 @@ namespace VarCom10
 			mCurrentCompany = index >= 0 && index < companies.Count ? companies[index] : null;
 			if (mState != null)
 			{
-				mState.CompanySelectionChanged(index);
+				try
+				{
+					mState.CompanySelectionChanged(index);
+				}
+				catch (VException e)
+				{
+					ShowException(e);
+				}
 				foreach (VState state in mStates)
 				{
 					if (state != mState)
