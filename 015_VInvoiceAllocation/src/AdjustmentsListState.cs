@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VarCom10;
-using VFrameworkDialogs;
 // *CODEGEN_PARAMS*
 // I,VIAAdjustmentsListFrame,AdjustmentsListFrame,LIST_STATE
 // O,EMPTY_DATA

@@ -4,10 +4,7 @@ using System.Text;
 using VarCom10;
 using BaseWrapper;
 using BasicCostingWrapper;
-using BaseStringLists;
-using WinStringLists;
 using PersonalAccWrapper;
-using PersonalAccStringLists;
 using NomledgerWrapper;
 using NomledgerStringLists;
 

@@ -10,13 +10,10 @@ using NomledgerWrapper;
 using PersonalAccWrapper;
 using FrameworkWrapper;
 using VarCom10;
-using VNomledgerHelpers;
-using VCostingEditBaseDialogs;
 using NomledgerHelpers;
 using VNomledgerDialogs;
 using VPersonalAccStringLists;
 using VPersonalAccountDialogs;
-using VCostingBaseDialogs;
 namespace VInvoiceAllocation
 {
 	public class InvoiceAllocationDetailState : VDetailState<InvoiceAllocation,InvoiceAllocationData>, DataSource<InvoiceAllocation,InvoiceAllocationData>, OpenItemDetailParentInterface

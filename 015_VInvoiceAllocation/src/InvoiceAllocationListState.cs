@@ -912,7 +912,7 @@ namespace VInvoiceAllocation
             }
         }
         
-        protected override void DeleteImpl()
+        public override void DeleteImpl()
         {
             try
             {
@@ -963,7 +963,7 @@ namespace VInvoiceAllocation
                 }
             }
         }
-        protected override List<InvoiceAllocation> GetBos()
+        public override List<InvoiceAllocation> GetBos()
         {
             ObjectID oid;
             List<InvoiceAllocationShort> lis2 = null;

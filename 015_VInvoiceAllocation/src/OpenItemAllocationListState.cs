@@ -6,11 +6,9 @@ using NomledgerWrapper;
 using VarCom10;
 using FrameworkStringLists;
 using VPersonalAccStringLists;
-using CostingStringLists;
 using NomledgerStringLists;
 using VFrameworkComponents;
 using VPersonalAccComponents;
-using VNomledgerComponents;
 
 namespace VInvoiceAllocation
 {

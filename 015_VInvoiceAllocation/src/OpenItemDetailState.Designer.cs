@@ -5,19 +5,15 @@ namespace VInvoiceAllocation
     using System.Runtime.InteropServices;
     using VarCom10;
     using VInvoiceAllocation;
-    using VCostingBaseDialogs;
     using BaseWrapper;
     using FrameworkWrapper;
     using NomledgerWrapper;
     using VPersonalAccComponents;
     using PersonalAccWrapper;
     using FrameworkStringLists;
-    using VNomledgerComponents;
     using VNomledgerDialogs;
     using VFrameworkComponents;
-    using VNomledgerHelpers;
     using VPersonalAccStringLists;
-    using VFrameworkDialogs;
     using System.Runtime.ExceptionServices;
     
     public partial class OpenItemDetailState

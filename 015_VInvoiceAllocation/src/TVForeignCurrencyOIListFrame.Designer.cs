@@ -6,7 +6,6 @@ namespace VInvoiceAllocation {
     using Burkovsky.Controls;
     using Nomledger;
     using VarCom10;
-    using XLSExporter;
     
     
     public class TVForeignCurrencyOIListFrame : VarCom10.ImageListUserControl {

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using VarComFramework;
 using VarCom10;
-using PersonalAccount;
-using PersonalAccountHelpers;
 using VPersonalAccountDialogs;
 using VPersonalAccComponents;
 

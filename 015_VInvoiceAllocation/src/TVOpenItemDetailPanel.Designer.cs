@@ -265,13 +265,11 @@ namespace VInvoiceAllocation {
         #endregion Function GetOpenItemDetailState
         #region ==================== MAIN CLASS DISPOSE =======================
 
-        protected override void Dispose(bool disposing) {
-            if (disposing) {
+        /// <summary>Disposes the designer's components; Dispose(bool) in the main file calls it.</summary>
+        private void gb() {
                 if (components != null) {
                     components.Dispose();
                 }
-            }
-            base.Dispose(disposing);
         }
         #endregion ==================== MAIN CLASS DISPOSE =======================
     }

@@ -5,16 +5,10 @@ using System.Windows.Forms;
 using System.Reflection;
 
 using VarCom10;
-using PersonalAccountDialogs;
-using FrameworkComponents;
 using NomledgerHelpers;
 using NomledgerComponents;
-using NomledgerComponents.BaseGridRows;
 using VFrameworkComponents;
-using PersonalAccComponents;
 using FrameworkWrapper;
-using VCostingBaseDialogs;
-using VFrameworkDialogs;
 using PersonalAccWrapper;
 using BaseWrapper;
 
