@@ -789,7 +789,7 @@ public override bool SetSelected(Int32 pos) {
 	    		}
 	    		else
 	    		{
-					((PersonalAccWrapper.BO)GetSelected()).ResetBo();
+					GetSelected().ResetBo();
 	    			mChanged = false;
 	    		}
 	    		

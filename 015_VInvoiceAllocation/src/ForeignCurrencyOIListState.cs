@@ -1127,7 +1127,7 @@ namespace VInvoiceAllocation
             // A rate that is empty or exactly zero is replaced by an inverse rate of 1. Without
             // this, the remainder's foreign amount would be computed by dividing by zero in
             // AddRemainderOpenItem.
-            bool useDefaultRate = remainderRate.GetRate().IsEmpty();
+            bool useDefaultRate = remainderRate.GetRate().IsZero();
             if (!useDefaultRate)
             {
                 using (VFixed zero = new VFixed(0))
@@ -1182,7 +1182,7 @@ namespace VInvoiceAllocation
                 // The argument is disposed even when the parent call throws.
                 if (balanceDiff != null)
                 {
-                    ((VObject)balanceDiff).Dispose();
+                    ((IDisposable)balanceDiff).Dispose();
                 }
             }
         }

@@ -32,7 +32,7 @@ namespace VInvoiceAllocation
             {
                 mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
                 mNominalLedgerSplitState = new Nomledger.NominalLedgerSplitState(mFrame.NominalAccountSplitPanel1, mDocumentController, mStateHelper, enableDialogs);
-                mNominalLedgerSplitState.PostDescriptionArea = NomledgerWrapper.PostDescriptionAreaEnum.PROJECT;
+                mNominalLedgerSplitState.PostDescriptionArea = NomledgerWrapper.PostDescriptionAreaEnum.Pd_Project;
                 mDocumentController.AddState(mNominalLedgerSplitState);
                 mNominalLedgerSplitState.AddDataChangedListener(this);
                 mNominalLedgerSplitState.SetWithTax(false);
@@ -776,7 +776,7 @@ namespace VInvoiceAllocation
         public override bool IsPrintable() { bool tmpBool = (mPaat != null && !mPaat.IsNew()); return tmpBool; }
         public override BaseWrapper.VPrintCallback GetPrintCallback()
         {
-            BaseWrapper.VPrintCallback tmpVPrintCallback = mPaat.GetNominalTransactionBase().Print(NomledgerWrapper.PrintDocumentTypeEnum.REGULAR_VOUCHER, BaseWrapper.ReportExportFormatEnum.PDF);
+            BaseWrapper.VPrintCallback tmpVPrintCallback = mPaat.GetNominalTransactionBase().Print(NomledgerWrapper.PrintDocumentTypeEnum.PLT_PostingDocument, BaseWrapper.ReportExportFormatEnum.PDF);
             return tmpVPrintCallback;
         }
         public override bool ShouldSave() { bool tmpBool = false; return tmpBool; }
@@ -1108,7 +1108,7 @@ namespace VInvoiceAllocation
             {
                 mEnableSequenceNumber = true;
 
-                NomledgerWrapper.CompleteType Complete = NomledgerWrapper.CompleteType.NOT_COMPLETE;
+                NomledgerWrapper.CompleteType Complete = NomledgerWrapper.CompleteType.PS_NOTCOMPLETE;
                 try
                 {
                     GetDocumentType(ref documentType);
@@ -1117,7 +1117,7 @@ namespace VInvoiceAllocation
                     // Manual entry is allowed only while the numbering for this year and document
                     // type is not complete. When numbering is automatic, a new document's number
                     // field is blanked so it is assigned later.
-                    mEnableSequenceNumber = Complete == NomledgerWrapper.CompleteType.NOT_COMPLETE;
+                    mEnableSequenceNumber = Complete == NomledgerWrapper.CompleteType.PS_NOTCOMPLETE;
                     if (!mEnableSequenceNumber)
                     {
                         if (mBo == null || mBo.IsNew())

@@ -46,7 +46,7 @@ mPersonalAccount = new PersonalAccWrapper.PersonalAccount(mSource.GetPersonalAcc
 }
 else
 {
-((PersonalAccWrapper.__n3abc0ee0cbfa06eb9a53c518)mPersonalAccount).Assign(mSource.GetPersonalAccount());
+mPersonalAccount.Assign(mSource.GetPersonalAccount());
 }
 PersonalAccWrapper.PersonalAccount result = mPersonalAccount;
 return result;

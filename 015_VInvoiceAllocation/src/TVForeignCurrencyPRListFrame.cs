@@ -88,7 +88,7 @@ namespace VInvoiceAllocation
     private void InitializeComponent()
     {
       System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle = null;
-      System.Resources.ComponentResourceManager resources = null;
+      System.ComponentModel.ComponentResourceManager resources = null;
       System.Windows.Forms.DataGridViewColumn[] gridColumnsArray = null;
       System.Windows.Forms.ToolStripItem[] popupMenu1Items = null;
       this.components = new System.ComponentModel.Container();
@@ -201,7 +201,7 @@ namespace VInvoiceAllocation
       this.Grid.TabIndex = 1;
       this.Grid.VFixedColumns = 0;
       this.Grid.VRowSelection = false;
-      this.Grid.OnCheckBoxClick += new OnCheckBoxClickEvent(this.GridCheckBoxMouseUp);
+      this.Grid.OnCheckBoxClick += new VarCom10.OnCheckBoxClickEvent(this.GridCheckBoxMouseUp);
       // 
       // Grid_column_0
       // 

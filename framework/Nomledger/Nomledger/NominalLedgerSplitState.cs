@@ -18,7 +18,7 @@ namespace Nomledger
 	/// (every line needs a known account and one number per side; a nominal-ledger preset must balance; the
 	/// percentages of a percentage preset must make 100% on each side they use). Listeners hear of every change.
 	/// </summary>
-	public class NominalLedgerSplitState : VState
+	public partial class NominalLedgerSplitState : VState
 	{
 		/// <summary>A change that alters the sums (the listeners recount).</summary>
 		public const int UPDATE_ALL = 0;

@@ -25,6 +25,16 @@ namespace NomledgerHelpers
 			kLTAsset
 		}
 
+		public VAccountingStateHelper()
+		{
+		}
+
+		/// <summary>A helper working for that company.</summary>
+		public VAccountingStateHelper(CompanyShort company)
+		{
+			SetCompanyShort(company);
+		}
+
 		/// <summary>True when the company differs from the one the helper works for (so the caller must switch).</summary>
 		public bool CheckCompany(CompanyShort company)
 		{

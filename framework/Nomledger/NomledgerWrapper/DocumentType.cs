@@ -33,6 +33,16 @@ namespace NomledgerWrapper
 			return ObjectStore.GetAll<DocumentType>(d => d.mOidCompany == oidCompany).OrderBy(d => (string)d.mCode, StringComparer.Ordinal).ToList();
 		}
 
+		/// <summary>Becomes a copy of the other document type.</summary>
+		public void Assign(DocumentType other)
+		{
+			DocumentType source = other ?? new DocumentType();
+			mOid = source.GetStoreOid();
+			mOidCompany = new ObjectID(source.mOidCompany);
+			mCode = new VString(source.mCode);
+			mDescription = new VString(source.mDescription);
+		}
+
 		public bool IsNew()
 		{
 			return !IsStored();

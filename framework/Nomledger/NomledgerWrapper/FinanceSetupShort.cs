@@ -66,6 +66,21 @@ namespace NomledgerWrapper
 			return GetConversionTable();
 		}
 
+		/// <summary>This finance setup (its short form).</summary>
+		public FinanceSetupShort GetFinanceSetupShort()
+		{
+			return this;
+		}
+
+		/// <summary>The other companies of the group this finance setup settles for (intercompany).</summary>
+		public List<FinanceSetupIntercompany> GetCompanies()
+		{
+			List<FinanceSetupIntercompany> result = new List<FinanceSetupIntercompany>();
+			foreach (CompanyShort company in CompanyShort.GetConsolidatedCompaniesOfCompany(GetOidCompany().ToString()))
+				result.Add(new FinanceSetupIntercompany(company));
+			return result;
+		}
+
 		public void Dispose()
 		{
 		}

@@ -36,6 +36,18 @@ namespace NomledgerWrapper
 			return ObjectStore.GetAll<FinancialYear>(y => y.mOidCompany == oidCompany).OrderBy(y => y.mStartDate).ToList();
 		}
 
+		/// <summary>Becomes a copy of the other year (an empty year for null).</summary>
+		public void Assign(FinancialYear other)
+		{
+			FinancialYear source = other ?? new FinancialYear();
+			mOid = source.GetStoreOid();
+			mOidCompany = new ObjectID(source.mOidCompany);
+			mCode = new VString(source.mCode);
+			mStartDate = new VDate(source.mStartDate);
+			mEndDate = new VDate(source.mEndDate);
+			mClosed = source.mClosed;
+		}
+
 		public bool IsNew()
 		{
 			return !IsStored();

@@ -15,6 +15,7 @@ namespace NomledgerWrapper
 		private VFixed mCredit = new VFixed();
 		private ObjectID mOidTaxCode = new ObjectID();
 		private ObjectID mOidPersonalAccount = new ObjectID();
+		private VFixed mQuantity = new VFixed();
 
 		public NominalLedgerEntry()
 		{
@@ -28,6 +29,7 @@ namespace NomledgerWrapper
 			mCredit = new VFixed(other.mCredit);
 			mOidTaxCode = new ObjectID(other.mOidTaxCode);
 			mOidPersonalAccount = new ObjectID(other.mOidPersonalAccount);
+			mQuantity = new VFixed(other.mQuantity ?? new VFixed());
 		}
 
 		/// <summary>A line of a posting taken from a preset line (account, description, amounts, tax code).</summary>
@@ -107,6 +109,24 @@ namespace NomledgerWrapper
 		public ObjectID GetOidTaxCode()
 		{
 			return mOidTaxCode;
+		}
+
+		/// <summary>The line's account (an empty one while none is set).</summary>
+		public NominalLedgerItemMedium GetAccount()
+		{
+			NominalLedgerItemShort account = ObjectStore.Get<NominalLedgerItemShort>(mOidAccount.ToString());
+			return account == null ? new NominalLedgerItemMedium() : new NominalLedgerItemMedium(account);
+		}
+
+		public VFixed GetQuantity()
+		{
+			return new VFixed(mQuantity ?? new VFixed());
+		}
+
+		/// <summary>True for a debit line (a debit amount and no credit one).</summary>
+		public bool IsDebit()
+		{
+			return mDebit != null && mDebit.ToDecimal() != 0m;
 		}
 
 		public ObjectID GetOidPersonalAccount()

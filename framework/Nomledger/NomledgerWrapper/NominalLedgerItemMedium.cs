@@ -8,6 +8,8 @@ namespace NomledgerWrapper
 	/// </summary>
 	public class NominalLedgerItemMedium : NominalLedgerItemShort
 	{
+		private string mOidQuantityUnit = "";
+
 		public NominalLedgerItemMedium()
 		{
 		}
@@ -15,6 +17,18 @@ namespace NomledgerWrapper
 		public NominalLedgerItemMedium(NominalLedgerItemShort account)
 			: base(account)
 		{
+		}
+
+		/// <summary>True when postings on the account carry a quantity (a unit is set for it).</summary>
+		public bool HasQuantity()
+		{
+			return GetQuantity().GetQuantityUnit() != null;
+		}
+
+		/// <summary>The quantity the account's postings carry (its unit).</summary>
+		public NominalLedgerItemQuantity GetQuantity()
+		{
+			return new NominalLedgerItemQuantity(FrameworkWrapper.QuantityUnit.GetQuantityUnit(mOidQuantityUnit));
 		}
 	}
 }

@@ -210,6 +210,11 @@ namespace NomledgerWrapper
 			return documentType;
 		}
 
+		public void ClearDocumentType()
+		{
+			mOidDocumentType = new ObjectID();
+		}
+
 		public void SetDocumentType(DocumentType documentType)
 		{
 			mOidDocumentType = documentType == null ? new ObjectID() : new ObjectID(documentType.GetStoreOid());

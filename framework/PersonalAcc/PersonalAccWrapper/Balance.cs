@@ -35,9 +35,9 @@ namespace PersonalAccWrapper
 		}
 
 		/// <summary>True for a balance that was not reckoned (no account).</summary>
-		public bool IsNew()
+		public bool IsNew
 		{
-			return mNew;
+			get { return mNew; }
 		}
 
 		public void Dispose()

@@ -72,6 +72,11 @@ namespace PersonalAccWrapper
 			set { mLanguage = value; }
 		}
 
+		public bool HasLanguage
+		{
+			get { return mLanguage != null; }
+		}
+
 		public Bank()
 		{
 		}

@@ -258,13 +258,23 @@ namespace PersonalAccWrapper
 				throw new VException("Transaction", "The allocation has no date.", 5);
 			mChangedOpenItems.Clear();
 			List<StoreRecord> changed = new List<StoreRecord>();
+			List<string> keptPostings = Adjustments(mRecord).ConvertAll(a => a.GetOidPosting());
 			if (mRecord.IsStored())
 			{
 				InvoiceAllocationRecord stored = ObjectStore.Get<InvoiceAllocationRecord>(mRecord.GetStoreOid());
 				if (stored != null)
+				{
 					Post(stored, -1m, changed);
+					foreach (PersonalAccountAdjustmentTransaction adjustment in Adjustments(stored))
+					{
+						if (!keptPostings.Contains(adjustment.GetOidPosting()))
+							adjustment.Unpost();
+					}
+				}
 			}
 			Post(mRecord, 1m, changed);
+			foreach (PersonalAccountAdjustmentTransaction adjustment in Adjustments(mRecord))
+				adjustment.Post(mRecord.mOidCompany);
 			changed.Add(mRecord);
 			ObjectStore.Commit(changed.ToArray());
 		}
@@ -283,6 +293,8 @@ namespace PersonalAccWrapper
 			mChangedOpenItems.Clear();
 			List<StoreRecord> changed = new List<StoreRecord>();
 			Post(stored, -1m, changed);
+			foreach (PersonalAccountAdjustmentTransaction adjustment in Adjustments(stored))
+				adjustment.Unpost();
 			if (changed.Count > 0)
 				ObjectStore.Commit(changed.ToArray());
 			ObjectStore.Delete(stored);
@@ -354,9 +366,18 @@ namespace PersonalAccWrapper
 				if (openItem == null)
 					continue;
 				decimal foreign = item.GetForeignSettlementAmount().ToDecimal() + item.GetForeignDiscountAmount().ToDecimal();
-				if (foreign == 0m)
-					continue;
 				decimal baseAmount = item.GetBaseOpenAmount().ToDecimal() - item.GetBaseResidue().ToDecimal();
+				if (item.HasAdjustment())
+				{
+					// the write-off takes the rest of the item off, on the side of its open amount
+					decimal side = Math.Sign(item.GetForeignOpenAmount().ToDecimal());
+					decimal adjustmentBase = Math.Abs(item.GetAdjustment().GetBaseTotalAmount().ToDecimal());
+					decimal adjustmentForeign = Math.Abs(item.GetAdjustment().GetNominalTransactionBase().GetTotal().ToDecimal());
+					foreign += side * (adjustmentForeign != 0m ? adjustmentForeign : adjustmentBase);
+					baseAmount += side * adjustmentBase;
+				}
+				if (foreign == 0m && baseAmount == 0m)
+					continue;
 				openItem.Reduce(sign * foreign, sign * baseAmount);
 				if (sign > 0m && Math.Sign(openItem.GetForeignOpenAmount().ToDecimal()) == -Math.Sign(foreign))
 					throw new VException("Transaction", "Item " + item.GetReferenceNumber() + " is settled by more than is open.", 8);
@@ -393,6 +414,22 @@ namespace PersonalAccWrapper
 			ObjectStore.Commit(openItem);
 			remainder.SetOidCreatedOpenItem(openItem.GetStoreOid());
 			item.SetRemainderOpenItem(remainder);
+		}
+
+		/// <summary>The write-offs of a record: those of its items and its own.</summary>
+		private static List<PersonalAccountAdjustmentTransaction> Adjustments(InvoiceAllocationRecord record)
+		{
+			List<PersonalAccountAdjustmentTransaction> result = new List<PersonalAccountAdjustmentTransaction>();
+			if (record.mPaymentReceiptOpenItem != null && record.mPaymentReceiptOpenItem.HasAdjustment())
+				result.Add(record.mPaymentReceiptOpenItem.GetAdjustment());
+			foreach (InvoiceAllocationOpenItem item in record.mAllocatedOpenItems)
+			{
+				if (item.HasAdjustment())
+					result.Add(item.GetAdjustment());
+			}
+			if (record.mAdjustment != null)
+				result.Add(record.mAdjustment);
+			return result;
 		}
 
 		private readonly List<OpenItem> mChangedOpenItems = new List<OpenItem>();

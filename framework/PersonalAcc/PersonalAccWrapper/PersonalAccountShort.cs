@@ -177,6 +177,7 @@ namespace PersonalAccWrapper
 			address.PostCode = mPostCode;
 			address.Town = mTown;
 			address.Country = mCountry;
+			address.SetNew(false);
 			return address;
 		}
 

@@ -9,7 +9,7 @@ namespace PersonalAccWrapper
 	public class SupplierSpecificData : StoreRecord, IDisposable
 	{
 		private bool mForcedPayment;
-		private bool mEsrPayment;
+		private OptBool mEsrPayment = new OptBool();
 
 		public SupplierSpecificData()
 		{
@@ -26,10 +26,11 @@ namespace PersonalAccWrapper
 			set { mForcedPayment = value; }
 		}
 
-		public bool EsrPayment
+		/// <summary>Payment by ESR slip (null: not set).</summary>
+		public OptBool EsrPayment
 		{
 			get { return mEsrPayment; }
-			set { mEsrPayment = value; }
+			set { mEsrPayment = value ?? new OptBool(); }
 		}
 
 		public void Dispose()

@@ -9,6 +9,11 @@ namespace VPersonalAccStringLists
 	/// </summary>
 	public class BankAddressStringList : VNewObjectStringList<BankAddress>
 	{
+		public BankAddressStringList(PersonalAccountShort account, bool withEmptyEntry)
+			: this(account == null ? null : new PersonalAccount(account), withEmptyEntry)
+		{
+		}
+
 		public BankAddressStringList(PersonalAccount account, bool withEmptyEntry)
 			: base(b => b.GetStoreOid())
 		{

@@ -108,6 +108,12 @@ namespace BaseWrapper
 			get { return mIsPayrollCompany; }
 		}
 
+		/// <summary>The country the company is registered in for EC tax purposes (that of its address).</summary>
+		public CountryShort ECCountry
+		{
+			get { return mPostalAddress.Country; }
+		}
+
 		public bool IsNew()
 		{
 			return !IsStored();

@@ -24,6 +24,12 @@ namespace BaseWrapper
 			mText = text ?? "";
 		}
 
+		/// <summary>The text (as GetString).</summary>
+		public string op_Implicit()
+		{
+			return GetString();
+		}
+
 		public string GetString()
 		{
 			return mText;

@@ -89,6 +89,18 @@ namespace VarCom10
 				VItems = mVItems;
 		}
 
+		/// <summary>The items are taken again from VItems (a list whose entries may have changed).</summary>
+		public void Reload()
+		{
+			LocaleChanged();
+		}
+
+		/// <summary>True when the selection differs from the one before the last change.</summary>
+		public bool IsChanged()
+		{
+			return OldIndex != SelectedIndex;
+		}
+
 		public bool IsRequiredMissing()
 		{
 			return mRequired && SelectedIndex < 0 && Text.Trim().Length == 0;

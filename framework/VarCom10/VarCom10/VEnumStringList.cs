@@ -31,6 +31,12 @@ namespace VarCom10
 		}
 
 		/// <summary>The value at a place of the list.</summary>
+		/// <summary>True when the list holds that value.</summary>
+		public bool Contains(T value)
+		{
+			return mValues.Contains(value);
+		}
+
 		public T GetEnum(int index)
 		{
 			if (index < 0 || index >= mValues.Count)

@@ -168,6 +168,15 @@ namespace VarCom10
 			return row >= 0 && row < DataRowCount();
 		}
 
+		/// <summary>Writes a text cell; with firstLineOnly a text of several lines shows its first line.</summary>
+		public void SetCellValue(int col, int row, object value, bool firstLineOnly)
+		{
+			string text = value == null ? "" : value.ToString();
+			if (firstLineOnly && text.IndexOf('\n') >= 0)
+				text = text.Substring(0, text.IndexOf('\n')).TrimEnd('\r');
+			SetCellValue(col, row, text);
+		}
+
 		public void SetCellValue(int col, int row, object value)
 		{
 			if (col < 0 || col >= ColumnCount || row < 0)
