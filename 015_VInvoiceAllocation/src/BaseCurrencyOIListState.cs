@@ -19,6 +19,35 @@ namespace VInvoiceAllocation
     /// </summary>
     public class BaseCurrencyOIListState : VListState <PersonalAccWrapper.InvoiceAllocationOpenItem, EmptyData>, DataChangedListenerInterface <VString> {public BaseCurrencyOIListState()
     : base () {
+    }
+
+    /// <summary>The open-item list in base currency of the detail page (parent).</summary>
+    public BaseCurrencyOIListState(TVBaseCurrencyOIListFrame frame, VDocumentController controller, DataSource<PersonalAccWrapper.InvoiceAllocation, InvoiceAllocationData> dataSource, InvoiceAllocationDetailState parent)
+    : base (frame.Grid, controller) {
+        mFrame = frame;
+        mDataSource = dataSource;
+        mParent = parent;
+        mTransactionTypeStringList = new NomledgerStringLists.TransactionTypeStringList();
+        mOpenItemTypeStringList = new VPersonalAccStringLists.OpenItemTypeStringList();
+        mGainLossList = new TTntStringList();
+        mGainLossList.Add("Loss");
+        mGainLossList.Add("Gain");
+    }
+
+    /// <summary>The allocation's items (the data's own list).</summary>
+    public override System.Collections.Generic.List<PersonalAccWrapper.InvoiceAllocationOpenItem> GetBos() {
+        InvoiceAllocationData data = mDataSource.GetSelectedData();
+        return data == null ? null : data.mAllocatedOpenItems;
+    }
+
+    /// <summary>Settled items show in green, written-off ones in blue.</summary>
+    public void GetCellColor(ref System.Drawing.Pen pen, int col, int row) {
+        if (mBos == null || row < 0 || row >= mBos.Count)
+            return;
+        if (mBos[row].HasAdjustment())
+            pen = System.Drawing.Pens.Blue;
+        else if (mBos[row].IsOk())
+            pen = System.Drawing.Pens.Green;
     }public override void Initialize() {
     mFrame.SetState(this);
     mGrid.SetState(this);

@@ -52,6 +52,30 @@ namespace VInvoiceAllocation {
             }
             mBos = null;
         }
+        /// <summary>The payment/receipt in base currency of the detail page (parent).</summary>
+        public BaseCurrencyPRListState(TVBaseCurrencyPRListFrame frame, VDocumentController controller, DataSource<InvoiceAllocation, InvoiceAllocationData> dataSource, InvoiceAllocationDetailState parent)
+            : base(frame.Grid, controller) {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mParent = parent;
+            mTransactionTypeStringList = new TransactionTypeStringList();
+            mTextList.Add("Receipt");
+            mTextList.Add("Payment");
+            mTextList.Add("Receipt residue");
+            mTextList.Add("Payment residue");
+            mInvoiceCreditNoteList.Add("Invoice");
+            mInvoiceCreditNoteList.Add("Credit note");
+            mGainLossList.Add("Loss");
+            mGainLossList.Add("Gain");
+        }
+
+        /// <summary>The payment/receipt of the allocation (none while its type is unknown).</summary>
+        public override System.Collections.Generic.List<InvoiceAllocationOpenItem> GetBos() {
+            InvoiceAllocationData data = mDataSource.GetSelectedData();
+            return data == null || data.mTypeUnkown ? null : data.mPROpenItems;
+        }
+
         public override TVTranslator GetTranslator() {
             TVTranslator result = mFrame.VTranslator1;
             return result;

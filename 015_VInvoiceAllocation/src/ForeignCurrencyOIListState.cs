@@ -38,11 +38,8 @@ namespace VInvoiceAllocation
         private VFixed mRemainderRate;
 
         public ForeignCurrencyOIListState(TVForeignCurrencyOIListFrame frame, VDocumentController controller, DataSource<InvoiceAllocation, InvoiceAllocationData> dataSource, InvoiceAllocationDetailState parent)
-            : base(frame.Grid, controller)
+            : this(frame, controller, dataSource, parent, true)
         {
-            using (ForeignCurrencyOIListState _this = new ForeignCurrencyOIListState(frame, controller, dataSource, parent, true))
-            {
-            }
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -10,6 +10,29 @@ namespace VInvoiceAllocation{
 
 // *UOW START*
 public  class  InvoiceAllocationData:IDisposable  {
+	/// <summary>The columns of the allocation list (TVInvoiceAllocationListFrame's grid, in its order).</summary>
+	public const int ColAccountCode = 0;
+	public const int ColAccountName = 1;
+	public const int ColControlAccountCode = 2;
+	public const int ColControlAccountName = 3;
+	public const int ColAllocationDate = 4;
+	public const int ColType = 5;
+	public const int ColOriginalAmount = 6;
+	public const int ColResidue = 7;
+	public const int ColCurrency = 8;
+	public const int ColNote = 9;
+	public const int ColUnauthorisedDeduction = 10;
+	public const int ColInterest = 11;
+	public const int ColStatus = 12;
+	public const int ColIsFinished = 13;
+
+	/// <summary>Empty data: the allocation is filled by Assign, the date and year by the detail page.</summary>
+	public InvoiceAllocationData(){
+		mInvoiceAllocation = new InvoiceAllocation();
+		mTransactionDate = new VDate();
+		mFinancialYear = new FinancialYear();
+		mBankStatementProposalAllocation = new InvoiceAllocation();
+	}
 	public string mOidPersonalAccountEntry;
 	public readonly InvoiceAllocation mInvoiceAllocation;
 	public Balance mBalance;

@@ -16,7 +16,7 @@ using VPersonalAccStringLists;
 using VPersonalAccountDialogs;
 namespace VInvoiceAllocation
 {
-	public class InvoiceAllocationDetailState : VDetailState<InvoiceAllocation,InvoiceAllocationData>, DataSource<InvoiceAllocation,InvoiceAllocationData>, OpenItemDetailParentInterface
+	public partial class InvoiceAllocationDetailState : VDetailState<InvoiceAllocation,InvoiceAllocationData>, DataSource<InvoiceAllocation,InvoiceAllocationData>, OpenItemDetailParentInterface
 	{
 		#region Constructors
 		/// <exclude/>

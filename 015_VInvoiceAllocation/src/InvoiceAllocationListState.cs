@@ -85,6 +85,23 @@ namespace VInvoiceAllocation
         private TTntStringList mTextList;
         private TVSelectCancelDate mSelectCancelDate;
         public static string STATE_ID = "InvoiceAllocationListState";
+
+        /// <summary>The allocation list on its frame; the status filter starts on "All".</summary>
+        public InvoiceAllocationListState(TVInvoiceAllocationListFrame frame, InvoiceAllocationController controller)
+            : base(frame.Grid, controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mFrame.SetState(this);
+            mTransactionTypeStringList = new TransactionTypeStringList();
+            mOpenItemAllocationStatusEnumStringList = new OpenItemAllocationStatusEnumStringList();
+            mFrame.StatusComboBox.Items.AddRange(mOpenItemAllocationStatusEnumStringList.Strings.ToArray());
+            mFrame.StatusComboBox.SelectedIndex = 0;
+            mTextList = new TTntStringList();
+            mTextList.Add("The allocation is finished.");
+            mTextList.Add("The adjustments of the allocation have been journalized.");
+            mSelectCancelDate = new TVSelectCancelDate();
+        }
         public override TVTranslator GetTranslator()
         {
             TVTranslator transl = mFrame.VTranslator1;

@@ -109,6 +109,58 @@ namespace VInvoiceAllocation
                 iDisp.Dispose();
             }
         }
+        /// <summary>The allocations of the open item the open-item page shows (dataSource).</summary>
+        public OpenItemAllocationListState(TVOpenItemAllocationListFrame frame, VDocumentController controller, DataSource<OpenItem, PersonalAccount> dataSource)
+            : base(frame.Grid, controller)
+        {
+            mFrame = frame;
+            mDataSource = dataSource;
+            mTransactionTypeStringList = new TransactionTypeStringList();
+            mCurrencyStringList = new CurrencyStringList();
+            mPaymentTypeStringList = new PaymentMessageStringList();
+            mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+        }
+
+        /// <summary>Takes the document's company into the accounting context.</summary>
+        private void CheckCompany()
+        {
+            BaseWrapper.CompanyShort company = mDocumentController.GetCurrentCompany();
+            if (mStateHelper.CheckCompany(company))
+            {
+                mStateHelper.SetCompanyShort(company);
+            }
+        }
+
+        /// <summary>A row: what the allocation settles of the open item (date, currency, settlement,
+        /// discount, write-off, rate, base amount, gain or loss, payment type, note).</summary>
+        public override void FillData()
+        {
+            if (!IsValid() || mDataSource.GetSelected() == null)
+                return;
+            InvoiceAllocation allocation = GetSelected();
+            string oidOpenItem = mDataSource.GetSelected().GetObjectID().ToString();
+            InvoiceAllocationOpenItem item = null;
+            if (allocation.HasPaymentReceiptOpenItem() && allocation.GetPaymentReceiptOpenItem().GetObjectID().ToString() == oidOpenItem)
+                item = allocation.GetPaymentReceiptOpenItem();
+            else
+                item = allocation.GetAllocatedOpenItems().Find(i => i.GetObjectID().ToString() == oidOpenItem);
+            using (new Guard(mDocumentController))
+            {
+                mGrid.SetCellValue(0, mPos, allocation.GetAllocationDate());
+                mGrid.SetCellValue(18, mPos, (string)allocation.GetNote(), true);
+                if (item == null)
+                    return;
+                mGrid.SetCellValue(2, mPos, item.GetOriginalCurrencyCode().op_Implicit());
+                mGrid.SetCellValue(3, mPos, item.GetForeignSettlementAmount());
+                mGrid.SetCellValue(4, mPos, item.GetForeignDiscountAmount());
+                mGrid.SetCellValue(5, mPos, item.HasAdjustment() ? item.GetAdjustment().GetBaseTotalAmount() : new BaseWrapper.VFixed(0m));
+                mGrid.SetCellValue(6, mPos, item.GetConversionRate().GetRate());
+                mGrid.SetCellValue(7, mPos, item.GetBaseSettlementAmount());
+                mGrid.SetCellValue(8, mPos, item.GetGainLossAmount());
+                mGrid.SetCellValue(17, mPos, mPaymentTypeStringList.GetString(item.GetPersonalAccountPaymentType()));
+            }
+        }
+
         public override TVTranslator GetTranslator()
         {
             TVTranslator retTrans = mFrame.VTranslator1;

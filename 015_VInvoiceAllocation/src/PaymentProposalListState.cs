@@ -20,6 +20,16 @@ namespace VInvoiceAllocation
 		private NomledgerHelpers.VAccountingStateHelper mStateHelper;
 		
 		
+		/// <summary>The payment proposals of the allocation selected in the list (dataSource).</summary>
+		public PaymentProposalListState(TVPaymentProposalListPanel frame, VarCom10.VDocumentController controller, VarCom10.DataSource<PersonalAccWrapper.InvoiceAllocation, InvoiceAllocationData> dataSource)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mDataSource = dataSource;
+			mPaymentTypeStringList = new VPersonalAccStringLists.PaymentTypeStringList();
+			mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+		}
+
 		public override VarCom10.TVTranslator GetTranslator()
 		{
 			VarCom10.TVTranslator tVTranslator = this.mFrame.VTranslator1;

@@ -158,6 +158,25 @@ namespace VInvoiceAllocation
 			mInvoiceAllocationListState.SetDownPaymentRequestAllocationForm(isDownPaymentRequestAllocationForm);
 		}
 
+		/// <summary>Enables the shared actions of the main window as the controller allows them.</summary>
+		public override void UpdateVActions()
+		{
+			if (mInvoiceAllocationController == null)
+				return;
+			FirmaComboBox.Enabled = mInvoiceAllocationController.IsCompanySelectable();
+			SetBack(mInvoiceAllocationController.IsStateEnabled(VarCom10.StateNavigation.PREVIOUS_STATE));
+			SetDetail(mInvoiceAllocationController.IsStateEnabled(VarCom10.StateNavigation.NEXT_STATE));
+			SetFirst(!mInvoiceAllocationController.IsFirstItem());
+			SetPrevious(!mInvoiceAllocationController.IsFirstItem());
+			SetNext(!mInvoiceAllocationController.IsLastItem());
+			SetLast(!mInvoiceAllocationController.IsLastItem());
+			SetSave(mInvoiceAllocationController.IsSaveable());
+			SetNew(mInvoiceAllocationController.IsCreateable());
+			SetDelete(mInvoiceAllocationController.IsDeleteable());
+			SetPrint(mInvoiceAllocationController.IsPrintable());
+			SetReload(mInvoiceAllocationController.IsReloadable());
+		}
+
 		public override VarCom10.VDocumentController GetDocumentController()
 		{
 			VarCom10.VDocumentController controller = mInvoiceAllocationController;

@@ -60,6 +60,31 @@ namespace VInvoiceAllocation
 		}
 		#endregion
 		
+		/// <summary>The payment/receipt in original currency of the detail page (parent).</summary>
+		public ForeignCurrencyPRListState(TVForeignCurrencyPRListFrame frame, VDocumentController controller, DataSource<InvoiceAllocation, InvoiceAllocationData> dataSource, InvoiceAllocationDetailState parent)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mDataSource = dataSource;
+			mParent = parent;
+			mTransactionTypeStringList = new TransactionTypeStringList();
+			mTextList = new TTntStringList();
+			mTextList.Add("Receipt");
+			mTextList.Add("Payment");
+			mTextList.Add("Receipt residue");
+			mTextList.Add("Payment residue");
+			mInvoiceCreditNoteList = new TTntStringList();
+			mInvoiceCreditNoteList.Add("Invoice");
+			mInvoiceCreditNoteList.Add("Credit note");
+		}
+
+		/// <summary>The payment/receipt of the allocation (none while its type is unknown).</summary>
+		public override System.Collections.Generic.List<InvoiceAllocationOpenItem> GetBos()
+		{
+			InvoiceAllocationData data = mDataSource.GetSelectedData();
+			return data == null || data.mTypeUnkown ? null : data.mPROpenItems;
+		}
+
 		public override TVTranslator GetTranslator()
 		{
 			TVTranslator tmp_a = this.mFrame.VTranslator1;

@@ -154,6 +154,16 @@ namespace PersonalAccWrapper
 			mRecord.mOidAssociation = association == null ? "" : association.GetStoreOid();
 		}
 
+		public string GetOidPersonalAccountAssociation()
+		{
+			return mRecord.mOidAssociation;
+		}
+
+		public bool IsWithSubAccounts()
+		{
+			return mRecord.mWithSubAccounts;
+		}
+
 		public void ClearPersonalAccountAssociation()
 		{
 			mRecord.mOidAssociation = "";

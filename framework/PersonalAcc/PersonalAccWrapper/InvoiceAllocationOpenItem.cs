@@ -167,7 +167,7 @@ namespace PersonalAccWrapper
 			mForeignSettlementAmount = (decimal)amount;
 			mBaseSettlementAmount = ToBase(mForeignSettlementAmount);
 			if (recalc)
-				SetDiscount(GetDiscountForAmount(amount).ToDecimal());
+				SetDiscount(GetDiscountForSettlement((decimal)amount));
 		}
 
 		/// <summary>Sets the settled base amount; the foreign amount follows at the allocation's rate.</summary>
@@ -200,20 +200,33 @@ namespace PersonalAccWrapper
 			mHasDiscount = mBaseDiscountAmount != 0m || mForeignDiscountAmount != 0m;
 		}
 
-		/// <summary>The discount the term of payment grants on a settled amount: settlement x p / (100 - p),
-		/// no more than what stays open after the settlement.</summary>
-		public VFixed GetDiscountForAmount(VFixed settlement)
+		/// <summary>The discount the term of payment grants when an amount is paid in full (amount x p / 100).</summary>
+		public VFixed GetDiscountForAmount(VFixed amount)
 		{
-			decimal s = (decimal)settlement;
-			if (mTermDiscountPercent <= 0m || mTermDiscountPercent >= 100m || s == 0m)
+			if (mTermDiscountPercent <= 0m || amount == null)
 				return new VFixed(0m);
-			decimal discount = GetOriginalCurrency().RoundAmount(s * mTermDiscountPercent / (100m - mTermDiscountPercent));
-			decimal rest = mForeignOpenAmount - s;
-			if (Math.Sign(rest) != Math.Sign(s))
+			return new VFixed(GetOriginalCurrency().RoundAmount(amount.ToDecimal() * mTermDiscountPercent / 100m));
+		}
+
+		/// <summary>The discount the term grants on a settled (net) amount: settlement x p / (100 - p), no more
+		/// than what stays open after the settlement.</summary>
+		private decimal GetDiscountForSettlement(decimal settlement)
+		{
+			if (mTermDiscountPercent <= 0m || mTermDiscountPercent >= 100m || settlement == 0m)
+				return 0m;
+			decimal discount = GetOriginalCurrency().RoundAmount(settlement * mTermDiscountPercent / (100m - mTermDiscountPercent));
+			decimal rest = mForeignOpenAmount - settlement;
+			if (Math.Sign(rest) != Math.Sign(settlement))
 				rest = 0m;
 			if (Math.Abs(discount) > Math.Abs(rest))
 				discount = rest;
-			return new VFixed(discount);
+			return discount;
+		}
+
+		/// <summary>The discount percent the item's term grants at the allocation date (0: none).</summary>
+		public VFixed GetTermDiscountPercent()
+		{
+			return new VFixed(mTermDiscountPercent);
 		}
 
 		public bool HasDiscountPercent()

@@ -41,20 +41,36 @@ namespace VarCom10
 			return mState == null || mState.GridIsCellEditable(col, row);
 		}
 
+		/// <summary>True while the state's format callback runs (it may read the cell's text, which asks for the
+		/// formatter again: that inner call gets the plain formatter).</summary>
+		private bool mInFormat;
+
 		public override VCellFormatter GetCellFormatter(int col, int row)
 		{
-			if (mState != null)
+			if (mState != null && !mInFormat)
 			{
-				VCellFormatter formatter = mState.GridGetCellFormatter(col, row);
-				if (formatter != null)
-					return formatter;
-				VFormatType format = VFormatType.NONE;
-				int decimals = 2;
-				mState.GridGetFormat(col, row, ref format, ref decimals);
-				if (format != VFormatType.NONE)
-					return FormatterOf(format, decimals, ShowZero);
+				mInFormat = true;
+				try
+				{
+					return StateFormatter(col, row) ?? base.GetCellFormatter(col, row);
+				}
+				finally
+				{
+					mInFormat = false;
+				}
 			}
 			return base.GetCellFormatter(col, row);
+		}
+
+		private VCellFormatter StateFormatter(int col, int row)
+		{
+			VCellFormatter formatter = mState.GridGetCellFormatter(col, row);
+			if (formatter != null)
+				return formatter;
+			VFormatType format = VFormatType.NONE;
+			int decimals = 2;
+			mState.GridGetFormat(col, row, ref format, ref decimals);
+			return format != VFormatType.NONE ? FormatterOf(format, decimals, ShowZero) : null;
 		}
 
 		protected override void CheckBoxClicked(int col, int row, bool state)
