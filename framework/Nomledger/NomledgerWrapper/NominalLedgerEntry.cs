@@ -111,13 +111,6 @@ namespace NomledgerWrapper
 			return mOidTaxCode;
 		}
 
-		/// <summary>The line's account (an empty one while none is set).</summary>
-		public NominalLedgerItemMedium GetAccount()
-		{
-			NominalLedgerItemShort account = ObjectStore.Get<NominalLedgerItemShort>(mOidAccount.ToString());
-			return account == null ? new NominalLedgerItemMedium() : new NominalLedgerItemMedium(account);
-		}
-
 		public VFixed GetQuantity()
 		{
 			return new VFixed(mQuantity ?? new VFixed());
@@ -127,6 +120,23 @@ namespace NomledgerWrapper
 		public bool IsDebit()
 		{
 			return mDebit != null && mDebit.ToDecimal() != 0m;
+		}
+
+		public bool HasTaxCode()
+		{
+			return TaxCode.GetTaxCode(mOidTaxCode) != null;
+		}
+
+		/// <summary>The line's tax code, or null.</summary>
+		public TaxCode GetTaxCode()
+		{
+			return TaxCode.GetTaxCode(mOidTaxCode);
+		}
+
+		/// <summary>The line's account, or null.</summary>
+		public NominalLedgerItemShort GetAccount()
+		{
+			return mOidAccount.IsEmpty() ? null : ObjectStore.Get<NominalLedgerItemShort>(mOidAccount);
 		}
 
 		public ObjectID GetOidPersonalAccount()

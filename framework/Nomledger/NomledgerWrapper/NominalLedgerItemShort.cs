@@ -15,6 +15,8 @@ namespace NomledgerWrapper
 		protected VString mDescription = new VString();
 		protected VString mShortName = new VString();
 		protected bool mProfit;
+		protected bool mOpenItemManagement;
+		protected string mOidQuantityUnit = "";
 
 		public NominalLedgerItemShort()
 		{
@@ -28,6 +30,8 @@ namespace NomledgerWrapper
 			mDescription = new VString(other.mDescription);
 			mShortName = new VString(other.mShortName);
 			mProfit = other.mProfit;
+			mOpenItemManagement = other.mOpenItemManagement;
+			mOidQuantityUnit = other.mOidQuantityUnit;
 		}
 
 		/// <summary>The ledger's accounts of the given class, by code.</summary>
@@ -89,6 +93,24 @@ namespace NomledgerWrapper
 		public bool IsProfit()
 		{
 			return mProfit;
+		}
+
+		/// <summary>True when postings on the account carry a quantity (a unit is set for it).</summary>
+		public bool HasQuantity()
+		{
+			return GetQuantity().GetQuantityUnit() != null;
+		}
+
+		/// <summary>The quantity the account's postings carry (its unit).</summary>
+		public NominalLedgerItemQuantity GetQuantity()
+		{
+			return new NominalLedgerItemQuantity(FrameworkWrapper.QuantityUnit.GetQuantityUnit(mOidQuantityUnit));
+		}
+
+		/// <summary>True when the account keeps open items (its debit and credit lines are allocated against each other).</summary>
+		public bool IsOpenItemManagement()
+		{
+			return mOpenItemManagement;
 		}
 
 		public void Dispose()

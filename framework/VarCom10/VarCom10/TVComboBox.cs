@@ -89,10 +89,12 @@ namespace VarCom10
 				VItems = mVItems;
 		}
 
-		/// <summary>The items are taken again from VItems (a list whose entries may have changed).</summary>
+		/// <summary>Takes the items again from VItems, keeping the selected place where it still exists.</summary>
 		public void Reload()
 		{
+			int index = SelectedIndex;
 			LocaleChanged();
+			SelectedIndex = index < Items.Count ? index : -1;
 		}
 
 		/// <summary>True when the selection differs from the one before the last change.</summary>
