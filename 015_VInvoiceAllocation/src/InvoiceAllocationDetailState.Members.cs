@@ -61,6 +61,7 @@ namespace VInvoiceAllocation
 					ForeignShow();
 					BaseShow();
 					FillData();
+					NotifyState(StateChangeIds.BALANCE_CHANGED);
 				}
 				mDocumentController.SetBoInterface(mBo);
 				mDocumentController.UpdateActions();

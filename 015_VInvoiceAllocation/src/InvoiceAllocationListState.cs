@@ -101,6 +101,7 @@ namespace VInvoiceAllocation
             mTextList.Add("The allocation is finished.");
             mTextList.Add("The adjustments of the allocation have been journalized.");
             mSelectCancelDate = new TVSelectCancelDate();
+            SetPrintHelper(new VPrintHelper(this, controller));
         }
         public override TVTranslator GetTranslator()
         {

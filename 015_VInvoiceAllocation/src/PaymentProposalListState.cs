@@ -124,7 +124,7 @@ namespace VInvoiceAllocation
 						return result;
 					}
 					string objectId_AR = "";
-					if (!invoiceAllocationData.mTypeUnkown && invoiceAllocationData.mPROpenItems != null)
+					if (!invoiceAllocationData.mTypeUnkown && invoiceAllocationData.mPROpenItems != null && invoiceAllocationData.mPROpenItems.Count > 0)
 					{
 						// Only the first PR open item supplies the object id; with an unknown type
 						// or no PR items the lookup runs with an empty id.

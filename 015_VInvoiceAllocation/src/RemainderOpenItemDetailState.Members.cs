@@ -34,6 +34,9 @@ namespace VInvoiceAllocation
 			mLanguageStringList = new LanguageStringList();
 			mCountryShortStringList = new CountryShortStringList();
 			mOneOffMap = new SortedList<string, InvoiceAllocationOpenItem>();
+			mFrame.LanguageComboBox.VItems = mLanguageStringList;
+			mFrame.CountryComboBox.VItems = mCountryShortStringList;
+			mFrame.TypeOfPayment1ComboBox.Items.AddRange(mPASupplierPaymentTypeStringList.Strings.ToArray());
 			InitializeFrame();
 			SetInvoiceReceivable(true);
 		}

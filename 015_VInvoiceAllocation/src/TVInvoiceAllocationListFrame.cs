@@ -869,6 +869,9 @@ namespace VInvoiceAllocation
             // and focused before the state switch so the linked invoice opens over it.
             this.Parent.Parent.Parent.BringToFront();
             this.Parent.Parent.Parent.Focus();
+            // The message carries the object ID of the business invoice/voucher.
+            if (param1 is string)
+                this.BIVVObjectDetails.ObjectID = (string)param1;
             // Switches to the existing business invoice/voucher. The ancestor is shown and focused
             // again afterwards because the switch may move focus elsewhere.
             mState.SwitchTo_Exist_BIV();

@@ -133,6 +133,11 @@ namespace PersonalAccWrapper
 			return mOidOpenItem.Length == 0;
 		}
 
+		/// <summary>An item is stored with its allocation (InvoiceAllocation.Commit), never on its own.</summary>
+		public void Commit()
+		{
+		}
+
 		public ObjectID GetObjectID()
 		{
 			return new ObjectID(mOidOpenItem);

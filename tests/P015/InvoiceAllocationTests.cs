@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using PersonalAccWrapper;
+using Tests.Framework;
+using VarCom10;
+using VInvoiceAllocation;
+using Xunit;
+
+namespace Tests.P015
+{
+	/// <summary>The jobs of the invoice allocation view (015), run from the main window on the seed records.</summary>
+	public class InvoiceAllocationTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private TVInvoiceAllocationForm mForm;
+
+		public void Dispose()
+		{
+			mHost.Dispose();
+		}
+
+		private void Open<T>(string parameter = "") where T : TVInvoiceAllocationForm
+		{
+			mForm = mHost.OpenView<T>(parameter);
+		}
+
+		private VDocumentController Controller()
+		{
+			return mForm.GetDocumentController();
+		}
+
+		private InvoiceAllocationListState List()
+		{
+			return (InvoiceAllocationListState)Controller().GetState(InvoiceAllocationListState.STATE_ID);
+		}
+
+		private InvoiceAllocationDetailState Detail()
+		{
+			return (InvoiceAllocationDetailState)Controller().GetState(InvoiceAllocationDetailState.STATE_ID);
+		}
+
+		private List<string> ListedAccounts()
+		{
+			return List().GetBoList().Select(a => (string)a.GetAccountCode()).ToList();
+		}
+
+		/// <summary>Opens the customer view with all allocations listed and the detail of that account's one.</summary>
+		private void OpenDetail(string accountCode)
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			List().SetSelected(ListedAccounts().IndexOf(accountCode));
+			mHost.RunAction("DetailAction");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+		}
+
+		private static OpenItem Stored(string oid)
+		{
+			return OpenItem.GetOpenItem(new ObjectID(oid));
+		}
+
+		[Fact]
+		public void ReceiptIsAllocatedAutomaticallyWithDiscountAndSaved()
+		{
+			OpenDetail("K1001");
+			Detail().LoadAndTryAllOP();
+			Assert.True(Detail().IsOk());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(0m, Stored("OI-K1001-1").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(0m, Stored("OI-K1001-2").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(0m, Stored("OI-K1001-4").GetForeignOpenAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void ForeignCurrencyReceiptSettlesInvoiceWithCurrencyGain()
+		{
+			OpenDetail("K1002");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2101");
+			items.DoCheckBox(16, row, true, true);
+			InvoiceAllocationOpenItem invoice = items.GetBoList()[row];
+			Assert.Equal(920m, invoice.GetBaseSettlementAmount().ToDecimal());
+			Assert.Equal(-20m, invoice.GetGainLossAmount().ToDecimal());
+			Assert.True(Detail().IsOk());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(0m, Stored("OI-K1002-1").GetBaseOpenAmount().ToDecimal());
+			Assert.Equal(0m, Stored("OI-K1002-2").GetBaseOpenAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void UnallocatedRestBecomesRemainderOpenItem()
+		{
+			OpenDetail("K1001");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			items.DoCheckBox(16, items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2001"), true, true);
+			Assert.False(Detail().IsOk());
+			items.AddRemainderOpenItemAction();
+			Assert.IsType<RemainderOpenItemDetailState>(Controller().GetCurrentState());
+			mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit.Text = "REST-2001";
+			mHost.RunAction("BackAction");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			Assert.True(Detail().IsOk());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(0m, Stored("OI-K1001-4").GetForeignOpenAmount().ToDecimal());
+			Assert.Contains(OpenItem.GetOpenItems("PA-DE01-K1001"), o => o.GetForeignOpenAmount().ToDecimal() == -390m);
+		}
+
+		[Fact]
+		public void FinishedAllocationIsDeletedAtAReversalDate()
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			List().SetSelected(ListedAccounts().IndexOf("K1000"));
+			EventHandler answer = delegate
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					if (form is VPersonalAccountDialogs.TVSelectCancelDate && form.Visible && form.DialogResult == DialogResult.None)
+						form.DialogResult = DialogResult.OK;
+			};
+			Application.Idle += answer;
+			try
+			{
+				mHost.RunAction("DeleteAction");
+			}
+			finally
+			{
+				Application.Idle -= answer;
+			}
+			Assert.Contains(mHost.GetMessages(), m => m.Contains("reversed at a date"));
+			Assert.DoesNotContain("K1000", ListedAccounts());
+			Assert.Equal(5000m, Stored("OI-K1000-1").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(-5000m, Stored("OI-K1000-2").GetForeignOpenAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void AllocationIsSetToDoneAndItsAdjustmentsJournalized()
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			List().SetSelected(ListedAccounts().IndexOf("K1001"));
+			Assert.True(List().CanSetToDone());
+			Assert.False(List().CanJournalizeAdjustments());
+			List().SetToDone();
+			Assert.False(List().GetSelected().GetInvoiceAllocationShort().IsUnfinished());
+			List().JournalizeAdjustments();
+			Assert.Contains(mHost.GetMessages(), m => m.Contains("journalized"));
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(OpenItemAllocationStatusEnum.FINISHED, List().GetBoList()[ListedAccounts().IndexOf("K1001")].GetInvoiceAllocationShort().GetStatus());
+		}
+
+		[Fact]
+		public void AllocationIsPrintedWithItsItems()
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			List().SetSelected(ListedAccounts().IndexOf("K1000"));
+			mHost.RunAction("PrintAction");
+			string report = System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")).Single();
+			Assert.Contains("AR-1001", System.IO.File.ReadAllText(report));
+		}
+
+		[Fact]
+		public void CustomerCodeOfTheHostFiltersTheList()
+		{
+			Open<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1002");
+			Assert.Equal("K1002", mForm.VInvoiceAllocationListFrame1.PersonalAccountEdit.Text);
+			Assert.Equal(new[] { "K1002" }, ListedAccounts());
+		}
+
+		[Fact]
+		public void SupplierPaymentOpensOnItsPaymentProposal()
+		{
+			Open<TVSupplierInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "L2000" }, ListedAccounts());
+			List().SetSelected(0);
+			mHost.RunAction("DetailAction");
+			Assert.IsType<PaymentProposalListState>(Controller().GetCurrentState());
+			mHost.RunAction("DetailAction");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			Assert.Equal(750m, Detail().GetSelectedData().mPROpenItems[0].GetForeignOpenAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void BusinessVoucherMessageOpensItsAllocation()
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.BIVVObjectDetails.SendMessage(ObjectDetailsMsg.ODMSG_USER, "CT-DE01-0312");
+			TestHost.Pump();
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			Assert.Equal("K1001", (string)Detail().GetSelectedData().mPersonalAccountCode);
+		}
+
+		[Fact]
+		public void CustomerListShowsTheCustomersAllocations()
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "K1000", "K1001", "K1002" }, ListedAccounts().OrderBy(c => c));
+		}
+	}
+}
