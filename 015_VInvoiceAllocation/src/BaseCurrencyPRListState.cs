@@ -146,9 +146,7 @@ namespace VInvoiceAllocation {
                 mGrid.SetCellValue(1, mPos, selected.GetDocumentDate());	// Document Date
                 mGrid.SetCellValue(2, mPos, selected.GetValueDate()); 	// value date
                 mGrid.SetCellValue(23, mPos, selected.GetTransactionDate());	//(hidden) Transaction date
-                // This write goes to column 22, the same column as the ledger-type write above, so
-                // the financial year code is the value that remains.
-                mGrid.SetCellValue(22, mPos, selected.GetFinancialYearCode());    // (hidden) Financial Year/Accounting Period
+                mGrid.SetCellValue(24, mPos, selected.GetFinancialYearCode());    // (hidden) Financial Year/Accounting Period
                 // For buying and selling, the type column shows invoice or credit note from
                 // mInvoiceCreditNoteList; other open item types leave it unset. All other
                 // transactions show the transaction type name.

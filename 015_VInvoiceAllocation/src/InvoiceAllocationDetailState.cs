@@ -920,6 +920,8 @@ namespace VInvoiceAllocation
 				mData = null;
 			}
 			this.mData = this.mDataSource.GetSelectedData();
+			if(mData == null)
+				throw new InternalException("InvoiceAllocationDetailState::ResetData() Incorrect Data supplied!");
 			mData.mTransactionDate.op_Assign(mFrame.VTransactionDateFinancialYearPanel1.GetDate());
 			mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear(ref fY);
 			using(fY)
@@ -927,10 +929,6 @@ namespace VInvoiceAllocation
 				mData.mFinancialYear.Assign(fY);
 			}
 			mData.mInvoiceAllocation.Reload();
-			// This check runs after mData has been used, so it never catches a null from the data
-			// source.
-			if(!mData.mTypeUnkown && mData == null)
-				throw new InternalException("InvoiceAllocationDetailState::ResetData() Incorrect Data supplied!");
 		}
 
 		public override void EndLocaleUpdate()

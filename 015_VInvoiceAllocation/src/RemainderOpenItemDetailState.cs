@@ -440,11 +440,11 @@
               // in ForeignAmountChanged while typing.
               if (isRemainderInvoice)
               {
-                mBo.SetOpenItemType(OpenItemTypeEnum.OpenItemTypeSuppInvoice);
+                mBo.SetOpenItemType(IsInvoiceReceivable() ? OpenItemTypeEnum.RECEIVABLE_INVOICE : OpenItemTypeEnum.OpenItemTypeSuppInvoice);
               }
               else
               {
-                mBo.SetOpenItemType(OpenItemTypeEnum.OpenItemTypeSuppCreditNote);
+                mBo.SetOpenItemType(IsInvoiceReceivable() ? OpenItemTypeEnum.RECEIVABLE_CREDIT_NOTE : OpenItemTypeEnum.OpenItemTypeSuppCreditNote);
               }
 
               entryOpenItem.SetInvoiceValueDate(mFrame.ValueDateDateField.GetVDate());
@@ -1368,11 +1368,11 @@
           {
             if (IsRemainderInvoice(amount))
             {
-              mBo.SetOpenItemType(OpenItemTypeEnum.OpenItemTypeSuppInvoice);
+              mBo.SetOpenItemType(IsInvoiceReceivable() ? OpenItemTypeEnum.RECEIVABLE_INVOICE : OpenItemTypeEnum.OpenItemTypeSuppInvoice);
             }
             else
             {
-              mBo.SetOpenItemType(OpenItemTypeEnum.OpenItemTypeSuppCreditNote);
+              mBo.SetOpenItemType(IsInvoiceReceivable() ? OpenItemTypeEnum.RECEIVABLE_CREDIT_NOTE : OpenItemTypeEnum.OpenItemTypeSuppCreditNote);
             }
 
             mBo.SetForeignOriginalAmount(amount);

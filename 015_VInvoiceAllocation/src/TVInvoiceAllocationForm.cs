@@ -175,6 +175,7 @@ namespace VInvoiceAllocation
 			SetDelete(mInvoiceAllocationController.IsDeleteable());
 			SetPrint(mInvoiceAllocationController.IsPrintable());
 			SetReload(mInvoiceAllocationController.IsReloadable());
+			DoneAction.Enabled = mInvoiceAllocationListState.IsCurrentState() && mInvoiceAllocationListState.CanSetToDone();
 		}
 
 		public override VarCom10.VDocumentController GetDocumentController()
@@ -782,10 +783,6 @@ namespace VInvoiceAllocation
 			this.ActionList1.Actions.Add(this.OldOpAction);
 			this.ActionList1.Actions.Add(this.AllTryOPAction);
 			this.ActionList1.Actions.Add(this.DateTryOPAction);
-			this.ActionList1.Actions.Add(this.DoneAction);
-			this.ActionList1.Actions.Add(this.DateTryOPAction);
-			this.ActionList1.Actions.Add(this.AllTryOPAction);
-			this.ActionList1.Actions.Add(this.OldOpAction);
 			this.ActionList1.Actions.Add(this.ActionCallArchive);
 			this.ActionList1.Actions.Add(this.ActionCallNativeArchive);
 			this.ActionList1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ActionList1.BackgroundImage")));

@@ -1306,7 +1306,6 @@ namespace VInvoiceAllocation
 			this.TaxDateVDateField.Size = new System.Drawing.Size(120, 21);
 			this.TaxDateVDateField.TabIndex = 7;
             this.TaxDateVDateField.TextChanged += new System.EventHandler(this.Change);
-			this.TaxDateVDateField.Leave += new System.EventHandler(this.ValueDateDateFieldExit);
 			//
 			// BankPanel
 			//

@@ -452,6 +452,7 @@ namespace VInvoiceAllocation
 			{
 				this.mPos = pos;
 				this.mGrid.SelectRow(this.mPos);
+				tmp_a = true;
 				return tmp_a;
 			}
 		}

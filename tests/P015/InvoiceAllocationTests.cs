@@ -201,6 +201,61 @@ namespace Tests.P015
 			Assert.Equal("K1001", (string)Detail().GetSelectedData().mPersonalAccountCode);
 		}
 
+		/// <summary>Opens the supplier payment's allocation, settles the invoice in full (50 more than paid)
+		/// and goes to the write-off page of that difference.</summary>
+		private void OpenWriteOffOfSupplierDifference()
+		{
+			Open<TVSupplierInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			List().SetSelected(0);
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("DetailAction");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			items.DoCheckBox(16, items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "ER-3001"), true, true);
+			Assert.False(Detail().IsOk());
+			Assert.True(mForm.InvoiceAllocationDetailFrame_0.AdjustmentVCheckBox.Enabled);
+			mForm.InvoiceAllocationDetailFrame_0.AdjustmentVCheckBox.Checked = true;
+			Detail().DoAdjustment();
+			TestHost.Pump();
+			Assert.IsType<InvoiceAllocationAdjustmentDetailState>(Controller().GetCurrentState());
+		}
+
+		private void SetCounterLine(string account, string debit, string credit)
+		{
+			Nomledger.TVNominalLedgerSplitPanel panel = mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1;
+			while (panel.Grid.Rows.Count - 1 <= 1)
+				panel.Grid.Rows.Add();
+			panel.Grid.Rows[1].Cells[Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT].Value = account;
+			panel.Grid.Rows[1].Cells[Nomledger.TVNominalLedgerSplitPanel.COL_DEBIT].Value = debit;
+			panel.Grid.Rows[1].Cells[Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT].Value = credit;
+		}
+
+		[Fact]
+		public void SupplierDifferenceIsWrittenOffAndPosted()
+		{
+			OpenWriteOffOfSupplierDifference();
+			SetCounterLine("4930", "", "50");
+			mHost.RunAction("BackAction");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			Assert.True(Detail().IsOk());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(0m, Stored("OI-L2000-1").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(0m, Stored("OI-L2000-2").GetForeignOpenAmount().ToDecimal());
+			Assert.Contains(NomledgerWrapper.NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")), t => t.GetEntries().Exists(e => (string)e.GetAccountCode() == "4930"));
+		}
+
+		[Fact]
+		public void WriteOffThatDoesNotBalanceIsRefused()
+		{
+			OpenWriteOffOfSupplierDifference();
+			SetCounterLine("4930", "", "40");
+			mHost.RunAction("BackAction");
+			Assert.Contains("Adjustment isn't balanced!", mHost.GetMessages());
+			Assert.IsType<InvoiceAllocationAdjustmentDetailState>(Controller().GetCurrentState());
+		}
+
 		[Fact]
 		public void CustomerListShowsTheCustomersAllocations()
 		{

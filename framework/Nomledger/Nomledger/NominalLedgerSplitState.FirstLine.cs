@@ -14,6 +14,8 @@ namespace Nomledger
 	public partial class NominalLedgerSplitState
 	{
 		private TaxCode mPreferredTaxCode;
+		/// <summary>What SetFirst* put into the first line (null: nothing), kept when the lines are set again.</summary>
+		private string[] mFirstLine;
 		private bool mFirstGrossEditable = true;
 		private bool mFirstTaxEditable = true;
 
@@ -31,6 +33,9 @@ namespace Nomledger
 			try
 			{
 				FirstRow().Cells[column].Value = text;
+				if (mFirstLine == null)
+					mFirstLine = new string[TVNominalLedgerSplitPanel.COL_TAXCODE + 1];
+				mFirstLine[column] = text;
 			}
 			finally
 			{
@@ -94,6 +99,19 @@ namespace Nomledger
 		public TaxCode GetPreferredTaxCode()
 		{
 			return mPreferredTaxCode;
+		}
+
+		/// <summary>Set lines without a first line of their own (a new write-off's none) keep the one fixed by
+		/// SetFirst*.</summary>
+		private void KeepFirstLine()
+		{
+			if (mFirstLine == null || (mFrame.Grid.Rows.Count > 0 && !mFrame.Grid.Rows[0].IsNewRow))
+				return;
+			for (int column = 0; column < mFirstLine.Length; column++)
+			{
+				if (mFirstLine[column] != null)
+					SetFirstCell(column, mFirstLine[column]);
+			}
 		}
 
 		/// <summary>The amounts changed their rate: the listeners reckon the sums again.</summary>

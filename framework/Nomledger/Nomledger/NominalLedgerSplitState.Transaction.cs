@@ -82,6 +82,7 @@ namespace Nomledger
 		public void SetEntries(List<NominalLedgerEntry> entries)
 		{
 			SetEntryPresets(entries.Select(e => e.ToEntryPreset()).ToList());
+			KeepFirstLine();
 		}
 
 		/// <summary>The tax lines follow from the lines' tax codes (see GetTaxEntries); the given ones are not kept.</summary>

@@ -132,11 +132,11 @@ namespace NomledgerComponents
 			}
 		}
 
-		/// <summary>Hands out a copy of the selected document type (null when none is selected).</summary>
+		/// <summary>Hands out a copy of the selected document type (a new, empty one when none is selected).</summary>
 		public void GetDocumentType(ref DocumentType documentType)
 		{
 			int index = DocumentTypeComboBox.SelectedIndex - 1;
-			documentType = index >= 0 && index < mDocumentTypes.Count ? new DocumentType(mDocumentTypes[index]) : null;
+			documentType = index >= 0 && index < mDocumentTypes.Count ? new DocumentType(mDocumentTypes[index]) : new DocumentType();
 		}
 
 		/// <summary>Selects the document type (none for an empty or unknown one) without raising OnChange.</summary>
