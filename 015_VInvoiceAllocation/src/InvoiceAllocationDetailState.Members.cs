@@ -121,7 +121,8 @@ namespace VInvoiceAllocation
 				mFrame.VTransactionDateFinancialYearPanel1.SetCompanyShort(mStateHelper.GetCompanyShort());
 				VDate date = mBo.GetAllocationDate();
 				mFrame.VTransactionDateFinancialYearPanel1.SetDate(date.IsEmpty() ? VDate.Today() : date);
-				FinancialYear year = ObjectStore.Get<FinancialYear>(mBo.GetFinancialYearOid());
+				FinancialYear year = ObjectStore.Get<FinancialYear>(mBo.GetFinancialYearOid())
+					?? FinancialYear.GetFinancialYears(new ObjectID(mStateHelper.GetCompanyShort().ObjectID)).Find(y => y.Contains(date.IsEmpty() ? VDate.Today() : date));
 				if (year != null)
 					mFrame.VTransactionDateFinancialYearPanel1.SetFinancialYear(year);
 				mFrame.UnfinishedCheckBox.Checked = mBo.GetInvoiceAllocationShort().IsUnfinished();

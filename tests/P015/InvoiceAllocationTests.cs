@@ -257,6 +257,78 @@ namespace Tests.P015
 		}
 
 		[Fact]
+		public void SettlementTypedInForeignGridGetsTermDiscount()
+		{
+			OpenDetail("K1001");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2002");
+			string value = "490";
+			bool valid = false;
+			items.GridEditorExit(10, row, ref value, ref valid);
+			InvoiceAllocationOpenItem invoice = items.GetBoList()[row];
+			Assert.Equal(10m, invoice.GetForeignDiscountAmount().ToDecimal());
+			Assert.True(invoice.IsOk());
+			Assert.Equal(-490m, Detail().GetSelectedData().mPROpenItems[0].GetBaseSettlementAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void NewAllocationOfAccountClearsCreditNoteAgainstInvoice()
+		{
+			Open<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1001");
+			mHost.RunAction("NewAction");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			Assert.True(Detail().GetSelectedData().mTypeUnkown);
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			int credit = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "GS-2001");
+			int invoice = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2002");
+			items.DoCheckBox(16, credit, true, true);
+			string value = "100";
+			bool valid = false;
+			items.GridEditorExit(10, invoice, ref value, ref valid);
+			Assert.True(Detail().IsOk());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(0m, Stored("OI-K1001-3").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(400m, Stored("OI-K1001-2").GetForeignOpenAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void ChangedRateAppliesToEveryItemOfTheCurrency()
+		{
+			OpenDetail("K1002");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2101");
+			Assert.False(items.IsRateChangeAble(row));
+			items.DoCheckBox(16, row, true, true);
+			Detail().GetCurrencyMaintainer().SetCurrencyRate(new VString("USD"), new FrameworkWrapper.ConversionRate(new VFixed(0.95m), false));
+			Assert.Equal(0.95m, items.GetBoList()[row].GetConversionRate().GetRate().ToDecimal());
+			Assert.Equal(950m, items.GetBoList()[row].GetBaseSettlementAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void OpenItemHistoryShowsTheItem()
+		{
+			OpenDetail("K1001");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			items.SetSelected(items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2001"));
+			items.NextState(StateNavigation.NEXT_STATE);
+			OpenItemDetailState history = Assert.IsType<OpenItemDetailState>(Controller().GetCurrentState());
+			Assert.Equal("AR-2001", mForm.OpenItemDetailPanel1.ReferenceEdit.Text);
+			Assert.Empty(history.GetOpenItemAllocationListState().GetBoList());
+		}
+
+		[Fact]
+		public void ArchiveIsRefusedWithoutItsLicence()
+		{
+			OpenDetail("K1001");
+			Detail().CallArchive(false);
+			Assert.Contains("The document archive is not licensed.", mHost.GetMessages());
+		}
+
+		[Fact]
 		public void CustomerListShowsTheCustomersAllocations()
 		{
 			Open<TVCustomerInvoiceAllocationForm>();
