@@ -4,10 +4,7 @@ using System.Text;
 using VarCom10;
 using BaseWrapper;
 using BasicCostingWrapper;
-using BaseStringLists;
-using WinStringLists;
 using PersonalAccWrapper;
-using PersonalAccStringLists;
 using NomledgerWrapper;
 using NomledgerStringLists;
 
@@ -55,6 +52,30 @@ namespace VInvoiceAllocation {
             }
             mBos = null;
         }
+        /// <summary>The payment/receipt in base currency of the detail page (parent).</summary>
+        public BaseCurrencyPRListState(TVBaseCurrencyPRListFrame frame, VDocumentController controller, DataSource<InvoiceAllocation, InvoiceAllocationData> dataSource, InvoiceAllocationDetailState parent)
+            : base(frame.Grid, controller) {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mParent = parent;
+            mTransactionTypeStringList = new TransactionTypeStringList();
+            mTextList.Add("Receipt");
+            mTextList.Add("Payment");
+            mTextList.Add("Receipt residue");
+            mTextList.Add("Payment residue");
+            mInvoiceCreditNoteList.Add("Invoice");
+            mInvoiceCreditNoteList.Add("Credit note");
+            mGainLossList.Add("Loss");
+            mGainLossList.Add("Gain");
+        }
+
+        /// <summary>The payment/receipt of the allocation (none while its type is unknown).</summary>
+        public override System.Collections.Generic.List<InvoiceAllocationOpenItem> GetBos() {
+            InvoiceAllocationData data = mDataSource.GetSelectedData();
+            return data == null || data.mTypeUnkown ? null : data.mPROpenItems;
+        }
+
         public override TVTranslator GetTranslator() {
             TVTranslator result = mFrame.VTranslator1;
             return result;
@@ -125,9 +146,7 @@ namespace VInvoiceAllocation {
                 mGrid.SetCellValue(1, mPos, selected.GetDocumentDate());	// Document Date
                 mGrid.SetCellValue(2, mPos, selected.GetValueDate()); 	// value date
                 mGrid.SetCellValue(23, mPos, selected.GetTransactionDate());	//(hidden) Transaction date
-                // This write goes to column 22, the same column as the ledger-type write above, so
-                // the financial year code is the value that remains.
-                mGrid.SetCellValue(22, mPos, selected.GetFinancialYearCode());    // (hidden) Financial Year/Accounting Period
+                mGrid.SetCellValue(24, mPos, selected.GetFinancialYearCode());    // (hidden) Financial Year/Accounting Period
                 // For buying and selling, the type column shows invoice or credit note from
                 // mInvoiceCreditNoteList; other open item types leave it unset. All other
                 // transactions show the transaction type name.

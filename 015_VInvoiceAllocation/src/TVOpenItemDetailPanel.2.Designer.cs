@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using VarComFramework;
 using VarCom10;
-using PersonalAccount;
-using PersonalAccountHelpers;
 using VPersonalAccountDialogs;
 using VPersonalAccComponents;
 
@@ -1309,7 +1306,6 @@ namespace VInvoiceAllocation
 			this.TaxDateVDateField.Size = new System.Drawing.Size(120, 21);
 			this.TaxDateVDateField.TabIndex = 7;
             this.TaxDateVDateField.TextChanged += new System.EventHandler(this.Change);
-			this.TaxDateVDateField.Leave += new System.EventHandler(this.ValueDateDateFieldExit);
 			//
 			// BankPanel
 			//

@@ -98,6 +98,12 @@ namespace VarCom10
 			SelectedIndex = index < Items.Count ? index : -1;
 		}
 
+		/// <summary>True when the selection differs from the one before the last change.</summary>
+		public bool IsChanged()
+		{
+			return OldIndex != SelectedIndex;
+		}
+
 		public bool IsRequiredMissing()
 		{
 			return mRequired && SelectedIndex < 0 && Text.Trim().Length == 0;
