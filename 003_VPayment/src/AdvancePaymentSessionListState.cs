@@ -12,7 +12,7 @@ namespace VPayment
     /// <para>List of advance payment session records.</para>
     /// </summary>
     [SuppressMessage("Microsoft.MSInternal", "CA904:DeclareTypesInNamespaces", Justification = "This entry point class provides the 'API' between the integrated player and this framework component.")]
-    public class AdvancePaymentSessionListState : VAccountingCallbackListState<AdvancePaymentSession, AdvancePaymentSessionCallback, EmptyData>
+    public class AdvancePaymentSessionListState : VNewAccountingCallbackListState<AdvancePaymentSession, AdvancePaymentSessionCallback, EmptyData>
     {
         /// <summary>
         /// <para>The state's unique id.</para>

@@ -603,7 +603,7 @@ namespace VPayment
                                 mBos[e.RowIndex].Iban = bank.OtherReference;
                                 mBos[e.RowIndex].Swift = bank.Swift;
                             }
-                            mBos[e.RowIndex].OidPersonalAccountBankAddress = bank.Country.ObjectID;                            
+                            mBos[e.RowIndex].OidPersonalAccountBankAddress = bankAddress.ObjectID;                            
                         }
                         EnableSave();
                     }
@@ -781,33 +781,33 @@ namespace VPayment
 				// The display string is stored on the payment as well so that SortGrid can sort by
 				// it; bases with no matching list leave the cell empty.
 				case 19: // TypeOfAdvice
-					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_NEWSESSION ||
-						mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_UNPROCESSEDPAYMENT)
+					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro ||
+						mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport)
 					{
 						e.Value = mGeneratePaymentPaymentTypeStringList.GetString(item.TypeOfAdvice);
 						item.TypeOfAdviceDisplayString = mGeneratePaymentPaymentTypeStringList.GetString(item.TypeOfAdvice);
 					}
 					else
-					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_REPAYMENT)
+					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro)
 					{
 						e.Value = mGenerateRePaymentTypeStringList.GetString(item.TypeOfAdvice);
 						item.TypeOfAdviceDisplayString = mGenerateRePaymentTypeStringList.GetString(item.TypeOfAdvice);
 					}
 					else
-					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_DIRECTDEBIT)
+					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban)
 					{
 						e.Value = mDirectDebitPaymentTypeStringList.GetString(item.TypeOfAdvice);
 						item.TypeOfAdviceDisplayString = mDirectDebitPaymentTypeStringList.GetString(item.TypeOfAdvice);
 					}
 					else
-					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_DEBITBILL ||
-						mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_COLLECTBILL)
+					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro ||
+						mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet)
 					{
 						e.Value = mBillPaymentTypeStringList.GetString(item.TypeOfAdvice);
 						item.TypeOfAdviceDisplayString = mBillPaymentTypeStringList.GetString(item.TypeOfAdvice);
 					}
 					else
-					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_REVERSEFACTORING)
+					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecheque)
                     {
                         e.Value = mReverseFactoringPaymentTypeStringList.GetString(item.TypeOfAdvice);
 						item.TypeOfAdviceDisplayString = mReverseFactoringPaymentTypeStringList.GetString(item.TypeOfAdvice);
@@ -1057,7 +1057,7 @@ namespace VPayment
                 // Member and ESR numbers belong to one slip, so they are cleared unless a new
                 // session or repayment has a payment by slip with exactly one open item; for other
                 // payment bases they are always cleared.
-                if( mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_NEWSESSION )
+                if( mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro )
                 {
                     if( !( GetSelected().TypeOfAdvice == PaymentTypeEnum.PAYMENTTYPE_PAYMENTBYSLIP && GetSelected().GeneratePaymentOpenItemsCount == 1 ) ) // LV dependent
                     {
@@ -1065,7 +1065,7 @@ namespace VPayment
                         GetSelected().EsrNumber = "";
                     }
                 }
-                else if( mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_REPAYMENT )
+                else if( mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro )
                 {
                     if( !( GetSelected().TypeOfAdvice == PaymentTypeEnum.PAYMENTTYPE_PAYMENTBYSLIP && GetSelected().GeneratePaymentOpenItemsCount == 1 ) ) // LV dependent
                     {
@@ -1280,29 +1280,29 @@ namespace VPayment
 			VarCom10.VEnumStringList<FrameworkWrapper.PaymentTypeEnum> stringList = null;
 
 			stringList = null;
-			if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_NEWSESSION ||
-				mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_UNPROCESSEDPAYMENT)
+			if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro ||
+				mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport)
 			{
 				stringList = mGeneratePaymentPaymentTypeStringList;
 			}
 			else
-				if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_REPAYMENT)
+				if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro)
 				{
 					stringList = mGenerateRePaymentTypeStringList;
 				}
 				else
-					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_DIRECTDEBIT)
+					if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban)
 					{
 						stringList = mDirectDebitPaymentTypeStringList;
 					}
 					else
-						if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType()==PaymentBaseEnum.PAYMENTBASE_DEBITBILL ||
-							mController.GetPaymentBaseFromType().GetPaymentBaseFromType()==PaymentBaseEnum.PAYMENTBASE_COLLECTBILL)
+						if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType()==(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro ||
+							mController.GetPaymentBaseFromType().GetPaymentBaseFromType()==(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet)
 						{
 							stringList = mBillPaymentTypeStringList;
 						}
 			else
-			if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseEnum.PAYMENTBASE_REVERSEFACTORING)
+			if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecheque)
             {
                 stringList = mReverseFactoringPaymentTypeStringList;
             }

@@ -4,7 +4,7 @@ using VarCom10;
 namespace VPayment
 {
 	public class GeneratePaymentSessionListState :
-		VAccountingCallbackListState<
+		VNewAccountingCallbackListState<
 			CashbookWrapper.GeneratePaymentSession,
 			CashbookWrapper.GeneratePaymentSessionCallback,
 			EmptyData
@@ -136,31 +136,31 @@ namespace VPayment
 					query.SetPaymentCountry(FrameworkWrapper.PaymentCountryEnum.paymentcountrysweden);
 				}
 
-				// The form type follows the controller's payment base. Any base not listed, cheque
-				// included, is queried as carnet.
+				// The form type follows the controller's payment base; the last one, cheque
+				// (reverse factoring), is queried as cheque.
 				if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban)
 				{
-					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypeiban, query));
+					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban, query));
 				}
 				else if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro)
 				{
-					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypebankgiro, query));
+					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro, query));
 				}
 				else if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport)
 				{
-					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypepaymentimport, query));
+					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport, query));
 				}
 				else if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro)
 				{
-					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypeplusgiro, query));
+					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro, query));
 				}
 				else if (mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro)
 				{
-					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypeautogiro, query));
+					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro, query));
 				}
 				else
 				{
-					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypecarnet, query));
+					return (CashbookWrapper.GeneratePaymentSession.GetGeneratePaymentSessions(FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecheque, query));
 				}
 			}
 		}
@@ -472,7 +472,7 @@ namespace VPayment
 			{
 				newGeneratePaymentSession = new CashbookWrapper.GeneratePaymentSession
 				(
-					FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypeiban,
+					FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban,
 					FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined,
 					(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban
 				);
@@ -481,7 +481,7 @@ namespace VPayment
 			{
 				newGeneratePaymentSession = new CashbookWrapper.GeneratePaymentSession
 				(
-					FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypebankgiro,
+					FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro,
 					FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined,
 					(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro
 				);
@@ -490,7 +490,7 @@ namespace VPayment
 			{
 				newGeneratePaymentSession = new CashbookWrapper.GeneratePaymentSession
 				(
-					FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypepaymentimport,
+					FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport,
 					FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined,
 					(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport
 				);
@@ -499,7 +499,7 @@ namespace VPayment
 			{
 				newGeneratePaymentSession = new CashbookWrapper.GeneratePaymentSession
 				(
-					FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypeplusgiro,
+					FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro,
 					FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined,
 					(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro
 				);
@@ -508,7 +508,7 @@ namespace VPayment
 			{
 				newGeneratePaymentSession = new CashbookWrapper.GeneratePaymentSession
 				(
-					FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypeautogiro,
+					FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro,
 					FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined,
 					(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro
 				);
@@ -517,18 +517,18 @@ namespace VPayment
 			{
 				newGeneratePaymentSession = new CashbookWrapper.GeneratePaymentSession
 				(
-					FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypecarnet,
+					FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet,
 					FrameworkWrapper.PaymentCountryEnum.paymentcountrysweden,
 					(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet
 				);
 			}
 			else
 			{
-				// The fallback uses the carnet form type with the cheque base, which keeps it
+				// The fallback (reverse factoring) uses the cheque form type and base, which keeps it
 				// consistent with the query in GetCallback.
 				newGeneratePaymentSession = new CashbookWrapper.GeneratePaymentSession
 				(
-					FrameworkWrapper.GeneratePaymentFormTypeEnum.generatepaymentformtypecarnet,
+					FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecheque,
 					FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined,
 					(int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecheque
 				);

@@ -58,16 +58,16 @@ namespace VPayment {
 
 				// Exactly one mode-of-payment string list is created, matching the source type;
 				// FillData reads the same one, so both chains must keep the same branches.
-				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.BANK_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CUSTOM_INVOICE) {
+				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport) {
 					mGeneratePaymentModeOfPaymentStringList = new GeneratePaymentModeOfPaymentStringList();
 					GetTranslator().Register(mGeneratePaymentModeOfPaymentStringList, "GeneratePaymentModeOfPaymentStrings");
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CREDIT_NOTE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro) {
 					mGenerateRePaymentModeOfPaymentStringList = new GenerateRePaymentModeOfPaymentStringList();
 					GetTranslator().Register(mGenerateRePaymentModeOfPaymentStringList, "GenerateRePaymentModeOfPaymentStrings");
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.DIRECT_DEBIT) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban) {
 					mDirectDebitModeOfPaymentStringList = new DirectDebitModeOfPaymentStringList();
 					GetTranslator().Register(mDirectDebitModeOfPaymentStringList, "DirectDebitModeOfPaymentStrings") ;
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.INCOMING_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.OUTGOING_INVOICE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet) {
 					mBillModeOfPaymentStringList = new BillModeOfPaymentStringList ();
 					GetTranslator().Register(mBillModeOfPaymentStringList, "BillModeOfPaymentStrings");
 				}
@@ -159,14 +159,14 @@ namespace VPayment {
 					}
 				// If the source type matches no branch, the type cell is not written; a matching
 				// branch relies on the list built in the constructor being non-null.
-				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.BANK_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CUSTOM_INVOICE) {
+				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport) {
 
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mGeneratePaymentModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CREDIT_NOTE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro) {
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mGenerateRePaymentModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.DIRECT_DEBIT) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban) {
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mDirectDebitModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.INCOMING_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.OUTGOING_INVOICE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet) {
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mBillModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
 				}
 				

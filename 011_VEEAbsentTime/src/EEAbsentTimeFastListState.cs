@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using BaseWrapper;
 using PersonnelBosEEWrapper;
 using PersonnelGui;
+using VarCom10;
 using PersonnelWrapper;
 
 namespace VEEAbsentTime

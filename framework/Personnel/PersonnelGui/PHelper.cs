@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BaseWrapper;
 using PersonnelBosEEWrapper;
+using VarCom10;
 
 namespace PersonnelGui
 {

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using BaseWrapper;
 
-namespace PersonnelGui
+namespace VarCom10
 {
 	/// <summary>Reads the dates typed in a view and writes dates as the views show them.</summary>
 	public static class DateHelper

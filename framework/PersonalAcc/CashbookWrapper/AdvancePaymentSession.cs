@@ -1,0 +1,277 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+
+namespace CashbookWrapper
+{
+	/// <summary>
+	/// An advance-payment session: payments entered by hand (see <see cref="AdvancePayment"/>) paid from one company
+	/// bank account, with a name, a note, whether a SEPA file is written, and the workflow steps of a payment run.
+	/// </summary>
+	public class AdvancePaymentSession : StoreRecord, IDisposable
+	{
+		private string mOidCompany = "";
+		private string mName = "";
+		private string mNote = "";
+		private string mCreator = "";
+		private DateTime mCreationDate = DateTime.Now;
+		private bool mGenerateSEPA;
+		private PaymentSessionBankAccount mPaymentSessionBankAccount;
+		private List<AdvancePayment> mAdvancePayments = new List<AdvancePayment>();
+		private int mNextPaymentOid = 1;
+		private Workflow mFreeForPayment;
+		private Workflow mBacs;
+		private Workflow mRemittanceAdvice;
+		private Workflow mCheques;
+		private Workflow mPaymentsPosted;
+		private Workflow mIsDone;
+
+		public AdvancePaymentSession()
+		{
+			mCreator = Priravio.Instance().GetUserID().ToString();
+		}
+
+		public AdvancePaymentSession(AdvancePaymentSession other)
+		{
+			foreach (System.Reflection.FieldInfo field in typeof(AdvancePaymentSession).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+				field.SetValue(this, field.GetValue(other));
+			mAdvancePayments = other.mAdvancePayments.Select(p => new AdvancePayment(p)).ToList();
+			mPaymentSessionBankAccount = other.mPaymentSessionBankAccount == null ? null : new PaymentSessionBankAccount(other.mPaymentSessionBankAccount);
+		}
+
+		/// <summary>The company's advance-payment sessions that meet the query (newest first).</summary>
+		public static AdvancePaymentSessionCallback GetAdvancePaymentSessions(PaymentSessionQuery query)
+		{
+			return new AdvancePaymentSessionCallback(ObjectStore.GetAll<AdvancePaymentSession>(query.Matches).OrderByDescending(s => s.mCreationDate));
+		}
+
+		public ObjectID GetObjectID()
+		{
+			return new ObjectID(mOid);
+		}
+
+		public ObjectID GetOidCompany()
+		{
+			return new ObjectID(mOidCompany);
+		}
+
+		public bool IsNew()
+		{
+			return !IsStored();
+		}
+
+		public void Reload()
+		{
+			AdvancePaymentSession stored = ObjectStore.Get<AdvancePaymentSession>(mOid);
+			if (stored != null)
+				foreach (System.Reflection.FieldInfo field in typeof(AdvancePaymentSession).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+					field.SetValue(this, field.GetValue(stored));
+		}
+
+		/// <summary>Stores the session with its payments under the company; each new payment gets its key.</summary>
+		public void Commit(CompanyShort company)
+		{
+			if (company != null && mOidCompany.Length == 0)
+				mOidCompany = company.ObjectID;
+			foreach (AdvancePayment payment in mAdvancePayments.Where(p => p.IsNew()))
+				payment.SetStored((mNextPaymentOid++).ToString());
+			ObjectStore.Commit(this);
+		}
+
+		public VString GetName()
+		{
+			return new VString(mName);
+		}
+
+		public void SetName(VString name)
+		{
+			mName = (object)name == null ? "" : name.ToString();
+		}
+
+		public VString GetNote()
+		{
+			return new VString(mNote);
+		}
+
+		public void SetNote(VString note)
+		{
+			mNote = (object)note == null ? "" : note.ToString();
+		}
+
+		public VString GetCreator()
+		{
+			return new VString(mCreator);
+		}
+
+		public DateTime GetCreationDate()
+		{
+			return mCreationDate;
+		}
+
+		public bool GetGenerateSEPA()
+		{
+			return mGenerateSEPA;
+		}
+
+		public void SetGenerateSEPA(bool generate)
+		{
+			mGenerateSEPA = generate;
+		}
+
+		public PaymentSessionBankAccount GetPaymentSessionBankAccount()
+		{
+			return mPaymentSessionBankAccount == null ? new PaymentSessionBankAccount() : new PaymentSessionBankAccount(mPaymentSessionBankAccount);
+		}
+
+		public void SetPaymentSessionBankAccount(PaymentSessionBankAccount account)
+		{
+			mPaymentSessionBankAccount = account == null ? null : new PaymentSessionBankAccount(account);
+		}
+
+		/// <summary>The session's payments (copies; set them back to change them).</summary>
+		public List<AdvancePayment> GetAdvancePayments()
+		{
+			return mAdvancePayments.Select(p => new AdvancePayment(p)).ToList();
+		}
+
+		public void SetAdvancePayments(List<AdvancePayment> payments)
+		{
+			mAdvancePayments = payments == null ? new List<AdvancePayment>() : payments.Select(p => new AdvancePayment(p)).ToList();
+		}
+
+		internal List<AdvancePayment> Payments
+		{
+			get { return mAdvancePayments; }
+		}
+
+		internal void Store()
+		{
+			ObjectStore.Commit(this);
+		}
+
+		public bool HasFreeForPayment()
+		{
+			return mFreeForPayment != null;
+		}
+
+		public Workflow GetFreeForPayment()
+		{
+			return mFreeForPayment == null ? new Workflow() : new Workflow(mFreeForPayment);
+		}
+
+		public void SetFreeForPayment(Workflow value)
+		{
+			mFreeForPayment = mFreeForPayment != null && value != null && mFreeForPayment.GetOK() == value.GetOK() ? mFreeForPayment : Workflow.Stamp(value);
+		}
+
+		public void ClearFreeForPayment()
+		{
+			mFreeForPayment = null;
+		}
+
+		public bool HasBacs()
+		{
+			return mBacs != null;
+		}
+
+		public Workflow GetBacs()
+		{
+			return mBacs == null ? new Workflow() : new Workflow(mBacs);
+		}
+
+		public void SetBacs(Workflow value)
+		{
+			mBacs = mBacs != null && value != null && mBacs.GetOK() == value.GetOK() ? mBacs : Workflow.Stamp(value);
+		}
+
+		public void ClearBacs()
+		{
+			mBacs = null;
+		}
+
+		public bool HasRemittanceAdvice()
+		{
+			return mRemittanceAdvice != null;
+		}
+
+		public Workflow GetRemittanceAdvice()
+		{
+			return mRemittanceAdvice == null ? new Workflow() : new Workflow(mRemittanceAdvice);
+		}
+
+		public void SetRemittanceAdvice(Workflow value)
+		{
+			mRemittanceAdvice = mRemittanceAdvice != null && value != null && mRemittanceAdvice.GetOK() == value.GetOK() ? mRemittanceAdvice : Workflow.Stamp(value);
+		}
+
+		public void ClearRemittanceAdvice()
+		{
+			mRemittanceAdvice = null;
+		}
+
+		public bool HasCheques()
+		{
+			return mCheques != null;
+		}
+
+		public Workflow GetCheques()
+		{
+			return mCheques == null ? new Workflow() : new Workflow(mCheques);
+		}
+
+		public void SetCheques(Workflow value)
+		{
+			mCheques = mCheques != null && value != null && mCheques.GetOK() == value.GetOK() ? mCheques : Workflow.Stamp(value);
+		}
+
+		public void ClearCheques()
+		{
+			mCheques = null;
+		}
+
+		public bool HasPaymentsPosted()
+		{
+			return mPaymentsPosted != null;
+		}
+
+		public Workflow GetPaymentsPosted()
+		{
+			return mPaymentsPosted == null ? new Workflow() : new Workflow(mPaymentsPosted);
+		}
+
+		public void SetPaymentsPosted(Workflow value)
+		{
+			mPaymentsPosted = mPaymentsPosted != null && value != null && mPaymentsPosted.GetOK() == value.GetOK() ? mPaymentsPosted : Workflow.Stamp(value);
+		}
+
+		public void ClearPaymentsPosted()
+		{
+			mPaymentsPosted = null;
+		}
+
+		public bool HasIsDone()
+		{
+			return mIsDone != null;
+		}
+
+		public Workflow GetIsDone()
+		{
+			return mIsDone == null ? new Workflow() : new Workflow(mIsDone);
+		}
+
+		public void SetIsDone(Workflow value)
+		{
+			mIsDone = mIsDone != null && value != null && mIsDone.GetOK() == value.GetOK() ? mIsDone : Workflow.Stamp(value);
+		}
+
+		public void ClearIsDone()
+		{
+			mIsDone = null;
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+using NomledgerWrapper;
+using PersonalAccWrapper;
+
+namespace CashbookWrapper
+{
+	/// <summary>
+	/// Posts the payments of payment runs: a nominal-ledger posting per payment between the company bank
+	/// account's nominal account and the payee's control account (a bank payment, or a collection for direct
+	/// debits and bills receivable; an advance payment to a nominal account goes to that account), in the
+	/// financial year of the date; the open items the payment settles are reduced by what it pays on them (with
+	/// the discount) and the bank account's balance moves. Bills processed by open-item status (codes 4 and 5
+	/// with "use open item status") only change the open items.
+	/// </summary>
+	internal static class PaymentPosting
+	{
+		/// <summary>The company's financial year holding the date (the given one when it does).</summary>
+		private static FinancialYear YearOf(string oidCompany, FinancialYear given, VDate date)
+		{
+			if (given != null && !given.IsNew() && given.Contains(date))
+				return given;
+			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(oidCompany)).FirstOrDefault(y => y.Contains(date));
+			if (year == null)
+				throw new VException("NominalLedgerTransaction", "Couldn't post without financial year", 3);
+			return year;
+		}
+
+		private static NominalLedgerEntry Entry(string oidAccount, string text, decimal debit, decimal credit)
+		{
+			var entry = new NominalLedgerEntry();
+			entry.SetOidAccount(new ObjectID(oidAccount));
+			entry.SetDescription(new VString(text));
+			entry.SetDebit(new VFixed(debit));
+			entry.SetCredit(new VFixed(credit));
+			return entry;
+		}
+
+		/// <summary>Posts money between the bank account and the other account (out: a payment; in: a collection).</summary>
+		private static void Post(string oidCompany, FinancialYear year, VDate date, string reference, string note, DocumentType documentType,
+			BankAccountShort bankAccount, string oidOtherAccount, decimal amount, bool moneyIn)
+		{
+			if (bankAccount == null || bankAccount.OidNominalAccount.Length == 0)
+				throw new VException("Payment", "The payment has no bank account with a nominal account.", 10010);
+			var header = new NominalTransactionBase();
+			header.SetTransactionDate(date);
+			header.SetDocumentDate(date);
+			header.SetValueDate(date);
+			header.SetFinancialYear(year);
+			header.SetReferenceNumber(new VString(reference));
+			header.SetNote(new VString(note));
+			if (documentType != null)
+				header.SetDocumentType(documentType);
+			var transaction = new NominalLedgerTransaction();
+			transaction.SetOidCompany(new ObjectID(oidCompany));
+			transaction.SetNominalTransactionBase(header);
+			transaction.SetEntries(new List<NominalLedgerEntry>
+			{
+				Entry(bankAccount.OidNominalAccount, note, moneyIn ? amount : 0m, moneyIn ? 0m : amount),
+				Entry(oidOtherAccount, note, moneyIn ? 0m : amount, moneyIn ? amount : 0m)
+			});
+			transaction.Commit();
+			bankAccount.Balance += moneyIn ? amount : -amount;
+			ObjectStore.Commit(bankAccount);
+		}
+
+		/// <summary>
+		/// Posts one payment of a session at the date (in the financial year given, else the one of the date),
+		/// settles its open items and marks it posted. The caller stores the session.
+		/// </summary>
+		internal static void PostPayment(GeneratePaymentSession session, GeneratePayment payment, FinancialYear financialYear, DateTime transactionDate)
+		{
+			int kind = session.GetPaymentBaseFromType();
+			bool moneyIn = kind == 0 || kind == 5;
+			int sign = kind == 0 || kind == 3 || kind == 5 ? 1 : -1;
+			VDate date = new VDate(transactionDate);
+			bool statusOnly = (kind == 4 || kind == 5) && session.GetUsedOpenItemStatus();
+			if (!statusOnly)
+			{
+				PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(payment.OidPersonalAccount) ?? new PersonalAccountShort();
+				decimal baseAmount = payment.HasForeignPayment ? payment.BaseAmount : payment.Amount;
+				Post(session.GetOidCompany(), YearOf(session.GetOidCompany(), financialYear, date), date, payment.BillNumber.Length != 0 ? payment.BillNumber : payment.PersonalAccountCode,
+					session.GetName() + " " + payment.PersonalAccountCode, session.GetSequenceNo(), BankAccountShort.GetBankAccountShort(payment.OidBankAccount),
+					account.GetOidControlAccount(), baseAmount, moneyIn);
+			}
+			var changed = new List<StoreRecord>();
+			foreach (GeneratePaymentOpenItem item in payment.OpenItems.Where(o => !o.Stop))
+			{
+				OpenItem openItem = ObjectStore.Get<OpenItem>(item.OidOpenItem);
+				if (openItem == null)
+					continue;
+				decimal settled = sign * (item.AmountOfPayment + item.DiscountAmount);
+				decimal rate = openItem.GetForeignOpenAmount().IsZero() ? 1m : openItem.GetBaseOpenAmount().ToDecimal() / openItem.GetForeignOpenAmount().ToDecimal();
+				openItem.Reduce(settled, Math.Round(settled * rate, 2));
+				if (statusOnly)
+				{
+					var status = new CurrentStatus();
+					status.OpenItemStatusType = OpenItemStatusTypeEnum.CLEARED;
+					status.StatusDate = date;
+					openItem.SetCurrentStatus(status);
+				}
+				changed.Add(openItem);
+			}
+			if (changed.Count > 0)
+				ObjectStore.Commit(changed.ToArray());
+			payment.IsPosted = true;
+			payment.ToPost = false;
+		}
+
+		/// <summary>Posts one advance payment at its document date to its personal account's control account or its nominal account.</summary>
+		internal static void PostAdvancePayment(AdvancePaymentSession session, AdvancePayment payment)
+		{
+			VDate date = payment.GetDocumentDate() == DateTime.MinValue ? VDate.Today() : new VDate(payment.GetDocumentDate());
+			string oidOther = payment.HasPersonalAccount()
+				? (PersonalAccountShort.GetPersonalAccountShort(payment.GetOidPersonalAccount()) ?? new PersonalAccountShort()).GetOidControlAccount()
+				: payment.GetOidNominalAccount();
+			Post(session.GetOidCompany(), YearOf(session.GetOidCompany(), null, date), date, payment.GetReferenceNumber(), session.GetName() + " " + (string)payment.GetReferenceNumber(),
+				ObjectStore.Get<DocumentType>(payment.GetOidDocumentType()), session.GetPaymentSessionBankAccount().GetBankAccount(), oidOther, payment.GetAmount().ToDecimal(), false);
+			payment.SetIsPosted(true);
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using FrameworkWrapper;
+using VarCom10;
+
+namespace VPersonalAccStringLists
+{
+	/// <summary>
+	/// The types of advice of a repayments run's payments.
+	/// </summary>
+	public class GenerateRePaymentTypeStringList : VEnumStringList<PaymentTypeEnum>
+	{
+		public GenerateRePaymentTypeStringList()
+		{
+			Add("Bank transfer", PaymentTypeEnum.TOA_Payment);
+			Add("Cash", PaymentTypeEnum.PaymentTypeCash);
+			Add("Undefined", PaymentTypeEnum.PaymentTypeUNDEF);
+		}
+	}
+}
