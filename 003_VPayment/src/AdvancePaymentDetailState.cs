@@ -773,7 +773,7 @@ namespace VPayment
                 using (type)
                     mEnableSequenceNumber = SequenceNoMapping
                         .IsNumberComplete(mController.GetStateHelper().GetFinancialYear().GetObjectID(),
-                            type, DocumentCategoryEnum.DC_CASHBOOK) == CompleteType.CT_False;
+                            type, DocumentCategoryEnum.DC_CASHBOOK) == CompleteType.PS_NOTCOMPLETE;
                 // When numbering is complete, the field is emptied so that no number is entered by
                 // hand.
                 if (!mEnableSequenceNumber)

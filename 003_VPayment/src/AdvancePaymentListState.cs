@@ -4,7 +4,6 @@ using VarCom10;
 using FrameworkWrapper;
 using System.Collections.Generic;
 using CashbookWrapper;
-using Payment;
 namespace VPayment
 {
 	/// <summary>
@@ -22,6 +21,28 @@ namespace VPayment
 		private CashbookWrapper.AdvancePaymentCallback mCallback;
 		private VarCom10.DataSource<CashbookWrapper.AdvancePaymentSession, VarCom10.EmptyData> mDataSource;
 		private int mPosTemp;
+
+		/// <summary>The payments of the session the parent shows, in the grid of its frame.</summary>
+		public AdvancePaymentListState(TVAdvancePaymentListFrame frame, AdvancePaymentController controller, AdvancePaymentSessionDetailState parent)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mLedgerTypeStrings = new TTntStringList(new[] { "Customer", "Supplier", "Nominal account" });
+			mFrame.Translator.Register(mLedgerTypeStrings, "LedgerTypeStrings");
+		}
+
+		/// <summary>Shows the payments of the session (a copy of its list), selecting the row at pos.</summary>
+		public void SetAdvancePaymentSession(CashbookWrapper.AdvancePaymentSession session, int pos)
+		{
+			mAdvancePaymentSession = session;
+			mBos = session == null ? new List<CashbookWrapper.AdvancePayment>() : session.GetAdvancePayments();
+			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(pos, mBos.Count - 1));
+			mLoaded = true;
+			FillGrid();
+			SelectGridRow();
+		}
 		private void FreeVarComStringLists()
 		{
 			if(mLedgerTypeStrings is System.IDisposable )

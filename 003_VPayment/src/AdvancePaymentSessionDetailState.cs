@@ -11,9 +11,6 @@ using VPersonalAccComponents;
 using VInvoiceAllocation;
 using FrameworkWrapper;
 using VFrameworkDialogs;
-using VCashbookDialogs;
-using XLSExporter;
-using PaymentRun;
 using VFrameworkComponents;
 using VNomledgerDialogs;
 namespace VPayment
@@ -1063,6 +1060,18 @@ namespace VPayment
 		public override bool IsCompanySelectable()
 		{
 			return false;
+		}
+
+		/// <summary>True when the session shown is released for payment (its payments can't be edited then).</summary>
+		public bool SessionIsFreeForPayment()
+		{
+			return this.mBo != null && this.mBo.HasFreeForPayment() && this.mBo.GetFreeForPayment().GetOK();
+		}
+
+		/// <summary>True when the session shown is closed.</summary>
+		public bool SessionIsDone()
+		{
+			return this.mBo != null && this.mBo.HasIsDone() && this.mBo.GetIsDone().GetOK();
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

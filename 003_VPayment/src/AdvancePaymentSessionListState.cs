@@ -27,6 +27,61 @@ namespace VPayment
         private bool mReportMenuReady = false;
 
         /// <summary>
+        /// <para>The advance-payment sessions of the view's company.</para>
+        /// </summary>
+        public AdvancePaymentSessionListState(TVAdvancePaymentSessionListFrame frame, AdvancePaymentController controller)
+            : base(frame.Grid, controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mStrings = new TTntStringList(new[] { "Open", "Free for payment", "Payments posted", "Done" });
+            mFrame.Translator.Register(mStrings, "SessionStatusStrings");
+        }
+
+        /// <summary>True when a stored session is selected.</summary>
+        private bool IsStoredSessionSelected()
+        {
+            return IsValid() && !GetSelected().IsNew();
+        }
+
+        /// <summary>True when the selected session is stored, free for payment and not closed.</summary>
+        private bool IsFreeSessionSelected()
+        {
+            return IsStoredSessionSelected() && GetSelected().HasFreeForPayment() && GetSelected().GetFreeForPayment().GetOK()
+                && !(GetSelected().HasIsDone() && GetSelected().GetIsDone().GetOK());
+        }
+
+        public bool IsChequeActionEnabled()
+        {
+            return IsFreeSessionSelected();
+        }
+
+        public bool IsPostPaymentActionEnabled()
+        {
+            return IsFreeSessionSelected() && !(GetSelected().HasPaymentsPosted() && GetSelected().GetPaymentsPosted().GetOK());
+        }
+
+        public bool IsCloseActionEnabled()
+        {
+            return IsStoredSessionSelected() && !(GetSelected().HasIsDone() && GetSelected().GetIsDone().GetOK());
+        }
+
+        public bool IsBacsActionEnabled()
+        {
+            return IsFreeSessionSelected();
+        }
+
+        public bool IsBACSPrintActionEnabled()
+        {
+            return IsFreeSessionSelected();
+        }
+
+        public bool IsBACSAdvicePrintActionEnabled()
+        {
+            return IsFreeSessionSelected();
+        }
+
+        /// <summary>
         /// <para>Dispose this object and destroy any unmanaged resources.</para>
         /// </summary>
         /// <param name="disposing">

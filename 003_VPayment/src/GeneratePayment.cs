@@ -16,10 +16,7 @@ namespace VPayment
     using VFrameworkDialogs;
     using VInvoiceAllocation;
     using VNLAccountOpenItem;
-    using VNomledgerComponents;
     using VNomledgerDialogs;
-    using VNomledgerHelpers;
-    using VNomledgerStringLists;
     using VPersonalAccComponents;
     using VPersonalAccount;
     using VPersonalAccStringLists;
@@ -365,14 +362,14 @@ namespace VPayment
                 {
                     this.mFrame.SupplierObjectDetails.OIDCompany = this.mDocumentController.GetCurrentCompany().ObjectID;
                     this.mFrame.SupplierObjectDetails.ObjectID = oid.ToString();
-                    this.mFrame.SupplierObjectDetails.ShowObjectDetails();
+                    this.mFrame.SupplierObjectDetails.Open();
                     this.mFrame.SupplierObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, oid.ToString()); // select corresponding tab
                 }
                 else
                 {
                     this.mFrame.CustomerObjectDetails.OIDCompany = this.mDocumentController.GetCurrentCompany().ObjectID;
                     this.mFrame.CustomerObjectDetails.ObjectID = oid.ToString();
-                    this.mFrame.CustomerObjectDetails.ShowObjectDetails();
+                    this.mFrame.CustomerObjectDetails.Open();
                     this.mFrame.CustomerObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, oid.ToString()); // select corresponding tab
                 }
             }
@@ -432,6 +429,17 @@ namespace VPayment
         private SortableBindingList<GeneratePaymentErrorlist> mGeneratePaymentErrorlists = null;
         private GeneratePaymentErrormessageStringList mGeneratePaymentErrormessageStrings = null;
         private bool mIsPaymentsErrorList = false;
+
+        /// <summary>The error list of a proposal (isPaymentsErrorList: the one on the payments page, else the session page's).</summary>
+        public GeneratePaymentErrorListState(TVGeneratePaymentErrorListFrame frame, GeneratePaymentController controller, bool isPaymentsErrorList)
+            : base(frame.Grid, controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mIsPaymentsErrorList = isPaymentsErrorList;
+            mGeneratePaymentErrormessageStrings = new GeneratePaymentErrormessageStringList();
+            mFrame.Translator.Register(mGeneratePaymentErrormessageStrings, "GeneratePaymentErrormessageStrings");
+        }
         public override TVTranslator GetTranslator()
         {
             return mFrame.Translator;
@@ -541,14 +549,14 @@ namespace VPayment
                 {
                     this.mFrame.SupplierObjectDetails.OIDCompany = this.mDocumentController.GetCurrentCompany().ObjectID;
                     this.mFrame.SupplierObjectDetails.ObjectID = oid.ToString();
-                    this.mFrame.SupplierObjectDetails.ShowObjectDetails();
+                    this.mFrame.SupplierObjectDetails.Open();
                     this.mFrame.SupplierObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, oid.ToString()); // select corresponding tab
                 }
                 else
                 {
                     this.mFrame.CustomerObjectDetails.OIDCompany = this.mDocumentController.GetCurrentCompany().ObjectID;
                     this.mFrame.CustomerObjectDetails.ObjectID = oid.ToString();
-                    this.mFrame.CustomerObjectDetails.ShowObjectDetails();
+                    this.mFrame.CustomerObjectDetails.Open();
                     this.mFrame.CustomerObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, oid.ToString()); // select corresponding tab
                 }
             }

@@ -5,7 +5,6 @@ namespace VPayment
     using VarCom10;
     using VFrameworkComponents;
     using VFrameworkDialogs;
-    using VNomledgerComponents;
     using VPersonalAccStringLists;
     using NomledgerHelpers;
 
@@ -385,7 +384,7 @@ namespace VPayment
                 }
                 else if (mState.GetId() == GeneratePaymentSessionDetailState.STATE_ID)
                 {
-                    isActionEnabled = ((GeneratePaymentSessionDetailState)mState).IsBACSAdvicePrintActionEnabled();
+                    isActionEnabled = ((GeneratePaymentSessionDetailState)mState).IsPrintBACSSettlementAdviceActionEnabled();
                 }
                 else
                 {

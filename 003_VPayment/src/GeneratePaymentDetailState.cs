@@ -84,7 +84,7 @@ namespace VPayment
                 GetTranslator().Register(mStatisticDeviation, "StatisticDeviation");
                 mPaymentsOrCollections = new TTntStringList();
                 mPaymentsOrCollections.Add("Payments"); //0
-                mPaymentsOrCollections.Add("Payments"); //1
+                mPaymentsOrCollections.Add("Collections"); //1
                 mPaymentsOrCollections.Add("Bill Receivable"); //2
                 mPaymentsOrCollections.Add("Bill Payables"); //3
                 GetTranslator().Register(mPaymentsOrCollections, "PaymentsOrCollections");
@@ -525,6 +525,40 @@ namespace VPayment
         {
             bool result = true;
             return result;
+        }
+
+        /// <summary>
+        /// Shows the session's proposal: its payments, all their open items and the error list (taken from the
+        /// session when the proposal is shown anew), the workflow flags the lists read, and the bank-account
+        /// statistics.
+        /// </summary>
+        public override void FillData()
+        {
+            using (Guard guard = new Guard(mDocumentController))
+            {
+                if (mPayments == null)
+                {
+                    mPayments = mBo.GetGeneratePayments();
+                    mOpenItems = new SortableBindingList<GeneratePaymentOpenItem>();
+                    foreach (GeneratePayment payment in mPayments)
+                        foreach (GeneratePaymentOpenItem item in payment.GeneratePaymentOpenItems)
+                            mOpenItems.Add(item);
+                    mErrorlists = mBo.GetGeneratePaymentErrorlists();
+                }
+                mSessionIsFreeForPayment = mBo.HasFreeForPayment() && mBo.GetFreeForPayment().GetOK();
+                mSessionIsPrinted = (mBo.HasCheques() && mBo.GetCheques().GetOK()) || (mBo.HasBills() && mBo.GetBills().GetOK());
+                mGeneratePaymentPaymentListState.SetGeneratePaymentPayments(mPayments);
+                mGeneratePaymentOpenItemListState.SetGeneratePaymentOpenItems(mOpenItems);
+                mGeneratePaymentErrorListState.SetGeneratePaymentErrorlists(mErrorlists);
+                FillBalanceGrid();
+                FillCurrencyGrid();
+            }
+        }
+
+        /// <summary>Whether the session changes the open items' status instead of posting (bills).</summary>
+        public bool GetUsedOpenItemStatus()
+        {
+            return mBo != null && mBo.GetUsedOpenItemStatus();
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

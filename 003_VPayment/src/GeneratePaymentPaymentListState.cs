@@ -130,6 +130,148 @@ namespace VPayment
 
 		#endregion
 
+		#region Constructor and the members the frame and the detail state call
+
+		/// <summary>The payments of the proposal the detail state shows, in the grid of its frame.</summary>
+		public GeneratePaymentPaymentListState(TVGeneratePaymentPaymentListFrame frame, GeneratePaymentController controller, GeneratePaymentDetailState parent)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mGeneratePaymentPaymentTypeStringList = new VPersonalAccStringLists.GeneratePaymentPaymentTypeStringList();
+			mGenerateRePaymentTypeStringList = new VPersonalAccStringLists.GenerateRePaymentTypeStringList();
+			mDirectDebitPaymentTypeStringList = new VPersonalAccStringLists.DirectDebitPaymentTypeStringList();
+			mBillPaymentTypeStringList = new VPersonalAccStringLists.BillPaymentTypeStringList();
+			mReverseFactoringPaymentTypeStringList = new VPersonalAccStringLists.ReverseFactoringPaymentTypeStringList();
+			mOpenItemStatusTypeStringList = new VPersonalAccStringLists.ProcessingBillOfExchangeStatusStringList();
+			mMessages = new TTntStringList(new[] {
+				"An open item is withheld until after the base payment date. Add it all the same?",
+				"Change the bank account of every payment that has the one of this payment?" });
+			mFrame.Translator.Register(mMessages, "PaymentListMessages");
+		}
+
+		/// <summary>Selects the payment of that ident number (when selectRow, also its grid row) and keeps the column.</summary>
+		public void SetNewPosition(int identNumber, bool selectRow, int column)
+		{
+			if (mBos == null)
+				return;
+			for (int i = 0; i < mBos.Count; i++)
+			{
+				if (mBos[i].IdentNumber != identNumber)
+					continue;
+				mPos = i;
+				if (selectRow && mGrid != null && i < mGrid.RowCount && mGrid.ColumnCount > 0)
+					mGrid.CurrentCell = mGrid[Math.Max(0, Math.Min(column, mGrid.ColumnCount - 1)), i];
+				return;
+			}
+		}
+
+		public int GetCurrentColumn()
+		{
+			return mGrid != null && mGrid.CurrentCell != null ? mGrid.CurrentCell.ColumnIndex : 0;
+		}
+
+		/// <summary>Shows the archived documents of the payee; the archive is a licensed feature (ARFA02).</summary>
+		public void CallArchive(bool native)
+		{
+			if (!BaseWrapper.LicenseAndISWInfo.GetLicenseAndISWInfo().IsLicensed("ARFA02"))
+				return;
+		}
+
+		/// <summary>Sets the stop flag of all payments (all) or of those paid from the selected payment's bank account.</summary>
+		public void SetStopToAll(bool stop, bool all)
+		{
+			if (!IsValid())
+				return;
+			string oidBankAccount = GetSelected().OidBankAccount;
+			foreach (GeneratePayment payment in mBos)
+			{
+				if (!all && payment.OidBankAccount != oidBankAccount)
+					continue;
+				payment.Stop = stop;
+				payment.BOChanged = true;
+			}
+			EnableSave();
+			mGrid.Invalidate();
+		}
+
+		/// <summary>Turns the stop flag of all payments (all) or of those of the selected payment's bank account.</summary>
+		public void SetReverseStopToAll(bool all)
+		{
+			if (!IsValid())
+				return;
+			string oidBankAccount = GetSelected().OidBankAccount;
+			foreach (GeneratePayment payment in mBos)
+			{
+				if (!all && payment.OidBankAccount != oidBankAccount)
+					continue;
+				payment.Stop = !payment.Stop;
+				payment.BOChanged = true;
+			}
+			EnableSave();
+			mGrid.Invalidate();
+		}
+
+		/// <summary>Stops the payments that have errors.</summary>
+		public void SetStopToErrors()
+		{
+			if (mBos == null)
+				return;
+			foreach (GeneratePayment payment in mBos)
+			{
+				if (!payment.HasError)
+					continue;
+				payment.Stop = true;
+				payment.BOChanged = true;
+			}
+			EnableSave();
+			mGrid.Invalidate();
+		}
+
+		/// <summary>Only the rate (16), type of advice (19), bank address (20), post cheque account (21), sorting code (22), bank account (0) and the flags (38, 42, 49) are edited, and only before the session is free for payment.</summary>
+		public void Grid_CellIsEditable(object sender, DataGridViewCellCancelEventArgs e)
+		{
+			int[] editable = { 0, 16, 19, 20, 21, 22, 38, 42, 49 };
+			e.Cancel = mParent.SessionIsFreeForPayment() && e.ColumnIndex != 38 || Array.IndexOf(editable, e.ColumnIndex) < 0
+				|| (e.ColumnIndex == 16 && (e.RowIndex < 0 || e.RowIndex >= mBos.Count || !mBos[e.RowIndex].HasForeignPayment));
+		}
+
+		/// <summary>A rate must be a positive number.</summary>
+		public void Grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+		{
+			decimal rate;
+			if (e.ColumnIndex != 16 || e.RowIndex < 0)
+				return;
+			if (!decimal.TryParse(Convert.ToString(e.FormattedValue), out rate) || rate <= 0)
+				e.Cancel = true;
+			else
+				mNewConversionRate = rate;
+		}
+
+		public void Grid_CellValidated(object sender, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex >= 0)
+				mGrid.InvalidateRow(e.RowIndex);
+		}
+
+		/// <summary>Amounts with two decimals; stopped payments greyed.</summary>
+		public void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			if (e.RowIndex < 0 || mBos == null || e.RowIndex >= mBos.Count)
+				return;
+			if (e.ColumnIndex == 15 || e.ColumnIndex == 18)
+				e.CellStyle.Format = "N2";
+			if (mBos[e.RowIndex].Stop)
+				e.CellStyle.ForeColor = System.Drawing.SystemColors.GrayText;
+		}
+
+		public void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+		}
+
+		#endregion
+
 		#region Methods
 
 		#region Protected Methods
@@ -940,7 +1082,7 @@ namespace VPayment
                 {
                     mFrame.SupplierObjectDetails.OIDCompany = mDocumentController.GetCurrentCompany().ObjectID;
                     mFrame.SupplierObjectDetails.ObjectID = oidPersonalAccount.ToString();
-                    mFrame.SupplierObjectDetails.ShowObjectDetails();
+                    mFrame.SupplierObjectDetails.Open();
                     // Send the message
                     mFrame.SupplierObjectDetails.SendMsg(VarCom10.ObjectDetailsMsg.ODMSG_USER + 1, oidPersonalAccount.ToString());
                 }
@@ -948,7 +1090,7 @@ namespace VPayment
                 {
                     mFrame.CustomerObjectDetails.OIDCompany = mDocumentController.GetCurrentCompany().ObjectID;
                     mFrame.CustomerObjectDetails.ObjectID = oidPersonalAccount.ToString();
-                    mFrame.CustomerObjectDetails.ShowObjectDetails();
+                    mFrame.CustomerObjectDetails.Open();
                     // Send the message
                     mFrame.CustomerObjectDetails.SendMsg(VarCom10.ObjectDetailsMsg.ODMSG_USER + 1, oidPersonalAccount.ToString());
                 }

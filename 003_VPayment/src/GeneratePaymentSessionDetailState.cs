@@ -10,7 +10,6 @@ using CashbookWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
-using PaymentRun;
 using FrameworkStringLists;
 using NomledgerStringLists;
 using VCashbookStringLists;

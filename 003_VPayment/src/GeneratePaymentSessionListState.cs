@@ -24,6 +24,96 @@ namespace VPayment
 		VarCom10.TTntStringList					mReassignBankAccountsMessage;
 
 		private bool	mReportMenuReady	= false;
+
+		/// <summary>
+		/// The session list of the view's run kind. Its accounting helper (kept on the view's company) is the
+		/// one the controller hands to the other states.
+		/// </summary>
+		public GeneratePaymentSessionListState(TVGeneratePaymentSessionListFrame frame, GeneratePaymentController controller)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mController.SetStateHelper(mAccountingStateHelper);
+			mStrings = new VarCom10.TTntStringList(new[] { "Open", "Done" });
+			mFrame.Translator.Register(mStrings, "SessionStatusStrings");
+			mRemovePaymentsMessage = new VarCom10.TTntStringList(new[] {
+				"Keep the payments of the proposal? (No: the proposal is generated again.)",
+				"Keep the collections of the proposal? (No: the proposal is generated again.)",
+				"Keep the bills receivable of the proposal? (No: the proposal is generated again.)",
+				"Keep the bills payable of the proposal? (No: the proposal is generated again.)" });
+			mFrame.Translator.Register(mRemovePaymentsMessage, "RemovePaymentsMessage");
+			mRemoveBlockedPaymentsMessage = new VarCom10.TTntStringList(new[] {
+				"Release the blocked payments?", "Release the blocked collections?",
+				"Release the blocked bills receivable?", "Release the blocked bills payable?" });
+			mFrame.Translator.Register(mRemoveBlockedPaymentsMessage, "RemoveBlockedPaymentsMessage");
+			mMaxTotalExceededStringList = new VarCom10.TTntStringList(new[] {
+				"The payments pass the maximum total of a bank account. Save without the payments past it?" });
+			mFrame.Translator.Register(mMaxTotalExceededStringList, "MaxTotalExceededStrings");
+			mReassignBankAccountsMessage = new VarCom10.TTntStringList(new[] { "Give the payments to the bank accounts again?" });
+			mFrame.Translator.Register(mReassignBankAccountsMessage, "ReassignBankAccountsMessage");
+			mFrame.SetState(this);
+		}
+
+		/// <summary>True when a stored session is selected.</summary>
+		private bool IsStoredSessionSelected()
+		{
+			return IsValid() && !GetSelected().IsNew();
+		}
+
+		/// <summary>True when the selected session is stored and released for payment.</summary>
+		private bool IsFreeSessionSelected()
+		{
+			return IsStoredSessionSelected() && GetSelected().HasFreeForPayment() && GetSelected().GetFreeForPayment().GetOK();
+		}
+
+		private bool IsDoneSessionSelected()
+		{
+			return IsValid() && GetSelected().HasIsDone() && GetSelected().GetIsDone().GetOK();
+		}
+
+		/// <summary>Cheques (and bills) print for a stored session that is free for payment and not closed.</summary>
+		public bool IsChequeActionEnabled()
+		{
+			return IsFreeSessionSelected() && !IsDoneSessionSelected();
+		}
+
+		public bool IsBillReverseActionEnabled()
+		{
+			return IsFreeSessionSelected() && !IsDoneSessionSelected();
+		}
+
+		/// <summary>Posting needs a stored session free for payment whose payments are not posted yet.</summary>
+		public bool IsPostPaymentActionEnabled()
+		{
+			return IsFreeSessionSelected() && !IsDoneSessionSelected() && !(GetSelected().HasPaymentsPosted() && GetSelected().GetPaymentsPosted().GetOK());
+		}
+
+		public bool IsCloseActionEnabled()
+		{
+			return IsStoredSessionSelected() && !IsDoneSessionSelected();
+		}
+
+		/// <summary>The bank file is written for a session free for payment (a closed one asks first).</summary>
+		public bool IsBacsActionEnabled()
+		{
+			return IsFreeSessionSelected();
+		}
+
+		public bool IsBACSPrintActionEnabled()
+		{
+			return IsFreeSessionSelected();
+		}
+
+		public bool IsProposalListPrintActionEnabled()
+		{
+			return IsStoredSessionSelected();
+		}
+
+		public bool IsBACSAdvicePrintActionEnabled()
+		{
+			return IsFreeSessionSelected();
+		}
 		private void ReleaseResources()
 		{
 			if (null != mStrings)
@@ -170,36 +260,36 @@ namespace VPayment
 			using(Guard ocs_guard = new Guard(mDocumentController))
 			using (CashbookWrapper.GeneratePaymentSession gives = new CashbookWrapper.GeneratePaymentSession(GetSelected()))
 			{
-				mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_NAME, this.mPos, (string)gives.GetName());
-				mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_NOTE, this.mPos, (string)gives.GetNote(), true );
-				mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_CREATOR, this.mPos, (string)gives.GetCreator());
-				mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_CREATION_DATE, this.mPos, new BaseWrapper.VDate(gives.GetCreationDate()));
+				mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_NAME, this.mPos, (string)gives.GetName());
+				mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_NOTE, this.mPos, (string)gives.GetNote(), true );
+				mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_CREATOR, this.mPos, (string)gives.GetCreator());
+				mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_CREATION_DATE, this.mPos, new BaseWrapper.VDate(gives.GetCreationDate()));
 
 				// The status is chosen by priority: done, then posted, then printed (only when the
 				// payment base displays it), then free for payment. If none applies, the open
 				// string is shown. A Has check guards each flag, so a missing flag falls through
 				// to the next status.
-				int stringListIdx = (int)GeneratePaymentSessionListFrame.StatusFreeForPaymentStringIndex.indexOpen;
+				int stringListIdx = (int)TVGeneratePaymentSessionListFrame.StatusFreeForPaymentStringIndex.indexOpen;
 				if (gives.HasIsDone() && gives.GetIsDone().GetOK())
 				{
-					stringListIdx = (int)GeneratePaymentSessionListFrame.StatusFreeForPaymentStringIndex.indexDone;
-					mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mStrings.Strings[stringListIdx]);
+					stringListIdx = (int)TVGeneratePaymentSessionListFrame.StatusFreeForPaymentStringIndex.indexDone;
+					mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mStrings.Strings[stringListIdx]);
 				}
 				else if (gives.HasPaymentsPosted() && gives.GetPaymentsPosted().GetOK())
 				{
-					mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mController.GetPaymentBaseFromType().GetWorkflowPosted(mController.GetWorkflowPostedStringList()));
+					mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mController.GetPaymentBaseFromType().GetWorkflowPosted(mController.GetWorkflowPostedStringList()));
 				}
 				else if (mController.GetPaymentBaseFromType().DisplayStatusPrinted() && gives.HasCheques() && gives.GetCheques().GetOK())
 				{
-					mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mController.GetPaymentBaseFromType().GetWorkflowPrinted(mController.GetWorkflowPrintedStringList()));
+					mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mController.GetPaymentBaseFromType().GetWorkflowPrinted(mController.GetWorkflowPrintedStringList()));
 				}
 				else if (gives.HasFreeForPayment() && gives.GetFreeForPayment().GetOK())
 				{
-					mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mController.GetPaymentBaseFromType().GetWorkflowFreeFor(mController.GetWorkflowFreeForStringList()));
+					mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mController.GetPaymentBaseFromType().GetWorkflowFreeFor(mController.GetWorkflowFreeForStringList()));
 				}
 				else
 				{
-					mGrid.SetCellValue((int)GeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mStrings.Strings[stringListIdx]);
+					mGrid.SetCellValue((int)TVGeneratePaymentSessionListFrame.Columns.COL_STATUS, this.mPos, mStrings.Strings[stringListIdx]);
 				}
 			}
 		}
@@ -424,7 +514,7 @@ namespace VPayment
 			// Only the creation date column is formatted, as a date; all other columns are shown
 			// as raw values.
 			Format = VFormatType.NONE;
-			if (column == (int)GeneratePaymentSessionListFrame.Columns.COL_CREATION_DATE)
+			if (column == (int)TVGeneratePaymentSessionListFrame.Columns.COL_CREATION_DATE)
 			{
 				Format = VFormatType.DATE;
 			}

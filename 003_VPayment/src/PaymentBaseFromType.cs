@@ -63,6 +63,22 @@ namespace VPayment{
         }
 
         /// <summary>
+        /// The form type a payment session of this run keeps: the run's own kind (the code 0..6).
+        /// </summary>
+        public FrameworkWrapper.PaymentBaseFromTypeEnum GetGeneratePaymentFormType(){
+            return (FrameworkWrapper.PaymentBaseFromTypeEnum)this.mPaymentBaseFromType;
+        }
+
+        /// <summary>
+        /// The payment country of the run's sessions: Sweden for code 5, as the session list creates and
+        /// queries them; the company's own for the others.
+        /// </summary>
+        public FrameworkWrapper.PaymentCountryEnum GetPaymentCountry(){
+            return this.mPaymentBaseFromType == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet
+                ? FrameworkWrapper.PaymentCountryEnum.paymentcountrysweden : FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined;
+        }
+
+        /// <summary>
         /// Every bool query is marshalled as a one-byte value, so unmanaged callers read 0 or 1
         /// rather than a four-byte BOOL. Keep this attribute on any new bool query.
         /// </summary>

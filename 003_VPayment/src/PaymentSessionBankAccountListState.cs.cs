@@ -10,7 +10,6 @@ namespace VPayment {
 	using global::BaseWrapper;
 	using global::NomledgerWrapper;
 	using global::FrameworkWrapper;
-	using global::BasicCostingWrapper;
 	using global::VarCom10;
 	using global::PersonalAccWrapper;
 	using global::VPersonalAccount;

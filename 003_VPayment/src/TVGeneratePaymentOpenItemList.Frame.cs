@@ -12,18 +12,11 @@ using VWE.Framework.Base;
 using VWE.Framework.Base.Controls;
 
 
-using VNomledgerComponents;
 using VNomledgerDialogs;
-using VNomledgerStringLists;
 
-using VCashbookDialogs;
 
-using VFrameworkComponents.Dialogs;
 using VFrameworkComponents;
 
-using VNomledgerWrappers;
-using VCashbookWrappers;
-using VBasicCostingWrappers;
 
 
 namespace VPayment

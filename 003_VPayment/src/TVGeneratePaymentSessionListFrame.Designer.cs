@@ -55,6 +55,23 @@ namespace VPayment
         private VarCom10.VDataGridEditColumn Grid_column_4;
         #endregion
 
+        /// <summary>The grid's columns, in the order the designer adds them.</summary>
+        public enum Columns
+        {
+            COL_NAME,
+            COL_CREATOR,
+            COL_CREATION_DATE,
+            COL_STATUS,
+            COL_NOTE
+        }
+
+        /// <summary>The entries of the list state's status strings.</summary>
+        public enum StatusFreeForPaymentStringIndex
+        {
+            indexOpen,
+            indexDone
+        }
+
         protected GeneratePaymentSessionListState mState;
         public TVGeneratePaymentSessionListFrame() 
             : base()

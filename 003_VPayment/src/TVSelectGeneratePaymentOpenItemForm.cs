@@ -528,6 +528,20 @@ namespace VPayment
 			OpenItemGrid.SetCellValue(11, row, OpenItem.CostUnitCode);
 		}
 
+		/// <summary>The dates (6, 7) show as dates, the amounts (9, 10) in the currency's decimal places.</summary>
+		private void OpenItemGridGetFormatType(int ACol, int Row, ref VFormatType vFormat, ref int DecimalPlaces)
+		{
+			if (ACol == 6 || ACol == 7)
+				vFormat = VFormatType.DATE;
+			else if (ACol == 9 || ACol == 10)
+			{
+				vFormat = VFormatType.MONEY;
+				DecimalPlaces = mCurrency == null ? 2 : Math.Abs(mCurrency.DecimalPlaces);
+			}
+			else
+				vFormat = VFormatType.STRING;
+		}
+
 		private void Search()
 		{
 			using (VWaitCursor Waitcursor = new VWaitCursor())

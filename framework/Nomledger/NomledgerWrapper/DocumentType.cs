@@ -27,6 +27,14 @@ namespace NomledgerWrapper
 			mDescription = new VString(other.mDescription);
 		}
 
+		public void Assign(DocumentType other)
+		{
+			mOid = other == null ? "" : other.GetStoreOid();
+			mOidCompany = other == null ? new ObjectID() : new ObjectID(other.mOidCompany);
+			mCode = other == null ? new VString() : new VString(other.mCode);
+			mDescription = other == null ? new VString() : new VString(other.mDescription);
+		}
+
 		/// <summary>The company's document types, by code.</summary>
 		public static List<DocumentType> GetDocumentTypes(ObjectID oidCompany)
 		{

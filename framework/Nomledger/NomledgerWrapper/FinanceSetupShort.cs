@@ -17,6 +17,8 @@ namespace NomledgerWrapper
 		/// <summary>The codes of the currencies the company keeps amounts in besides its base currency.</summary>
 		private List<string> mSecondaryCurrencies = new List<string>();
 		private ObjectID mOidConversionTable = new ObjectID();
+		/// <summary>Whether the company reconciles its bank statements (payments then change open items' status).</summary>
+		private bool mBankReconciliation;
 
 		/// <summary>The company's finance setup; a VException when the company has none.</summary>
 		public static FinanceSetupShort GetFinanceSetupShort(CompanyShort company)
@@ -64,6 +66,11 @@ namespace NomledgerWrapper
 		public ConversionTable GetNLTransactionRatesTable()
 		{
 			return GetConversionTable();
+		}
+
+		public bool GetBankReconciliation()
+		{
+			return mBankReconciliation;
 		}
 
 		public void Dispose()

@@ -30,6 +30,16 @@ namespace NomledgerWrapper
 			mClosed = other.mClosed;
 		}
 
+		public void Assign(FinancialYear other)
+		{
+			mOid = other.GetStoreOid();
+			mOidCompany = new ObjectID(other.mOidCompany);
+			mCode = new VString(other.mCode);
+			mStartDate = new VDate(other.mStartDate);
+			mEndDate = new VDate(other.mEndDate);
+			mClosed = other.mClosed;
+		}
+
 		/// <summary>The company's financial years, by first day.</summary>
 		public static List<FinancialYear> GetFinancialYears(ObjectID oidCompany)
 		{

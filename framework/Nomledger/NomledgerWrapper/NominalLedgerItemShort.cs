@@ -49,6 +49,12 @@ namespace NomledgerWrapper
 			return account;
 		}
 
+		/// <summary>The stored account of that oid, or null.</summary>
+		public static NominalLedgerItemShort GetNominalLedgerItemShort(string oid)
+		{
+			return ObjectStore.Get<NominalLedgerItemShort>(oid);
+		}
+
 		public ObjectID GetObjectID()
 		{
 			return new ObjectID(GetStoreOid());

@@ -177,9 +177,9 @@ namespace CashbookWrapper
 			return other != null && other.mOid == mOid;
 		}
 
-		public DateTime GetLastChangedDate()
+		public VDateTime GetLastChangedDate()
 		{
-			return mLastChangedDate;
+			return new VDateTime(mLastChangedDate);
 		}
 
 		public VString GetCreator()

@@ -40,6 +40,7 @@ namespace CashbookWrapper
 			mOidBankAccount = account == null ? "" : account.ObjectID;
 			if (account != null && account.HasCurrency)
 				mOidCurrency = account.OidCurrency;
+			mMaxTotalOfPayments = account == null || account.MaxTotalOfPayments == 0m ? null : new VFixed(account.MaxTotalOfPayments);
 		}
 
 		public string GetOidBankAccount()

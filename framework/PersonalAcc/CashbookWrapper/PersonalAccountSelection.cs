@@ -10,6 +10,7 @@ namespace CashbookWrapper
 	{
 		private string mCodeFrom = "";
 		private string mCodeTo = "";
+		private bool mCorporateAccount;
 
 		public PersonalAccountSelection()
 		{
@@ -24,6 +25,18 @@ namespace CashbookWrapper
 		{
 			mCodeFrom = other.mCodeFrom;
 			mCodeTo = other.mCodeTo;
+			mCorporateAccount = other.mCorporateAccount;
+		}
+
+		/// <summary>Whether the codes name corporate accounts (associations), whose members' open items are paid.</summary>
+		public bool GetCorporateAccount()
+		{
+			return mCorporateAccount;
+		}
+
+		public void SetCorporateAccount(bool corporateAccount)
+		{
+			mCorporateAccount = corporateAccount;
 		}
 
 		public string GetCodeFrom()

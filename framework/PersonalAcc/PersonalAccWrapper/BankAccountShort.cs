@@ -23,6 +23,7 @@ namespace PersonalAccWrapper
 		private bool mGenerateSEPA;
 		private bool mSepaExpressDirectDebit;
 		private decimal mBalance;
+		private decimal mMaxTotalOfPayments;
 
 		public BankAccountShort()
 		{
@@ -160,6 +161,13 @@ namespace PersonalAccWrapper
 		{
 			get { return mBalance; }
 			set { mBalance = value; }
+		}
+
+		/// <summary>The maximum total of one payment run's payments through the account (0: none).</summary>
+		public decimal MaxTotalOfPayments
+		{
+			get { return mMaxTotalOfPayments; }
+			set { mMaxTotalOfPayments = value; }
 		}
 
 		public void Dispose()

@@ -20,6 +20,10 @@ namespace PersonalAccWrapper
 		private DateTime mSepaMandateDate = DateTime.MinValue;
 		private bool mBasicDirectDebit = false;
 		private bool mOneOffDirectDebit = false;
+		private DateTime mSepaLastUsage = DateTime.MinValue;
+		private DateTime mValidUntil = DateTime.MinValue;
+		private string mMemberNumber = "";
+		private string mESRNumber = "";
 
 		public BankAccountTypeEnum AccountType
 		{
@@ -79,6 +83,39 @@ namespace PersonalAccWrapper
 		{
 			get { return mOneOffDirectDebit; }
 			set { mOneOffDirectDebit = value; }
+		}
+
+		/// <summary>When the SEPA mandate was last used (for a direct debit).</summary>
+		public DateTime SepaLastUsage
+		{
+			get { return mSepaLastUsage; }
+			set { mSepaLastUsage = value; }
+		}
+
+		/// <summary>The last day the bank address may be used.</summary>
+		public DateTime ValidUntil
+		{
+			get { return mValidUntil; }
+			set { mValidUntil = value; }
+		}
+
+		/// <summary>The payee's member number at the bank (Latvia).</summary>
+		public string MemberNumber
+		{
+			get { return mMemberNumber; }
+			set { mMemberNumber = value; }
+		}
+
+		/// <summary>The payee's ESR participant number (Switzerland).</summary>
+		public string ESRNumber
+		{
+			get { return mESRNumber; }
+			set { mESRNumber = value; }
+		}
+
+		public string ObjectID
+		{
+			get { return mOid; }
 		}
 
 		public BankAddress()

@@ -37,6 +37,21 @@ namespace PersonalAccWrapper
 			get { return (ShortAddress + Name + Street + PostCode + Town + Country).Trim().Length == 0; }
 		}
 
+		/// <summary>The address as a postal address (the country by its ISO code).</summary>
+		public BaseWrapper.PostalAddress PostalAddress
+		{
+			get
+			{
+				var address = new BaseWrapper.PostalAddress();
+				address.Name = Name;
+				address.Street = Street;
+				address.PostalCode = PostCode;
+				address.Town = Town;
+				address.Country = BaseWrapper.CountryShort.GetCountryShorts().Find(c => c.ISOCode == Country);
+				return address;
+			}
+		}
+
 		public void Dispose()
 		{
 		}

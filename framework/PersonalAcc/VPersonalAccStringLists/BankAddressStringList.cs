@@ -19,5 +19,14 @@ namespace VPersonalAccStringLists
 			foreach (BankAddress bank in BankAddress.GetBankAddresses(account.GetObjectID()))
 				AddItem(bank.AccountNumber, bank);
 		}
+
+		/// <summary>How a bank address is shown in a grid: its bank's code, else its IBAN, else its account number.</summary>
+		public static string GetBankAdressDisplayCode(BankAddress bankAddress)
+		{
+			Bank bank = bankAddress.BankOfBankAddress ?? new Bank();
+			if (!string.IsNullOrEmpty(bank.Code))
+				return bank.Code;
+			return string.IsNullOrEmpty(bank.OtherReference) ? bankAddress.AccountNumber : bank.OtherReference;
+		}
 	}
 }

@@ -36,6 +36,12 @@ namespace BaseWrapper
             return IsEmpty();
         }
 
+        /// <summary>The same as IsEmpty (the spelling some callers use).</summary>
+        public bool empty()
+        {
+            return IsEmpty();
+        }
+
         public void Assign(ObjectID other)
         {
             mValue = other == null ? "" : other.mValue;

@@ -37,7 +37,7 @@ namespace Burkovsky.Controls
 
 		/// <summary>The list the action belongs to (set when it is added to a TTntActionList).</summary>
 		[Browsable(false)]
-		public object ActionList { get; set; }
+		public ActionListProvider ActionList { get; set; }
 
 		public string Category { get; set; }
 

@@ -71,6 +71,14 @@ namespace VWE.Framework.Base.Data
 			OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
 		}
 
+		/// <summary>Sorts the list by the property of that name (nothing happens for an unknown name).</summary>
+		public void ApplySort(string propertyName, ListSortDirection direction)
+		{
+			PropertyDescriptor property = TypeDescriptor.GetProperties(typeof(T)).Find(propertyName, false);
+			if (property != null)
+				ApplySortCore(property, direction);
+		}
+
 		protected override void RemoveSortCore()
 		{
 			mSorted = false;

@@ -23,6 +23,14 @@ namespace VarCom10
 			return MessageDlg(text, icon, buttons, 0);
 		}
 
+		/// <summary>A question whose default answer is the button given.</summary>
+		public static DialogResult MessageDlg(string text, MessageBoxIcon icon, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton)
+		{
+			if (Responder != null)
+				return Responder(text ?? "", buttons);
+			return MessageBox.Show(text, Application.ProductName, buttons, icon, defaultButton);
+		}
+
 		public static DialogResult MessageDlg(string text, MessageBoxIcon icon, MessageBoxButtons buttons, int helpContext)
 		{
 			if (Responder != null)

@@ -23,6 +23,12 @@ namespace VarCom10
 			mDataSource = dataSource;
 		}
 
+		/// <summary>The object the page shows.</summary>
+		public T GetBo()
+		{
+			return mBo;
+		}
+
 		/// <summary>The state that owns the objects: the navigator, else the data source when it is a state.</summary>
 		protected VState GetListState()
 		{

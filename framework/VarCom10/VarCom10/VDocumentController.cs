@@ -15,6 +15,7 @@ namespace VarCom10
 		protected TVDocument mDocument;
 		protected VState mState;
 		protected List<VState> mStates = new List<VState>();
+		private TVTranslator mTranslator;
 		private int mUpdateCount;
 		private TVCompanyComboBox mCompanyComboBox;
 		private CompanyShort mCurrentCompany;
@@ -36,6 +37,33 @@ namespace VarCom10
 		public TVDocument GetVDocument()
 		{
 			return mDocument;
+		}
+
+		/// <summary>The view's own translator (the first one on the form; a new one when the form has none).</summary>
+		public TVTranslator GetTranslator()
+		{
+			if (mTranslator == null)
+				mTranslator = FindTranslator(mDocument) ?? new TVTranslator();
+			return mTranslator;
+		}
+
+		private static TVTranslator FindTranslator(Control parent)
+		{
+			if (parent == null)
+				return null;
+			foreach (Control control in parent.Controls)
+			{
+				TVTranslator found = control as TVTranslator ?? FindTranslator(control);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		/// <summary>Registers a string list of the view with its translator under the name.</summary>
+		public void Register(TTntStringList list, string name)
+		{
+			GetTranslator().Register(list, name);
 		}
 
 		#region States

@@ -177,6 +177,13 @@ namespace VarCom10
 			this[col, row].Value = value;
 		}
 
+		/// <summary>Writes a cell; a text value (e.g. a note) whose lines are joined when oneLine is set.</summary>
+		public void SetCellValue(int col, int row, object value, bool oneLine)
+		{
+			string text = value as string;
+			SetCellValue(col, row, oneLine && text != null ? text.Replace("\r\n", " ").Replace('\n', ' ') : value);
+		}
+
 		public object GetCellValue(int col, int row)
 		{
 			if (col < 0 || col >= ColumnCount || !IsRowIndexValid(row))
