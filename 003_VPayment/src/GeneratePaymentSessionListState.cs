@@ -4,7 +4,7 @@ using VarCom10;
 namespace VPayment
 {
 	public class GeneratePaymentSessionListState :
-		VNewAccountingCallbackListState<
+		VAccountingCallbackListState<
 			CashbookWrapper.GeneratePaymentSession,
 			CashbookWrapper.GeneratePaymentSessionCallback,
 			EmptyData

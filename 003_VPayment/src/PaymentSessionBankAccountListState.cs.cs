@@ -198,6 +198,20 @@ namespace VPayment {
 			if(mController.IsInUpdate()) {
 				return;
 			}
+			// The bank account is taken by its code (the search opens unless the code names one
+			// account only).
+			if(col == (int)GenericSessionColumnEnum.BAN && this.IsValid(row)) {
+				if(mSelectBankAccountForm == null) {
+					mSelectBankAccountForm = new global::VPersonalAccountDialogs.TVSelectBankAccountShortForm();
+				}
+				if(mSelectBankAccountForm.ShowAccounts(value.Trim(), mDocumentController.GetCurrentCompany(), BankAccountTypeEnum.bankaccount, false) != System.Windows.Forms.DialogResult.OK) {
+					valid = false;
+					return;
+				}
+				mBos[row].SetBankAccount(mSelectBankAccountForm.GetSelectedAccount());
+				value = mBos[row].GetBankAccount().Code;
+				this.FillData();
+			}
 			EnableSave();
 
 			valid = true;

@@ -73,7 +73,7 @@ namespace VPayment
 		public VarCom10.TVPanel IsDoneDatePanel;
 		public VarCom10.TVCheckBox IsDoneOKCheckBox;
 		public VarCom10.TVTranslator Translator;
-		public System.Windows.Forms.SaveFileDialog PaymentSaveDialog;
+		public VarCom10.TVSaveFileDialog PaymentSaveDialog;
 		public TVAdvancePaymentListFrame VAdvancePaymentListFrame1;
 
 		private System.ComponentModel.IContainer components;
@@ -168,7 +168,7 @@ namespace VPayment
 			IsDoneIdentPanel = new VarCom10.TVPanel();
 			IsDoneDatePanel = new VarCom10.TVPanel();
 			Translator = new VarCom10.TVTranslator();
-			PaymentSaveDialog = new System.Windows.Forms.SaveFileDialog();
+			PaymentSaveDialog = new VarCom10.TVSaveFileDialog();
 			this.VBorderPanel1.SuspendLayout();
 			this.VBorderPanel2.SuspendLayout();
 			this.PageControl1.SuspendLayout();

@@ -160,7 +160,7 @@ namespace VPayment
 		public System.Windows.Forms.TabPage ErrorsTabSheet;
 		public TVGeneratePaymentErrorListFrame VGeneratePaymentErrorListFrame1;
 		public VarCom10.TVTranslator Translator;
-		public System.Windows.Forms.SaveFileDialog PaymentSaveDialog;
+		public VarCom10.TVSaveFileDialog PaymentSaveDialog;
 		private System.ComponentModel.IContainer components;
 		private GeneratePaymentSessionDetailState mState;
 
@@ -333,7 +333,7 @@ namespace VPayment
 			this.ErrorsTabSheet = new System.Windows.Forms.TabPage();
 			this.VGeneratePaymentErrorListFrame1 = new TVGeneratePaymentErrorListFrame();
 			this.Translator = new VarCom10.TVTranslator();
-			this.PaymentSaveDialog = new System.Windows.Forms.SaveFileDialog();
+			this.PaymentSaveDialog = new VarCom10.TVSaveFileDialog();
 			this.SuspendLayout();
 			this.PageControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.PageControl1.Name = "PageControl1";

@@ -27,18 +27,20 @@ namespace NomledgerWrapper
 			mDescription = new VString(other.mDescription);
 		}
 
-		public void Assign(DocumentType other)
-		{
-			mOid = other == null ? "" : other.GetStoreOid();
-			mOidCompany = other == null ? new ObjectID() : new ObjectID(other.mOidCompany);
-			mCode = other == null ? new VString() : new VString(other.mCode);
-			mDescription = other == null ? new VString() : new VString(other.mDescription);
-		}
-
 		/// <summary>The company's document types, by code.</summary>
 		public static List<DocumentType> GetDocumentTypes(ObjectID oidCompany)
 		{
 			return ObjectStore.GetAll<DocumentType>(d => d.mOidCompany == oidCompany).OrderBy(d => (string)d.mCode, StringComparer.Ordinal).ToList();
+		}
+
+		/// <summary>Becomes a copy of the other document type.</summary>
+		public void Assign(DocumentType other)
+		{
+			DocumentType source = other ?? new DocumentType();
+			mOid = source.GetStoreOid();
+			mOidCompany = new ObjectID(source.mOidCompany);
+			mCode = new VString(source.mCode);
+			mDescription = new VString(source.mDescription);
 		}
 
 		public bool IsNew()

@@ -30,20 +30,22 @@ namespace NomledgerWrapper
 			mClosed = other.mClosed;
 		}
 
-		public void Assign(FinancialYear other)
-		{
-			mOid = other.GetStoreOid();
-			mOidCompany = new ObjectID(other.mOidCompany);
-			mCode = new VString(other.mCode);
-			mStartDate = new VDate(other.mStartDate);
-			mEndDate = new VDate(other.mEndDate);
-			mClosed = other.mClosed;
-		}
-
 		/// <summary>The company's financial years, by first day.</summary>
 		public static List<FinancialYear> GetFinancialYears(ObjectID oidCompany)
 		{
 			return ObjectStore.GetAll<FinancialYear>(y => y.mOidCompany == oidCompany).OrderBy(y => y.mStartDate).ToList();
+		}
+
+		/// <summary>Becomes a copy of the other year (an empty year for null).</summary>
+		public void Assign(FinancialYear other)
+		{
+			FinancialYear source = other ?? new FinancialYear();
+			mOid = source.GetStoreOid();
+			mOidCompany = new ObjectID(source.mOidCompany);
+			mCode = new VString(source.mCode);
+			mStartDate = new VDate(source.mStartDate);
+			mEndDate = new VDate(source.mEndDate);
+			mClosed = source.mClosed;
 		}
 
 		public bool IsNew()

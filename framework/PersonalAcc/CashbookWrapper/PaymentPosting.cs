@@ -98,7 +98,7 @@ namespace CashbookWrapper
 				{
 					var status = new CurrentStatus();
 					status.OpenItemStatusType = OpenItemStatusTypeEnum.CLEARED;
-					status.StatusDate = date;
+					status.SetStatusDate = date.ToDateTime();
 					openItem.SetCurrentStatus(status);
 				}
 				changed.Add(openItem);

@@ -12,7 +12,8 @@ namespace CashbookWrapper
 	/// The rules that build a payment session's proposal from the store's open items: which items are due and
 	/// selected, the amounts paid on them (with the discount the dates allow), one payment per payee (and bank
 	/// account), the error list of what can't be paid, and the bank accounts' maximum totals.
-	/// Amounts of a proposal are in the direction of the run: what is paid to a supplier or collected from a
+	/// Foreign payments (code 2) pay the open items in other currencies than the company's, the other runs those
+	/// in its base currency. Amounts of a proposal are in the direction of the run: what is paid to a supplier or collected from a
 	/// customer is positive (open items of suppliers are kept negative, so their sign is turned).
 	/// </summary>
 	internal static class PaymentRunGenerator
@@ -111,6 +112,7 @@ namespace CashbookWrapper
 			VDate discountDate = session.GetBaseDateSettlementDiscount().IsEmpty() ? baseDate : session.GetBaseDateSettlementDiscount();
 			PersonalAccountSelection accounts = session.HasPersonalAccountSelection() ? session.GetPersonalAccountSelection() : null;
 			OpenItemSelection references = session.HasOpenItemSelection() ? session.GetOpenItemSelection() : null;
+			VCurrency baseCurrency = BaseCurrencyOf(session.GetOidCompany());
 			var selected = new List<GeneratePaymentOpenItem>();
 			foreach (OpenItem item in GetOpenItems(session.GetOidCompany(), kind, session.GetStoreOid()))
 			{
@@ -120,6 +122,8 @@ namespace CashbookWrapper
 				if (references != null && !references.Contains(item.GetReferenceNumber()))
 					continue;
 				if (session.GetIgnorePayments() && IsPaymentItem(item))
+					continue;
+				if ((kind == 2) != (baseCurrency != null && item.GetOidCurrency() != baseCurrency.ObjectID))
 					continue;
 				VDate due = item.GetDueDate();
 				bool inRange = (session.GetDueFromDate().IsEmpty() || due >= session.GetDueFromDate()) && (session.GetDueToDate().IsEmpty() || due <= session.GetDueToDate());

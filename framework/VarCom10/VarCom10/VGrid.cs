@@ -168,6 +168,15 @@ namespace VarCom10
 			return row >= 0 && row < DataRowCount();
 		}
 
+		/// <summary>Writes a text cell; with firstLineOnly a text of several lines shows its first line.</summary>
+		public void SetCellValue(int col, int row, object value, bool firstLineOnly)
+		{
+			string text = value == null ? "" : value.ToString();
+			if (firstLineOnly && text.IndexOf('\n') >= 0)
+				text = text.Substring(0, text.IndexOf('\n')).TrimEnd('\r');
+			SetCellValue(col, row, text);
+		}
+
 		public void SetCellValue(int col, int row, object value)
 		{
 			if (col < 0 || col >= ColumnCount || row < 0)
@@ -175,13 +184,6 @@ namespace VarCom10
 			if (row >= DataRowCount())
 				SetRowCount(row + 1);
 			this[col, row].Value = value;
-		}
-
-		/// <summary>Writes a cell; a text value (e.g. a note) whose lines are joined when oneLine is set.</summary>
-		public void SetCellValue(int col, int row, object value, bool oneLine)
-		{
-			string text = value as string;
-			SetCellValue(col, row, oneLine && text != null ? text.Replace("\r\n", " ").Replace('\n', ' ') : value);
 		}
 
 		public object GetCellValue(int col, int row)
