@@ -74,6 +74,19 @@ namespace Tests.P001
 			mForm.mNominalLedgerTransactionDetailState.EnableSave();
 		}
 
+		private void SelectDocumentType(string code)
+		{
+			ComboBox combo = Page().VTaxRegisterAndDocumentTypePanel1.DocumentTypeComboBox;
+			combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(code + " "));
+			mForm.mNominalLedgerTransactionDetailState.DocumentTypeComboBoxExit();
+		}
+
+		/// <summary>Clicks a button (also one on a page the window system doesn't show).</summary>
+		private static void Click(Button button)
+		{
+			typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+		}
+
 		private static List<NominalLedgerTransaction> Stored()
 		{
 			return NominalLedgerTransaction.GetTransactions(new ObjectID("CO-GB01"));
@@ -90,6 +103,316 @@ namespace Tests.P001
 			Assert.Equal(new[] { "ACC-GB-7500", "ACC-GB-1200" }, posted.GetEntries().Select(e => (string)e.GetOidAccount()));
 			Assert.False(posted.GetIsUnfinished());
 			Assert.False(ObjectStore.Get<Batch>(posted.GetOidBatch()).IsClosed);
+		}
+
+		/// <summary>Posts a balanced posting of that reference on the given date (the page is on a new posting).</summary>
+		private NominalLedgerTransaction Post(string date, string reference, string amount = "120")
+		{
+			Enter(date, reference, "7500", "1200", amount);
+			mHost.RunAction("SaveAction");
+			return Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == reference);
+		}
+
+		private NominalLedgerTransactionListState List()
+		{
+			return mForm.mNominalLedgerTransactionListState;
+		}
+
+		private NominalLedgerTransactionSearchListState Search()
+		{
+			return mForm.mNominalLedgerTransactionSearchListState;
+		}
+
+		[Fact]
+		public void RefusesUnbalancedPostingAndPostingsOutsideOpenPeriods()
+		{
+			Enter("2026-12-01", "R-2", "7500", "1200", "120", "100");
+			mHost.RunAction("SaveAction");
+			Assert.Equal("The lines are out of balance by " + 20m.ToString("N2") + ".", mMessages.Last());
+			Page().VTransactionDateFinancialYearPanel1.DateField.Text = "2026-01-20";
+			mForm.mNominalLedgerTransactionDetailState.TransactionDateFieldExit();
+			Assert.Contains(mMessages, m => m.Contains("closed financial period"));
+			SetLine(Page().NominalAccountSplitPanel1, 1, "1200", "", "120");
+			mHost.RunAction("SaveAction");
+			Assert.Equal("The financial period 1 of 2026 is closed.", mMessages.Last());
+			Page().VTransactionDateFinancialYearPanel1.DateField.Text = "2027-01-05";
+			mHost.RunAction("SaveAction");
+			Assert.Equal("Couldn't post without financial year", mMessages.Last());
+			Assert.DoesNotContain(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-2");
+		}
+
+		[Fact]
+		public void NumbersPostingsOfAnAutomaticDocumentType()
+		{
+			Enter("2026-12-02", "R-3", "7500", "1200", "50");
+			SelectDocumentType("GJ");
+			Assert.False(Page().SequenceNumberEdit.Enabled);
+			mHost.RunAction("SaveAction");
+			Assert.Equal("Sequence Number is: GJ0001", mMessages.Last());
+			Assert.Equal("GJ0001", (string)Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-3").GetSequenceNumber());
+		}
+
+		[Fact]
+		public void ProposesTheNextNumberOfATypedDocumentType()
+		{
+			SelectDocumentType("BK");
+			Assert.True(Page().SequenceNumberEdit.Enabled);
+			mForm.mNominalLedgerTransactionDetailState.SequenceNumberEditEnter();
+			Assert.Equal("BK100", Page().SequenceNumberEdit.Text);
+		}
+
+		[Fact]
+		public void SavesAnUnfinishedPostingWithoutPostingIt()
+		{
+			Enter("2026-12-03", "R-4", "7500", "1200", "80", "30");
+			mForm.SaveUnfinishedAction.DoExecute();
+			NominalLedgerTransaction parked = Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-4");
+			Assert.True(parked.GetIsUnfinished());
+			Assert.Empty(mMessages);
+		}
+
+		[Fact]
+		public void CancelDropsTheEdits()
+		{
+			Enter("2026-12-04", "R-5", "7500", "1200", "10");
+			Assert.True(mForm.CancelAction.DoExecute());
+			Assert.Equal("", Page().ReferenceEdit.Text);
+			Assert.False(mForm.mNominalLedgerTransactionDetailState.IsChanged());
+		}
+
+		[Fact]
+		public void ListsTheBatchesAndThePostingsOfTheSelectedOne()
+		{
+			Post("2026-12-05", "R-6");
+			mHost.RunAction("BackAction");
+			Assert.Same(List(), Controller().GetCurrentState());
+			Assert.Equal(new[] { "R-6" }, List().GetBoList().Select(t => (string)t.GetNominalTransactionBase().GetReferenceNumber()));
+			mHost.RunAction("BackAction");
+			NLBatchListState batches = mForm.mNominalLedgerTransactionBatchListState;
+			Assert.Same(batches, Controller().GetCurrentState());
+			Assert.False(batches.GetSelected().IsClosed);
+			Assert.Equal("1", mForm.BatchListPanel1.Grid.GetCellValueAsString(TVBatchListPanel.COL_COUNT, 0));
+		}
+
+		[Fact]
+		public void ReversesAPostingFromTheList()
+		{
+			Post("2026-12-06", "R-7");
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.VNominalLedgerTransactionListFrame1.CancelAction.Enabled);
+			mForm.VNominalLedgerTransactionListFrame1.CancelAction.DoExecute();
+			List<NominalLedgerTransaction> both = Stored().Where(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-7").ToList();
+			Assert.Equal(2, both.Count);
+			Assert.True(both.Single(t => !t.IsReversal()).GetNominalTransactionBase().IsCancelled());
+			Assert.Equal(120m, (decimal)both.Single(t => t.IsReversal()).GetEntries()[0].GetCredit());
+			Assert.False(List().IsCancellable());
+		}
+
+		[Fact]
+		public void DeletesOnlyUnfinishedPostings()
+		{
+			Post("2026-12-07", "R-8");
+			Enter("2026-12-07", "R-9", "7500", "1200", "5");
+			mForm.SaveUnfinishedAction.DoExecute();
+			mHost.RunAction("BackAction");
+			List<string> listed = List().GetBoList().Select(t => (string)t.GetNominalTransactionBase().GetReferenceNumber()).ToList();
+			List().SetSelected(listed.IndexOf("R-8"));
+			Assert.False(Controller().IsDeleteable());
+			List().SetSelected(listed.IndexOf("R-9"));
+			mHost.RunAction("DeleteAction");
+			Assert.DoesNotContain(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-9");
+		}
+
+		[Fact]
+		public void SearchesPostingsByFilterAndStops()
+		{
+			mForm.SearchAction.DoExecute();
+			Assert.Same(Search(), Controller().GetCurrentState());
+			Assert.Empty(Search().GetBoList());
+			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2026-02-01";
+			Click(mForm.VTransactionSearchListFrame1.StartButton);
+			Assert.Equal(new[] { "2602", "2603" }, Search().GetBoList().Select(t => (string)t.GetSequenceNumber()));
+			Assert.False(mForm.StopAction.Enabled);
+		}
+
+		[Fact]
+		public void OpensTheGivenPostingFromAnotherView()
+		{
+			mHost.Dispose();
+			using (TestHost host = new TestHost())
+			{
+				TVNominalLedgerTransactionForm form = host.OpenView<TVNominalLedgerTransactionForm>("OID=NLT-GB01-2602;COMPANY=CO-GB01");
+				Assert.Same(form.mNominalLedgerTransactionDetailState, form.GetDocumentController().GetCurrentState());
+				Assert.Equal("2602", form.NominalLedgerTransactionDetailFrame_0.SequenceNumberEdit.Text);
+				Assert.Equal("BAT-GB01-1", form.mNominalLedgerTransactionBatchListState.GetSelected().GetStoreOid());
+			}
+		}
+
+		[Fact]
+		public void TakesTheRateOfAForeignCurrency()
+		{
+			Enter("2026-12-08", "R-10", "7500", "1200", "100");
+			Page().CurrencyComboBox.SelectedIndex = Page().CurrencyComboBox.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("USD"));
+			mForm.mNominalLedgerTransactionDetailState.CurrencyChanged();
+			Assert.Equal(0.8m, Page().RateEdit.GetDecimal());
+			mHost.RunAction("SaveAction");
+			NominalTransactionBase header = Stored().Single(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-10").GetNominalTransactionBase();
+			Assert.Equal("USD", header.GetForeignCurrencyRate().GetCurrency().Code);
+			Assert.Equal(80m, (decimal)header.GetForeignCurrencyRate().GetBaseTotal());
+		}
+
+		[Fact]
+		public void AppliesAPreset()
+		{
+			Page().PresetComboBox.SelectedIndex = 1;
+			mForm.mNominalLedgerTransactionDetailState.PresetComboBoxItemSelected();
+			Assert.Equal("7100 Rent", Page().NominalAccountSplitPanel1.Grid.Rows[0].Cells[TVNominalLedgerSplitPanel.COL_ACCOUNT].Value);
+			Assert.Equal(1500m.ToString("N2") + " GBP", Page().VTransactionSumPanel1.DebitSumLabel.Text);
+		}
+
+		[Fact]
+		public void NumpadPlusBalancesTheCurrentLine()
+		{
+			Enter("2026-12-09", "R-11", "7500", "1200", "70", "");
+			Page().NominalAccountSplitPanel1.Grid.CurrentCell = Page().NominalAccountSplitPanel1.Grid.Rows[1].Cells[0];
+			mForm.HandleKeyDown(mForm, new KeyEventArgs(Keys.Add));
+			mForm.HandleKeyPressed(mForm, new KeyPressEventArgs('+'));
+			Assert.Equal(70m.ToString("N2"), Page().NominalAccountSplitPanel1.Grid.Rows[1].Cells[TVNominalLedgerSplitPanel.COL_CREDIT].Value);
+		}
+
+		[Fact]
+		public void PrintsThePostingDocumentAndTheBatchJournal()
+		{
+			Post("2026-12-10", "R-12");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("PrintAction");
+			mHost.RunAction("BackAction");
+			mForm.PrintBatchAction.DoExecute();
+			string[] reports = System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports"));
+			Assert.Contains(reports, r => System.IO.Path.GetFileName(r).StartsWith("NLPostingDocument") && System.IO.File.ReadAllText(r).Contains("R-12"));
+			Assert.Contains(reports, r => System.IO.Path.GetFileName(r).StartsWith("NLBatchJournal") && System.IO.File.ReadAllText(r).Contains("R-12"));
+			Assert.False(mForm.ArchiveAction.Enabled);
+			Assert.False(mForm.ActionCallArchive.Enabled);
+		}
+
+		[Fact]
+		public void AllocatesBalancingOpenItems()
+		{
+			mForm.SearchAction.DoExecute();
+			mForm.VTransactionSearchListFrame1.ReferenceNumberEdit.Text = "";
+			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2025-03-01";
+			mForm.VTransactionSearchListFrame1.ToTranscationDateDateField.Text = "2025-03-01";
+			Click(mForm.VTransactionSearchListFrame1.StartButton);
+			Assert.True(mForm.NLAllocationAction.DoExecute());
+			VNLAccountOpenItem.NLAllocationListState allocation = mForm.mNLAllocationFormHelper.GetAllocationListState();
+			Assert.Same(allocation, Controller().GetCurrentState());
+			Assert.Equal(new[] { 1200m, 0m, 2400m }, allocation.GetBoList().Select(i => (decimal)i.GetDebit()));
+			allocation.GridCheckBoxClick(0, 0, true);
+			mHost.RunAction("SaveAction");
+			Assert.Contains("don't balance", mMessages.Last());
+			allocation.GridCheckBoxClick(0, 1, true);
+			mHost.RunAction("SaveAction");
+			Assert.Single(allocation.GetBoList());
+			Assert.Single(ObjectStore.GetAll<NLAccountAllocation>());
+		}
+
+		[Fact]
+		public void OpensTheChartOfAccountsAsAnotherView()
+		{
+			mForm.ChartOfAccountsAction.DoExecute();
+			Assert.Contains(mMessages, m => m.Contains("TVNominalLedgerForm"));
+		}
+
+		[Fact]
+		public void ClosingClosesTheBatchUnlessAskedNotTo()
+		{
+			Batch batch = ObjectStore.Get<Batch>(Post("2026-12-11", "R-13").GetOidBatch());
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.CloseWithoutCloseBatchAction.DoExecute());
+			Assert.False(ObjectStore.Get<Batch>(batch.GetStoreOid()).IsClosed);
+			TVNominalLedgerTransactionForm again = mHost.OpenView<TVNominalLedgerTransactionForm>("COMPANY=CO-GB01");
+			Assert.Contains("You have open batches. Do you want to continue one of them?", mMessages);
+			Assert.Same(again.mNominalLedgerTransactionBatchListState, again.GetDocumentController().GetCurrentState());
+			again.Close();
+			TestHost.Pump();
+			Assert.True(ObjectStore.Get<Batch>(batch.GetStoreOid()).IsClosed);
+		}
+
+		[Fact]
+		public void KeepsTheInputLoopOfTheUser()
+		{
+			mForm.InvoiceLoopReferenceNumberAction.DoExecute();
+			Setting stored = Setting.GetSettings(Priravio.Instance().GetUserID().ToString(), "NL_TRANSACTION").Single();
+			Assert.Equal(((int)TransactionBaseControllerInterface.Loop.REFERENCE_NUMBER).ToString(), stored.GetValue());
+			TVNominalLedgerTransactionForm again = mHost.OpenView<TVNominalLedgerTransactionForm>();
+			Assert.True(again.InvoiceLoopReferenceNumberAction.Checked);
+		}
+
+		[Fact]
+		public void SwitchingCompanyStartsAPostingOfThatCompany()
+		{
+			SelectCompany("DE01");
+			Enter("2026-12-12", "R-14", "4930", "1200", "40");
+			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-DE01")).Single());
+			mHost.RunAction("SaveAction");
+			Assert.Equal("CO-DE01", (string)NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).Single().GetOidCompany());
+		}
+
+		/// <summary>Answers the next modal form of that type once it shows.</summary>
+		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void LinksAPuraIvaInvoiceOrCreditNote()
+		{
+			SelectCompany("ES01");
+			Assert.True(Page().PuraIvaPanel.Visible);
+			Enter("2026-12-13", "R-15", "4930", "1200", "121");
+			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-ES01")).Single());
+			WhenShown<VInvoiceOrCreditNoteTransaction.TVSearchTransactionDialog>(dialog =>
+			{
+				Assert.Equal(new[] { "FV-2026-7", "FR-2026-1" }, dialog.GetTransactions().Select(t => (string)t.GetReferenceNumber()));
+				dialog.SetSelected(1);
+				dialog.DialogResult = DialogResult.OK;
+			});
+			mForm.mNominalLedgerTransactionDetailState.PuraIvaEditPanelButtonClick();
+			Assert.Equal("FR-2026-1", Page().PuraIvaEditPanel.Text);
+			mHost.RunAction("SaveAction");
+			NominalLedgerTransaction posted = NominalLedgerTransaction.GetTransactions(new ObjectID("CO-ES01")).Single();
+			Assert.Equal("INV-ES01-2", (string)posted.GetPuraIvaTo().GetOidInvoiceOrCreditNote());
+		}
+
+		[Fact]
+		public void LinksTheCorrectedPosting()
+		{
+			SelectCompany("PL01");
+			Assert.True(Page().CorrectionDocumentVPanel.Visible);
+			Enter("2026-12-13", "R-16", "4210", "1200", "100");
+			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-PL01")).Single());
+			Page().HasCorrectionDocumentVCheckBox.Checked = true;
+			WhenShown<TVSearchNLTransactionDialog>(dialog =>
+			{
+				Click(dialog.VTransactionSearchListFrame1.StartButton);
+				dialog.DialogResult = DialogResult.OK;
+			});
+			Page().CorrectionDocumentVEditPanel.Text = "PL-RENT";
+			mForm.mNominalLedgerTransactionDetailState.CorrectionDocumentEditPanelButtonClick();
+			Assert.Equal("PL-RENT-05", Page().CorrectionDocumentVEditPanel.Text);
+			mHost.RunAction("SaveAction");
+			NominalLedgerTransaction posted = NominalLedgerTransaction.GetTransactions(new ObjectID("CO-PL01")).Single(t => t.GetStoreOid() != "NLT-PL01-1");
+			Assert.True(posted.GetIsCorrectionDocument());
+			Assert.Equal("NLT-PL01-1", (string)posted.GetCorrectionDocument().GetOidInvoiceOrCreditNote());
 		}
 	}
 }

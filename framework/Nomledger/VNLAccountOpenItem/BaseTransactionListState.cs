@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BaseWrapper;
 using Nomledger;
 using NomledgerWrapper;
@@ -22,15 +23,36 @@ namespace VNLAccountOpenItem
 			mDataSource = batchState;
 		}
 
-		/// <summary>Loads the list again when the batch list has another batch selected than the one shown.</summary>
+		/// <summary>
+		/// Loads the list again when the batch list has another batch selected than the one shown; with none
+		/// selected there, the user's open batch is.
+		/// </summary>
 		public override void Initialize()
 		{
+			if (mDataSource != null && mDataSource.GetSelected() == null && mDataSource is NLBatchListState)
+				((NLBatchListState)mDataSource).SelectOpenBatch();
 			Batch batch = mDataSource == null ? null : mDataSource.GetSelected();
 			string oidBatch = batch == null ? "" : batch.GetStoreOid();
 			if (oidBatch != mOidLoadedBatch && mBos != null)
 				ClearBos();
 			mOidLoadedBatch = oidBatch;
 			base.Initialize();
+		}
+
+		/// <summary>Loads the objects GetBos names (one given posting) when it names any, else the batch's postings.</summary>
+		public override void Load()
+		{
+			List<T> bos = GetBos();
+			if (bos == null || bos.Count == 0)
+			{
+				base.Load();
+				return;
+			}
+			mBos = bos;
+			mLoaded = true;
+			mPos = 0;
+			FillGrid();
+			SelectGridRow();
 		}
 
 		/// <summary>Without a selected batch the list is empty.</summary>
