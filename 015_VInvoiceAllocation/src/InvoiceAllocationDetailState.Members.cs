@@ -265,8 +265,8 @@ namespace VInvoiceAllocation
 		{
 			using (new Guard(mDocumentController))
 			{
-				mForeignCurrencyOIListState.Initialize();
-				mBaseCurrencyOIListState.Initialize();
+				mForeignCurrencyOIListState.Load();
+				mBaseCurrencyOIListState.Load();
 				NotifyState(0);
 			}
 		}
