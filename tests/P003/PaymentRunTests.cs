@@ -42,12 +42,14 @@ namespace Tests.P003
 		}
 
 		/// <summary>New session: the name, the company bank account 1200 on the bank-account page, then Save (which generates the proposal).</summary>
-		private GeneratePaymentSession CreateSession(TVPaymentBaseForm form, string name, string bankAccountCode = "1200", bool sepa = false)
+		private GeneratePaymentSession CreateSession(TVPaymentBaseForm form, string name, string bankAccountCode = "1200", bool sepa = false, DateTime? transactionDate = null)
 		{
 			mHost.RunAction("NewAction");
 			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
 			frame.NameEdit.Text = name;
 			frame.GenerateSEPACheckBox.Checked = sepa;
+			if (transactionDate.HasValue)
+				frame.TransactionDateDateField.SetDate(new VDate(transactionDate.Value));
 			if (bankAccountCode != null)
 			{
 				frame.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
@@ -102,6 +104,67 @@ namespace Tests.P003
 			Assert.Equal(48600m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
 			form.CloseAction.DoExecute();
 			Assert.True(Stored("Run April").GetIsDone().GetOK());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		/// <summary>Answers the next modal form of that type once it shows.</summary>
+		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		/// <summary>The lines of the report written last under that name.</summary>
+		private string[] Report(string reportName)
+		{
+			string folder = Path.Combine(mHost.GetDataFolder(), "reports");
+			string file = Directory.GetFiles(folder, reportName + "-*.txt").OrderBy(f => f).Last();
+			return File.ReadAllLines(file);
+		}
+
+		[Fact]
+		public void ADirectDebitRunCollectsFromTheCustomers()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			GeneratePaymentSession session = CreateSession(form, "Collections March");
+			Assert.Equal(new[] { "K2000:1750", "K2001:400" }, session.GetGeneratePayments().Select(p => p.PersonalAccountCode + ":" + p.Amount.ToString("0")).OrderBy(t => t).ToArray());
+			Assert.Contains(session.GetGeneratePaymentErrorlists(), e => e.PersonalAccountCode == "K1001" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
+			Release(form);
+			form.CollectionsAction.DoExecute();
+			string[] dtaus = File.ReadAllLines(mSavedFiles.Single());
+			Assert.StartsWith("0128ALK", dtaus[0]);
+			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
+			form.PostCollectionsAction.DoExecute();
+			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-K2000-1").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(52150m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void ABillsRunNumbersPrintsAndPostsItsBills()
+		{
+			var form = mHost.OpenView<TVBillPayableForm>();
+			CreateSession(form, "Bills March", transactionDate: new DateTime(2026, 4, 1));
+			Release(form);
+			WhenShown<TVBillNoDlg>(dialog =>
+			{
+				dialog.FirstBillNoNumberField.SetInt(700);
+				dialog.DialogResult = DialogResult.OK;
+			});
+			form.PrintBillPayableAction.DoExecute();
+			Assert.Equal("700", Stored("Bills March").GetGeneratePayments().Single().BillNumber);
+			Assert.Contains(Report("BillOfExchange"), l => l.StartsWith("700\tL3000"));
+			form.PostBillPayableAction.DoExecute();
+			Assert.True(Stored("Bills March").GetPaymentsPosted().GetOK());
+			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-L3000-2").GetForeignOpenAmount().ToDecimal());
 			Assert.Empty(mHost.GetMessages());
 		}
 	}
