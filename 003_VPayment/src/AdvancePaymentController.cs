@@ -42,6 +42,12 @@ namespace VPayment
             mAdvancePaymentDetailState = state;
         }
 
+        /// <summary>The page of one payment, which the session's payment list fills and reads.</summary>
+        public AdvancePaymentDetailState GetAdvancePaymentDetailState()
+        {
+            return mAdvancePaymentDetailState;
+        }
+
         /// <summary>The types of advice an advance payment can have.</summary>
         public VEnumStringList<PaymentTypeEnum> GetTypeOfAdviceStringList()
         {

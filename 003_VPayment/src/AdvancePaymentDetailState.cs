@@ -151,9 +151,73 @@ namespace VPayment
 
         //******************************************************************************************************************
 
+        /// <summary>
+        /// The page of the payment the session's list selects: the document types of the company, the currency of
+        /// the session's bank account and the numbering are set before it is filled (through the session).
+        /// </summary>
+        public override void Initialize()
+        {
+            CheckCompany();
+            mCurrency = mParent.GetCurrencyOfBankAccount();
+            InitSequenceNumber();
+            base.Initialize();
+        }
+
         public override void FillData()
         {
             mParent.FillData();
+        }
+
+        //******************************************************************************************************************
+
+        /// <summary>Writes the page's values into the payment (a new one takes the currency of the session's bank account).</summary>
+        public override void RetrieveData()
+        {
+            if (!mChanged || mBo == null)
+                return;
+            PersonalAccountShort personal = mFrame.VPersonalAccountBalancePanel.GetPersonalAccount();
+            NominalLedgerItemShort nominal = mFrame.VPersonalAccountBalancePanel.GetNominalAccount();
+            mBo.SetOidPersonalAccount(personal == null ? "" : (string)personal.GetObjectID());
+            mBo.SetIsCustomer(personal != null && personal.IsCustomer());
+            mBo.SetPersonalAccountCode(personal == null ? new VString("") : personal.GetCode());
+            mBo.SetPersonalAccountShortAddress(personal == null ? new VString("") : personal.GetShortAddress());
+            mBo.SetOidNominalAccount(nominal == null ? "" : (string)nominal.GetObjectID());
+            mBo.SetNominalAccountCode(nominal == null ? new VString("") : nominal.GetCode());
+            mBo.SetNominalAccountShortname(nominal == null ? new VString("") : nominal.GetDescription());
+            DocumentType type;
+            GetDocumentType(out type);
+            using (type)
+                mBo.SetOidDocumentType(type.IsStored() ? type.GetStoreOid() : "");
+            mBo.SetDocumentDate(mFrame.DocumentDateEdit.GetDate());
+            mBo.SetReferenceNumber(new VString(mFrame.ReferenceNumberEdit.Text));
+            mBo.SetSequenceNumber(new VString(mFrame.SequenceNumberEdit.Text));
+            mBo.SetProcessId(new VString(mFrame.ProcessidVEdit.Text));
+            mBo.SetNote(new VString(mFrame.NoteMemo.Text));
+            if (mBo.IsNew())
+            {
+                mBo.SetOidCurrency(mCurrency.ObjectID);
+                mBo.SetCurrencyCode(mCurrency.Code);
+                mBo.SetCurrencyDecimalPlaces(mCurrency.DecimalPlaces);
+            }
+            mBo.SetAmount(mFrame.AmountNumberField.GetFixed());
+            int typeOfAdvice = mFrame.TypeOfAdviceComboBox.SelectedIndex;
+            if (typeOfAdvice >= 0)
+                mBo.SetTypeOfAdvice(mController.GetTypeOfAdviceStringList().GetEnum(typeOfAdvice));
+            mBo.SetPaymentNote(new VString(mFrame.DetailsForPaymentMemo.Text));
+            mBo.SetPersonalAccountName(mFrame.NameMemo.Text);
+            mBo.SetPersonalAccountAddress(mFrame.AddressMemo.Text);
+            mBo.SetPersonalAccountTown(mFrame.TownEdit.Text);
+            mBo.SetPersonalAccountPostcode(mFrame.PostalCodeEdit.Text);
+            mBo.SetPersonalAccountRegion(mFrame.CountyEdit.Text);
+            int country = mFrame.CountryComboBox.SelectedIndex;
+            mBo.SetPersonalAccountOidCountry(country < 0 ? "" : mCountryShortStringList.GetObject(ref country).ObjectID);
+            mBo.SetBankName(new VString(mFrame.BankNameEdit.Text));
+            mBo.SetBankAccountNumber(new VString(mFrame.BankAccountNumberEdit.Text));
+            mBo.SetPostChequeAccount(new VString(mFrame.PostChequeAccountVEdit.Text));
+            mBo.SetDeviatingOwner(new VString(mFrame.DeviatingOwnerEdit.Text));
+            mBo.SetSwift(new VString(mFrame.SwiftVEdit.Text));
+            mBo.SetIban(new VString(mFrame.IBANVEdit.Text));
+            mBo.SetBankSortingCode(new VString(mFrame.BankCodeNumberField1.Text));
         }
 
         //******************************************************************************************************************
@@ -388,7 +452,8 @@ namespace VPayment
                 // refill reads everything from mBo.
                 mBo = mDataSource.GetSelected();
                 mDocumentController.SetBoInterface(mBo);
-                FillDataCalledByParent();
+                if (mBo != null)
+                    FillDataCalledByParent();
                 mController.UpdateActions();
             }
         }

@@ -33,15 +33,39 @@ namespace VPayment
 			mFrame.Translator.Register(mLedgerTypeStrings, "LedgerTypeStrings");
 		}
 
-		/// <summary>Shows the payments of the session (a copy of its list), selecting the row at pos.</summary>
+		/// <summary>
+		/// Shows the payments of the session (its own list), each row through FillDataCalledByParent, selects the
+		/// row at pos and refills the payment page when it is the current one.
+		/// </summary>
 		public void SetAdvancePaymentSession(CashbookWrapper.AdvancePaymentSession session, int pos)
 		{
 			mAdvancePaymentSession = session;
 			mBos = session == null ? new List<CashbookWrapper.AdvancePayment>() : session.GetAdvancePayments();
-			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(pos, mBos.Count - 1));
 			mLoaded = true;
-			FillGrid();
+			using (new VarCom10.Guard(mDocumentController))
+			{
+				mGrid.Empty();
+				mGrid.RowsCount = mBos.Count;
+				for (mPos = 0; mPos < mBos.Count; mPos++)
+					FillDataCalledByParent();
+			}
+			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(pos, mBos.Count - 1));
 			SelectGridRow();
+			AdvancePaymentDetailState detail = mController.GetAdvancePaymentDetailState();
+			if (detail != null && detail.IsCurrentState() && IsValid())
+				detail.FillDataCalledByParent();
+		}
+
+		/// <summary>A payment is stored with its session: the session page saves.</summary>
+		public override void SaveImpl()
+		{
+			mParent.DoSave();
+		}
+
+		/// <summary>A new payment's row is filled by the session's refill (this state's FillData refills the whole session).</summary>
+		public override bool FillAfterCreate()
+		{
+			return false;
 		}
 		private void FreeVarComStringLists()
 		{
@@ -138,6 +162,8 @@ namespace VPayment
 			{
 				return;
 			}
+			// The edits of the payment page are written into the selected payment.
+			this.mController.GetAdvancePaymentDetailState().RetrieveData();
 		}
 		///<summary>
 		///On each state the state id must be returned.

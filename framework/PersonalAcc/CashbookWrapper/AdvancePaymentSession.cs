@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BaseWrapper;
+using NomledgerWrapper;
 
 namespace CashbookWrapper
 {
@@ -69,14 +70,35 @@ namespace CashbookWrapper
 					field.SetValue(this, field.GetValue(stored));
 		}
 
-		/// <summary>Stores the session with its payments under the company; each new payment gets its key.</summary>
+		/// <summary>
+		/// Stores the session with its payments under the company; each new payment gets its key, and a new payment
+		/// that took the next cash-book number of its document type moves that numbering on.
+		/// </summary>
 		public void Commit(CompanyShort company)
 		{
 			if (company != null && mOidCompany.Length == 0)
 				mOidCompany = company.ObjectID;
+			var mappings = new List<StoreRecord>();
 			foreach (AdvancePayment payment in mAdvancePayments.Where(p => p.IsNew()))
+			{
 				payment.SetStored((mNextPaymentOid++).ToString());
-			ObjectStore.Commit(this);
+				SequenceNoMapping mapping = NumberingOf(payment);
+				if (mapping != null && (string)payment.GetSequenceNumber() == mapping.GetNextNumber(new VDate(payment.GetDocumentDate())))
+				{
+					mapping.TakeNumber();
+					mappings.Add(mapping);
+				}
+			}
+			mappings.Insert(0, this);
+			ObjectStore.Commit(mappings.ToArray());
+		}
+
+		/// <summary>The cash-book numbering of the payment's document type in the financial year of its date, or null.</summary>
+		private SequenceNoMapping NumberingOf(AdvancePayment payment)
+		{
+			DocumentType type = ObjectStore.Get<DocumentType>(payment.GetOidDocumentType());
+			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(mOidCompany)).FirstOrDefault(y => y.Contains(new VDate(payment.GetDocumentDate())));
+			return type == null || year == null ? null : SequenceNoMapping.Find(year.GetObjectID(), type, DocumentCategoryEnum.DC_CASHBOOK);
 		}
 
 		public VString GetName()
@@ -129,15 +151,15 @@ namespace CashbookWrapper
 			mPaymentSessionBankAccount = account == null ? null : new PaymentSessionBankAccount(account);
 		}
 
-		/// <summary>The session's payments (copies; set them back to change them).</summary>
+		/// <summary>The session's payments: its own list, which the view's payment list edits in place.</summary>
 		public List<AdvancePayment> GetAdvancePayments()
 		{
-			return mAdvancePayments.Select(p => new AdvancePayment(p)).ToList();
+			return mAdvancePayments;
 		}
 
 		public void SetAdvancePayments(List<AdvancePayment> payments)
 		{
-			mAdvancePayments = payments == null ? new List<AdvancePayment>() : payments.Select(p => new AdvancePayment(p)).ToList();
+			mAdvancePayments = payments ?? new List<AdvancePayment>();
 		}
 
 		internal List<AdvancePayment> Payments

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseWrapper;
+using CashbookWrapper;
+using PersonalAccWrapper;
+using Tests.Framework;
+using VarCom10;
+using VPayment;
+using Xunit;
+
+namespace Tests.P003
+{
+	/// <summary>The jobs of the advance payments (003, TVAdvancePaymentForm), run from the main window.</summary>
+	public class AdvancePaymentTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private readonly List<string> mSavedFiles = new List<string>();
+		private readonly TVAdvancePaymentForm mForm;
+
+		public AdvancePaymentTests()
+		{
+			TVSaveFileDialog.Responder = dialog =>
+			{
+				dialog.FileName = Path.Combine(mHost.GetDataFolder(), dialog.FileName);
+				mSavedFiles.Add(dialog.FileName);
+				return DialogResult.OK;
+			};
+			mForm = mHost.OpenView<TVAdvancePaymentForm>();
+		}
+
+		public void Dispose()
+		{
+			TVSaveFileDialog.Responder = null;
+			mHost.Dispose();
+		}
+
+		/// <summary>Raises a protected event method of a control (OnClick, OnLeave, OnEnter) as the user's action does.</summary>
+		private static void Raise(Control control, string method)
+		{
+			typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>The user types into a field and leaves it.</summary>
+		private static void Type(Control field, Control panel, string text)
+		{
+			field.Text = text;
+			Raise(panel, "OnLeave");
+		}
+
+		private static AdvancePaymentSession Stored(string name)
+		{
+			return ObjectStore.GetAll<AdvancePaymentSession>(s => (string)s.GetName() == name).Single();
+		}
+
+		/// <summary>New session on the company bank account 1200 with a name, saved.</summary>
+		private void CreateSession(string name)
+		{
+			mHost.RunAction("NewAction");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Type(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, frame.VBankAccountBalancePanel.AccountEditPanel, "1200");
+			frame.NameEdit.Text = name;
+			mHost.RunAction("SaveAction");
+		}
+
+		/// <summary>Answers the next modal form of that type once it shows.</summary>
+		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		/// <summary>
+		/// On the session page: New in the payment list, Detail, the payee's code (a nominal account's code: the
+		/// personal-account search that opens first is cancelled), date, reference, amount and name, then Save.
+		/// </summary>
+		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null)
+		{
+			TVAdvancePaymentListFrame list = mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1;
+			list.NewAction.DoExecute();
+			list.DetailAction.DoExecute();
+			TVAdvancePaymentDetailFrame frame = mForm.VAdvancePaymentDetailFrame1;
+			if (name != null)
+				WhenShown<VPersonalAccountDialogs.TVSelectPersonalAccountForm>(dialog => dialog.DialogResult = DialogResult.Cancel);
+			Type(frame.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, frame.VPersonalAccountBalancePanel.AccountEditPanel, accountCode);
+			frame.DocumentDateEdit.SetDate(new VDate(new DateTime(2026, 4, 1)));
+			frame.ReferenceNumberEdit.Text = reference;
+			frame.AmountNumberField.Text = amount;
+			if (name != null)
+				frame.NameMemo.Text = name;
+			mHost.RunAction("SaveAction");
+			return frame;
+		}
+
+		/// <summary>The session with a payment to the supplier L3000 and one to the nominal account 4210, saved, back on the session page.</summary>
+		private void CreateSessionWithTwoPayments(string name)
+		{
+			CreateSession(name);
+			AddPayment("L3000", "250", "AV-1");
+			mHost.RunAction("BackAction");
+			AddPayment("4210", "80", "AV-2", "Hausverwaltung Nord");
+			mHost.RunAction("BackAction");
+		}
+
+		/// <summary>The lines of the report written last under that name.</summary>
+		private string[] Report(string reportName)
+		{
+			string folder = Path.Combine(mHost.GetDataFolder(), "reports");
+			return File.ReadAllLines(Directory.GetFiles(folder, reportName + "-*.txt").OrderBy(f => f).Last());
+		}
+
+		[Fact]
+		public void ASessionWithTwoPaymentsIsStoredAndReopened()
+		{
+			CreateSessionWithTwoPayments("Advance March");
+			Assert.Empty(mHost.GetMessages());
+			mHost.RunAction("BackAction");
+			mHost.RunAction("ReloadAction");
+			mHost.RunAction("DetailAction");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Assert.Equal("Advance March", frame.NameEdit.Text);
+			VStateGrid grid = frame.VAdvancePaymentListFrame1.Grid;
+			Assert.Equal(new[] { "L3000", "4210" }, new[] { grid.GetCellValueAsString(1, 0), grid.GetCellValueAsString(1, 1) });
+			mHost.RunAction("DetailAction");
+			Assert.Equal("Hamburger Stahl GmbH", mForm.VAdvancePaymentDetailFrame1.NameMemo.Text);
+			AdvancePayment[] payments = Stored("Advance March").GetAdvancePayments().ToArray();
+			Assert.Equal("1200", Stored("Advance March").GetPaymentSessionBankAccount().GetBankAccount().Code);
+			Assert.Equal(new[] { 250m, 80m }, payments.Select(p => p.GetAmount().ToDecimal()).ToArray());
+			Assert.Equal("DE75200505501245126199", (string)payments[0].GetIban());
+			Assert.Equal("ACC-DE-4210", payments[1].GetOidNominalAccount());
+			Assert.Equal("EUR", payments[1].GetCurrencyCode());
+		}
+
+		[Fact]
+		public void AReleasedSessionIsPrintedWrittenPostedAndClosed()
+		{
+			CreateSessionWithTwoPayments("Advance April");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Raise(frame.FreeForPaymentOKCheckBox, "OnClick");
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			mForm.ChequeAction.DoExecute();
+			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t250.00\tEUR\t1200"));
+			mForm.BACSPrintAction.DoExecute();
+			Assert.Contains("1200\tTotal\t2\t\t\t\t\t330.00\t", Report("BACSReport"));
+			mForm.BacsAction.DoExecute();
+			string[] dtaus = File.ReadAllLines(mSavedFiles.Single());
+			Assert.StartsWith("0128AGK37070060", dtaus[0]);
+			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
+			mForm.PostPaymentsAction.DoExecute();
+			Assert.Equal(49670m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
+			mForm.CloseAction.DoExecute();
+			AdvancePaymentSession stored = Stored("Advance April");
+			Assert.True(stored.GetCheques().GetOK() && stored.GetBacs().GetOK() && stored.GetPaymentsPosted().GetOK() && stored.GetIsDone().GetOK());
+			Assert.Empty(mHost.GetMessages());
+		}
+	}
+}
