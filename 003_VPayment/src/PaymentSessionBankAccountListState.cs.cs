@@ -10,7 +10,6 @@ namespace VPayment {
 	using global::BaseWrapper;
 	using global::NomledgerWrapper;
 	using global::FrameworkWrapper;
-	using global::BasicCostingWrapper;
 	using global::VarCom10;
 	using global::PersonalAccWrapper;
 	using global::VPersonalAccount;
@@ -58,16 +57,16 @@ namespace VPayment {
 
 				// Exactly one mode-of-payment string list is created, matching the source type;
 				// FillData reads the same one, so both chains must keep the same branches.
-				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.BANK_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CUSTOM_INVOICE) {
+				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport) {
 					mGeneratePaymentModeOfPaymentStringList = new GeneratePaymentModeOfPaymentStringList();
 					GetTranslator().Register(mGeneratePaymentModeOfPaymentStringList, "GeneratePaymentModeOfPaymentStrings");
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CREDIT_NOTE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro) {
 					mGenerateRePaymentModeOfPaymentStringList = new GenerateRePaymentModeOfPaymentStringList();
 					GetTranslator().Register(mGenerateRePaymentModeOfPaymentStringList, "GenerateRePaymentModeOfPaymentStrings");
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.DIRECT_DEBIT) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban) {
 					mDirectDebitModeOfPaymentStringList = new DirectDebitModeOfPaymentStringList();
 					GetTranslator().Register(mDirectDebitModeOfPaymentStringList, "DirectDebitModeOfPaymentStrings") ;
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.INCOMING_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.OUTGOING_INVOICE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet) {
 					mBillModeOfPaymentStringList = new BillModeOfPaymentStringList ();
 					GetTranslator().Register(mBillModeOfPaymentStringList, "BillModeOfPaymentStrings");
 				}
@@ -159,14 +158,14 @@ namespace VPayment {
 					}
 				// If the source type matches no branch, the type cell is not written; a matching
 				// branch relies on the list built in the constructor being non-null.
-				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.BANK_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CUSTOM_INVOICE) {
+				if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypepaymentimport) {
 
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mGeneratePaymentModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.CREDIT_NOTE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeplusgiro) {
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mGenerateRePaymentModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.DIRECT_DEBIT) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeiban) {
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mDirectDebitModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
-				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.INCOMING_INVOICE || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == PaymentBaseFromTypeEnum.OUTGOING_INVOICE) {
+				} else if(mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypeautogiro || mController.GetPaymentBaseFromType().GetPaymentBaseFromType() == (int)FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypecarnet) {
 					mGrid.SetCellValue(((int)GenericSessionColumnEnum.TYPE), mPos, mBillModeOfPaymentStringList.GetString(vo.GetModeOfPayment()));
 				}
 				
@@ -198,6 +197,20 @@ namespace VPayment {
 			// Edits made while the controller is updating do not mark the state as changed.
 			if(mController.IsInUpdate()) {
 				return;
+			}
+			// The bank account is taken by its code (the search opens unless the code names one
+			// account only).
+			if(col == (int)GenericSessionColumnEnum.BAN && this.IsValid(row)) {
+				if(mSelectBankAccountForm == null) {
+					mSelectBankAccountForm = new global::VPersonalAccountDialogs.TVSelectBankAccountShortForm();
+				}
+				if(mSelectBankAccountForm.ShowAccounts(value.Trim(), mDocumentController.GetCurrentCompany(), BankAccountTypeEnum.bankaccount, false) != System.Windows.Forms.DialogResult.OK) {
+					valid = false;
+					return;
+				}
+				mBos[row].SetBankAccount(mSelectBankAccountForm.GetSelectedAccount());
+				value = mBos[row].GetBankAccount().Code;
+				this.FillData();
 			}
 			EnableSave();
 

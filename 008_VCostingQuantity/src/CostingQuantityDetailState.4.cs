@@ -12,8 +12,6 @@ using FrameworkWrapper;
 using BasicCostingWrapper;
 using CostingStringLists;
 using FrameworkStringLists;
-using VCostingEditBaseDialogs;
-using VCostingBaseDialogs;
 using CostingEditDialogs;
 
 namespace VCostingQuantity
@@ -146,7 +144,7 @@ namespace VCostingQuantity
                 CanEdit = false;
                 return;
             }
-            if (mShadowBo.CostingQuantityShort.Type != CostingQuantityTypeEnum.cTAmount)
+            if (mShadowBo.CostingQuantityShort.Type != CostingQuantityTypeEnum.Normal)
             {
                 CanEdit = false;
                 return;
@@ -238,7 +236,7 @@ namespace VCostingQuantity
 
                 mFrame.VCheckBoxAlleKST.Checked = false;
                 VCheckBoxAlleKSTClick();
-                List<CostCentreShort> selectedCCs = mCCDialog.GetSelectedCCs();
+                List<CostCentreBase> selectedCCs = mCCDialog.GetSelectedCCs();
 
                 for (int i = 0; i < selectedCCs.Count; i++)
                 {
@@ -500,7 +498,7 @@ namespace VCostingQuantity
                 mAmountCostCentreBases = new List<CostCentreBase>();
                 amount.CostCentreBases = new List<CostCentreBase>(mAmountCostCentreBases);
             }
-            if (mFrame.PageControl3.TabIndex != 3)
+            if (mFrame.PageControl3.ActivePageIndex != 3)
             {
                 ClearCCGroup();
                 if(mCostCentreGroup != null)
@@ -532,7 +530,7 @@ namespace VCostingQuantity
                 mAmountCostUnitShorts = new List<CostUnitShort>();
                 amount.CostUnitShorts = new List<CostUnitShort>(mAmountCostUnitShorts);
             }
-            if (mFrame.PageControl3.TabIndex != 3)
+            if (mFrame.PageControl3.ActivePageIndex != 3)
             {
                 ClearCUGroup();
                 if (mCostUnitGroup != null)
@@ -566,7 +564,7 @@ namespace VCostingQuantity
                 mAmountCostTypeBases = new List<CostTypeBase>();
                 amount.CostTypeBases = new List<CostTypeBase>(mAmountCostTypeBases);
             }
-            if(mFrame.PageControl3.TabIndex != 3)
+            if(mFrame.PageControl3.ActivePageIndex != 3)
             {
               ClearCTGroup();
               if (mCostTypeGroup != null)
@@ -699,7 +697,7 @@ namespace VCostingQuantity
             TTntStringList analysisCodeCell = null;
             int j;
             bool result = false;
-            if (String.Empty != null)
+            if (String.IsNullOrEmpty(oldValue))
             {
                 result = true;
             }
@@ -824,7 +822,7 @@ namespace VCostingQuantity
             {
                 return;
             }
-            if (!bMustShow && !mFrame.CUGroupVEditPanel.IsChanged())
+            if (!bMustShow && !mFrame.CTGroupVEditPanel.IsChanged())
             {
                 return;
             }

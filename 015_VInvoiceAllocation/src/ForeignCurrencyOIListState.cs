@@ -38,11 +38,8 @@ namespace VInvoiceAllocation
         private VFixed mRemainderRate;
 
         public ForeignCurrencyOIListState(TVForeignCurrencyOIListFrame frame, VDocumentController controller, DataSource<InvoiceAllocation, InvoiceAllocationData> dataSource, InvoiceAllocationDetailState parent)
-            : base(frame.Grid, controller)
+            : this(frame, controller, dataSource, parent, true)
         {
-            using (ForeignCurrencyOIListState _this = new ForeignCurrencyOIListState(frame, controller, dataSource, parent, true))
-            {
-            }
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -1127,7 +1124,7 @@ namespace VInvoiceAllocation
             // A rate that is empty or exactly zero is replaced by an inverse rate of 1. Without
             // this, the remainder's foreign amount would be computed by dividing by zero in
             // AddRemainderOpenItem.
-            bool useDefaultRate = remainderRate.GetRate().IsEmpty();
+            bool useDefaultRate = remainderRate.GetRate().IsZero();
             if (!useDefaultRate)
             {
                 using (VFixed zero = new VFixed(0))
@@ -1182,7 +1179,7 @@ namespace VInvoiceAllocation
                 // The argument is disposed even when the parent call throws.
                 if (balanceDiff != null)
                 {
-                    ((VObject)balanceDiff).Dispose();
+                    ((IDisposable)balanceDiff).Dispose();
                 }
             }
         }

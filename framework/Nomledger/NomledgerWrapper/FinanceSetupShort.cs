@@ -17,6 +17,8 @@ namespace NomledgerWrapper
 		/// <summary>The codes of the currencies the company keeps amounts in besides its base currency.</summary>
 		private List<string> mSecondaryCurrencies = new List<string>();
 		private ObjectID mOidConversionTable = new ObjectID();
+		/// <summary>Whether the company reconciles its bank statements (payments then change open items' status).</summary>
+		private bool mBankReconciliation;
 
 		/// <summary>The company's finance setup; a VException when the company has none.</summary>
 		public static FinanceSetupShort GetFinanceSetupShort(CompanyShort company)
@@ -64,6 +66,26 @@ namespace NomledgerWrapper
 		public ConversionTable GetNLTransactionRatesTable()
 		{
 			return GetConversionTable();
+		}
+
+		public bool GetBankReconciliation()
+		{
+			return mBankReconciliation;
+		}
+
+		/// <summary>This finance setup (its short form).</summary>
+		public FinanceSetupShort GetFinanceSetupShort()
+		{
+			return this;
+		}
+
+		/// <summary>The other companies of the group this finance setup settles for (intercompany).</summary>
+		public List<FinanceSetupIntercompany> GetCompanies()
+		{
+			List<FinanceSetupIntercompany> result = new List<FinanceSetupIntercompany>();
+			foreach (CompanyShort company in CompanyShort.GetConsolidatedCompaniesOfCompany(GetOidCompany().ToString()))
+				result.Add(new FinanceSetupIntercompany(company));
+			return result;
 		}
 
 		public void Dispose()

@@ -145,6 +145,39 @@ namespace VarCom10
 				Invalidate();
 		}
 
+		public int GetColumnCount()
+		{
+			return ColumnCount;
+		}
+
+		/// <summary>Adds a text column at the end.</summary>
+		public void AppendColumn()
+		{
+			Columns.Add("Col" + ColumnCount, "");
+		}
+
+		public void RemoveColumn(int col)
+		{
+			if (col >= 0 && col < ColumnCount)
+			{
+				HideInplaceEdit();
+				Columns.RemoveAt(col);
+			}
+		}
+
+		public void SetHeaderText(int col, string text)
+		{
+			if (col >= 0 && col < ColumnCount)
+				Columns[col].HeaderText = text;
+		}
+
+		/// <summary>Blanks the header of every column.</summary>
+		public void ClearHeaderText()
+		{
+			foreach (DataGridViewColumn column in Columns)
+				column.HeaderText = "";
+		}
+
 		public void RemoveRow(int row)
 		{
 			if (IsRowIndexValid(row))
@@ -166,6 +199,15 @@ namespace VarCom10
 		public bool IsRowIndexValid(int row)
 		{
 			return row >= 0 && row < DataRowCount();
+		}
+
+		/// <summary>Writes a text cell; with firstLineOnly a text of several lines shows its first line.</summary>
+		public void SetCellValue(int col, int row, object value, bool firstLineOnly)
+		{
+			string text = value == null ? "" : value.ToString();
+			if (firstLineOnly && text.IndexOf('\n') >= 0)
+				text = text.Substring(0, text.IndexOf('\n')).TrimEnd('\r');
+			SetCellValue(col, row, text);
 		}
 
 		public void SetCellValue(int col, int row, object value)
@@ -218,6 +260,14 @@ namespace VarCom10
 		public void AddCellImage(int col, int row, int imageIndex)
 		{
 			mCellImages[Key(col, row)] = imageIndex;
+			if (col >= 0 && col < ColumnCount && IsRowIndexValid(row))
+				InvalidateCell(col, row);
+		}
+
+		/// <summary>Removes the image of one cell.</summary>
+		public void ClearCellImages(int col, int row)
+		{
+			mCellImages.Remove(Key(col, row));
 			if (col >= 0 && col < ColumnCount && IsRowIndexValid(row))
 				InvalidateCell(col, row);
 		}
@@ -300,9 +350,12 @@ namespace VarCom10
 			int col = CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumn();
 			if (col < 0)
 				return;
+			bool moves = CurrentCell == null || CurrentCell.RowIndex != row;
 			ClearSelection();
 			CurrentCell = this[col, row];
 			Rows[row].Selected = true;
+			if (!moves)
+				TellRowChanging(row);
 		}
 
 		public void SelectRows(int first, int last)
@@ -549,6 +602,29 @@ namespace VarCom10
 				ControlPaint.DrawCheckBox(e.Graphics, box, ValueToBool(e.Value) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
 			}
 			e.Handled = true;
+		}
+
+		private int mCurrentRow = -1;
+
+		/// <summary>
+		/// A plain grid tells OnRowChanging when another row becomes current and when SelectRow selects one (a
+		/// VStateGrid asks it itself before telling its state).
+		/// </summary>
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			base.OnCurrentCellChanged(e);
+			int row = CurrentCell == null ? -1 : CurrentCell.RowIndex;
+			if (row != mCurrentRow)
+				TellRowChanging(row);
+		}
+
+		private void TellRowChanging(int row)
+		{
+			int oldRow = mCurrentRow;
+			mCurrentRow = row;
+			bool allow = true;
+			if (!(this is VStateGrid) && row >= 0 && OnRowChanging != null)
+				OnRowChanging(this, oldRow, row, ref allow);
 		}
 
 		/// <summary>Asks OnRowChanging / OnCellChanging whether the current cell may move.</summary>

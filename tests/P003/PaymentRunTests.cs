@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using CashbookWrapper;
+using NomledgerWrapper;
+using PersonalAccWrapper;
+using Tests.Framework;
+using VarCom10;
+using VPayment;
+using Xunit;
+
+namespace Tests.P003
+{
+	/// <summary>The jobs of the payment runs (003), run from the main window on sessions created there.</summary>
+	public class PaymentRunTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private readonly List<string> mSavedFiles = new List<string>();
+
+		public PaymentRunTests()
+		{
+			TVSaveFileDialog.Responder = dialog =>
+			{
+				dialog.FileName = Path.Combine(mHost.GetDataFolder(), dialog.FileName);
+				mSavedFiles.Add(dialog.FileName);
+				return DialogResult.OK;
+			};
+		}
+
+		public void Dispose()
+		{
+			TVSaveFileDialog.Responder = null;
+			mHost.Dispose();
+		}
+
+		private static GeneratePaymentSession Stored(string name)
+		{
+			return ObjectStore.GetAll<GeneratePaymentSession>(s => s.GetName() == name).Single();
+		}
+
+		/// <summary>New session: the name, the company bank account 1200 on the bank-account page, then Save (which generates the proposal).</summary>
+		private GeneratePaymentSession CreateSession(TVPaymentBaseForm form, string name, string bankAccountCode = "1200", bool sepa = false, DateTime? transactionDate = null)
+		{
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.NameEdit.Text = name;
+			frame.GenerateSEPACheckBox.Checked = sepa;
+			if (transactionDate.HasValue)
+				frame.TransactionDateDateField.SetDate(new VDate(transactionDate.Value));
+			if (bankAccountCode != null)
+			{
+				frame.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+				var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
+				bool ok = true;
+				accounts.GridEditorExit(0, 0, ref bankAccountCode, ref ok);
+			}
+			mHost.RunAction("SaveAction");
+			return Stored(name);
+		}
+
+		/// <summary>Ticks "free for payment" and saves.</summary>
+		private void Release(TVPaymentBaseForm form)
+		{
+			form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox.Checked = true;
+			form.mGeneratePaymentSessionDetailState.WorkflowCheckBoxChange(form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox);
+			mHost.RunAction("SaveAction");
+		}
+
+		[Fact]
+		public void SavingAPaymentsSessionGeneratesTheProposal()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			GeneratePaymentSession session = CreateSession(form, "March suppliers");
+			GeneratePayment payment = session.GetGeneratePayments().Single();
+			Assert.Equal("L3000", payment.PersonalAccountCode);
+			Assert.Equal(1400m, payment.Amount);
+			Assert.Equal("1200", payment.BankAccountCode);
+			Assert.Equal(new[] { "ER-4001", "ER-4002", "GS-4001" }, payment.GeneratePaymentOpenItems.Select(o => o.ReferenceNumber).OrderBy(r => r).ToArray());
+			List<GeneratePaymentErrorlist> errors = session.GetGeneratePaymentErrorlists().ToList();
+			Assert.Contains(errors, e => e.PersonalAccountCode == "L3001" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
+			Assert.Contains(errors, e => e.ReferenceNumber == "ER-4003" && e.Message == GeneratePaymentErrormessageEnum.GPE_BLOCKED);
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void AReleasedRunWritesItsBankFilePostsAndCloses()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Run April", sepa: true);
+			Release(form);
+			Assert.True(Stored("Run April").GetFreeForPayment().GetOK());
+			form.BacsAction.DoExecute();
+			string xml = File.ReadAllText(mSavedFiles.Single());
+			Assert.Contains("pain.001.001.03", xml);
+			Assert.Contains("<IBAN>DE75200505501245126199</IBAN>", xml);
+			Assert.Contains("<InstdAmt Ccy=\"EUR\">1400.00</InstdAmt>", xml);
+			form.PostPaymentsAction.DoExecute();
+			Assert.True(Stored("Run April").GetPaymentsPosted().GetOK());
+			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-L3000-1").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(-450m, ObjectStore.Get<OpenItem>("OI-L3000-4").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(48600m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
+			form.CloseAction.DoExecute();
+			Assert.True(Stored("Run April").GetIsDone().GetOK());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		/// <summary>Answers the next modal form of that type once it shows.</summary>
+		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		/// <summary>The lines of the report written last under that name.</summary>
+		private string[] Report(string reportName)
+		{
+			string folder = Path.Combine(mHost.GetDataFolder(), "reports");
+			string file = Directory.GetFiles(folder, reportName + "-*.txt").OrderBy(f => f).Last();
+			return File.ReadAllLines(file);
+		}
+
+		[Fact]
+		public void ADirectDebitRunCollectsFromTheCustomers()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			GeneratePaymentSession session = CreateSession(form, "Collections March");
+			Assert.Equal(new[] { "K2000:1750", "K2001:400" }, session.GetGeneratePayments().Select(p => p.PersonalAccountCode + ":" + p.Amount.ToString("0")).OrderBy(t => t).ToArray());
+			Assert.Contains(session.GetGeneratePaymentErrorlists(), e => e.PersonalAccountCode == "K1001" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
+			Release(form);
+			form.CollectionsAction.DoExecute();
+			string[] dtaus = File.ReadAllLines(mSavedFiles.Single());
+			Assert.StartsWith("0128ALK", dtaus[0]);
+			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
+			form.PostCollectionsAction.DoExecute();
+			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-K2000-1").GetForeignOpenAmount().ToDecimal());
+			Assert.Equal(52150m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void ABillsRunNumbersPrintsAndPostsItsBills()
+		{
+			var form = mHost.OpenView<TVBillPayableForm>();
+			CreateSession(form, "Bills March", transactionDate: new DateTime(2026, 4, 1));
+			Release(form);
+			WhenShown<TVBillNoDlg>(dialog =>
+			{
+				dialog.FirstBillNoNumberField.SetInt(700);
+				dialog.DialogResult = DialogResult.OK;
+			});
+			form.PrintBillPayableAction.DoExecute();
+			Assert.Equal("700", Stored("Bills March").GetGeneratePayments().Single().BillNumber);
+			Assert.Contains(Report("BillOfExchange"), l => l.StartsWith("700\tL3000"));
+			form.PostBillPayableAction.DoExecute();
+			Assert.True(Stored("Bills March").GetPaymentsPosted().GetOK());
+			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-L3000-2").GetForeignOpenAmount().ToDecimal());
+			Assert.Empty(mHost.GetMessages());
+		}
+	}
+}
