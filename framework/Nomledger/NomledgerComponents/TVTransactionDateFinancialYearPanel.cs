@@ -150,11 +150,11 @@ namespace NomledgerComponents
 			}
 		}
 
-		/// <summary>Hands out a copy of the selected financial year (null when none is selected); the caller disposes it.</summary>
+		/// <summary>Hands out a copy of the selected financial year (a new, empty one when none is selected); the caller disposes it.</summary>
 		public void GetFinancialYear(ref FinancialYear financialYear)
 		{
 			int index = FinancialYearComboBox.SelectedIndex;
-			financialYear = index >= 0 && index < mFinancialYears.Count ? new FinancialYear(mFinancialYears[index]) : null;
+			financialYear = index >= 0 && index < mFinancialYears.Count ? new FinancialYear(mFinancialYears[index]) : new FinancialYear();
 		}
 
 		/// <summary>Selects the financial year (none for null or a year of another company) without raising OnYearChange.</summary>
@@ -182,7 +182,7 @@ namespace NomledgerComponents
 			{
 				FinancialYear current = null;
 				GetFinancialYear(ref current);
-				if (current == null || !current.Contains(date))
+				if (current.IsNew() || !current.Contains(date))
 				{
 					int index = mFinancialYears.FindIndex(y => y.Contains(date));
 					if (index >= 0)
