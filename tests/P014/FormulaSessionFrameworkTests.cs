@@ -58,6 +58,17 @@ namespace Tests.P014
 		}
 
 		[Fact]
+		public void SavingOneFormulaOnTheOrderTabHidesThatTab()
+		{
+			TVSessionDetailFrame frame = NewSessionWithFormulas(0);
+			Assert.True(frame.SelectionVGrid.Focus());
+			Assert.True(mHost.RunAction("SaveAction"));
+			Assert.Single(ObjectStore.GetAll<FormulaSession>(s => s.CodeSession == "FS-NEW"));
+			Assert.DoesNotContain(frame.TntTabSheetOrder, frame.VPageControl1.TabPages.Cast<System.Windows.Forms.TabPage>());
+			Assert.NotNull(frame.VPageControl1.SelectedTab);
+		}
+
+		[Fact]
 		public void NewStartsInTheCurrentCostingYear()
 		{
 			NewSessionWithFormulas();

@@ -38,12 +38,16 @@ namespace VarCom10
 				mOriginalPages.Add(page);
 		}
 
+		/// <summary>Takes a page out; a selected one first gives the selection to its neighbour (Mono fails otherwise).</summary>
 		public void HidePage(TabPage page)
 		{
 			if (mOriginalPages == null)
 				InitializeOriginalState();
-			if (TabPages.Contains(page))
-				TabPages.Remove(page);
+			if (!TabPages.Contains(page))
+				return;
+			if (SelectedTab == page && TabCount > 1)
+				SelectedIndex = SelectedIndex > 0 ? SelectedIndex - 1 : 1;
+			TabPages.Remove(page);
 		}
 
 		public void ShowPage(TabPage page)
