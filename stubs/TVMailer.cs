@@ -1,31 +1,78 @@
 // Stand-in for the mail component (the dialog that composes an e-mail and the connection that sends it), which can't
-// be had. There is no mail system: the dialog is never shown and answers "not sent", so nothing is connected or sent.
+// be had. It does the work in small: MailDialog lets the user write the mail to ToAddress (subject and text, Send or
+// Cancel), Connect opens the outbox (the folder "outbox" in the data folder) and SendMail puts the mail there as a
+// plain text mail file (To, Subject and Date lines, a blank line, the text).
 using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
 
 namespace VarCom10
 {
-	/// <summary>Composes and sends an e-mail to ToAddress; without a mail system MailDialog answers false.</summary>
+	/// <summary>Composes an e-mail to ToAddress (MailDialog) and sends it into the outbox (Connect, SendMail).</summary>
 	public class TVMailer : IDisposable
 	{
+		private string mOutbox;
+
 		/// <summary>The recipient the e-mail is addressed to.</summary>
 		public string ToAddress { get; set; }
 
-		/// <summary>Lets the user compose the e-mail; false: not composed (there is no mail system).</summary>
+		public string Subject { get; set; }
+
+		public string Text { get; set; }
+
+		/// <summary>Lets the user write the e-mail; true: Send, false: Cancel.</summary>
 		public bool MailDialog()
 		{
-			return false;
+			using (Form form = new Form())
+			{
+				form.Name = "TVMailForm";
+				form.Text = "E-mail to " + ToAddress;
+				form.ClientSize = new Size(420, 260);
+				form.StartPosition = FormStartPosition.CenterParent;
+				form.MinimizeBox = false;
+				form.MaximizeBox = false;
+				TextBox subject = new TextBox { Name = "SubjectEdit", Text = Subject ?? "", Bounds = new Rectangle(70, 10, 340, 20) };
+				TextBox text = new TextBox { Name = "TextEdit", Text = Text ?? "", Multiline = true, ScrollBars = ScrollBars.Vertical, Bounds = new Rectangle(10, 40, 400, 170) };
+				Button send = new Button { Name = "SendButton", Text = "Send", DialogResult = DialogResult.OK, Bounds = new Rectangle(250, 222, 75, 26) };
+				Button cancel = new Button { Name = "CancelButton", Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(335, 222, 75, 26) };
+				form.Controls.AddRange(new Control[] { new Label { Text = "Subject", Bounds = new Rectangle(10, 13, 60, 20) }, subject, text, send, cancel });
+				form.AcceptButton = send;
+				form.CancelButton = cancel;
+				if (form.ShowDialog() != DialogResult.OK)
+					return false;
+				Subject = subject.Text;
+				Text = text.Text;
+				return true;
+			}
 		}
 
-		/// <summary>Connects to the mail server (never reached: MailDialog answers false).</summary>
+		/// <summary>Opens the outbox: the folder "outbox" in the data folder ($ENTERPRISE_DATA, else the user's application data).</summary>
 		public void Connect()
 		{
-			throw new InvalidOperationException("There is no mail system.");
+			string data = Environment.GetEnvironmentVariable("ENTERPRISE_DATA");
+			if (string.IsNullOrEmpty(data))
+				data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Enterprise");
+			mOutbox = Path.Combine(data, "outbox");
+			Directory.CreateDirectory(mOutbox);
 		}
 
-		/// <summary>Sends the e-mail (never reached: MailDialog answers false).</summary>
+		/// <summary>Puts the e-mail into the outbox as a plain text mail file.</summary>
 		public void SendMail()
 		{
-			throw new InvalidOperationException("There is no mail system.");
+			if (mOutbox == null)
+				throw new InvalidOperationException("Not connected.");
+			DateTime now = DateTime.UtcNow;
+			var mail = new StringBuilder();
+			mail.Append("To: ").AppendLine(ToAddress);
+			mail.Append("Subject: ").AppendLine(Subject);
+			mail.Append("Date: ").AppendLine(now.ToString("r", CultureInfo.InvariantCulture));
+			mail.AppendLine();
+			mail.AppendLine(Text);
+			string name = "mail-" + now.ToString("yyyyMMdd-HHmmss-fff", CultureInfo.InvariantCulture) + ".eml";
+			File.WriteAllText(Path.Combine(mOutbox, name), mail.ToString(), Encoding.UTF8);
 		}
 
 		public void Dispose()

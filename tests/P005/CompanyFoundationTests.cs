@@ -39,12 +39,12 @@ namespace Tests.P005
 			return list.GetBoList().Select(c => c.GetPCompanyRoot().GetPCompanyKey()).ToList();
 		}
 
-		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		private static void WhenShown<TForm>(Action<TForm> answer, string name = null) where TForm : Form
 		{
 			var timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible && (name == null || f.Name == name));
 				if (form == null)
 					return;
 				timer.Stop();
@@ -108,6 +108,24 @@ namespace Tests.P005
 			mHost.RunAction("NextAction");
 			Assert.Equal("2000", frame.PCompanyKeyVEditField.Text);
 			Assert.Equal("Bayern", frame.FederalStateVComboBox.Text);
+		}
+
+		[Fact]
+		public void WritesAnEMailToTheCompanyIntoTheOutbox()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.EMailVEditPanel.Text = "lohn@nordwind.example";
+			WhenShown<Form>(form =>
+			{
+				form.Controls["SubjectEdit"].Text = "Payroll March";
+				form.Controls["TextEdit"].Text = "Please send the hours.";
+				((Button)form.Controls["SendButton"]).PerformClick();
+			}, "TVMailForm");
+			frame.EMailVEditPanel.PerformButtonClick();
+			string mail = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "outbox")).Single());
+			Assert.StartsWith("To: lohn@nordwind.example\r\nSubject: Payroll March\r\nDate: ", mail.Replace(Environment.NewLine, "\r\n"));
+			Assert.EndsWith("\r\n\r\nPlease send the hours.\r\n", mail.Replace(Environment.NewLine, "\r\n"));
 		}
 
 		[Fact]
