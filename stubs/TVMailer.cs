@@ -30,15 +30,17 @@ namespace VarCom10
 			{
 				form.Name = "TVMailForm";
 				form.Text = "E-mail to " + ToAddress;
-				form.ClientSize = new Size(420, 260);
+				form.ClientSize = new Size(420, 290);
 				form.StartPosition = FormStartPosition.CenterParent;
 				form.MinimizeBox = false;
 				form.MaximizeBox = false;
-				TextBox subject = new TextBox { Name = "SubjectEdit", Text = Subject ?? "", Bounds = new Rectangle(70, 10, 340, 20) };
-				TextBox text = new TextBox { Name = "TextEdit", Text = Text ?? "", Multiline = true, ScrollBars = ScrollBars.Vertical, Bounds = new Rectangle(10, 40, 400, 170) };
-				Button send = new Button { Name = "SendButton", Text = "Send", DialogResult = DialogResult.OK, Bounds = new Rectangle(250, 222, 75, 26) };
-				Button cancel = new Button { Name = "CancelButton", Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(335, 222, 75, 26) };
-				form.Controls.AddRange(new Control[] { new Label { Text = "Subject", Bounds = new Rectangle(10, 13, 60, 20) }, subject, text, send, cancel });
+				TextBox subject = new TextBox { Name = "SubjectEdit", Text = Subject ?? "", Bounds = new Rectangle(70, 40, 340, 20) };
+				TextBox text = new TextBox { Name = "TextEdit", Text = Text ?? "", Multiline = true, ScrollBars = ScrollBars.Vertical, Bounds = new Rectangle(10, 70, 400, 170) };
+				Button send = new Button { Name = "SendButton", Text = "Send", DialogResult = DialogResult.OK, Bounds = new Rectangle(250, 252, 75, 26) };
+				Button cancel = new Button { Name = "CancelButton", Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(335, 252, 75, 26) };
+				form.Controls.AddRange(new Control[] { new Label { Text = "To", Bounds = new Rectangle(10, 13, 60, 20) },
+					new Label { Text = ToAddress, Bounds = new Rectangle(70, 13, 340, 20) }, new Label { Text = "Subject", Bounds = new Rectangle(10, 43, 60, 20) },
+					subject, text, send, cancel });
 				form.AcceptButton = send;
 				form.CancelButton = cancel;
 				if (form.ShowDialog() != DialogResult.OK)
@@ -72,7 +74,7 @@ namespace VarCom10
 			mail.AppendLine();
 			mail.AppendLine(Text);
 			string name = "mail-" + now.ToString("yyyyMMdd-HHmmss-fff", CultureInfo.InvariantCulture) + ".eml";
-			File.WriteAllText(Path.Combine(mOutbox, name), mail.ToString(), Encoding.UTF8);
+			File.WriteAllText(Path.Combine(mOutbox, name), mail.ToString(), new UTF8Encoding(false));
 		}
 
 		public void Dispose()
