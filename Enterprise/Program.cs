@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using VarCom10;
 
 namespace Enterprise
 {
@@ -14,6 +15,9 @@ namespace Enterprise
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// An error in an event handler is shown and the program goes on, as .NET's own handler does (Mono's
+			// default one ends the program).
+			Application.ThreadException += (sender, e) => TVMessageDialog.ShowException(e.Exception);
 			var mainForm = new TMainForm();
 			if (args.Length > 0)
 				mainForm.SetStartView(args[0]);
