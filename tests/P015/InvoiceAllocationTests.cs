@@ -328,6 +328,113 @@ namespace Tests.P015
 			Assert.Contains("The document archive is not licensed.", mHost.GetMessages());
 		}
 
+		/// <summary>Answers the modal dialog of that type with OK (through the action) while it is shown.</summary>
+		private static void AnswerDialog<T>(Action<T> answer, Action run) where T : Form
+		{
+			EventHandler idle = delegate
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					if (form is T && form.Visible && form.Modal)
+						answer((T)form);
+			};
+			Application.Idle += idle;
+			try
+			{
+				run();
+			}
+			finally
+			{
+				Application.Idle -= idle;
+			}
+		}
+
+		[Fact]
+		public void FilterAccountIsLookedUpWithItsBalance()
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.PersonalAccountEdit.Text = "K1001";
+			mForm.VInvoiceAllocationListFrame1.PersonalAccountEdit.SetChanged(true);
+			List().SearchPersonalAccount(false);
+			Assert.Equal("Weber KG, Cologne", mForm.VInvoiceAllocationListFrame1.CustomerCodeExtStaticText.Text);
+			Assert.Equal(30m, mForm.VInvoiceAllocationListFrame1.AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(new[] { "K1001" }, ListedAccounts());
+		}
+
+		[Fact]
+		public void DownPaymentRequestModeListsOnlyThoseAllocations()
+		{
+			Open<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.DownPaymentRequestAllocationCheckBox.Checked = true;
+			List().DownPaymentRequestAllocationCheckBoxClick();
+			mHost.RunAction("ReloadAction");
+			Assert.Empty(ListedAccounts());
+			Assert.False(List().IsCreateable());
+		}
+
+		[Fact]
+		public void ReceiptIsAllocatedToItemsDueByAMonth()
+		{
+			OpenDetail("K1001");
+			AnswerDialog<TDateSelectForm>(dialog =>
+			{
+				dialog.VNumberField1.SetInt(2026);
+				dialog.MonthComboBox.SelectedIndex = 2;
+				dialog.OkButton.PerformClick();
+			}, () => Detail().LoadAndTryOPByDate());
+			Assert.True(Detail().IsOk());
+		}
+
+		[Fact]
+		public void BaseCurrencyOkSettlesItemInFull()
+		{
+			OpenDetail("K1002");
+			Detail().LoadAllOP(false);
+			BaseCurrencyOIListState items = (BaseCurrencyOIListState)typeof(InvoiceAllocationDetailState)
+				.GetField("mBaseCurrencyOIListState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Detail());
+			items.Initialize();
+			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2101");
+			items.GridCheckBoxClick(17, row, true);
+			Assert.True(items.GetBoList()[row].IsOk());
+			Assert.True(Detail().IsOk());
+		}
+
+		[Fact]
+		public void OpenItemIsAddedByItsReference()
+		{
+			Open<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1001");
+			mHost.RunAction("NewAction");
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			items.GridAutoAddRow(0);
+			Assert.True(items.SelectOpenItem("AR-2002", false, 0));
+			Assert.Equal("AR-2002", (string)items.GetBoList()[0].GetReferenceNumber());
+		}
+
+		[Fact]
+		public void RemainderRowIsRemovedAgain()
+		{
+			OpenDetail("K1001");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			items.DoCheckBox(16, items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2001"), true, true);
+			items.AddRemainderOpenItem();
+			Detail().NotifyState(0);
+			Assert.True(Detail().IsOk());
+			items.RemoveRemainderOpenItem();
+			Assert.False(items.GetBoList().Exists(i => i.HasRemainderOpenItem()));
+			Assert.False(Detail().IsOk());
+		}
+
+		[Fact]
+		public void GoingBackSavesTheAllocation()
+		{
+			OpenDetail("K1001");
+			Detail().LoadAndTryAllOP();
+			mHost.RunAction("BackAction");
+			Assert.Same(List(), Controller().GetCurrentState());
+			Assert.Equal(0m, Stored("OI-K1001-4").GetForeignOpenAmount().ToDecimal());
+		}
+
 		[Fact]
 		public void CustomerListShowsTheCustomersAllocations()
 		{
