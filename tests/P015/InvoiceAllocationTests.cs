@@ -241,6 +241,11 @@ namespace Tests.P015
 			Assert.Same(Detail(), Controller().GetCurrentState());
 			Assert.True(Detail().IsOk());
 			mHost.RunAction("SaveAction");
+			mForm.InvoiceAllocationDetailFrame_0.PageControl1.SelectedTab = mForm.InvoiceAllocationDetailFrame_0.AdjustmentsTabSheet;
+			TestHost.Pump();
+			Detail().AdjustmentShow();
+			mHost.RunAction("PrintAction");
+			Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")));
 			Assert.Equal(0m, Stored("OI-L2000-1").GetForeignOpenAmount().ToDecimal());
 			Assert.Equal(0m, Stored("OI-L2000-2").GetForeignOpenAmount().ToDecimal());
 			Assert.Contains(NomledgerWrapper.NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")), t => t.GetEntries().Exists(e => (string)e.GetAccountCode() == "4930"));
