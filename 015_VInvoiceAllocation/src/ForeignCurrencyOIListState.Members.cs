@@ -34,6 +34,18 @@ namespace VInvoiceAllocation
 			mDiscountGridStrings = new TTntStringList();
 			mDiscountGridStrings.Add("Discount");
 			mRemainderRate = new VFixed();
+			LoadSettings();
+		}
+
+		/// <summary>Shows the discount grid as the user left it (SaveSettings keeps it under Layout/Discounts).</summary>
+		private void LoadSettings()
+		{
+			Setting discounts = Setting.GetSettings(Priravio.Instance().GetUserID().op_Implicit(), "InvoiceAllocationForm")
+				.Find(s => s.GetSection() == "Layout" && s.GetIdent() == "Discounts");
+			if (discounts == null)
+				return;
+			mFrame.DiscountsVisibleVCheckBox.Checked = discounts.GetValue() == "T";
+			mFrame.VPanelDiscountsGrid.Visible = mFrame.DiscountsVisibleVCheckBox.Checked;
 		}
 
 		/// <summary>The allocation's items (the data's own list, so what the grid edits is what is reckoned).</summary>

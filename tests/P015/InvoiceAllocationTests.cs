@@ -441,6 +441,18 @@ namespace Tests.P015
 		}
 
 		[Fact]
+		public void DiscountGridVisibilityIsRemembered()
+		{
+			OpenDetail("K1001");
+			mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.DiscountsVisibleVCheckBox.Checked = true;
+			Detail().GetForeignCurrencyOIListState().SaveSettings();
+			mForm.Close();
+			TestHost.Pump();
+			Open<TVCustomerInvoiceAllocationForm>();
+			Assert.True(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.DiscountsVisibleVCheckBox.Checked);
+		}
+
+		[Fact]
 		public void CustomerListShowsTheCustomersAllocations()
 		{
 			Open<TVCustomerInvoiceAllocationForm>();
