@@ -313,7 +313,7 @@ namespace Tests.P015
 		}
 
 		[Fact]
-		public void OpenItemHistoryShowsTheItem()
+		public void OpenItemPageShowsAndSavesTheItem()
 		{
 			OpenDetail("K1001");
 			Detail().LoadAllOP(false);
@@ -323,6 +323,10 @@ namespace Tests.P015
 			OpenItemDetailState history = Assert.IsType<OpenItemDetailState>(Controller().GetCurrentState());
 			Assert.Equal("AR-2001", mForm.OpenItemDetailPanel1.ReferenceEdit.Text);
 			Assert.Empty(history.GetOpenItemAllocationListState().GetBoList());
+			mForm.OpenItemDetailPanel1.OpenItemDetailNoteMemo.Text = "Call the customer";
+			history.EnableSave();
+			mHost.RunAction("SaveAction");
+			Assert.Equal("Call the customer", (string)Stored("OI-K1001-1").GetNote());
 		}
 
 		[Fact]
