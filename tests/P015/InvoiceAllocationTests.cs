@@ -457,6 +457,15 @@ namespace Tests.P015
 		}
 
 		[Fact]
+		public void DetailStepsToTheNextAllocation()
+		{
+			OpenDetail("K1001");
+			mHost.RunAction("NextAction");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			Assert.Equal("K1002", (string)Detail().GetSelectedData().mPersonalAccountCode);
+		}
+
+		[Fact]
 		public void CustomerListShowsTheCustomersAllocations()
 		{
 			Open<TVCustomerInvoiceAllocationForm>();
