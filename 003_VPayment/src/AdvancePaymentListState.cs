@@ -4,7 +4,6 @@ using VarCom10;
 using FrameworkWrapper;
 using System.Collections.Generic;
 using CashbookWrapper;
-using Payment;
 namespace VPayment
 {
 	/// <summary>
@@ -22,6 +21,52 @@ namespace VPayment
 		private CashbookWrapper.AdvancePaymentCallback mCallback;
 		private VarCom10.DataSource<CashbookWrapper.AdvancePaymentSession, VarCom10.EmptyData> mDataSource;
 		private int mPosTemp;
+
+		/// <summary>The payments of the session the parent shows, in the grid of its frame.</summary>
+		public AdvancePaymentListState(TVAdvancePaymentListFrame frame, AdvancePaymentController controller, AdvancePaymentSessionDetailState parent)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mLedgerTypeStrings = new TTntStringList(new[] { "Customer", "Supplier", "Nominal account" });
+			mFrame.Translator.Register(mLedgerTypeStrings, "LedgerTypeStrings");
+		}
+
+		/// <summary>
+		/// Shows the payments of the session (its own list), each row through FillDataCalledByParent, selects the
+		/// row at pos and refills the payment page when it is the current one.
+		/// </summary>
+		public void SetAdvancePaymentSession(CashbookWrapper.AdvancePaymentSession session, int pos)
+		{
+			mAdvancePaymentSession = session;
+			mBos = session == null ? new List<CashbookWrapper.AdvancePayment>() : session.GetAdvancePayments();
+			mLoaded = true;
+			using (new VarCom10.Guard(mDocumentController))
+			{
+				mGrid.Empty();
+				mGrid.RowsCount = mBos.Count;
+				for (mPos = 0; mPos < mBos.Count; mPos++)
+					FillDataCalledByParent();
+			}
+			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(pos, mBos.Count - 1));
+			SelectGridRow();
+			AdvancePaymentDetailState detail = mController.GetAdvancePaymentDetailState();
+			if (detail != null && detail.IsCurrentState() && IsValid())
+				detail.FillDataCalledByParent();
+		}
+
+		/// <summary>A payment is stored with its session: the session page saves.</summary>
+		public override void SaveImpl()
+		{
+			mParent.DoSave();
+		}
+
+		/// <summary>A new payment's row is filled by the session's refill (this state's FillData refills the whole session).</summary>
+		public override bool FillAfterCreate()
+		{
+			return false;
+		}
 		private void FreeVarComStringLists()
 		{
 			if(mLedgerTypeStrings is System.IDisposable )
@@ -117,6 +162,8 @@ namespace VPayment
 			{
 				return;
 			}
+			// The edits of the payment page are written into the selected payment.
+			this.mController.GetAdvancePaymentDetailState().RetrieveData();
 		}
 		///<summary>
 		///On each state the state id must be returned.

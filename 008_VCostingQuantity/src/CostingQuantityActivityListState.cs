@@ -144,6 +144,48 @@ namespace VCostingQuantity
         {
 
         }
+
+        /// <summary>The activities of the data source's quantity, opened from its detail state (the parent).</summary>
+        public CostingQuantityActivityListState(TVCostingQuantityActivityListFrame frame, CostingQuantityController controller,
+            DataSource<CostingQuantity, EmptyData> dataSource, CostingQuantityDetailState parent)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mParent = parent;
+            SetGrid(frame.Grid);
+            mAreaTypes = new AreaTypeStringList();
+            mActCostingTypes = new ActCostingTypeEnumStringList();
+            mCache = new KoreCache();
+            mCUDialog = new TVTinyCUForm();
+            mCCDialog = new TVTinyCCForm();
+        }
+
+        /// <summary>Names the analysis code columns and loads the bookings of the quantity's current key.</summary>
+        public override void Initialize()
+        {
+            FillHeaderAnalyseCodes();
+            // Opened by a double-click on a period cell: that period and that row's cost centre (as receiver) or cost unit.
+            if (mParent.mSetDefault)
+            {
+                mParent.mSetDefault = false;
+                ClearFilter();
+                SetTransactionDate();
+                if (!string.IsNullOrEmpty(mParent.mOidCC))
+                {
+                    mCostCentreTo = new CostCentreBase(CostCentreBase.GetCostCentreBase(mParent.mOidCC));
+                    mFrame.CCToEditPanel.Text = mCostCentreTo.Code;
+                }
+                if (!string.IsNullOrEmpty(mParent.mOidCU))
+                {
+                    mCostUnit = new CostUnitShort(CostUnitShort.GetCostUnitShort(mParent.mOidCU));
+                    mFrame.CUEditPanel.Text = mCostUnit.Code;
+                }
+            }
+            SetLoaded(false);
+            base.Initialize();
+        }
         public override string GetId()
         {
             string ret = STATE_ID;

@@ -7,8 +7,6 @@ using BaseWrapper;
 using BasicCostingWrapper;
 
 using VarCom10;
-using VCostingBaseDialogs;
-using VCostingEditBaseDialogs;
 using VBusinessGraphics;
 using VCostingHelper;
 
@@ -379,7 +377,7 @@ namespace VCostingQuantity
       // views stay consistent.
       bool showFixVar = mCostingSetup.IsDirectCostingEnabled &&
         mFrame.TypeComboBox.SelectedIndex ==
-        mTypesNotEmpty.GetIndex (CostingQuantityTypeEnum.FIXVAR);
+        mTypesNotEmpty.GetIndex (CostingQuantityTypeEnum.cTFixVar);
 
       if (showFixVar == true)
       {
@@ -436,9 +434,8 @@ namespace VCostingQuantity
           + " - " + mFrame.DistributionGrid.GetCellValueAsString (0,
         mFrame.DistributionGrid.CellToDataRowIndex(NewRow));
         int i;
-        // The last two grid rows are excluded from the series, since the loop stops at row count
-        // minus 3.
-        for (i = 0; i <= mFrame.DistributionGrid.GetRowCount() - 3; i++)
+        // Every cost centre row is a series (the sums are in the footer grid).
+        for (i = 0; i < mFrame.DistributionGrid.GetRowCount(); i++)
         {
           // View row positions are mapped to data rows so that sorting does not mismatch labels
           // and values.
@@ -454,7 +451,7 @@ namespace VCostingQuantity
           for (int j = 0; j < countColumn; j++)
           {
             int column = j + 3;
-            Fixed tntFixed;
+            VFixed tntFixed;
             tntFixed = mFrame.DistributionGrid.GetCellValueAsFixed (column, rowIndex);
             string label;
             label = ((DataGridView)mFrame.DistributionGrid).Columns[column].HeaderText;

@@ -36,6 +36,14 @@ namespace NomledgerHelpers
 			return true;
 		}
 
+		/// <summary>Takes the document's company into the accounting context before the list is shown.</summary>
+		public override void Initialize()
+		{
+			if (mDocumentController.GetCurrentCompany() != null)
+				CheckCompany();
+			base.Initialize();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && mAccountingStateHelper != null)

@@ -15,6 +15,7 @@ namespace VarCom10
 		protected TVDocument mDocument;
 		protected VState mState;
 		protected List<VState> mStates = new List<VState>();
+		private TVTranslator mTranslator;
 		private int mUpdateCount;
 		private TVCompanyComboBox mCompanyComboBox;
 		private CompanyShort mCurrentCompany;
@@ -36,6 +37,33 @@ namespace VarCom10
 		public TVDocument GetVDocument()
 		{
 			return mDocument;
+		}
+
+		/// <summary>The view's own translator (the first one on the form; a new one when the form has none).</summary>
+		public TVTranslator GetTranslator()
+		{
+			if (mTranslator == null)
+				mTranslator = FindTranslator(mDocument) ?? new TVTranslator();
+			return mTranslator;
+		}
+
+		private static TVTranslator FindTranslator(Control parent)
+		{
+			if (parent == null)
+				return null;
+			foreach (Control control in parent.Controls)
+			{
+				TVTranslator found = control as TVTranslator ?? FindTranslator(control);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		/// <summary>Registers a string list of the view with its translator under the name.</summary>
+		public void Register(TTntStringList list, string name)
+		{
+			GetTranslator().Register(list, name);
 		}
 
 		#region States
@@ -69,11 +97,12 @@ namespace VarCom10
 
 		/// <summary>
 		/// Makes a state current: the current one is asked about unsaved changes (it stays when the user
-		/// cancels) and left, the new one's page is shown and the state initialized. Answers whether it changed.
+		/// cancels) and left, the new one's page is shown and the state initialized. Answers whether it changed
+		/// (the current state stays as it is).
 		/// </summary>
 		public virtual bool SetState(VState state)
 		{
-			if (state == null || mChangingState)
+			if (state == null || mChangingState || state == mState)
 				return false;
 			if (mState != null && mState != state)
 			{
@@ -363,7 +392,14 @@ namespace VarCom10
 			mCurrentCompany = index >= 0 && index < companies.Count ? companies[index] : null;
 			if (mState != null)
 			{
-				mState.CompanySelectionChanged(index);
+				try
+				{
+					mState.CompanySelectionChanged(index);
+				}
+				catch (VException e)
+				{
+					ShowException(e);
+				}
 				foreach (VState state in mStates)
 				{
 					if (state != mState)
