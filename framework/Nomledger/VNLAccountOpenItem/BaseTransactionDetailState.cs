@@ -91,8 +91,7 @@ namespace VNLAccountOpenItem
 		/// <summary>True when the stored, finished posting has lines on open-item accounts to allocate.</summary>
 		public virtual bool IsOpenNLAllocationEnabled()
 		{
-			return mNLAllocationFormHelper != null && mBo != null && !mBo.IsNew() && !mBo.GetIsUnfinished()
-				&& mBo.GetEntries().Any(e => NLAllocationFormHelper.IsOpenItemAccount(e.GetOidAccount()));
+			return mNLAllocationFormHelper != null && NLAllocationFormHelper.HasOpenItemLines(mBo);
 		}
 
 		/// <summary>Opens the NL allocation for the posting's lines on open-item accounts.</summary>
@@ -100,7 +99,7 @@ namespace VNLAccountOpenItem
 		{
 			if (!IsOpenNLAllocationEnabled())
 				return;
-			mNLAllocations = mBo.GetEntries().Where(e => NLAllocationFormHelper.IsOpenItemAccount(e.GetOidAccount())).Select(e => new NominalLedgerEntry(e)).ToList();
+			mNLAllocations = mBo.GetEntries().Where(e => NLAccountOpenItem.IsOpenItemAccount(e.GetOidAccount())).Select(e => new NominalLedgerEntry(e)).ToList();
 			mNLAllocationFormHelper.OpenNLAllocation(mBo, mNLAllocations);
 		}
 

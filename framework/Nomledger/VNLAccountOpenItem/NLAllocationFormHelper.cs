@@ -18,10 +18,11 @@ namespace VNLAccountOpenItem
 		private NLAllocationListState mAllocationListState;
 		private readonly List<VState> mStates = new List<VState>();
 
-		/// <summary>True when the account of that oid keeps open items.</summary>
-		public static bool IsOpenItemAccount(ObjectID oidAccount)
+		/// <summary>True for a stored, finished posting with lines on open-item accounts (what the allocation takes).</summary>
+		public static bool HasOpenItemLines(NominalLedgerTransaction transaction)
 		{
-			return NLAccountOpenItem.IsOpenItemAccount(oidAccount);
+			return transaction != null && !transaction.IsNew() && !transaction.GetIsUnfinished()
+				&& transaction.GetEntries().Any(e => NLAccountOpenItem.IsOpenItemAccount(e.GetOidAccount()));
 		}
 
 		/// <summary>
@@ -60,9 +61,7 @@ namespace VNLAccountOpenItem
 		/// <summary>True when the current state shows a stored, finished posting with lines on open-item accounts.</summary>
 		public bool IsOpenNLAllocationEnabled(VDocumentController controller)
 		{
-			NominalLedgerTransaction transaction = GetTransaction(controller);
-			return transaction != null && !transaction.IsNew() && !transaction.GetIsUnfinished()
-				&& transaction.GetEntries().Any(e => IsOpenItemAccount(e.GetOidAccount()));
+			return HasOpenItemLines(GetTransaction(controller));
 		}
 
 		/// <summary>Opens the allocation for the posting of the current state.</summary>
