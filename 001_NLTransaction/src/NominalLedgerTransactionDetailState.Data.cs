@@ -116,16 +116,7 @@ namespace NLTransaction
 		/// <summary>Shows the debit, credit and out-of-balance sums of the lines (tax lines included).</summary>
 		private void UpdateSums()
 		{
-			SumTotals totals = new SumTotals();
-			VFixed sum = null;
-			mSplitState.GetDebitSum(ref sum);
-			totals.mDebitSum = sum;
-			mSplitState.GetCreditSum(ref sum);
-			totals.mCreditSum = sum;
-			mSplitState.GetOutOfBalance(ref sum);
-			totals.mOutOfBalanceSum = sum;
-			totals.mCurrency = mSplitState.GetCurrency();
-			using (TransactionSumData data = new TransactionSumData(totals, null))
+			using (TransactionSumData data = new TransactionSumData(mSplitState.GetSumTotals(), null))
 			{
 				mFrame.VTransactionSumPanel1.SetTransactionSumData(data, true);
 			}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BaseWrapper;
 using FrameworkWrapper;
+using NomledgerComponents;
 using NomledgerWrapper;
 
 namespace Nomledger
@@ -116,6 +117,17 @@ namespace Nomledger
 		{
 			ClearEntries();
 			mForeignCurrencyRate = null;
+		}
+
+		/// <summary>The debit, credit and out-of-balance sums of the lines (tax lines included), in the lines' currency.</summary>
+		public SumTotals GetSumTotals()
+		{
+			SumTotals totals = new SumTotals();
+			GetDebitSum(ref totals.mDebitSum);
+			GetCreditSum(ref totals.mCreditSum);
+			GetOutOfBalance(ref totals.mOutOfBalanceSum);
+			totals.mCurrency = GetCurrency();
+			return totals;
 		}
 
 		/// <summary>
