@@ -68,9 +68,8 @@ namespace VCostingQuantity
 			if (company == null)
 				return;
 			List<CostingYear> years = CostingYear.GetCostingYears(company.ObjectID);
-			int current = years.FindIndex(y => y.StartDate.Date <= System.DateTime.Today && System.DateTime.Today <= y.EndDate.Date);
-			if (current < 0)
-				current = years.Count - 1;
+			string oidCurrent = years.Count == 0 ? "" : CostingYear.GetCurrentCostingYear(company.ObjectID).ObjectID;
+			int current = years.FindIndex(y => y.ObjectID == oidCurrent);
 			string[] codes = new string[3];
 			for (int i = 0; i < 3; i++)
 				codes[i] = current - i >= 0 ? years[current - i].Code : "";

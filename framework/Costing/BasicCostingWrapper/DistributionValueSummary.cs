@@ -22,9 +22,8 @@ namespace BasicCostingWrapper
         public DistributionValueSummary(string oidCompany, string oidQuantity)
         {
             List<CostingYear> years = CostingYear.GetCostingYears(oidCompany);
-            int current = years.FindIndex(y => y.StartDate.Date <= System.DateTime.Today && System.DateTime.Today <= y.EndDate.Date);
-            if (current < 0)
-                current = years.Count - 1;
+            string oidCurrent = years.Count == 0 ? "" : CostingYear.GetCurrentCostingYear(oidCompany).ObjectID;
+            int current = years.FindIndex(y => y.ObjectID == oidCurrent);
             for (int i = 0; i < 3 && current - i >= 0; i++)
             {
                 CostingYear year = years[current - i];
