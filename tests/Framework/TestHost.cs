@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BaseWrapper;
 using Enterprise;
@@ -90,6 +91,21 @@ namespace Tests.Framework
 		{
 			for (int i = 0; i < 5; i++)
 				Application.DoEvents();
+		}
+
+		/// <summary>Answers the next modal form of that type once it shows.</summary>
+		public static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
 		}
 
 		/// <summary>Closes every form still open (views first, then the other windows), unsaved changes dropped.</summary>

@@ -7,6 +7,7 @@ using Nomledger;
 using NLTransaction;
 using NomledgerWrapper;
 using Tests.Framework;
+using static Tests.Framework.TestHost;
 using VarCom10;
 using Xunit;
 
@@ -359,21 +360,6 @@ namespace Tests.P001
 			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-DE01")).Single());
 			mHost.RunAction("SaveAction");
 			Assert.Equal("CO-DE01", (string)NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).Single().GetOidCompany());
-		}
-
-		/// <summary>Answers the next modal form of that type once it shows.</summary>
-		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
-		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (sender, e) =>
-			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Stop();
-				answer(form);
-			};
-			timer.Start();
 		}
 
 		[Fact]

@@ -7,6 +7,7 @@ using AssetAccountingWrapper;
 using BaseWrapper;
 using NomledgerWrapper;
 using Tests.Framework;
+using static Tests.Framework.TestHost;
 using VarCom10;
 using VAssetaccountingSetup;
 using VNomledgerDialogs;
@@ -73,21 +74,6 @@ namespace Tests.P004
 			typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { source });
 			menu.Show(source, new System.Drawing.Point(5, 5));
 			menu.Close();
-		}
-
-		/// <summary>Answers the next modal form of that type once it shows.</summary>
-		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
-		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Stop();
-				answer(form);
-			};
-			timer.Start();
 		}
 
 		private static List<string> Codes(List<NominalLedgerItemShort> accounts)

@@ -7,6 +7,7 @@ using BaseWrapper;
 using PersonnelCompassignmentWrapper;
 using PForms;
 using Tests.Framework;
+using static Tests.Framework.TestHost;
 using VarCom10;
 using VCompanyFoundation;
 using Xunit;
@@ -38,20 +39,6 @@ namespace Tests.P005
 		private static List<string> Keys(CompanyFoundationListState list)
 		{
 			return list.GetBoList().Select(c => c.GetPCompanyRoot().GetPCompanyKey()).ToList();
-		}
-
-		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
-		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Stop();
-				answer(form);
-			};
-			timer.Start();
 		}
 
 		/// <summary>Leaves the lookup field as the user does (tabbing out of it).</summary>

@@ -7,6 +7,7 @@ using PersonnelBosEEWrapper;
 using PersonnelGui;
 using PForms;
 using Tests.Framework;
+using static Tests.Framework.TestHost;
 using VarCom10;
 using VEEDisability;
 using Xunit;
@@ -48,21 +49,6 @@ namespace Tests.P012
 		private static List<EEDisability> Stored(string oid)
 		{
 			return EEDisability.GetActiveEffectiveEEDisabilitysHistory(oid);
-		}
-
-		/// <summary>Answers the next modal form of that type once it shows.</summary>
-		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
-		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Stop();
-				answer(form);
-			};
-			timer.Start();
 		}
 
 		[Fact]
