@@ -44,10 +44,10 @@ namespace VCostingQuantity
 					mFrame.BPDComboBox.Items.Clear();
 					mFrame.BPDComboBox.Items.Add(" ");
 					foreach (BudgetPeriodsDistributor bpd in BudgetPeriodsDistributor.GetBudgetPeriodsDistributors(GetOidCostingCompany()))
-					{
 						mBudgetPeriodsDistributors.Add(bpd.ObjectID, bpd);
-						mFrame.BPDComboBox.Items.Add(bpd.Code);
-					}
+					// the combo's entries follow the sorted list (by oid), whose places the page reads back
+					foreach (KeyValuePair<string, BudgetPeriodsDistributor> bpd in mBudgetPeriodsDistributors)
+						mFrame.BPDComboBox.Items.Add(bpd.Value.Code);
 					SetCostingYear();
 					if (mController.IsDrillDown)
 					{
