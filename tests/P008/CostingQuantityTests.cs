@@ -274,6 +274,21 @@ namespace Tests.P008
 		}
 
 		[Fact]
+		public void ShowsTheKeysSeasonCurve()
+		{
+			// a second curve whose oid sorts before the seed's (KV-FLAT) and whose code after it
+			var curve = new BudgetPeriodsDistributor();
+			typeof(BudgetPeriodsDistributor).GetField("mOidCompany", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(curve, "CO-DE01");
+			typeof(BudgetPeriodsDistributor).GetField("mCode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(curve, "ZZ");
+			ObjectStore.Commit(curve);
+			DistributionKey key = Key("KM-HRS", "KJ-2026", CostingAreaTypeEnum.Actual);
+			key.OidSeasonCurve = curve.ObjectID;
+			ObjectStore.Commit(key);
+			Open("HRS");
+			Assert.Equal("ZZ", Detail().BPDComboBox.Text);
+		}
+
+		[Fact]
 		public void LoadsTheKeyOfTheChosenYearAreaAndPlanVariant()
 		{
 			Open("HRS");
