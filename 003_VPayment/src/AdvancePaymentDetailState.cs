@@ -379,6 +379,71 @@ namespace VPayment
 
         //******************************************************************************************************************
 
+        /// <summary>
+        /// Shows the advance payment the list has selected, as EndLocaleUpdate does, once the company's
+        /// document types (CheckCompany), the numbering (InitSequenceNumber) and the currency of the session's
+        /// bank account are taken.
+        /// </summary>
+        public override void Initialize()
+        {
+            if (mFrame.TypeOfAdviceComboBox.Items.Count == 0)
+                TranslationStarted();
+            CheckCompany();
+            InitSequenceNumber();
+            mCurrency = mParent.GetCurrencyOfBankAccount();
+            EndLocaleUpdate();
+        }
+
+        //******************************************************************************************************************
+
+        /// <summary>Writes what the user entered into the advance payment (the list's row, which the session stores).</summary>
+        public override void RetrieveData()
+        {
+            if (!mChanged || mBo == null)
+                return;
+            PersonalAccountShort account = mFrame.VPersonalAccountBalancePanel.GetPersonalAccount();
+            NominalLedgerItemShort nominal = mFrame.VPersonalAccountBalancePanel.GetNominalAccount();
+            mBo.SetOidPersonalAccount(account == null ? "" : (string)account.GetObjectID());
+            mBo.SetIsCustomer(account != null && account.IsCustomer());
+            mBo.SetPersonalAccountCode(account == null ? new VString("") : account.GetCode());
+            mBo.SetPersonalAccountShortAddress(account == null ? new VString("") : account.GetShortAddress());
+            mBo.SetOidNominalAccount(nominal == null ? "" : (string)nominal.GetObjectID());
+            mBo.SetNominalAccountCode(nominal == null ? new VString("") : nominal.GetCode());
+            mBo.SetNominalAccountShortname(nominal == null ? new VString("") : nominal.GetDescription());
+            mBo.SetReferenceNumber(new VString(mFrame.ReferenceNumberEdit.Text));
+            mBo.SetSequenceNumber(new VString(mFrame.SequenceNumberEdit.Text));
+            mBo.SetProcessId(new VString(mFrame.ProcessidVEdit.Text));
+            mBo.SetDocumentDate(mFrame.DocumentDateEdit.GetDate());
+            DocumentType type;
+            GetDocumentType(out type);
+            using (type)
+                mBo.SetOidDocumentType(type.GetObjectID());
+            mBo.SetNote(new VString(mFrame.NoteMemo.Text));
+            mBo.SetAmount(mFrame.AmountNumberField.GetFixed());
+            mBo.SetOidCurrency(mCurrency.ObjectID);
+            mBo.SetCurrencyCode(mCurrency.Code);
+            mBo.SetCurrencyDecimalPlaces(mCurrency.DecimalPlaces);
+            if (mFrame.TypeOfAdviceComboBox.SelectedIndex >= 0)
+                mBo.SetTypeOfAdvice(mController.GetTypeOfAdviceStringList().GetEnum(mFrame.TypeOfAdviceComboBox.SelectedIndex));
+            mBo.SetPaymentNote(new VString(mFrame.DetailsForPaymentMemo.Text));
+            mBo.SetPersonalAccountName(mFrame.NameMemo.Text);
+            mBo.SetPersonalAccountAddress(mFrame.AddressMemo.Text);
+            mBo.SetPersonalAccountTown(mFrame.TownEdit.Text);
+            mBo.SetPersonalAccountPostcode(mFrame.PostalCodeEdit.Text);
+            mBo.SetPersonalAccountRegion(mFrame.CountyEdit.Text);
+            int country = mFrame.CountryComboBox.SelectedIndex;
+            mBo.SetPersonalAccountOidCountry(country < 0 || mCountryShortStringList.GetObject(ref country) == null ? "" : mCountryShortStringList.GetObject(ref country).ObjectID);
+            mBo.SetBankName(new VString(mFrame.BankNameEdit.Text));
+            mBo.SetBankAccountNumber(new VString(mFrame.BankAccountNumberEdit.Text));
+            mBo.SetPostChequeAccount(new VString(mFrame.PostChequeAccountVEdit.Text));
+            mBo.SetDeviatingOwner(new VString(mFrame.DeviatingOwnerEdit.Text));
+            mBo.SetSwift(new VString(mFrame.SwiftVEdit.Text));
+            mBo.SetIban(new VString(mFrame.IBANVEdit.Text));
+            mBo.SetBankSortingCode(new VString(mFrame.BankCodeNumberField1.Text));
+        }
+
+        //******************************************************************************************************************
+
         public override void EndLocaleUpdate()
         {
             using (var releaser = new VarCom10.Guard(mController))
@@ -388,7 +453,8 @@ namespace VPayment
                 // refill reads everything from mBo.
                 mBo = mDataSource.GetSelected();
                 mDocumentController.SetBoInterface(mBo);
-                FillDataCalledByParent();
+                if (mBo != null)
+                    FillDataCalledByParent();
                 mController.UpdateActions();
             }
         }

@@ -33,14 +33,32 @@ namespace VPayment
 			mFrame.Translator.Register(mLedgerTypeStrings, "LedgerTypeStrings");
 		}
 
-		/// <summary>Shows the payments of the session (a copy of its list), selecting the row at pos.</summary>
+		/// <summary>
+		/// Shows the payments of the session: another session's, or the stored ones while no row is new, the
+		/// session has no unsaved changes and no payment is open on the detail page (else the rows entered stay);
+		/// each row is filled through
+		/// FillDataCalledByParent. Another session starts at the row at pos, the same one keeps its row.
+		/// </summary>
 		public void SetAdvancePaymentSession(CashbookWrapper.AdvancePaymentSession session, int pos)
 		{
+			bool otherSession = mAdvancePaymentSession != session || mBos == null;
+			if (otherSession || (!mBos.Exists(p => p.IsNew()) && !((VarCom10.VState)mParent).IsChanged()
+				&& !(mController.GetCurrentState() is AdvancePaymentDetailState)))
+				mBos = session == null ? new List<CashbookWrapper.AdvancePayment>() : session.GetAdvancePayments();
 			mAdvancePaymentSession = session;
-			mBos = session == null ? new List<CashbookWrapper.AdvancePayment>() : session.GetAdvancePayments();
-			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(pos, mBos.Count - 1));
+			int keep = otherSession ? pos : mPos;
+			using (new VarCom10.Guard(mDocumentController))
+			{
+				mGrid.Empty();
+				if (mBos.Count > 0)
+				{
+					mGrid.RowsCount = mBos.Count;
+					for (mPos = 0; mPos < mBos.Count; mPos++)
+						FillDataCalledByParent();
+				}
+			}
+			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(keep, mBos.Count - 1));
 			mLoaded = true;
-			FillGrid();
 			SelectGridRow();
 		}
 		private void FreeVarComStringLists()
@@ -138,6 +156,19 @@ namespace VPayment
 			{
 				return;
 			}
+			// The payment shown on the detail page writes its edits into its row first.
+			if (this.mController.GetCurrentState() is AdvancePaymentDetailState)
+			{
+				this.mController.GetCurrentState().RetrieveData();
+			}
+		}
+
+		/// <summary>The payments are stored with their session: the parent takes them in and saves it.</summary>
+		public override void SaveImpl()
+		{
+			this.mParent.RetrieveData();
+			this.mParent.SaveImpl();
+			this.mParent.SetChanged(false);
 		}
 		///<summary>
 		///On each state the state id must be returned.

@@ -45,6 +45,16 @@ namespace CashbookWrapper
 		private string mDeviatingOwner = "";
 		private bool mIsPosted;
 
+		/// <summary>The texts of the checks the advance-payment page makes (Payment/*).</summary>
+		static AdvancePayment()
+		{
+			VExceptionMgr.SetText("Payment", 10004, "Please enter the document date.");
+			VExceptionMgr.SetText("Payment", 10005, "The amount must be greater than zero.");
+			VExceptionMgr.SetText("Payment", 10007, "Please enter the name of the payee.");
+			VExceptionMgr.SetText("Payment", 10008, "Please enter the town of the payee.");
+			VExceptionMgr.SetText("Payment", 10012, "Please choose the country of the payee.");
+		}
+
 		public AdvancePayment()
 		{
 		}

@@ -135,9 +135,10 @@ namespace CashbookWrapper
 			return mAdvancePayments.Select(p => new AdvancePayment(p)).ToList();
 		}
 
+		/// <summary>Takes the payments (themselves: storing the session gives the new ones their keys).</summary>
 		public void SetAdvancePayments(List<AdvancePayment> payments)
 		{
-			mAdvancePayments = payments == null ? new List<AdvancePayment>() : payments.Select(p => new AdvancePayment(p)).ToList();
+			mAdvancePayments = payments == null ? new List<AdvancePayment>() : new List<AdvancePayment>(payments);
 		}
 
 		internal List<AdvancePayment> Payments

@@ -86,6 +86,13 @@ namespace CashbookWrapper
 		private Workflow mPaymentsPosted;
 		private Workflow mIsDone;
 
+		/// <summary>The texts of the refusals of payment sessions (Payment/*).</summary>
+		static GeneratePaymentSession()
+		{
+			VExceptionMgr.SetText("Payment", 514, "The payments pass the maximum total of a bank account.");
+			VExceptionMgr.SetText("Payment", 10009, "Please choose a bank account for each row.");
+		}
+
 		public GeneratePaymentSession()
 		{
 		}

@@ -114,12 +114,16 @@ namespace VPersonalAccount
 			string code = AccountEditPanel.Text.Trim();
 			if (mPersonalForm == null)
 				mPersonalForm = new TVSelectPersonalAccountForm();
+			CompanyShort company = ((VState)mState).GetDocumentController().GetCurrentCompany();
+			bool personalFound = company != null && PersonalAccountShort.GetPersonalAccounts(new ObjectID(company.ObjectID), true, true)
+				.Exists(a => ((string)a.GetCode()).StartsWith(code, StringComparison.OrdinalIgnoreCase));
 			using (var filter = new PersonalAccountFilter())
 			{
 				filter.SetCode(new VString(code));
-				filter.SetCompany(((VState)mState).GetDocumentController().GetCurrentCompany());
+				filter.SetCompany(company);
 				filter.SetPersonalAccountType(PersonalAccountTypeEnum.PERSONAL_ACCOUNT_TYPE_ALL);
-				if (mState.SelectPersonalAccount(mPersonalForm, filter, showForced && !mNominalAllowed) == DialogResult.OK && mPersonalForm.GetSelectedAccount() != null)
+				if ((personalFound || !mNominalAllowed) && mState.SelectPersonalAccount(mPersonalForm, filter, showForced && !mNominalAllowed) == DialogResult.OK
+					&& mPersonalForm.GetSelectedAccount() != null)
 				{
 					SetPersonalAccount(mPersonalForm.GetSelectedAccount());
 					mState.AccountChanged(mPersonalAccount.GetShortAddress(), true);
