@@ -1016,7 +1016,7 @@ namespace VPayment
 				}
 				finally
 				{
-					paymentSession.Dispose();
+					// The session is not disposed here: the print callback still reads it.
 				}
 			}
 			else if (this.mPrintBACSReport)

@@ -742,8 +742,8 @@ namespace VPayment
             SortableBindingList<GeneratePaymentOpenItem> tempOpenItems = null;
             SortableBindingList<GeneratePaymentErrorlist> temperrorlist = null;
 
-            // The new IdentNumber is one above the current maximum, or 1 for an empty list. It is
-            // incremented again for each returned payment, so the first new payment gets max+2.
+            // Each returned payment gets the next IdentNumber above the current maximum (1 for an
+            // empty list).
             for (j = 0; j < mPayments.Count; j++)
             {
                 int temp = mPayments[j].IdentNumber;
@@ -752,7 +752,6 @@ namespace VPayment
                     identNumber = temp;
                 }
             }
-            identNumber = identNumber + 1;
             causedby = "";
             if (personalAccountShort != null)
             {

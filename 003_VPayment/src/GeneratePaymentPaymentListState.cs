@@ -538,6 +538,7 @@ namespace VPayment
 				// Removing a payment changes which bank accounts are in use, so the parent is told
 				// to ask for reassignment.
 				itemStop = mBos[e.RowIndex];
+				itemStop.RemovePayment = e.NewState;
 				itemStop.BOChanged = true;
 				mParent.SetAskForReassignBankAccounts(true);
 				EnableSave();
@@ -1177,6 +1178,11 @@ namespace VPayment
                             return;
                         }
                     }
+                }
+
+                if ( items == null )
+                {
+                    return;
                 }
 
                 // Existing items are given the ident number of the selected payment before they

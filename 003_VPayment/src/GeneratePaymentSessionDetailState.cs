@@ -711,7 +711,6 @@ namespace VPayment
         this.mBo.SetIssueDateReverseBill(mFrame.IssueDateReverseBillVDateField.GetVDate());
         this.mBo.SetExecuteDateForDiscount(mFrame.ExecuteDateForDiscountVDateField.GetVDate());
         this.mBo.SetNextDatePayment(mFrame.DateNextPaymentDateField.GetVDate());
-        this.mBo.SetNextDatePayment(mFrame.DateNextPaymentDateField.GetVDate());
         this.mBo.SetDueToDate(mFrame.ToDueDateDateField.GetVDate());
         this.mBo.SetBaseDateSettlementDiscount(mFrame.BaseDateDiscountVDateField.GetVDate());
 
@@ -1099,7 +1098,7 @@ namespace VPayment
       mFrame.ConsiderSepaAreaCheckBox.Enabled = (!FreeForPaymentOK);
       mFrame.IgnoreCorpAccCheckBox.Enabled = (!FreeForPaymentOK);
 
-      if (!(mController.GetPaymentBaseFromType().UsesSEPA() || mController.GetCurrentCompany().PostalAddress.Country.IsSEPACountry))
+      if (!(mController.GetPaymentBaseFromType().UsesSEPA() && mController.GetCurrentCompany().PostalAddress.Country.IsSEPACountry))
       {
         mFrame.GenerateSEPACheckBox.Checked = false;
         mFrame.ConsiderSepaAreaCheckBox.Checked = false;
@@ -1173,9 +1172,8 @@ namespace VPayment
     /// </summary>
     public void BaseDatePaymentDateFieldChange()
     {
-      // The guard condition checks the discount date field, not the payment date field. When the
-      // discount date is empty, the advice date is not updated either.
-      if(!mDocumentController.IsInUpdate() && !string.IsNullOrEmpty(mFrame.BaseDateDiscountVDateField.Text))
+      // Nothing is updated while the payment date field is empty.
+      if(!mDocumentController.IsInUpdate() && !string.IsNullOrEmpty(mFrame.BaseDatePaymentDateField.Text))
       {
         this.mFrame.RemittanceAdviceDateDateField.SetDate(this.mFrame.BaseDatePaymentDateField.GetVDate());
         if (this.mFrame.BaseDateDiscountVDateField.GetVDate() > this.mFrame.BaseDatePaymentDateField.GetVDate())
@@ -1946,7 +1944,7 @@ namespace VPayment
         // null.
         if (mReverseBillPrintWrapper != null)
         {
-          using (PaymentSession newPayments = new PaymentSession(mBo))
+          PaymentSession newPayments = new PaymentSession(mBo);
           {
             paymentSessions.Clear();
             paymentSessions.Add(newPayments.GetObjectID(), newPayments);
@@ -1983,7 +1981,7 @@ namespace VPayment
 
           if (mPrintWrapper != null)
           {
-            using (PaymentSession newPayments = new PaymentSession(mBo))
+            PaymentSession newPayments = new PaymentSession(mBo);
             {
               paymentSessions.Clear();
               paymentSessions.Add(newPayments.GetObjectID(), newPayments);

@@ -106,9 +106,7 @@ namespace VPayment{
                     var instance1 = true;
                     return instance1;
             }
-            // This message names UsesOnlyBankAccountsBaseCurrency, so a log entry carrying that
-            // text can come from either method.
-            throw new InternalException("PaymentBaseFromType::UsesOnlyBankAccountsBaseCurrency: unknown PaymentBaseFromType");
+            throw new InternalException("PaymentBaseFromType::UsesFactoringSupplier: unknown PaymentBaseFromType");
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -717,8 +715,8 @@ namespace VPayment{
         }
 
         /// <summary>
-        /// A_0 needs at least five entries. Index 0 is never returned here. Code 0 takes index 1,
-        /// codes 1 to 4 take index 2, code 5 takes index 3 and code 6 takes index 4.
+        /// A_0 needs at least five entries. Codes 1 to 3 take index 0, code 0 takes index 1,
+        /// code 4 takes index 2, code 5 takes index 3 and code 6 takes index 4.
         /// </summary>
         public string GetBacsOrDirectDebitDoneCaption(TTntStringList A_0){
             switch (this.mPaymentBaseFromType){
@@ -728,6 +726,8 @@ namespace VPayment{
                 case 1:
                 case 2:
                 case 3:
+                    var result0 = A_0.Strings[0];
+                    return result0;
                 case 4:
                     var result2 = A_0.Strings[2];
                     return result2;

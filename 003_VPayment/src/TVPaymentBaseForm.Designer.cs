@@ -714,13 +714,11 @@ namespace VPayment
 			this.ActionList1.SetAction(this.ToolButton16, null);
 			this.ToolButton16.Name = "ToolButton16";
 			this.ToolButton16.Size = new System.Drawing.Size(23, 4);
-			this.ToolButton16.Click += new System.EventHandler(this.PostPaymentsActionExecute);
 			this.ActionList1.SetAction(this.ToolButton2, null);
 			this.ToolButton2.Name = "ToolButton2";
 			this.ToolButton2.Size = new System.Drawing.Size(52, 19);
 			this.ToolButton2.Text = "Cheque";
 			this.ToolButton2.ToolTipText = "Print Cheque";
-			this.ToolButton2.Click += new System.EventHandler(this.ChequeActionExecute);
 			this.ActionList1.SetAction(this.PrintReversBillToolButton, this.PrintBillReverseAction);
 			this.PrintReversBillToolButton.Image = ((System.Drawing.Image)(resources.GetObject("PrintReversBillToolButton.Image")));
 			this.PrintReversBillToolButton.ImageTransparentColor = System.Drawing.Color.White;
@@ -731,7 +729,6 @@ namespace VPayment
 			this.ActionList1.SetAction(this.ToolButton13, null);
 			this.ToolButton13.Name = "ToolButton13";
 			this.ToolButton13.Size = new System.Drawing.Size(23, 4);
-			this.ToolButton13.Click += new System.EventHandler(this.BacsActionExecute);
 			this.ActionList1.SetAction(this.PrintBACSReportButton, this.BACSPrintAction);
 			this.PrintBACSReportButton.Enabled = false;
 			this.PrintBACSReportButton.Image = ((System.Drawing.Image)(resources.GetObject("PrintBACSReportButton.Image")));
@@ -773,7 +770,6 @@ namespace VPayment
 			this.OpenCustomerToolButton.Size = new System.Drawing.Size(95, 19);
 			this.OpenCustomerToolButton.Text = "Open Customer";
 			this.OpenCustomerToolButton.ToolTipText = "Open Customer";
-            this.OpenCustomerToolButton.Click += new System.EventHandler(this.OpenPersonalAccountActionExecute);
 			this.ActionList1.SetAction(this.ToolButton8, this.ReportMarginAction);
 			this.ToolButton8.Image = ((System.Drawing.Image)(resources.GetObject("ToolButton8.Image")));
 			this.ToolButton8.ImageTransparentColor = System.Drawing.Color.White;
