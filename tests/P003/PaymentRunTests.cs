@@ -167,5 +167,87 @@ namespace Tests.P003
 			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-L3000-2").GetForeignOpenAmount().ToDecimal());
 			Assert.Empty(mHost.GetMessages());
 		}
+
+		[Fact]
+		public void ProposalEditsAreSavedWithTheirAmounts()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Edited run");
+			mHost.RunAction("DetailAction");
+			Assert.Same(form.mGeneratePaymentDetailState, form.GetDocumentController().GetCurrentState());
+			GeneratePaymentOpenItemListState items = form.mGeneratePaymentDetailState.GetGeneratePaymentOpenItemListState();
+			Assert.Equal(3, items.GetBos().Count);
+			int row = items.GetBos().ToList().FindIndex(o => o.ReferenceNumber == "ER-4002");
+			DataGridView payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			payments.CurrentCell = payments[1, 0];
+			items.Grid_CellCheckboxClick(null, new VWE.Framework.Base.Controls.CellCheckboxClickEventArgs(0, row, true));
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Edited run").GetGeneratePayments().Single();
+			Assert.Equal(1100m, payment.Amount);
+			Assert.True(payment.GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4002").Stop);
+		}
+
+		[Fact]
+		public void ABankAccountsMaximumTotalIsAskedAboutAndKept()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.SetAnswer(DialogResult.No);
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run";
+			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
+			string code = "1210";
+			bool ok = true;
+			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			mHost.RunAction("SaveAction");
+			Assert.Contains("The payments pass the maximum total of a bank account. Save without the payments past it?", mHost.GetMessages());
+			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
+			mHost.SetAnswer(DialogResult.Yes);
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run B";
+			mHost.RunAction("SaveAction");
+			GeneratePaymentSession session = Stored("Limited run B");
+			Assert.Empty(session.GetGeneratePayments());
+			Assert.Contains(session.GetGeneratePaymentErrorlists(), e => e.PersonalAccountCode == "L3000" && e.Message == GeneratePaymentErrormessageEnum.GPE_MAX_TOTAL_EXCEEDED);
+		}
+
+		[Fact]
+		public void TheRunsPrintChequesAdvicesAndTheProposalList()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Printed run");
+			Release(form);
+			form.ChequeAction.DoExecute();
+			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t1400.00\tEUR"));
+			Assert.True(Stored("Printed run").GetCheques().GetOK());
+			form.BACSPrintAction.DoExecute();
+			Assert.Contains(Report("BACSReport"), l => l.StartsWith("1200\tL3000"));
+			form.BACSSettlementAdvicePrintAction.DoExecute();
+			Assert.Contains(Report("SettlementAdvice"), l => l.StartsWith("L3000\tHamburger Stahl GmbH\tER-4001\t1200.00"));
+			WhenShown<TVProposalPrintOptionsDlg>(dialog => dialog.DialogResult = DialogResult.OK);
+			form.PrintProposalListAction.DoExecute();
+			Assert.Contains(Report("PaymentProposalList"), l => l.Contains("L3000") && l.Contains("1400.00"));
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void EachRunListsItsOwnSessionsAndDuplicatesAndDeletesThem()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Suppliers May");
+			mHost.RunAction("BackAction");
+			form.VGeneratePaymentSessionListFrame1.NewUsingPresetAction.DoExecute();
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Suppliers June";
+			mHost.RunAction("SaveAction");
+			Assert.Equal("1200", Stored("Suppliers June").GetPaymentSessionBankAccount().GetBankAccount().Code);
+			var reverse = mHost.OpenView<TVReverseFactoringForm>();
+			CreateSession(reverse, "Factoring May");
+			mHost.RunAction("BackAction");
+			Assert.Equal(new[] { "Factoring May" }, reverse.mGeneratePaymentSessionListState.GetBoList().Select(x => (string)x.GetName()).ToArray());
+			form.Activate();
+			form.ExecuteSharedAction("ReloadAction");
+			Assert.Equal(new[] { "Suppliers June", "Suppliers May" }, form.mGeneratePaymentSessionListState.GetBoList().Select(x => (string)x.GetName()).OrderBy(n => n).ToArray());
+			form.ExecuteSharedAction("DeleteAction");
+			Assert.Single(ObjectStore.GetAll<GeneratePaymentSession>(x => x.GetFormType() == FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro));
+		}
 	}
 }

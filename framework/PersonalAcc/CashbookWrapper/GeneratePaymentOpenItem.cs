@@ -56,8 +56,11 @@ namespace CashbookWrapper
 		{
 		}
 
+		/// <summary>A copy of the other one (an empty one for null).</summary>
 		public GeneratePaymentOpenItem(GeneratePaymentOpenItem other)
 		{
+			if (other == null)
+				return;
 			foreach (System.Reflection.FieldInfo field in typeof(GeneratePaymentOpenItem).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
 				field.SetValue(this, field.GetValue(other));
 			mOid = other.mOid;
