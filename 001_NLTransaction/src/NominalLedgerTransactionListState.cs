@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using NLAccountingState;
 using NomledgerHelpers;
 using NomledgerWrapper;
 using VarCom10;
 using VInvoiceOrCreditNoteTransaction;
-using VInvoiceOrCreditNoteTransaction.Object;
 using VNLAccountOpenItem;
-using VNLAccountOpenItem.Object;
-using VNomledgerComponents;
-using VNomledgerStringLists;
 namespace NLTransaction
 {
 	public partial class NominalLedgerTransactionListState : BaseTransactionListState<NominalLedgerTransaction, TransactionWithBatchTotals, TransactionWithBatchTotalsCallback, TVNominalLedgerTransactionListFrame>
@@ -34,8 +29,8 @@ namespace NLTransaction
 		}
 		public override TransactionWithBatchTotalsCallback GetCallback()
 		{
-			// New postings have no batch transactions, so no callback is returned.
-			return (!mDataSource.GetSelected().IsNew() ? NominalLedgerTransaction.GetBatchTransactions(mDataSource.GetSelected()) : null);
+			// Without a stored batch (none selected, or a new one) there are no batch transactions, so no callback is returned.
+			return (mDataSource.GetSelected() != null && !mDataSource.GetSelected().IsNew() ? NominalLedgerTransaction.GetBatchTransactions(mDataSource.GetSelected()) : null);
 		}
 		public override void FillData()
 		{

@@ -5,13 +5,11 @@ using BaseWrapper;
 using NomledgerWrapper;
 using VarCom10;
 using System.Windows.Forms;
-using VCostUnit;
 using NomledgerComponents;
 using VNLAccountOpenItem;
 using NomledgerStringLists;
 using BasicCostingWrapper;
 using CostingStringLists;
-using VPersonalAccStringLists;
 
 namespace NLTransaction
 {
@@ -102,7 +100,7 @@ namespace NLTransaction
                   {
                     decimal lTotal = lTransBase.GetTotal().ToDecimal();
                     string lTotalString = mAccountingStateHelper.GetBaseCurrency()
-                        .Format(lTotal);
+                        .Format(lTotal).ToString();
                     mGrid.SetCellValue(COL_TOTAL, mPos, lTotalString);
                   }
                   catch (VException)
@@ -323,12 +321,12 @@ namespace NLTransaction
     }
 
     /// <summary>
-    /// A search list has nothing of its own to cancel, save or total, so these overrides do
-    /// nothing.
+    /// Reversing from the search list reverses the selected posting as the batch list does; the
+    /// search list has nothing of its own to save or total, so the other overrides do nothing.
     /// </summary>
     public override void _Cancel()
     {
-      
+      base._Cancel();
     }
 
     public override void _SaveImpl()

@@ -151,9 +151,73 @@ namespace VPayment
 
         //******************************************************************************************************************
 
+        /// <summary>
+        /// The page of the payment the session's list selects: the document types of the company, the currency of
+        /// the session's bank account and the numbering are set before it is filled (through the session).
+        /// </summary>
+        public override void Initialize()
+        {
+            CheckCompany();
+            mCurrency = mParent.GetCurrencyOfBankAccount();
+            InitSequenceNumber();
+            base.Initialize();
+        }
+
         public override void FillData()
         {
             mParent.FillData();
+        }
+
+        //******************************************************************************************************************
+
+        /// <summary>Writes the page's values into the payment (a new one takes the currency of the session's bank account).</summary>
+        public override void RetrieveData()
+        {
+            if (!mChanged || mBo == null)
+                return;
+            PersonalAccountShort personal = mFrame.VPersonalAccountBalancePanel.GetPersonalAccount();
+            NominalLedgerItemShort nominal = mFrame.VPersonalAccountBalancePanel.GetNominalAccount();
+            mBo.SetOidPersonalAccount(personal == null ? "" : (string)personal.GetObjectID());
+            mBo.SetIsCustomer(personal != null && personal.IsCustomer());
+            mBo.SetPersonalAccountCode(personal == null ? new VString("") : personal.GetCode());
+            mBo.SetPersonalAccountShortAddress(personal == null ? new VString("") : personal.GetShortAddress());
+            mBo.SetOidNominalAccount(nominal == null ? "" : (string)nominal.GetObjectID());
+            mBo.SetNominalAccountCode(nominal == null ? new VString("") : nominal.GetCode());
+            mBo.SetNominalAccountShortname(nominal == null ? new VString("") : nominal.GetDescription());
+            DocumentType type;
+            GetDocumentType(out type);
+            using (type)
+                mBo.SetOidDocumentType(type.IsStored() ? type.GetStoreOid() : "");
+            mBo.SetDocumentDate(mFrame.DocumentDateEdit.GetDate());
+            mBo.SetReferenceNumber(new VString(mFrame.ReferenceNumberEdit.Text));
+            mBo.SetSequenceNumber(new VString(mFrame.SequenceNumberEdit.Text));
+            mBo.SetProcessId(new VString(mFrame.ProcessidVEdit.Text));
+            mBo.SetNote(new VString(mFrame.NoteMemo.Text));
+            if (mBo.IsNew())
+            {
+                mBo.SetOidCurrency(mCurrency.ObjectID);
+                mBo.SetCurrencyCode(mCurrency.Code);
+                mBo.SetCurrencyDecimalPlaces(mCurrency.DecimalPlaces);
+            }
+            mBo.SetAmount(mFrame.AmountNumberField.GetFixed());
+            int typeOfAdvice = mFrame.TypeOfAdviceComboBox.SelectedIndex;
+            if (typeOfAdvice >= 0)
+                mBo.SetTypeOfAdvice(mController.GetTypeOfAdviceStringList().GetEnum(typeOfAdvice));
+            mBo.SetPaymentNote(new VString(mFrame.DetailsForPaymentMemo.Text));
+            mBo.SetPersonalAccountName(mFrame.NameMemo.Text);
+            mBo.SetPersonalAccountAddress(mFrame.AddressMemo.Text);
+            mBo.SetPersonalAccountTown(mFrame.TownEdit.Text);
+            mBo.SetPersonalAccountPostcode(mFrame.PostalCodeEdit.Text);
+            mBo.SetPersonalAccountRegion(mFrame.CountyEdit.Text);
+            int country = mFrame.CountryComboBox.SelectedIndex;
+            mBo.SetPersonalAccountOidCountry(country < 0 ? "" : mCountryShortStringList.GetObject(ref country).ObjectID);
+            mBo.SetBankName(new VString(mFrame.BankNameEdit.Text));
+            mBo.SetBankAccountNumber(new VString(mFrame.BankAccountNumberEdit.Text));
+            mBo.SetPostChequeAccount(new VString(mFrame.PostChequeAccountVEdit.Text));
+            mBo.SetDeviatingOwner(new VString(mFrame.DeviatingOwnerEdit.Text));
+            mBo.SetSwift(new VString(mFrame.SwiftVEdit.Text));
+            mBo.SetIban(new VString(mFrame.IBANVEdit.Text));
+            mBo.SetBankSortingCode(new VString(mFrame.BankCodeNumberField1.Text));
         }
 
         //******************************************************************************************************************
@@ -375,71 +439,6 @@ namespace VPayment
         public bool IsAdvancePaymentSessionListEnabled()
         {
             return GetState(VarCom10.StateNavigation.BATCHLIST_STATE) != null;
-        }
-
-        //******************************************************************************************************************
-
-        /// <summary>
-        /// Shows the advance payment the list has selected, as EndLocaleUpdate does, once the company's
-        /// document types (CheckCompany), the numbering (InitSequenceNumber) and the currency of the session's
-        /// bank account are taken.
-        /// </summary>
-        public override void Initialize()
-        {
-            if (mFrame.TypeOfAdviceComboBox.Items.Count == 0)
-                TranslationStarted();
-            CheckCompany();
-            InitSequenceNumber();
-            mCurrency = mParent.GetCurrencyOfBankAccount();
-            EndLocaleUpdate();
-        }
-
-        //******************************************************************************************************************
-
-        /// <summary>Writes what the user entered into the advance payment (the list's row, which the session stores).</summary>
-        public override void RetrieveData()
-        {
-            if (!mChanged || mBo == null)
-                return;
-            PersonalAccountShort account = mFrame.VPersonalAccountBalancePanel.GetPersonalAccount();
-            NominalLedgerItemShort nominal = mFrame.VPersonalAccountBalancePanel.GetNominalAccount();
-            mBo.SetOidPersonalAccount(account == null ? "" : (string)account.GetObjectID());
-            mBo.SetIsCustomer(account != null && account.IsCustomer());
-            mBo.SetPersonalAccountCode(account == null ? new VString("") : account.GetCode());
-            mBo.SetPersonalAccountShortAddress(account == null ? new VString("") : account.GetShortAddress());
-            mBo.SetOidNominalAccount(nominal == null ? "" : (string)nominal.GetObjectID());
-            mBo.SetNominalAccountCode(nominal == null ? new VString("") : nominal.GetCode());
-            mBo.SetNominalAccountShortname(nominal == null ? new VString("") : nominal.GetDescription());
-            mBo.SetReferenceNumber(new VString(mFrame.ReferenceNumberEdit.Text));
-            mBo.SetSequenceNumber(new VString(mFrame.SequenceNumberEdit.Text));
-            mBo.SetProcessId(new VString(mFrame.ProcessidVEdit.Text));
-            mBo.SetDocumentDate(mFrame.DocumentDateEdit.GetDate());
-            DocumentType type;
-            GetDocumentType(out type);
-            using (type)
-                mBo.SetOidDocumentType(type.GetObjectID());
-            mBo.SetNote(new VString(mFrame.NoteMemo.Text));
-            mBo.SetAmount(mFrame.AmountNumberField.GetFixed());
-            mBo.SetOidCurrency(mCurrency.ObjectID);
-            mBo.SetCurrencyCode(mCurrency.Code);
-            mBo.SetCurrencyDecimalPlaces(mCurrency.DecimalPlaces);
-            if (mFrame.TypeOfAdviceComboBox.SelectedIndex >= 0)
-                mBo.SetTypeOfAdvice(mController.GetTypeOfAdviceStringList().GetEnum(mFrame.TypeOfAdviceComboBox.SelectedIndex));
-            mBo.SetPaymentNote(new VString(mFrame.DetailsForPaymentMemo.Text));
-            mBo.SetPersonalAccountName(mFrame.NameMemo.Text);
-            mBo.SetPersonalAccountAddress(mFrame.AddressMemo.Text);
-            mBo.SetPersonalAccountTown(mFrame.TownEdit.Text);
-            mBo.SetPersonalAccountPostcode(mFrame.PostalCodeEdit.Text);
-            mBo.SetPersonalAccountRegion(mFrame.CountyEdit.Text);
-            int country = mFrame.CountryComboBox.SelectedIndex;
-            mBo.SetPersonalAccountOidCountry(country < 0 || mCountryShortStringList.GetObject(ref country) == null ? "" : mCountryShortStringList.GetObject(ref country).ObjectID);
-            mBo.SetBankName(new VString(mFrame.BankNameEdit.Text));
-            mBo.SetBankAccountNumber(new VString(mFrame.BankAccountNumberEdit.Text));
-            mBo.SetPostChequeAccount(new VString(mFrame.PostChequeAccountVEdit.Text));
-            mBo.SetDeviatingOwner(new VString(mFrame.DeviatingOwnerEdit.Text));
-            mBo.SetSwift(new VString(mFrame.SwiftVEdit.Text));
-            mBo.SetIban(new VString(mFrame.IBANVEdit.Text));
-            mBo.SetBankSortingCode(new VString(mFrame.BankCodeNumberField1.Text));
         }
 
         //******************************************************************************************************************

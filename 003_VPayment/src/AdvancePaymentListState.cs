@@ -34,32 +34,38 @@ namespace VPayment
 		}
 
 		/// <summary>
-		/// Shows the payments of the session: another session's, or the stored ones while no row is new, the
-		/// session has no unsaved changes and no payment is open on the detail page (else the rows entered stay);
-		/// each row is filled through
-		/// FillDataCalledByParent. Another session starts at the row at pos, the same one keeps its row.
+		/// Shows the payments of the session (its own list), each row through FillDataCalledByParent, selects the
+		/// row at pos and refills the payment page when it is the current one.
 		/// </summary>
 		public void SetAdvancePaymentSession(CashbookWrapper.AdvancePaymentSession session, int pos)
 		{
-			bool otherSession = mAdvancePaymentSession != session || mBos == null;
-			if (otherSession || (!mBos.Exists(p => p.IsNew()) && !((VarCom10.VState)mParent).IsChanged()
-				&& !(mController.GetCurrentState() is AdvancePaymentDetailState)))
-				mBos = session == null ? new List<CashbookWrapper.AdvancePayment>() : session.GetAdvancePayments();
 			mAdvancePaymentSession = session;
-			int keep = otherSession ? pos : mPos;
+			mBos = session == null ? new List<CashbookWrapper.AdvancePayment>() : session.GetAdvancePayments();
+			mLoaded = true;
 			using (new VarCom10.Guard(mDocumentController))
 			{
 				mGrid.Empty();
-				if (mBos.Count > 0)
-				{
-					mGrid.RowsCount = mBos.Count;
-					for (mPos = 0; mPos < mBos.Count; mPos++)
-						FillDataCalledByParent();
-				}
+				mGrid.RowsCount = mBos.Count;
+				for (mPos = 0; mPos < mBos.Count; mPos++)
+					FillDataCalledByParent();
 			}
-			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(keep, mBos.Count - 1));
-			mLoaded = true;
+			mPos = mBos.Count == 0 ? -1 : Math.Max(0, Math.Min(pos, mBos.Count - 1));
 			SelectGridRow();
+			AdvancePaymentDetailState detail = mController.GetAdvancePaymentDetailState();
+			if (detail != null && detail.IsCurrentState() && IsValid())
+				detail.FillDataCalledByParent();
+		}
+
+		/// <summary>A payment is stored with its session: the session page saves.</summary>
+		public override void SaveImpl()
+		{
+			mParent.DoSave();
+		}
+
+		/// <summary>A new payment's row is filled by the session's refill (this state's FillData refills the whole session).</summary>
+		public override bool FillAfterCreate()
+		{
+			return false;
 		}
 		private void FreeVarComStringLists()
 		{
@@ -156,19 +162,8 @@ namespace VPayment
 			{
 				return;
 			}
-			// The payment shown on the detail page writes its edits into its row first.
-			if (this.mController.GetCurrentState() is AdvancePaymentDetailState)
-			{
-				this.mController.GetCurrentState().RetrieveData();
-			}
-		}
-
-		/// <summary>The payments are stored with their session: the parent takes them in and saves it.</summary>
-		public override void SaveImpl()
-		{
-			this.mParent.RetrieveData();
-			this.mParent.SaveImpl();
-			this.mParent.SetChanged(false);
+			// The edits of the payment page are written into the selected payment.
+			this.mController.GetAdvancePaymentDetailState().RetrieveData();
 		}
 		///<summary>
 		///On each state the state id must be returned.

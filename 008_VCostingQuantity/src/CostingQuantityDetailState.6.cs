@@ -65,7 +65,7 @@ namespace VCostingQuantity
                
 			// The fixed and variable grids only get footers when direct costing is on and the
 			// direct material amount type is selected.
-			if (mCostingSetup != null && mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.DirectMaterialAmount))
+			if (mCostingSetup != null && mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.cTFixVar))
                     isDM = true;
                else
                     isDM = false;
@@ -91,7 +91,7 @@ namespace VCostingQuantity
 
                // Unlike the cost centre version, this one has no null check on mCostingSetup, so
                // it must only be called once the setup is loaded.
-               if (mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.DirectMaterialAmount))
+               if (mCostingSetup.IsDirectCostingEnabled && mFrame.TypeComboBox.SelectedIndex == mTypesNotEmpty.GetIndex(CostingQuantityTypeEnum.cTFixVar))
                     isDM = true;
                else
                     isDM = false;
@@ -178,7 +178,7 @@ namespace VCostingQuantity
 			CostingYear costingYear;
 			string costingYearOid;
 			string companyOid;
-			PeriodTypeEnum pType;
+			PeriodDistributionTypeEnum pType;
 			int yearIndex;
 
 			// The traffic light shows red when the loaded range covers fewer rows than the
@@ -196,7 +196,7 @@ namespace VCostingQuantity
 			interval = costingYear.Interval;
 			// Periods come from the costing year selected in the combo box, split by the period
 			// type in the costing setup; the column count below follows from them.
-			mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
+			mCUPeriodsFix = mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
              
 			#region CUDistributionGridFix
 
@@ -257,7 +257,7 @@ namespace VCostingQuantity
 			CostingYear costingYear;
 			string costingYearOid;
 			string companyOid;
-			PeriodTypeEnum pType;
+			PeriodDistributionTypeEnum pType;
 			int yearIndex;
 
 			mGridLoader.SetValues((uint)mCurrentCUDistris.Count, from, to);
@@ -271,7 +271,7 @@ namespace VCostingQuantity
 			costingYearOid = costingYear.ObjectID;
 			pType = mCostingSetup.PeriodDistributionType;
 			interval = costingYear.Interval;
-			mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
+			mCUPeriodsVar = mCUPeriods = Period.GetStandardPeriods(interval.GetDateFrom(), interval.GetDateTo(), pType);
 
 			#region CUDistributionGridVar
 
@@ -327,7 +327,7 @@ namespace VCostingQuantity
                CostingYear costingYear;
                string costingYearOid;
                string companyOid;
-               PeriodTypeEnum pType;
+               PeriodDistributionTypeEnum pType;
                string s, ErrorMessage;
                decimal db, dbs;
                DateTime dt_to, dt_from;
@@ -479,7 +479,7 @@ namespace VCostingQuantity
                CostingYear costingYear;
                string costingYearOid;
                string companyOid;
-               PeriodTypeEnum pType;
+               PeriodDistributionTypeEnum pType;
                string s, ErrorMessage;
                decimal db, dbs;
                DateTime dt_to, dt_from;
@@ -539,7 +539,7 @@ namespace VCostingQuantity
 			}
 
                mFrame.DistributionGridVar.VFixedColumns = 1;
-			mFrame.SumCCGrid.VFixedColumns = 1;
+			mFrame.SumCCGridVar.VFixedColumns = 1;
 
 			for (i = 0;i < mPeriodsVar.Count;i++)
 				mFrame.DistributionGridVar.SetHeaderText(i + 3, mPeriodsVar[i].GetDescription().GetString());

@@ -20,6 +20,16 @@ namespace VInvoiceAllocation
 		private NomledgerHelpers.VAccountingStateHelper mStateHelper;
 		
 		
+		/// <summary>The payment proposals of the allocation selected in the list (dataSource).</summary>
+		public PaymentProposalListState(TVPaymentProposalListPanel frame, VarCom10.VDocumentController controller, VarCom10.DataSource<PersonalAccWrapper.InvoiceAllocation, InvoiceAllocationData> dataSource)
+			: base(frame.Grid, controller)
+		{
+			mFrame = frame;
+			mDataSource = dataSource;
+			mPaymentTypeStringList = new VPersonalAccStringLists.PaymentTypeStringList();
+			mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+		}
+
 		public override VarCom10.TVTranslator GetTranslator()
 		{
 			VarCom10.TVTranslator tVTranslator = this.mFrame.VTranslator1;
@@ -114,7 +124,7 @@ namespace VInvoiceAllocation
 						return result;
 					}
 					string objectId_AR = "";
-					if (!invoiceAllocationData.mTypeUnkown && invoiceAllocationData.mPROpenItems != null)
+					if (!invoiceAllocationData.mTypeUnkown && invoiceAllocationData.mPROpenItems != null && invoiceAllocationData.mPROpenItems.Count > 0)
 					{
 						// Only the first PR open item supplies the object id; with an unknown type
 						// or no PR items the lookup runs with an empty id.

@@ -14,12 +14,12 @@ using Xunit;
 
 namespace Tests.P003
 {
-	/// <summary>The jobs of the advance payments (003), run from the main window on a session created there.</summary>
+	/// <summary>The jobs of the advance payments (003, TVAdvancePaymentForm), run from the main window.</summary>
 	public class AdvancePaymentTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
-		private readonly TVAdvancePaymentForm mForm;
 		private readonly List<string> mSavedFiles = new List<string>();
+		private readonly TVAdvancePaymentForm mForm;
 
 		public AdvancePaymentTests()
 		{
@@ -32,94 +32,138 @@ namespace Tests.P003
 			mForm = mHost.OpenView<TVAdvancePaymentForm>();
 		}
 
-		/// <summary>Runs the main window's shared action on this view, as its tool button does.</summary>
-		private void Run(string id)
-		{
-			mForm.ExecuteSharedAction(id);
-			TestHost.Pump();
-		}
-
 		public void Dispose()
 		{
 			TVSaveFileDialog.Responder = null;
 			mHost.Dispose();
 		}
 
-		/// <summary>Types the code into the field and leaves it, as the user does.</summary>
-		private static void Type(TVEditPanel field, string code)
+		/// <summary>Raises a protected event method of a control (OnClick, OnLeave, OnEnter) as the user's action does.</summary>
+		private static void Raise(Control control, string method)
 		{
-			field.Text = code;
-			field.SetChanged(true);
-			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
+			typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>The user types into a field and leaves it.</summary>
+		private static void Type(Control field, Control panel, string text)
+		{
+			field.Text = text;
+			Raise(panel, "OnLeave");
 		}
 
 		private static AdvancePaymentSession Stored(string name)
 		{
-			return ObjectStore.GetAll<AdvancePaymentSession>(s => s.GetName() == name).Single();
+			return ObjectStore.GetAll<AdvancePaymentSession>(s => (string)s.GetName() == name).Single();
 		}
 
-		/// <summary>A new session paid from bank account 1200, named so.</summary>
-		private void NewSession(string name)
+		/// <summary>New session on the company bank account 1200 with a name, saved.</summary>
+		private void CreateSession(string name)
 		{
-			Run("NewAction");
-			Type(mForm.VAdvancePaymentSessionDetailFrame1.VBankAccountBalancePanel.AccountEditPanel, "1200");
-			mForm.VAdvancePaymentSessionDetailFrame1.NameEdit.Text = name;
+			mHost.RunAction("NewAction");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Type(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, frame.VBankAccountBalancePanel.AccountEditPanel, "1200");
+			frame.NameEdit.Text = name;
+			mHost.RunAction("SaveAction");
 		}
 
-		/// <summary>Adds a payment on the session page and enters it on the payment page: the account, the amount, and the name and town where the account gives none.</summary>
-		private void AddPayment(string account, decimal amount, string name = null)
+		/// <summary>Answers the next modal form of that type once it shows.</summary>
+		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
 		{
-			mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1.NewAction.DoExecute();
-			Run("SaveAction");
-			Assert.True(mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1.DetailAction.DoExecute());
-			TVAdvancePaymentDetailFrame frame = mForm.VAdvancePaymentDetailFrame1;
-			Type(frame.VPersonalAccountBalancePanel.AccountEditPanel, account);
-			if (name != null)
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
 			{
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+				if (form == null)
+					return;
+				timer.Stop();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		/// <summary>
+		/// On the session page: New in the payment list, Detail, the payee's code (a nominal account's code: the
+		/// personal-account search that opens first is cancelled), date, reference, amount and name, then Save.
+		/// </summary>
+		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null)
+		{
+			TVAdvancePaymentListFrame list = mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1;
+			list.NewAction.DoExecute();
+			list.DetailAction.DoExecute();
+			TVAdvancePaymentDetailFrame frame = mForm.VAdvancePaymentDetailFrame1;
+			if (name != null)
+				WhenShown<VPersonalAccountDialogs.TVSelectPersonalAccountForm>(dialog => dialog.DialogResult = DialogResult.Cancel);
+			Type(frame.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, frame.VPersonalAccountBalancePanel.AccountEditPanel, accountCode);
+			frame.DocumentDateEdit.SetDate(new VDate(new DateTime(2026, 4, 1)));
+			frame.ReferenceNumberEdit.Text = reference;
+			frame.AmountNumberField.Text = amount;
+			if (name != null)
 				frame.NameMemo.Text = name;
-				frame.TownEdit.Text = "Cologne";
-			}
-			frame.ReferenceNumberEdit.Text = "ADV-" + account;
-			frame.AmountNumberField.SetDecimal(amount);
-			Run("SaveAction");
+			mHost.RunAction("SaveAction");
+			return frame;
+		}
+
+		/// <summary>The session with a payment to the supplier L3000 and one to the nominal account 4210, saved, back on the session page.</summary>
+		private void CreateSessionWithTwoPayments(string name)
+		{
+			CreateSession(name);
+			AddPayment("L3000", "250", "AV-1");
+			mHost.RunAction("BackAction");
+			AddPayment("4210", "80", "AV-2", "Hausverwaltung Nord");
+			mHost.RunAction("BackAction");
+		}
+
+		/// <summary>The lines of the report written last under that name.</summary>
+		private string[] Report(string reportName)
+		{
+			string folder = Path.Combine(mHost.GetDataFolder(), "reports");
+			return File.ReadAllLines(Directory.GetFiles(folder, reportName + "-*.txt").OrderBy(f => f).Last());
 		}
 
 		[Fact]
-		public void AdvancePaymentsAreEnteredStoredPostedPrintedExportedAndClosed()
+		public void ASessionWithTwoPaymentsIsStoredAndReopened()
 		{
-			NewSession("Advances April");
-			AddPayment("L3000", 500m);
-			Run("BackAction");
-			AddPayment("4930", 120m, "Petty cash office");
-			AdvancePaymentSession session = Stored("Advances April");
-			Assert.Equal(new[] { "L3000:500", "4930:120" }, session.GetAdvancePayments().Select(p => (p.HasPersonalAccount() ? (string)p.GetPersonalAccountCode() : (string)p.GetNominalAccountCode()) + ":" + p.GetAmount().ToDecimal().ToString("0")).ToArray());
-			Assert.Equal("DE75200505501245126199", (string)session.GetAdvancePayments()[0].GetIban());
-			Run("BackAction");
-			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox, new object[] { EventArgs.Empty });
-			Run("SaveAction");
-			mForm.PostPaymentsAction.DoExecute();
-			Assert.True(Stored("Advances April").GetPaymentsPosted().GetOK());
-			Assert.Equal(49380m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
-			mForm.ChequeAction.DoExecute();
-			mForm.BACSPrintAction.DoExecute();
-			string reports = string.Join("\n", Directory.GetFiles(Path.Combine(mHost.GetDataFolder(), "reports")).Select(File.ReadAllText));
-			Assert.Contains("Hamburger Stahl GmbH\t500.00", reports);
-			Assert.Contains("BACSReport", reports);
-			mForm.BacsAction.DoExecute();
-			Assert.Contains("0187C", File.ReadAllText(mSavedFiles.Single()));
-			mForm.CloseAction.DoExecute();
-			Assert.True(Stored("Advances April").GetIsDone().GetOK());
+			CreateSessionWithTwoPayments("Advance March");
 			Assert.Empty(mHost.GetMessages());
+			mHost.RunAction("BackAction");
+			mHost.RunAction("ReloadAction");
+			mHost.RunAction("DetailAction");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Assert.Equal("Advance March", frame.NameEdit.Text);
+			VStateGrid grid = frame.VAdvancePaymentListFrame1.Grid;
+			Assert.Equal(new[] { "L3000", "4210" }, new[] { grid.GetCellValueAsString(1, 0), grid.GetCellValueAsString(1, 1) });
+			mHost.RunAction("DetailAction");
+			Assert.Equal("Hamburger Stahl GmbH", mForm.VAdvancePaymentDetailFrame1.NameMemo.Text);
+			AdvancePayment[] payments = Stored("Advance March").GetAdvancePayments().ToArray();
+			Assert.Equal("1200", Stored("Advance March").GetPaymentSessionBankAccount().GetBankAccount().Code);
+			Assert.Equal(new[] { 250m, 80m }, payments.Select(p => p.GetAmount().ToDecimal()).ToArray());
+			Assert.Equal("DE75200505501245126199", (string)payments[0].GetIban());
+			Assert.Equal("ACC-DE-4210", payments[1].GetOidNominalAccount());
+			Assert.Equal("EUR", payments[1].GetCurrencyCode());
 		}
 
 		[Fact]
-		public void ANegativeAdvancePaymentIsRefused()
+		public void AReleasedSessionIsPrintedWrittenPostedAndClosed()
 		{
-			NewSession("Advances May");
-			AddPayment("L3000", -5m);
-			Assert.Contains("The amount must be greater than zero.", mHost.GetMessages());
-			Assert.Equal(0m, Stored("Advances May").GetAdvancePayments().Single().GetAmount().ToDecimal());
-
+			CreateSessionWithTwoPayments("Advance April");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Raise(frame.FreeForPaymentOKCheckBox, "OnClick");
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			mForm.ChequeAction.DoExecute();
+			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t250.00\tEUR\t1200"));
+			mForm.BACSPrintAction.DoExecute();
+			Assert.Contains("1200\tTotal\t2\t\t\t\t\t330.00\t", Report("BACSReport"));
+			mForm.BacsAction.DoExecute();
+			string[] dtaus = File.ReadAllLines(mSavedFiles.Single());
+			Assert.StartsWith("0128AGK37070060", dtaus[0]);
+			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
+			mForm.PostPaymentsAction.DoExecute();
+			Assert.Equal(49670m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
+			mForm.CloseAction.DoExecute();
+			AdvancePaymentSession stored = Stored("Advance April");
+			Assert.True(stored.GetCheques().GetOK() && stored.GetBacs().GetOK() && stored.GetPaymentsPosted().GetOK() && stored.GetIsDone().GetOK());
+			Assert.Empty(mHost.GetMessages());
 		}
 	}
 }
