@@ -198,6 +198,12 @@ namespace VPayment
 			return STATE_ID;	
 		}
 
+		/// <summary>The options are stored on their own under the company (not through the session list).</summary>
+		public override void SaveImpl()
+		{
+			mOptionsBo.Commit( mController.GetStateHelper().GetCompanyShort() );
+		}
+
 		public void AsPerOpenItemVCheckBoxClick()
 		{
 			// A ticked "as per open item" takes the following lines from the open items, so their

@@ -249,5 +249,21 @@ namespace Tests.P003
 			form.ExecuteSharedAction("DeleteAction");
 			Assert.Single(ObjectStore.GetAll<GeneratePaymentSession>(x => x.GetFormType() == FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro));
 		}
+
+		[Fact]
+		public void ThePaymentOptionsOfTheRunAreEditedAndStored()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			form.PaymentOptionsAction.DoExecute();
+			TVPaymentOptionsDetailFrame frame = form.VPaymentOptionsDetailFrame1;
+			Assert.True(frame.AsPerOpenItemVCheckBox.Checked);
+			frame.AsPerOpenItemVCheckBox.Checked = false;
+			form.GetDocumentController().GetCurrentState().EnableSave();
+			mHost.RunAction("SaveAction");
+			PaymentOptions options = PaymentOptions.GetPaymentOptions(CompanyShort.GetCompanyShortByCode("DE01"),
+				FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro, FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined);
+			Assert.False(options.GetAsPerOpenItem());
+			Assert.Equal("01", options.GetLine1().Code);
+		}
 	}
 }
