@@ -219,6 +219,8 @@ namespace Tests.P003
 			form.ChequeAction.DoExecute();
 			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t1400.00\tEUR"));
 			Assert.True(Stored("Printed run").GetCheques().GetOK());
+			form.PrintBillReverseAction.DoExecute();
+			Assert.Contains(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH\t1400.00"));
 			form.BACSPrintAction.DoExecute();
 			Assert.Contains(Report("BACSReport"), l => l.StartsWith("1200\tL3000"));
 			form.BACSSettlementAdvicePrintAction.DoExecute();
@@ -264,6 +266,27 @@ namespace Tests.P003
 				FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro, FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined);
 			Assert.False(options.GetAsPerOpenItem());
 			Assert.Equal("01", options.GetLine1().Code);
+		}
+
+		[Fact]
+		public void AForeignPaymentsRateChangesItsBaseAmount()
+		{
+			var form = mHost.OpenView<TVGenerateForeignPaymentForm>();
+			GeneratePayment proposed = CreateSession(form, "Foreign March").GetGeneratePayments().Single();
+			Assert.Equal("L3002 CHF 1000 1050", proposed.PersonalAccountCode + " " + proposed.CurrencyCode + " " + proposed.Amount.ToString("0") + " " + proposed.BaseAmount.ToString("0"));
+			mHost.RunAction("DetailAction");
+			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			var validating = (DataGridViewCellValidatingEventArgs)typeof(DataGridViewCellValidatingEventArgs)
+				.GetConstructors(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)[0]
+				.Invoke(new object[] { 16, 0, "1.10" });
+			payments.Grid_CellValidating(null, validating);
+			payments.Grid_CellValueChanged(null, new DataGridViewCellEventArgs(16, 0));
+			mHost.RunAction("SaveAction");
+			GeneratePayment stored = Stored("Foreign March").GetGeneratePayments().Single();
+			Assert.Equal(1.10m, stored.Rate);
+			Assert.Equal(1100m, stored.BaseAmount);
 		}
 	}
 }
