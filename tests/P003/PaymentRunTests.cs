@@ -142,6 +142,8 @@ namespace Tests.P003
 			string[] dtaus = File.ReadAllLines(mSavedFiles.Single());
 			Assert.StartsWith("0128ALK", dtaus[0]);
 			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
+			form.NoticeAction.DoExecute();
+			Assert.Contains(Report("DtausAccompanyingNotice"), l => l == "Collections March\tTotal\t2150.00");
 			form.PostCollectionsAction.DoExecute();
 			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-K2000-1").GetForeignOpenAmount().ToDecimal());
 			Assert.Equal(52150m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
@@ -287,6 +289,24 @@ namespace Tests.P003
 			GeneratePayment stored = Stored("Foreign March").GetGeneratePayments().Single();
 			Assert.Equal(1.10m, stored.Rate);
 			Assert.Equal(1100m, stored.BaseAmount);
+		}
+
+		[Fact]
+		public void APaymentsBankDataAreLookedUp()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Bank data");
+			mHost.RunAction("DetailAction");
+			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(0, 0, "1210", false));
+			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(20, 0, "HASPA", false));
+			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(22, 0, "200505", false));
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Bank data").GetGeneratePayments().Single();
+			Assert.Equal("1210 BAD-L3000 DE75200505501245126199 20050550 HASPDEHHXXX", payment.BankAccountCode + " " + payment.OidPersonalAccountBankAddress + " " + payment.Iban + " " + payment.BankSortingCode + " " + payment.Swift);
+			Assert.Contains("Change the bank account of every payment that has the one of this payment?", mHost.GetMessages());
 		}
 	}
 }

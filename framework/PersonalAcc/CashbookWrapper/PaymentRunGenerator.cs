@@ -246,6 +246,8 @@ namespace CashbookWrapper
 					payment.PersonalAccountTown = first.PersonalAccountTown;
 					payment.PersonalAccountControlAccountCode = first.PersonalAccountControlAccountCode;
 					payment.PersonalAccountControlAccountShortName = first.PersonalAccountControlAccountShortName;
+					string isoCountry = account.GetPersonalAccountAddress().Country;
+					payment.PersonalAccountOidCountry = (CountryShort.GetCountryShorts().Find(c => c.ISOCode == isoCountry) ?? new CountryShort()).ObjectID;
 					payment.IsOneOffAccount = account.IsOneOffAccount();
 					payment.NegotiatedExchangeRate = account.IsNegotiatedExchangeRate();
 					payment.TypeOfAdvice = account.GetPaymentType() == PaymentTypeEnum.PaymentTypeUNDEF ? PaymentTypeEnum.TOA_Payment : account.GetPaymentType();
