@@ -61,6 +61,18 @@ namespace Tests.P003
 			return Stored(name);
 		}
 
+		/// <summary>Names the new session shown, gives it bank account 1200 and saves it.</summary>
+		private void CreateSessionOnPage(TVPaymentBaseForm form, string name)
+		{
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
+			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
+			string code = "1200";
+			bool ok = true;
+			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			mHost.RunAction("SaveAction");
+		}
+
 		/// <summary>Ticks "free for payment" and saves.</summary>
 		private void Release(TVPaymentBaseForm form)
 		{
@@ -307,6 +319,29 @@ namespace Tests.P003
 			GeneratePayment payment = Stored("Bank data").GetGeneratePayments().Single();
 			Assert.Equal("1210 BAD-L3000 DE75200505501245126199 20050550 HASPDEHHXXX", payment.BankAccountCode + " " + payment.OidPersonalAccountBankAddress + " " + payment.Iban + " " + payment.BankSortingCode + " " + payment.Swift);
 			Assert.Contains("Change the bank account of every payment that has the one of this payment?", mHost.GetMessages());
+		}
+
+		[Fact]
+		public void OpenItemsAreAddedToAPaymentOfTheProposal()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
+			CreateSessionOnPage(form, "Added items");
+			Assert.Equal(1100m, Stored("Added items").GetGeneratePayments().Single().Amount);
+			mHost.RunAction("DetailAction");
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
+			{
+				dialog.StartButton.PerformClick();
+				dialog.DialogResult = DialogResult.OK;
+			});
+			form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.AddOpenItemsAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Added items").GetGeneratePayments().Single();
+			Assert.Equal(1400m, payment.Amount);
+			Assert.Contains(payment.GeneratePaymentOpenItems, o => o.ReferenceNumber == "ER-4002");
 		}
 	}
 }

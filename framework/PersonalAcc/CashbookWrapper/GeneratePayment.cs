@@ -77,7 +77,8 @@ namespace CashbookWrapper
 		private string mFactoringPersonalAccountShortAddress = "";
 		private string mNumberAtFactoringCompany = "";
 		private string mNote = "";
-		private string mCausedBy = "";		private List<GeneratePaymentOpenItem> mOpenItems = new List<GeneratePaymentOpenItem>();
+		private string mCausedBy = "";
+		private List<GeneratePaymentOpenItem> mOpenItems = new List<GeneratePaymentOpenItem>();
 		private List<GeneratePaymentErrorlist> mErrorlists = new List<GeneratePaymentErrorlist>();
 
 		public GeneratePayment()
@@ -113,11 +114,17 @@ namespace CashbookWrapper
 			get { return mOidCurrency.Length != 0 && mRate != 1m; }
 		}
 
-		/// <summary>The open items the payment settles (copies; set them back to change them).</summary>
+		/// <summary>The open items the payment settles (copies; set them back to change them). Items set here
+		/// belong to this payment from then on: they take its ident number.</summary>
 		public SortableBindingList<GeneratePaymentOpenItem> GeneratePaymentOpenItems
 		{
 			get { return new SortableBindingList<GeneratePaymentOpenItem>(mOpenItems); }
-			set { mOpenItems = value == null ? new List<GeneratePaymentOpenItem>() : value.ToList(); }
+			set
+			{
+				mOpenItems = value == null ? new List<GeneratePaymentOpenItem>() : value.ToList();
+				foreach (GeneratePaymentOpenItem item in mOpenItems)
+					item.IdentNumber = mIdentNumber;
+			}
 		}
 
 		public int GeneratePaymentOpenItemsCount
