@@ -61,6 +61,18 @@ namespace Tests.P003
 			return Stored(name);
 		}
 
+		/// <summary>Names the new session shown, gives it bank account 1200 and saves it.</summary>
+		private void CreateSessionOnPage(TVPaymentBaseForm form, string name)
+		{
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
+			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
+			string code = "1200";
+			bool ok = true;
+			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			mHost.RunAction("SaveAction");
+		}
+
 		/// <summary>Ticks "free for payment" and saves.</summary>
 		private void Release(TVPaymentBaseForm form)
 		{
@@ -142,6 +154,8 @@ namespace Tests.P003
 			string[] dtaus = File.ReadAllLines(mSavedFiles.Single());
 			Assert.StartsWith("0128ALK", dtaus[0]);
 			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
+			form.NoticeAction.DoExecute();
+			Assert.Contains(Report("DtausAccompanyingNotice"), l => l == "Collections March\tTotal\t2150.00");
 			form.PostCollectionsAction.DoExecute();
 			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-K2000-1").GetForeignOpenAmount().ToDecimal());
 			Assert.Equal(52150m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
@@ -166,6 +180,168 @@ namespace Tests.P003
 			Assert.True(Stored("Bills March").GetPaymentsPosted().GetOK());
 			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-L3000-2").GetForeignOpenAmount().ToDecimal());
 			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void ProposalEditsAreSavedWithTheirAmounts()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Edited run");
+			mHost.RunAction("DetailAction");
+			Assert.Same(form.mGeneratePaymentDetailState, form.GetDocumentController().GetCurrentState());
+			GeneratePaymentOpenItemListState items = form.mGeneratePaymentDetailState.GetGeneratePaymentOpenItemListState();
+			Assert.Equal(3, items.GetBos().Count);
+			int row = items.GetBos().ToList().FindIndex(o => o.ReferenceNumber == "ER-4002");
+			DataGridView payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			payments.CurrentCell = payments[1, 0];
+			items.Grid_CellCheckboxClick(null, new VWE.Framework.Base.Controls.CellCheckboxClickEventArgs(0, row, true));
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Edited run").GetGeneratePayments().Single();
+			Assert.Equal(1100m, payment.Amount);
+			Assert.True(payment.GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4002").Stop);
+		}
+
+		[Fact]
+		public void ABankAccountsMaximumTotalIsAskedAboutAndKept()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.SetAnswer(DialogResult.No);
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run";
+			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
+			string code = "1210";
+			bool ok = true;
+			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			mHost.RunAction("SaveAction");
+			Assert.Contains("The payments pass the maximum total of a bank account. Save without the payments past it?", mHost.GetMessages());
+			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
+			mHost.SetAnswer(DialogResult.Yes);
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run B";
+			mHost.RunAction("SaveAction");
+			GeneratePaymentSession session = Stored("Limited run B");
+			Assert.Empty(session.GetGeneratePayments());
+			Assert.Contains(session.GetGeneratePaymentErrorlists(), e => e.PersonalAccountCode == "L3000" && e.Message == GeneratePaymentErrormessageEnum.GPE_MAX_TOTAL_EXCEEDED);
+		}
+
+		[Fact]
+		public void TheRunsPrintChequesAdvicesAndTheProposalList()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Printed run");
+			Release(form);
+			form.ChequeAction.DoExecute();
+			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t1400.00\tEUR"));
+			Assert.True(Stored("Printed run").GetCheques().GetOK());
+			form.PrintBillReverseAction.DoExecute();
+			Assert.Contains(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH\t1400.00"));
+			form.BACSPrintAction.DoExecute();
+			Assert.Contains(Report("BACSReport"), l => l.StartsWith("1200\tL3000"));
+			form.BACSSettlementAdvicePrintAction.DoExecute();
+			Assert.Contains(Report("SettlementAdvice"), l => l.StartsWith("L3000\tHamburger Stahl GmbH\tER-4001\t1200.00"));
+			WhenShown<TVProposalPrintOptionsDlg>(dialog => dialog.DialogResult = DialogResult.OK);
+			form.PrintProposalListAction.DoExecute();
+			Assert.Contains(Report("PaymentProposalList"), l => l.Contains("L3000") && l.Contains("1400.00"));
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void EachRunListsItsOwnSessionsAndDuplicatesAndDeletesThem()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Suppliers May");
+			mHost.RunAction("BackAction");
+			form.VGeneratePaymentSessionListFrame1.NewUsingPresetAction.DoExecute();
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Suppliers June";
+			mHost.RunAction("SaveAction");
+			Assert.Equal("1200", Stored("Suppliers June").GetPaymentSessionBankAccount().GetBankAccount().Code);
+			var reverse = mHost.OpenView<TVReverseFactoringForm>();
+			CreateSession(reverse, "Factoring May");
+			mHost.RunAction("BackAction");
+			Assert.Equal(new[] { "Factoring May" }, reverse.mGeneratePaymentSessionListState.GetBoList().Select(x => (string)x.GetName()).ToArray());
+			form.Activate();
+			form.ExecuteSharedAction("ReloadAction");
+			Assert.Equal(new[] { "Suppliers June", "Suppliers May" }, form.mGeneratePaymentSessionListState.GetBoList().Select(x => (string)x.GetName()).OrderBy(n => n).ToArray());
+			form.ExecuteSharedAction("DeleteAction");
+			Assert.Single(ObjectStore.GetAll<GeneratePaymentSession>(x => x.GetFormType() == FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro));
+		}
+
+		[Fact]
+		public void ThePaymentOptionsOfTheRunAreEditedAndStored()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			form.PaymentOptionsAction.DoExecute();
+			TVPaymentOptionsDetailFrame frame = form.VPaymentOptionsDetailFrame1;
+			Assert.True(frame.AsPerOpenItemVCheckBox.Checked);
+			frame.AsPerOpenItemVCheckBox.Checked = false;
+			form.GetDocumentController().GetCurrentState().EnableSave();
+			mHost.RunAction("SaveAction");
+			PaymentOptions options = PaymentOptions.GetPaymentOptions(CompanyShort.GetCompanyShortByCode("DE01"),
+				FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro, FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined);
+			Assert.False(options.GetAsPerOpenItem());
+			Assert.Equal("01", options.GetLine1().Code);
+		}
+
+		[Fact]
+		public void AForeignPaymentsRateChangesItsBaseAmount()
+		{
+			var form = mHost.OpenView<TVGenerateForeignPaymentForm>();
+			GeneratePayment proposed = CreateSession(form, "Foreign March").GetGeneratePayments().Single();
+			Assert.Equal("L3002 CHF 1000 1050", proposed.PersonalAccountCode + " " + proposed.CurrencyCode + " " + proposed.Amount.ToString("0") + " " + proposed.BaseAmount.ToString("0"));
+			mHost.RunAction("DetailAction");
+			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			var validating = (DataGridViewCellValidatingEventArgs)typeof(DataGridViewCellValidatingEventArgs)
+				.GetConstructors(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)[0]
+				.Invoke(new object[] { 16, 0, "1.10" });
+			payments.Grid_CellValidating(null, validating);
+			payments.Grid_CellValueChanged(null, new DataGridViewCellEventArgs(16, 0));
+			mHost.RunAction("SaveAction");
+			GeneratePayment stored = Stored("Foreign March").GetGeneratePayments().Single();
+			Assert.Equal(1.10m, stored.Rate);
+			Assert.Equal(1100m, stored.BaseAmount);
+		}
+
+		[Fact]
+		public void APaymentsBankDataAreLookedUp()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Bank data");
+			mHost.RunAction("DetailAction");
+			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(0, 0, "1210", false));
+			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(20, 0, "HASPA", false));
+			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(22, 0, "200505", false));
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Bank data").GetGeneratePayments().Single();
+			Assert.Equal("1210 BAD-L3000 DE75200505501245126199 20050550 HASPDEHHXXX", payment.BankAccountCode + " " + payment.OidPersonalAccountBankAddress + " " + payment.Iban + " " + payment.BankSortingCode + " " + payment.Swift);
+			Assert.Contains("Change the bank account of every payment that has the one of this payment?", mHost.GetMessages());
+		}
+
+		[Fact]
+		public void OpenItemsAreAddedToAPaymentOfTheProposal()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
+			CreateSessionOnPage(form, "Added items");
+			Assert.Equal(1100m, Stored("Added items").GetGeneratePayments().Single().Amount);
+			mHost.RunAction("DetailAction");
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
+			{
+				dialog.StartButton.PerformClick();
+				dialog.DialogResult = DialogResult.OK;
+			});
+			form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.AddOpenItemsAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Added items").GetGeneratePayments().Single();
+			Assert.Equal(1400m, payment.Amount);
+			Assert.Contains(payment.GeneratePaymentOpenItems, o => o.ReferenceNumber == "ER-4002");
 		}
 	}
 }
