@@ -479,6 +479,9 @@ namespace VPayment
             // After a save, the parent refills, and that refill also rebuilds this detail through
             // FillDataCalledByParent.
             base.Save();
+            // A refused save keeps the page as the user left it, so it can be corrected and saved again.
+            if (this.mChanged)
+                return;
             this.mChanged = this.mNavigator.IsChanged();
             mParent.FillData();
         }

@@ -85,13 +85,13 @@ namespace Tests.P003
 		/// On the session page: New in the payment list, Detail, the payee's code (a nominal account's code: the
 		/// personal-account search that opens first is cancelled), date, reference, amount and name, then Save.
 		/// </summary>
-		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null)
+		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null, Action<TVAdvancePaymentDetailFrame> beforeSave = null)
 		{
 			TVAdvancePaymentListFrame list = mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1;
 			list.NewAction.DoExecute();
 			list.DetailAction.DoExecute();
 			TVAdvancePaymentDetailFrame frame = mForm.VAdvancePaymentDetailFrame1;
-			if (name != null)
+			if (char.IsDigit(accountCode[0]))
 				WhenShown<VPersonalAccountDialogs.TVSelectPersonalAccountForm>(dialog => dialog.DialogResult = DialogResult.Cancel);
 			Type(frame.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, frame.VPersonalAccountBalancePanel.AccountEditPanel, accountCode);
 			frame.DocumentDateEdit.SetDate(new VDate(new DateTime(2026, 4, 1)));
@@ -99,6 +99,8 @@ namespace Tests.P003
 			frame.AmountNumberField.Text = amount;
 			if (name != null)
 				frame.NameMemo.Text = name;
+			if (beforeSave != null)
+				beforeSave(frame);
 			mHost.RunAction("SaveAction");
 			return frame;
 		}
@@ -163,6 +165,30 @@ namespace Tests.P003
 			mForm.CloseAction.DoExecute();
 			AdvancePaymentSession stored = Stored("Advance April");
 			Assert.True(stored.GetCheques().GetOK() && stored.GetBacs().GetOK() && stored.GetPaymentsPosted().GetOK() && stored.GetIsDone().GetOK());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void APaymentOfNothingIsRefused()
+		{
+			CreateSession("Advance May");
+			TVAdvancePaymentDetailFrame frame = AddPayment("L3000", "0", "AV-3");
+			Assert.Equal(new[] { "Payment/10005" }, mHost.GetMessages());
+			Assert.Empty(Stored("Advance May").GetAdvancePayments());
+			frame.AmountNumberField.Text = "120";
+			mHost.RunAction("SaveAction");
+			Assert.Equal(120m, Stored("Advance May").GetAdvancePayments().Single().GetAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void PaymentsTakeTheNextCashBookNumbers()
+		{
+			CreateSession("Advance June");
+			Action<TVAdvancePaymentDetailFrame> numbered = frame => Raise(frame.SequenceNumberEdit, "OnEnter");
+			AddPayment("L3000", "250", "AV-4", beforeSave: numbered);
+			mHost.RunAction("BackAction");
+			AddPayment("L3000", "100", "AV-5", beforeSave: numbered);
+			Assert.Equal(new[] { "AP0001", "AP0002" }, Stored("Advance June").GetAdvancePayments().Select(p => (string)p.GetSequenceNumber()).ToArray());
 			Assert.Empty(mHost.GetMessages());
 		}
 	}

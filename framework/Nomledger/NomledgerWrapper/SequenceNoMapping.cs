@@ -18,13 +18,17 @@ namespace NomledgerWrapper
 		private int mWidth;
 		private bool mComplete;
 
-		/// <summary>The mapping of the year, document type and category, or null.</summary>
+		/// <summary>
+		/// The mapping of the year, document type and category, or null; a default (unstored) document type finds the
+		/// category's own numbering (a mapping with no document type).
+		/// </summary>
 		public static SequenceNoMapping Find(ObjectID oidFinancialYear, DocumentType documentType, DocumentCategoryEnum category)
 		{
-			if (documentType == null || !documentType.IsStored())
+			if (documentType == null)
 				return null;
+			string oidDocumentType = documentType.IsStored() ? documentType.GetStoreOid() : "";
 			return ObjectStore.GetAll<SequenceNoMapping>(m => m.mOidFinancialYear == oidFinancialYear
-				&& m.mOidDocumentType == documentType.GetStoreOid() && m.mCategory == category).FirstOrDefault();
+				&& m.mOidDocumentType == oidDocumentType && m.mCategory == category).FirstOrDefault();
 		}
 
 		/// <summary>

@@ -96,9 +96,9 @@ namespace CashbookWrapper
 		/// <summary>The cash-book numbering of the payment's document type in the financial year of its date, or null.</summary>
 		private SequenceNoMapping NumberingOf(AdvancePayment payment)
 		{
-			DocumentType type = ObjectStore.Get<DocumentType>(payment.GetOidDocumentType());
+			DocumentType type = ObjectStore.Get<DocumentType>(payment.GetOidDocumentType()) ?? new DocumentType();
 			FinancialYear year = FinancialYear.GetFinancialYears(new ObjectID(mOidCompany)).FirstOrDefault(y => y.Contains(new VDate(payment.GetDocumentDate())));
-			return type == null || year == null ? null : SequenceNoMapping.Find(year.GetObjectID(), type, DocumentCategoryEnum.DC_CASHBOOK);
+			return year == null ? null : SequenceNoMapping.Find(year.GetObjectID(), type, DocumentCategoryEnum.DC_CASHBOOK);
 		}
 
 		public VString GetName()
