@@ -475,6 +475,8 @@ namespace VPayment
 		public override void ReloadImpl()
 		{
 			this.mBo.Reload();
+			// The page shows the session as stored (the workflow steps the actions set), so a later save keeps them.
+			this.FillData();
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

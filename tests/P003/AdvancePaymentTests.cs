@@ -151,7 +151,6 @@ namespace Tests.P003
 			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
 			Raise(frame.FreeForPaymentOKCheckBox, "OnClick");
 			mHost.RunAction("SaveAction");
-			mHost.RunAction("BackAction");
 			mForm.ChequeAction.DoExecute();
 			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t250.00\tEUR\t1200"));
 			mForm.BACSPrintAction.DoExecute();
@@ -163,7 +162,10 @@ namespace Tests.P003
 			mForm.PostPaymentsAction.DoExecute();
 			Assert.Equal(49670m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
 			mForm.CloseAction.DoExecute();
+			frame.NoteMemo.Text = "paid";
+			mHost.RunAction("SaveAction");
 			AdvancePaymentSession stored = Stored("Advance April");
+			Assert.Equal("paid", (string)stored.GetNote());
 			Assert.True(stored.GetCheques().GetOK() && stored.GetBacs().GetOK() && stored.GetPaymentsPosted().GetOK() && stored.GetIsDone().GetOK());
 			Assert.Empty(mHost.GetMessages());
 		}
@@ -190,6 +192,25 @@ namespace Tests.P003
 			AddPayment("L3000", "100", "AV-5", beforeSave: numbered);
 			Assert.Equal(new[] { "AP0001", "AP0002" }, Stored("Advance June").GetAdvancePayments().Select(p => (string)p.GetSequenceNumber()).ToArray());
 			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void TheListLeavesOutClosedSessionsUnlessAllAreShown()
+		{
+			CreateSession("Advance July");
+			mHost.RunAction("BackAction");
+			CreateSession("Advance August");
+			mHost.RunAction("BackAction");
+			mForm.CloseAction.DoExecute();
+			mHost.RunAction("ReloadAction");
+			TVAdvancePaymentSessionListFrame list = mForm.VAdvancePaymentSessionListFrame1;
+			Assert.Equal("Advance July", list.Grid.GetCellValueAsString(0, 0));
+			Assert.Equal(1, list.Grid.RowsCount);
+			list.ShowAllSessionsCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(2, list.Grid.RowsCount);
+			mHost.RunAction("DeleteAction");
+			Assert.Single(ObjectStore.GetAll<AdvancePaymentSession>());
 		}
 	}
 }
