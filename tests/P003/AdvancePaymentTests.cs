@@ -66,33 +66,13 @@ namespace Tests.P003
 			mHost.RunAction("SaveAction");
 		}
 
-		/// <summary>Answers the next modal form of that type once it shows.</summary>
-		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
-		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (sender, e) =>
-			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Stop();
-				answer(form);
-			};
-			timer.Start();
-		}
-
-		/// <summary>
-		/// On the session page: New in the payment list, Detail, the payee's code (a nominal account's code: the
-		/// personal-account search that opens first is cancelled), date, reference, amount and name, then Save.
-		/// </summary>
+		/// <summary>On the session page: New in the payment list, Detail, the payee's code, date, reference, amount and name, then Save.</summary>
 		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null, Action<TVAdvancePaymentDetailFrame> beforeSave = null)
 		{
 			TVAdvancePaymentListFrame list = mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1;
 			list.NewAction.DoExecute();
 			list.DetailAction.DoExecute();
 			TVAdvancePaymentDetailFrame frame = mForm.VAdvancePaymentDetailFrame1;
-			if (char.IsDigit(accountCode[0]))
-				WhenShown<VPersonalAccountDialogs.TVSelectPersonalAccountForm>(dialog => dialog.DialogResult = DialogResult.Cancel);
 			Type(frame.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, frame.VPersonalAccountBalancePanel.AccountEditPanel, accountCode);
 			frame.DocumentDateEdit.SetDate(new VDate(new DateTime(2026, 4, 1)));
 			frame.ReferenceNumberEdit.Text = reference;
@@ -175,7 +155,7 @@ namespace Tests.P003
 		{
 			CreateSession("Advance May");
 			TVAdvancePaymentDetailFrame frame = AddPayment("L3000", "0", "AV-3");
-			Assert.Equal(new[] { "Payment/10005" }, mHost.GetMessages());
+			Assert.Equal(new[] { "The amount must be greater than zero." }, mHost.GetMessages());
 			Assert.Empty(Stored("Advance May").GetAdvancePayments());
 			frame.AmountNumberField.Text = "120";
 			mHost.RunAction("SaveAction");
