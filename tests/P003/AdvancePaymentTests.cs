@@ -66,39 +66,21 @@ namespace Tests.P003
 			mHost.RunAction("SaveAction");
 		}
 
-		/// <summary>Answers the next modal form of that type once it shows.</summary>
-		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
-		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (sender, e) =>
-			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Stop();
-				answer(form);
-			};
-			timer.Start();
-		}
-
-		/// <summary>
-		/// On the session page: New in the payment list, Detail, the payee's code (a nominal account's code: the
-		/// personal-account search that opens first is cancelled), date, reference, amount and name, then Save.
-		/// </summary>
-		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null)
+		/// <summary>On the session page: New in the payment list, Detail, the payee's code, date, reference, amount and name, then Save.</summary>
+		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null, Action<TVAdvancePaymentDetailFrame> beforeSave = null)
 		{
 			TVAdvancePaymentListFrame list = mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1;
 			list.NewAction.DoExecute();
 			list.DetailAction.DoExecute();
 			TVAdvancePaymentDetailFrame frame = mForm.VAdvancePaymentDetailFrame1;
-			if (name != null)
-				WhenShown<VPersonalAccountDialogs.TVSelectPersonalAccountForm>(dialog => dialog.DialogResult = DialogResult.Cancel);
 			Type(frame.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, frame.VPersonalAccountBalancePanel.AccountEditPanel, accountCode);
 			frame.DocumentDateEdit.SetDate(new VDate(new DateTime(2026, 4, 1)));
 			frame.ReferenceNumberEdit.Text = reference;
 			frame.AmountNumberField.Text = amount;
 			if (name != null)
 				frame.NameMemo.Text = name;
+			if (beforeSave != null)
+				beforeSave(frame);
 			mHost.RunAction("SaveAction");
 			return frame;
 		}
@@ -149,7 +131,6 @@ namespace Tests.P003
 			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
 			Raise(frame.FreeForPaymentOKCheckBox, "OnClick");
 			mHost.RunAction("SaveAction");
-			mHost.RunAction("BackAction");
 			mForm.ChequeAction.DoExecute();
 			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t250.00\tEUR\t1200"));
 			mForm.BACSPrintAction.DoExecute();
@@ -161,9 +142,55 @@ namespace Tests.P003
 			mForm.PostPaymentsAction.DoExecute();
 			Assert.Equal(49670m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
 			mForm.CloseAction.DoExecute();
+			frame.NoteMemo.Text = "paid";
+			mHost.RunAction("SaveAction");
 			AdvancePaymentSession stored = Stored("Advance April");
+			Assert.Equal("paid", (string)stored.GetNote());
 			Assert.True(stored.GetCheques().GetOK() && stored.GetBacs().GetOK() && stored.GetPaymentsPosted().GetOK() && stored.GetIsDone().GetOK());
 			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void APaymentOfNothingIsRefused()
+		{
+			CreateSession("Advance May");
+			TVAdvancePaymentDetailFrame frame = AddPayment("L3000", "0", "AV-3");
+			Assert.Equal(new[] { "The amount must be greater than zero." }, mHost.GetMessages());
+			Assert.Empty(Stored("Advance May").GetAdvancePayments());
+			frame.AmountNumberField.Text = "120";
+			mHost.RunAction("SaveAction");
+			Assert.Equal(120m, Stored("Advance May").GetAdvancePayments().Single().GetAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void PaymentsTakeTheNextCashBookNumbers()
+		{
+			CreateSession("Advance June");
+			Action<TVAdvancePaymentDetailFrame> numbered = frame => Raise(frame.SequenceNumberEdit, "OnEnter");
+			AddPayment("L3000", "250", "AV-4", beforeSave: numbered);
+			mHost.RunAction("BackAction");
+			AddPayment("L3000", "100", "AV-5", beforeSave: numbered);
+			Assert.Equal(new[] { "AP0001", "AP0002" }, Stored("Advance June").GetAdvancePayments().Select(p => (string)p.GetSequenceNumber()).ToArray());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void TheListLeavesOutClosedSessionsUnlessAllAreShown()
+		{
+			CreateSession("Advance July");
+			mHost.RunAction("BackAction");
+			CreateSession("Advance August");
+			mHost.RunAction("BackAction");
+			mForm.CloseAction.DoExecute();
+			mHost.RunAction("ReloadAction");
+			TVAdvancePaymentSessionListFrame list = mForm.VAdvancePaymentSessionListFrame1;
+			Assert.Equal("Advance July", list.Grid.GetCellValueAsString(0, 0));
+			Assert.Equal(1, list.Grid.RowsCount);
+			list.ShowAllSessionsCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(2, list.Grid.RowsCount);
+			mHost.RunAction("DeleteAction");
+			Assert.Single(ObjectStore.GetAll<AdvancePaymentSession>());
 		}
 	}
 }
