@@ -27,6 +27,8 @@ namespace VInvoiceAllocation
 			: base(frame.Grid, controller)
 		{
 			mFrame = frame;
+			mFrame.SetState(this);
+			mGrid.SetState(this);
 			mDataSource = dataSource;
 			mParent = parent;
 			mTransactionTypeStringList = new TransactionTypeStringList();

@@ -1023,6 +1023,22 @@ namespace VInvoiceAllocation
             return tmp;
         }
 
+        /// <summary>Bound to a cash transaction or BIV, the list holds its allocations (GetBos); else those of the filter.</summary>
+        public override void Load()
+        {
+            List<InvoiceAllocation> bos = GetBos();
+            if (bos == null)
+            {
+                base.Load();
+                return;
+            }
+            mBos = bos;
+            mPos = bos.Count > 0 ? 0 : -1;
+            FillGrid();
+            SelectGridRow();
+            mDocumentController.UpdateActions();
+        }
+
         private TVSelectPersonalAccountForm GetPersonalAccountShortSelectionDialog()
         {
             // The account selection dialog is created on first use and kept for reuse; gd disposes

@@ -131,6 +131,10 @@ namespace VInvoiceAllocation
 
 			RemainderOpenItemDetailPanel_1.SetState(mRemainderOpenItemDetailState);
 
+			// A cash transaction handed in as OID binds the list to its allocations.
+			string oidParameter = "OID";
+			VInvoiceAllocationListFrame1.CashObjectDetails.ObjectID = mInvoiceAllocationController.GetParameterValue(ref oidParameter);
+
 			// Selects the list as the starting state. This runs only after every state is
 			// registered, linked and bound to its panel.
 			mInvoiceAllocationController.SetState(mInvoiceAllocationListState);

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using PersonalAccWrapper;
+using Tests.Framework;
+using VarCom10;
+using VInvoiceAllocation;
+using Xunit;
+
+namespace Tests.P015
+{
+	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, address.</summary>
+	public class InvoiceAllocationMoreTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private TVInvoiceAllocationForm mForm;
+
+		public void Dispose()
+		{
+			mHost.Dispose();
+		}
+
+		private VDocumentController Controller()
+		{
+			return mForm.GetDocumentController();
+		}
+
+		private InvoiceAllocationListState List()
+		{
+			return (InvoiceAllocationListState)Controller().GetState(InvoiceAllocationListState.STATE_ID);
+		}
+
+		private InvoiceAllocationDetailState Detail()
+		{
+			return (InvoiceAllocationDetailState)Controller().GetState(InvoiceAllocationDetailState.STATE_ID);
+		}
+
+		private void OpenAll()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+		}
+
+		[Fact]
+		public void CashTransactionOfTheHostOpensItsAllocation()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("OID=CT-DE01-0312");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			Assert.Equal("K1001", (string)Detail().GetSelectedData().mPersonalAccountCode);
+			Assert.False(mForm.VInvoiceAllocationListFrame1.DeleteAction.Enabled);
+		}
+
+		[Fact]
+		public void StoppingTheLoadKeepsWhatWasRead()
+		{
+			OpenAll();
+			mForm.StopAction.DoExecute();
+			Assert.Equal(3, List().GetBoList().Count);
+		}
+
+		[Fact]
+		public void AddressOfAnItemIsShown()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1001");
+			mHost.RunAction("NewAction");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			items.SetSelected(0);
+			mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.ShowAddressAction.DoExecute();
+			TestHost.Pump();
+			TVAddressForm address = Application.OpenForms.OfType<TVAddressForm>().Single();
+			Assert.Equal("Domstrasse 1", address.VAddressPanel1.StreetEdit.Text);
+		}
+	}
+}
