@@ -62,6 +62,12 @@ namespace VPayment
 			mParent.DoSave();
 		}
 
+		/// <summary>A payment is not stored on its own: it leaves the session, which then has a change to save.</summary>
+		public override void DeleteImpl()
+		{
+			mParent.EnableSave();
+		}
+
 		/// <summary>A new payment's row is filled by the session's refill (this state's FillData refills the whole session).</summary>
 		public override bool FillAfterCreate()
 		{

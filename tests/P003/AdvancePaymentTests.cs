@@ -103,7 +103,7 @@ namespace Tests.P003
 		}
 
 		[Fact]
-		public void ASessionWithTwoPaymentsIsStoredAndReopened()
+		public void ASessionWithTwoPaymentsIsStoredReopenedAndLosesOne()
 		{
 			CreateSessionWithTwoPayments("Advance March");
 			Assert.Empty(mHost.GetMessages());
@@ -122,6 +122,10 @@ namespace Tests.P003
 			Assert.Equal("DE75200505501245126199", (string)payments[0].GetIban());
 			Assert.Equal("ACC-DE-4210", payments[1].GetOidNominalAccount());
 			Assert.Equal("EUR", payments[1].GetCurrencyCode());
+			mHost.RunAction("BackAction");
+			frame.VAdvancePaymentListFrame1.DeleteAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			Assert.Equal("4210", (string)Stored("Advance March").GetAdvancePayments().Single().GetNominalAccountCode());
 		}
 
 		[Fact]
