@@ -15,6 +15,12 @@ namespace NLTransaction
 	{
 		private bool mCreating;	///< Set while Initialize creates the new posting the page opens with
 		private VDate mTaxListDate;	///< The date the input and output tax code lists were read for
+		private TVSearchNLTransactionDialog mSearchNLTransactionDialog;	///< The posting search of the correction document (made once)
+
+		private TVSearchNLTransactionDialog GetSearchNLTransactionDialog()
+		{
+			return mSearchNLTransactionDialog ?? (mSearchNLTransactionDialog = new TVSearchNLTransactionDialog(mDocumentController));
+		}
 
 		/// <summary>
 		/// Shows the posting the list has selected; with none, a new posting is created (its date and
@@ -156,6 +162,21 @@ namespace NLTransaction
 		{
 			if (!mDocumentController.IsInUpdate() && mBo != null && mFrame.SequenceNumberEdit.Text != (string)mBo.GetNominalTransactionBase().GetSequenceNumber())
 				EnableSave();
+		}
+
+		/// <summary>The numeric-keypad "+" in the lines: the current line takes the amount that balances the posting.</summary>
+		public override void NotifyState(int stateEvent)
+		{
+			if (stateEvent == StateEvents.VK_ADD_KEY_PRESSED_EVENT && mCanEdit)
+			{
+				if (mSplitState.BalanceCurrentLine())
+				{
+					UpdateSums();
+					EnableSave();
+				}
+			}
+			else
+				base.NotifyState(stateEvent);
 		}
 
 		/// <summary>The input or output tax codes of the company's ledger valid on the date (read once per date).</summary>

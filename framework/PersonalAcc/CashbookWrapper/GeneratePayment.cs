@@ -77,15 +77,19 @@ namespace CashbookWrapper
 		private string mFactoringPersonalAccountShortAddress = "";
 		private string mNumberAtFactoringCompany = "";
 		private string mNote = "";
-		private string mCausedBy = "";		private List<GeneratePaymentOpenItem> mOpenItems = new List<GeneratePaymentOpenItem>();
+		private string mCausedBy = "";
+		private List<GeneratePaymentOpenItem> mOpenItems = new List<GeneratePaymentOpenItem>();
 		private List<GeneratePaymentErrorlist> mErrorlists = new List<GeneratePaymentErrorlist>();
 
 		public GeneratePayment()
 		{
 		}
 
+		/// <summary>A copy of the other one (an empty one for null).</summary>
 		public GeneratePayment(GeneratePayment other)
 		{
+			if (other == null)
+				return;
 			foreach (System.Reflection.FieldInfo field in typeof(GeneratePayment).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
 				field.SetValue(this, field.GetValue(other));
 			mOid = other.mOid;
@@ -110,11 +114,17 @@ namespace CashbookWrapper
 			get { return mOidCurrency.Length != 0 && mRate != 1m; }
 		}
 
-		/// <summary>The open items the payment settles (copies; set them back to change them).</summary>
+		/// <summary>The open items the payment settles (copies; set them back to change them). Items set here
+		/// belong to this payment from then on: they take its ident number.</summary>
 		public SortableBindingList<GeneratePaymentOpenItem> GeneratePaymentOpenItems
 		{
 			get { return new SortableBindingList<GeneratePaymentOpenItem>(mOpenItems); }
-			set { mOpenItems = value == null ? new List<GeneratePaymentOpenItem>() : value.ToList(); }
+			set
+			{
+				mOpenItems = value == null ? new List<GeneratePaymentOpenItem>() : value.ToList();
+				foreach (GeneratePaymentOpenItem item in mOpenItems)
+					item.IdentNumber = mIdentNumber;
+			}
 		}
 
 		public int GeneratePaymentOpenItemsCount
