@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.P015
 {
-	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, address.</summary>
+	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, address.</summary>
 	public class InvoiceAllocationMoreTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
@@ -59,6 +59,27 @@ namespace Tests.P015
 			OpenAll();
 			mForm.StopAction.DoExecute();
 			Assert.Equal(3, List().GetBoList().Count);
+		}
+
+		[Fact]
+		public void DiscountPercentIsCopiedToSettledRows()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1003");
+			mHost.RunAction("NewAction");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			int first = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2201");
+			int second = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2202");
+			bool valid = false;
+			string value = "300";
+			items.GridEditorExit(10, second, ref value, ref valid);
+			value = "3";
+			items.GridEditorExit(11, first, ref value, ref valid);
+			mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid.SetCellValue(11, first, value);
+			items.SetSelected(first);
+			Assert.True(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.CopyDiscountPercentAction.DoExecute());
+			Assert.Equal(9m, items.GetBoList()[second].GetForeignDiscountAmount().ToDecimal());
+			Assert.Equal(291m, items.GetBoList()[second].GetForeignSettlementAmount().ToDecimal());
 		}
 
 		[Fact]

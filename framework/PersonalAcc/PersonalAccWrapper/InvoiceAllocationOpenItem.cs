@@ -245,18 +245,22 @@ namespace PersonalAccWrapper
 		}
 
 		/// <summary>Sets the discount percent; with recalc the discount amount follows (of the open amount
-		/// when the item is settled fully, else of what the settlement is the rest of).</summary>
+		/// when the item is settled fully, which it stays, the settlement giving way to the discount; else of what
+		/// the settlement is the rest of).</summary>
 		public void SetPercentDiscountForDisplay(VFixed percent, bool recalc)
 		{
 			mPercentDiscount = Math.Min(100m, Math.Abs((decimal)percent));
 			if (!recalc)
 				return;
 			decimal discount;
-			if (IsOk() || mForeignSettlementAmount == 0m)
+			bool settledInFull = IsOk();
+			if (settledInFull || mForeignSettlementAmount == 0m)
 				discount = mForeignOpenAmount * mPercentDiscount / 100m;
 			else
 				discount = mPercentDiscount >= 100m ? mForeignSettlementAmount : mForeignSettlementAmount * mPercentDiscount / (100m - mPercentDiscount);
 			SetDiscount(GetOriginalCurrency().RoundAmount(discount));
+			if (settledInFull)
+				SetForeignSettlementAmount(new VFixed(mForeignOpenAmount - mForeignDiscountAmount), false);
 		}
 
 		private void SetDiscount(decimal foreignDiscount)
