@@ -58,7 +58,7 @@ namespace VInvoiceAllocation
 		}
 
 		/// <summary>"Ok" settles the item in full less the discount its term grants (unticked: nothing);
-		/// "Adj." makes the item the one to write off (unticked: its write-off is dropped).</summary>
+		/// "Adj." makes the item the one to write off and opens its write-off page (unticked: its write-off is dropped).</summary>
 		public void DoCheckBox(int aCol, int aRow, bool state, bool notifyParent)
 		{
 			if (mDocumentController.IsInUpdate() || mBos == null || aRow < 0 || aRow >= mBos.Count)
@@ -100,6 +100,12 @@ namespace VInvoiceAllocation
 			FillDiscountGrid();
 			mParent.SetPrivateChanged();
 			EnableSave();
+			if (aCol == COL_ADJUSTMENT && state)
+			{
+				// The rate-changeable flag must be set before the parent starts the adjustment.
+				mDataSource.GetSelectedData().mRateChangeable = IsRateChangeAble(aRow);
+				mParent.DoCurrentAdjustment();
+			}
 		}
 
 		/// <summary>Shows the discount the selected item's term grants: what settles it in full, the percent

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.P015
 {
-	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, address.</summary>
+	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, write-off of one item, address.</summary>
 	public class InvoiceAllocationMoreTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
@@ -80,6 +80,35 @@ namespace Tests.P015
 			Assert.True(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.CopyDiscountPercentAction.DoExecute());
 			Assert.Equal(9m, items.GetBoList()[second].GetForeignDiscountAmount().ToDecimal());
 			Assert.Equal(291m, items.GetBoList()[second].GetForeignSettlementAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void ResidueOfOneItemIsWrittenOff()
+		{
+			mForm = mHost.OpenView<TVSupplierInvoiceAllocationForm>();
+			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			mHost.RunAction("ReloadAction");
+			List().SetSelected(0);
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("DetailAction");
+			Detail().LoadAllOP(false);
+			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "ER-3001");
+			string value = "750";
+			bool valid = false;
+			items.GridEditorExit(10, row, ref value, ref valid);
+			items.DoCheckBox(15, row, true, true);
+			TestHost.Pump();
+			Assert.IsType<InvoiceAllocationAdjustmentDetailState>(Controller().GetCurrentState());
+			Nomledger.TVNominalLedgerSplitPanel panel = mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1;
+			while (panel.Grid.Rows.Count - 1 <= 1)
+				panel.Grid.Rows.Add();
+			panel.Grid.Rows[1].Cells[Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT].Value = "4930";
+			panel.Grid.Rows[1].Cells[Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT].Value = "50";
+			mHost.RunAction("BackAction");
+			Assert.Same(Detail(), Controller().GetCurrentState());
+			mHost.RunAction("SaveAction");
+			Assert.Equal(0m, OpenItem.GetOpenItem(new ObjectID("OI-L2000-1")).GetForeignOpenAmount().ToDecimal());
 		}
 
 		[Fact]
