@@ -9,8 +9,10 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export ENTERPRISE_DATA="$(mktemp -d)"
 log="$(mktemp)"
 set +e
-timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" bin/Tests.dll -noshadow 2>&1 | tee "$log"
-rc=${PIPESTATUS[0]}
+run() { timeout 1500 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" bin/Tests.dll -noshadow 2>&1 | tee "$log"; rc=${PIPESTATUS[0]}; }
+run
+# a run that ended with no summary died in native code (libgdiplus under Mono, seldom): run it once more
+grep -q "Total: [0-9]" "$log" || { echo "The test run ended without a summary; running it once more."; run; }
 set -e
 # the plain closing line: N passed, N failed
 awk '/Total: [0-9]+/ { gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Errors:") e = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Skipped:") s = $(i+1) } }
