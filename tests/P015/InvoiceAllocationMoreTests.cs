@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.P015
 {
-	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, write-off of one item, address.</summary>
+	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, write-off of one item, header, address.</summary>
 	public class InvoiceAllocationMoreTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
@@ -82,8 +82,8 @@ namespace Tests.P015
 			Assert.Equal(291m, items.GetBoList()[second].GetForeignSettlementAmount().ToDecimal());
 		}
 
-		[Fact]
-		public void ResidueOfOneItemIsWrittenOff()
+		/// <summary>Settles the supplier invoice with the payment (750 of 800) and ticks its write-off box.</summary>
+		private InvoiceAllocationAdjustmentDetailState OpenResidueWriteOff()
 		{
 			mForm = mHost.OpenView<TVSupplierInvoiceAllocationForm>();
 			mForm.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
@@ -99,7 +99,23 @@ namespace Tests.P015
 			items.GridEditorExit(10, row, ref value, ref valid);
 			items.DoCheckBox(15, row, true, true);
 			TestHost.Pump();
-			Assert.IsType<InvoiceAllocationAdjustmentDetailState>(Controller().GetCurrentState());
+			return Assert.IsType<InvoiceAllocationAdjustmentDetailState>(Controller().GetCurrentState());
+		}
+
+		[Fact]
+		public void WriteOffAmountIsCappedAtTheResidue()
+		{
+			InvoiceAllocationAdjustmentDetailState adjustment = OpenResidueWriteOff();
+			mForm.InvoiceAllocationAdjustmentDetailFrame_0.AmountNumberField.Text = "120";
+			adjustment.AmountChanged();
+			adjustment.CheckAmount();
+			Assert.Equal(50m, mForm.InvoiceAllocationAdjustmentDetailFrame_0.AmountNumberField.GetFixed().ToDecimal());
+		}
+
+		[Fact]
+		public void ResidueOfOneItemIsWrittenOff()
+		{
+			OpenResidueWriteOff();
 			Nomledger.TVNominalLedgerSplitPanel panel = mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1;
 			while (panel.Grid.Rows.Count - 1 <= 1)
 				panel.Grid.Rows.Add();
@@ -109,6 +125,23 @@ namespace Tests.P015
 			Assert.Same(Detail(), Controller().GetCurrentState());
 			mHost.RunAction("SaveAction");
 			Assert.Equal(0m, OpenItem.GetOpenItem(new ObjectID("OI-L2000-1")).GetForeignOpenAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void HeaderNoteAndDoneAreSaved()
+		{
+			OpenAll();
+			List().SetSelected(List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == "K1001"));
+			mHost.RunAction("DetailAction");
+			Detail().LoadAndTryAllOP();
+			mForm.InvoiceAllocationDetailFrame_0.OpenItemDetailNoteMemo.Text = "Cleared by phone";
+			mForm.InvoiceAllocationDetailFrame_0.UnfinishedCheckBox.Checked = false;
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("ReloadAction");
+			InvoiceAllocation saved = List().GetBoList().Find(a => (string)a.GetAccountCode() == "K1001");
+			Assert.Equal("Cleared by phone", (string)saved.GetNote());
+			Assert.False(saved.GetInvoiceAllocationShort().IsUnfinished());
 		}
 
 		[Fact]
