@@ -57,7 +57,7 @@ namespace Tests.P015
 		public void StoppingTheLoadKeepsWhatWasRead()
 		{
 			OpenAll();
-			mForm.StopAction.DoExecute();
+			Assert.True(mForm.StopAction.DoExecute());
 			Assert.Equal(3, List().GetBoList().Count);
 		}
 
