@@ -54,6 +54,16 @@ namespace Tests.P015
 		}
 
 		[Fact]
+		public void SwitchingCompanyListsItsAllocations()
+		{
+			OpenAll();
+			Controller().SetCurrentCompanyIndex(Controller().GetCompanyComboBox().GetCompanies().FindIndex(c => c.ObjectID == "CO-GB01"));
+			mHost.RunAction("ReloadAction");
+			Assert.Empty(List().GetBoList());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
 		public void StoppingTheLoadKeepsWhatWasRead()
 		{
 			OpenAll();

@@ -400,11 +400,6 @@ namespace VarCom10
 				{
 					ShowException(e);
 				}
-				foreach (VState state in mStates)
-				{
-					if (state != mState)
-						state.NotifyState(StateEvents.CHECKCOMPANY_EVENT);
-				}
 			}
 			UpdateActions();
 		}
