@@ -343,5 +343,38 @@ namespace Tests.P003
 			Assert.Equal(1400m, payment.Amount);
 			Assert.Contains(payment.GeneratePaymentOpenItems, o => o.ReferenceNumber == "ER-4002");
 		}
+
+		[Fact]
+		public void APaymentIsAddedToTheProposalFromASuppliersOpenItems()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
+			CreateSessionOnPage(form, "Added payment");
+			mHost.RunAction("DetailAction");
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			string found = null;
+			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
+			{
+				dialog.StartButton.PerformClick();
+				dialog.OpenItemGrid.ClearSelection();
+				for (int i = 0; i < dialog.OpenItemGrid.Rows.Count; i++)
+					if (dialog.OpenItemGrid.GetCellValueAsString(4, i) == "ER-4002")
+					{
+						dialog.OpenItemGrid.Rows[i].Selected = true;
+						found = "ER-4002";
+					}
+				dialog.DialogResult = DialogResult.OK;
+			});
+			form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.AddPersonalAcountAction.DoExecute();
+			Assert.Equal("ER-4002", found);
+			mHost.RunAction("SaveAction");
+			List<GeneratePayment> payments = Stored("Added payment").GetGeneratePayments().OrderBy(p => p.IdentNumber).ToList();
+			Assert.Equal(2, payments.Count);
+			Assert.Equal(1100m, payments[0].Amount);
+			Assert.Equal(300m, payments[1].Amount);
+			Assert.Equal("L3000", payments[1].PersonalAccountCode);
+		}
 	}
 }
