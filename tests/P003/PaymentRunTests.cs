@@ -376,5 +376,21 @@ namespace Tests.P003
 			Assert.Equal(300m, payments[1].Amount);
 			Assert.Equal("L3000", payments[1].PersonalAccountCode);
 		}
+
+		[Fact]
+		public void StopFlagsAreSetOnAllPaymentsAtOnce()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			CreateSession(form, "Stopped collections");
+			mHost.RunAction("DetailAction");
+			TVGeneratePaymentPaymentListFrame payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1;
+			payments.Grid.CurrentCell = payments.Grid[1, 0];
+			payments.SetStopToAllAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			Assert.Equal(2, Stored("Stopped collections").GetGeneratePayments().Count(p => p.Stop));
+			payments.SetReverseStopToAllAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			Assert.Equal(2, Stored("Stopped collections").GetGeneratePayments().Count(p => !p.Stop));
+		}
 	}
 }
