@@ -86,14 +86,21 @@ namespace VarCom10
 			return GetTopMargin(GetSection());
 		}
 
+		/// <summary>The left margin of a report file; a file without margins of its own takes the dialog's.</summary>
 		public int GetLeftMargin(string fileName)
 		{
-			return ReadMargin(fileName, "Left");
+			return ReadMargin(HasMargins(fileName) ? fileName : GetSection(), "Left");
 		}
 
+		/// <summary>The top margin of a report file; a file without margins of its own takes the dialog's.</summary>
 		public int GetTopMargin(string fileName)
 		{
-			return ReadMargin(fileName, "Top");
+			return ReadMargin(HasMargins(fileName) ? fileName : GetSection(), "Top");
+		}
+
+		private static bool HasMargins(string section)
+		{
+			return Setting.GetSettings(UserID(), SettingsCategory).Exists(s => s.GetSection() == (section ?? ""));
 		}
 
 		private static string UserID()

@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using CashbookWrapper;
+using Tests.Framework;
+using VarCom10;
+using VFrameworkComponents;
+using VPayment;
+using Xunit;
+
+namespace Tests.P003
+{
+	/// <summary>More jobs of the payment runs (003): protocol, customer/supplier details, report margins.</summary>
+	public class PaymentRunMoreTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+
+		public void Dispose()
+		{
+			mHost.Dispose();
+		}
+
+		/// <summary>New session named so, with bank account 1200, saved (which generates the proposal).</summary>
+		private TVPaymentBaseForm CreateSession<T>(string name) where T : TVPaymentBaseForm
+		{
+			T form = mHost.OpenView<T>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
+			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
+			string code = "1200";
+			bool ok = true;
+			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			mHost.RunAction("SaveAction");
+			return form;
+		}
+
+		[Fact]
+		public void TheSessionsProtocolIsShown()
+		{
+			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Protocol run");
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Protocol run 2";
+			mHost.RunAction("SaveAction");
+			form.UpdateVActions();
+			Assert.True(form.ProtocolAction.Enabled);
+			form.ProtocolAction.DoExecute();
+			TestHost.Pump();
+			var protocol = (ProtocolEntryListState)form.GetDocumentController().GetCurrentState();
+			Assert.Equal(new[] { ProtocolActionEnum.Pa_Created, ProtocolActionEnum.Pa_Changed }, protocol.GetBoList().Select(p => p.GetAction()).OrderBy(a => a).ToArray());
+			Assert.Contains(Enumerable.Range(0, form.VProtocolPanel1.Grid.RowCount), r => form.VProtocolPanel1.Grid.GetCellValueAsString(TVProtocolPanel.COL_CHANGES, r).Contains("'Protocol run' -> 'Protocol run 2'"));
+		}
+
+		[Fact]
+		public void APaymentsSupplierIsOpenedFromTheProposal()
+		{
+			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Details run");
+			mHost.RunAction("DetailAction");
+			TVGeneratePaymentPaymentListFrame payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1;
+			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
+			form.UpdateVActions();
+			Assert.True(form.OpenSupplierAction.Enabled);
+			form.OpenSupplierAction.DoExecute();
+			Assert.Equal("PA-DE01-L3000", payments.SupplierObjectDetails.ObjectID);
+			Assert.Equal("TVSupplierInfoForm", payments.SupplierObjectDetails.FormClassName);
+		}
+
+		[Fact]
+		public void TheReportMarginsSetAreUsedByThePrints()
+		{
+			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Margins run");
+			TestHost.WhenShown<TReportMarginForm>(dialog =>
+			{
+				dialog.Controls.OfType<TVNumberField>().First().SetInt(15);
+				dialog.Controls.OfType<TVNumberField>().Last().SetInt(25);
+				dialog.DialogResult = DialogResult.OK;
+			});
+			Assert.True(form.ReportMarginAction.DoExecute());
+			var controller = (GeneratePaymentController)form.GetDocumentController();
+			Assert.Equal(15, controller.GetLeftMargin("ChequePrint"));
+			Assert.Equal(25, controller.GetTopMargin("Advice"));
+		}
+	}
+}
