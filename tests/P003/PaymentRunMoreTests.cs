@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.P003
 {
-	/// <summary>More jobs of the payment runs (003): protocol, customer/supplier details, report margins.</summary>
+	/// <summary>More jobs of the payment runs (003): protocol, customer/supplier details, report margins, sorting.</summary>
 	public class PaymentRunMoreTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
@@ -22,11 +22,13 @@ namespace Tests.P003
 		}
 
 		/// <summary>New session named so, with bank account 1200, saved (which generates the proposal).</summary>
-		private TVPaymentBaseForm CreateSession<T>(string name) where T : TVPaymentBaseForm
+		private TVPaymentBaseForm CreateSession<T>(string name, DateTime? baseDate = null) where T : TVPaymentBaseForm
 		{
 			T form = mHost.OpenView<T>();
 			mHost.RunAction("NewAction");
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
+			if (baseDate.HasValue)
+				form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(baseDate.Value));
 			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
 			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
 			string code = "1200";
@@ -79,6 +81,23 @@ namespace Tests.P003
 			var controller = (GeneratePaymentController)form.GetDocumentController();
 			Assert.Equal(15, controller.GetLeftMargin("ChequePrint"));
 			Assert.Equal(25, controller.GetTopMargin("Advice"));
+		}
+
+		[Fact]
+		public void TheProposalIsSortedByTypeOfAdvice()
+		{
+			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Sorted run", new DateTime(2027, 6, 30));
+			mHost.RunAction("DetailAction");
+			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			Func<string> shown = () => string.Join(",", Enumerable.Range(0, payments.GetBos().Count).Select(r => payments.GetBos()[r].PersonalAccountCode + ":" + grid[19, r].Value));
+			Assert.Equal("L3000:Bank transfer,L3003:Cash", shown());
+			var header = new DataGridViewCellMouseEventArgs(19, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			payments.SortGrid(header);
+			payments.SortGrid(header);
+			Assert.Equal("L3003:Cash,L3000:Bank transfer", shown());
+			payments.SortGrid(header);
+			Assert.Equal("L3000:Bank transfer,L3003:Cash", shown());
 		}
 	}
 }
