@@ -1065,8 +1065,8 @@ namespace VPayment
         //------------------------------------------------------------------------------------
         public int GetCurrentSupplier()
         {
-            // Returns 0 when there are no payments.
-            return mBos != null && mBos.Count > 0 ? GetSelected().IdentNumber : 0;
+            // Returns 0 when there are no payments or none is selected.
+            return mBos != null && mBos.Count > 0 && IsValid() ? GetSelected().IdentNumber : 0;
         }
 
         //------------------------------------------------------------------------------------

@@ -99,5 +99,18 @@ namespace Tests.P003
 			payments.SortGrid(header);
 			Assert.Equal("L3000:Bank transfer,L3003:Cash", shown());
 		}
+
+		[Fact]
+		public void TheOpenItemsAreShownWithNoPaymentSelected()
+		{
+			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Open items run");
+			mHost.RunAction("DetailAction");
+			TVGeneratePaymentDetailFrame frame = form.VGeneratePaymentDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.OpenItemTabSheet;
+			TestHost.Pump();
+			DataGridView grid = frame.VGeneratePaymentOpenItemListFrame1.Grid;
+			Assert.Equal(3, grid.RowCount);
+			Assert.NotNull(grid[1, 0].FormattedValue);
+		}
 	}
 }
