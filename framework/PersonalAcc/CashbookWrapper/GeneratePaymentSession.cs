@@ -14,7 +14,7 @@ namespace CashbookWrapper
 	/// accounts, the workflow steps, and the proposal that saving generates: the payments (one per payee and
 	/// bank account, holding their open items) and the error list of what can't be paid.
 	/// </summary>
-	public class GeneratePaymentSession : StoreRecord, IDisposable
+	public class GeneratePaymentSession : PaymentSessionWorkflow, IDisposable
 	{
 		private string mOidCompany = "";
 		private PaymentBaseFromTypeEnum mFormType;
@@ -78,13 +78,7 @@ namespace CashbookWrapper
 		private string mNote = "";
 		private string mPhoneAdvisor = "";
 		private string mEmailAdvisor = "";
-		private Workflow mFreeForPayment;
-		private Workflow mBacs;
-		private Workflow mRemittanceAdvice;
-		private Workflow mCheques;
 		private Workflow mBills;
-		private Workflow mPaymentsPosted;
-		private Workflow mIsDone;
 
 		/// <summary>The texts of the refusals of payment sessions (Payment/*).</summary>
 		static GeneratePaymentSession()
@@ -918,87 +912,7 @@ namespace CashbookWrapper
 
 		#endregion
 
-		#region The workflow steps (written with user and date, see Workflow.Stamp)
-
-		public bool HasFreeForPayment()
-		{
-			return mFreeForPayment != null;
-		}
-
-		public Workflow GetFreeForPayment()
-		{
-			return mFreeForPayment == null ? new Workflow() : new Workflow(mFreeForPayment);
-		}
-
-		public void SetFreeForPayment(Workflow value)
-		{
-			mFreeForPayment = mFreeForPayment != null && value != null && mFreeForPayment.GetOK() == value.GetOK() ? mFreeForPayment : Workflow.Stamp(value);
-		}
-
-		public void ClearFreeForPayment()
-		{
-			mFreeForPayment = null;
-		}
-
-		public bool HasBacs()
-		{
-			return mBacs != null;
-		}
-
-		public Workflow GetBacs()
-		{
-			return mBacs == null ? new Workflow() : new Workflow(mBacs);
-		}
-
-		public void SetBacs(Workflow value)
-		{
-			mBacs = mBacs != null && value != null && mBacs.GetOK() == value.GetOK() ? mBacs : Workflow.Stamp(value);
-		}
-
-		public void ClearBacs()
-		{
-			mBacs = null;
-		}
-
-		public bool HasRemittanceAdvice()
-		{
-			return mRemittanceAdvice != null;
-		}
-
-		public Workflow GetRemittanceAdvice()
-		{
-			return mRemittanceAdvice == null ? new Workflow() : new Workflow(mRemittanceAdvice);
-		}
-
-		public void SetRemittanceAdvice(Workflow value)
-		{
-			mRemittanceAdvice = mRemittanceAdvice != null && value != null && mRemittanceAdvice.GetOK() == value.GetOK() ? mRemittanceAdvice : Workflow.Stamp(value);
-		}
-
-		public void ClearRemittanceAdvice()
-		{
-			mRemittanceAdvice = null;
-		}
-
-		public bool HasCheques()
-		{
-			return mCheques != null;
-		}
-
-		public Workflow GetCheques()
-		{
-			return mCheques == null ? new Workflow() : new Workflow(mCheques);
-		}
-
-		public void SetCheques(Workflow value)
-		{
-			mCheques = mCheques != null && value != null && mCheques.GetOK() == value.GetOK() ? mCheques : Workflow.Stamp(value);
-		}
-
-		public void ClearCheques()
-		{
-			mCheques = null;
-		}
+		#region The bills step (the other workflow steps: see PaymentSessionWorkflow)
 
 		public bool HasBills()
 		{
@@ -1018,46 +932,6 @@ namespace CashbookWrapper
 		public void ClearBills()
 		{
 			mBills = null;
-		}
-
-		public bool HasPaymentsPosted()
-		{
-			return mPaymentsPosted != null;
-		}
-
-		public Workflow GetPaymentsPosted()
-		{
-			return mPaymentsPosted == null ? new Workflow() : new Workflow(mPaymentsPosted);
-		}
-
-		public void SetPaymentsPosted(Workflow value)
-		{
-			mPaymentsPosted = mPaymentsPosted != null && value != null && mPaymentsPosted.GetOK() == value.GetOK() ? mPaymentsPosted : Workflow.Stamp(value);
-		}
-
-		public void ClearPaymentsPosted()
-		{
-			mPaymentsPosted = null;
-		}
-
-		public bool HasIsDone()
-		{
-			return mIsDone != null;
-		}
-
-		public Workflow GetIsDone()
-		{
-			return mIsDone == null ? new Workflow() : new Workflow(mIsDone);
-		}
-
-		public void SetIsDone(Workflow value)
-		{
-			mIsDone = mIsDone != null && value != null && mIsDone.GetOK() == value.GetOK() ? mIsDone : Workflow.Stamp(value);
-		}
-
-		public void ClearIsDone()
-		{
-			mIsDone = null;
 		}
 
 		#endregion
