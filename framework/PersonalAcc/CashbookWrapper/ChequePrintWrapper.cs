@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Globalization;
 using BaseWrapper;
 
 namespace CashbookWrapper
@@ -9,47 +6,15 @@ namespace CashbookWrapper
 	/// Prints the cheques of payment sessions through the report engine: one cheque per payment, dated at the
 	/// base payment date, at the margins; sets the sessions' "cheques printed" step.
 	/// </summary>
-	public class ChequePrintWrapper : IDisposable
+	public class ChequePrintWrapper : PaymentPrintWrapper
 	{
-		private SortedList<string, PaymentSession> mSessions = new SortedList<string, PaymentSession>();
-		private VDate mBaseDatePayment = VDate.Today();
-
 		public ChequePrintWrapper(object documentController)
 		{
 		}
 
-		public void SetSessionsToPrint(SortedList<string, PaymentSession> sessions)
-		{
-			mSessions = new SortedList<string, PaymentSession>();
-			foreach (KeyValuePair<string, PaymentSession> entry in sessions)
-			{
-				var copy = new PaymentSession();
-				copy.Assign(entry.Value);
-				mSessions.Add(entry.Key, copy);
-			}
-		}
-
-		public void SetBaseDatePayment(VDate date)
-		{
-			mBaseDatePayment = date == null || date.IsEmpty() ? VDate.Today() : new VDate(date);
-		}
-
 		public VPrintCallback GetPrintJasper(int left, int top)
 		{
-			var callback = new VPrintCallback("Cheque", ReportExportFormatEnum.PDF);
-			callback.AddRow("Margins", left, top);
-			foreach (PaymentSession session in mSessions.Values)
-			{
-				foreach (GeneratePayment p in session.GetPayments())
-					callback.AddRow(mBaseDatePayment.ToDateTime().ToString("yyyy-MM-dd"), p.PersonalAccountName.Length != 0 ? p.PersonalAccountName : p.PersonalAccountShortAddress,
-						p.Amount.ToString("0.00", CultureInfo.InvariantCulture), p.CurrencyCode, p.BankAccountCode);
-				session.SetStepDone("Cheques");
-			}
-			return callback;
-		}
-
-		public void Dispose()
-		{
+			return Print("Cheque", left, top);
 		}
 	}
 }
