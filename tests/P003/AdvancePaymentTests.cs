@@ -103,6 +103,18 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void TheSessionPageShowsItsCreator()
+		{
+			CreateSession("Advance Creator");
+			TVPanel creator = mForm.VAdvancePaymentSessionDetailFrame1.CreatorPanel;
+			using (var bitmap = new System.Drawing.Bitmap(creator.Width, creator.Height))
+			{
+				creator.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, creator.Width, creator.Height));
+				Assert.Contains(Enumerable.Range(0, bitmap.Width * bitmap.Height).Select(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width)), p => p.GetBrightness() < 0.4f);
+			}
+		}
+
+		[Fact]
 		public void ASessionWithTwoPaymentsIsStoredReopenedAndLosesOne()
 		{
 			CreateSessionWithTwoPayments("Advance March");
