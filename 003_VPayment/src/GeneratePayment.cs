@@ -452,8 +452,7 @@ namespace VPayment
         public override void FillData()
         {
             String[] properties = null;
-            // The empty name leaves column 11 unbound; column 13 is also filled in
-            // Grid_CellValueNeeded with the translated error message.
+            // Column 13 stays unbound; Grid_CellValueNeeded fills it with the translated error message.
             properties = new String[]{
 			"PersonalAccountCode",
 			"PersonalAccountAssociationName",
@@ -466,7 +465,6 @@ namespace VPayment
 			"PersonalAccountControlAccountCode",
 			"PersonalAccountControlAccountShortName",
 			"CurrencyCode",
-			"",
 			"ReferenceNumber",
 			"SequenceNumber"
             };

@@ -478,9 +478,8 @@ namespace VPayment
 				// When single payments are posted, adding open items is allowed for an unposted
 				// row of a printed session, or when the session is not free for payment or the row
 				// is not a split payment, and in every case only if a row is valid.
-				mFrame.AddOpenItemsAction.Enabled = ( sessionIsPrinted && !GetSelected().IsPosted ||
-													( !sessionIsFreeForPayment || !GetSelected().IsSplitPayment ) )
-													? IsValid() : false;
+				mFrame.AddOpenItemsAction.Enabled = IsValid() && ( sessionIsPrinted && !GetSelected().IsPosted ||
+													( !sessionIsFreeForPayment || !GetSelected().IsSplitPayment ) );
 			}
 			else
 			{
@@ -1122,6 +1121,7 @@ namespace VPayment
                 using(generatePaymentOpenItemFilter = new GeneratePaymentOpenItemFilter())
                 {
                     generatePaymentOpenItemFilter.SetOidPayment(GetSelected().ObjectID);
+                    generatePaymentOpenItemFilter.SetOidGeneratePaymentSession(mParent.GetBo().GetObjectID());
                     // Open items already in the session are excluded so that none is added twice.
                     GetSelectGeneratePaymentOpenItemForm().SetOpenItemsToIgnore(mParent.GetAllOpenItems());
 

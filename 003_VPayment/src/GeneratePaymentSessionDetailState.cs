@@ -1416,9 +1416,11 @@ namespace VPayment
     public override void ReloadImpl()
     {
       // This marks the state for reloading before the business object reloads, so that
-      // GetToBeReloaded reports true while the reload is running.
+      // GetToBeReloaded reports true while the reload is running. The page then shows the
+      // reloaded object (the stamps a print, file, posting or close wrote).
       this.mToBeReloaded = true;
       this.mBo.Reload();
+      FillData();
     }
 
     /// <summary>
@@ -1786,8 +1788,8 @@ namespace VPayment
     public override void NextState(int stateId)
     {
       // Moving forward from a session that has not been saved yet counts as creating new payments.
-      // For that case _ShouldSave gets false, so no automatic save is forced. Every other
-      // navigation asks it to treat the detail as changed.
+      // For that case _ShouldSave gets true, so the session is saved (which generates them). Every
+      // other navigation saves only what was changed.
       bool NewPayments = (stateId == StateNavigation.NEXT_STATE && mBo.IsNew()) ? true : false;
 
       if (GetState(stateId) == null)
@@ -1797,11 +1799,10 @@ namespace VPayment
 
       try
       {
-        // if in navigation to next state and we don't create new payments
-        // automatically signal this controller that something is changed
-        // except bei state changce from NEW to TMP.
+        // if in navigation to next state and we create new payments
+        // automatically signal this controller that something is changed.
 
-        if (this._ShouldSave(!NewPayments))
+        if (this._ShouldSave(NewPayments))
         {
           CheckValues();
           RetrieveData();

@@ -94,6 +94,78 @@ namespace Tests.P003
 			List<GeneratePaymentErrorlist> errors = session.GetGeneratePaymentErrorlists().ToList();
 			Assert.Contains(errors, e => e.PersonalAccountCode == "L3001" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
 			Assert.Contains(errors, e => e.ReferenceNumber == "ER-4003" && e.Message == GeneratePaymentErrormessageEnum.GPE_BLOCKED);
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.ErrorsTabSheet;
+			TestHost.Pump();
+			DataGridView grid = frame.VGeneratePaymentErrorListFrame1.Grid;
+			int row = Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid["Grid_column_ReferenceNumber", r].FormattedValue, "ER-4003"));
+			Assert.Equal("4004 Open item is blocked", grid["Grid_column_SequenceNumber", row].FormattedValue + " " + grid["Grid_column_6", row].FormattedValue);
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void MovingBetweenPagesKeepsWhatAPrintStamped()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Stamped run");
+			Release(form);
+			form.ChequeAction.DoExecute();
+			Assert.True(form.VGeneratePaymentSessionDetailFrame1.ChequesOKCheckBox.Checked);
+			Func<int> protocolled = () => VFrameworkComponents.ProtocolEntry.GetProtocolEntries("GeneratePaymentSession", Stored("Stamped run").GetStoreOid()).Count;
+			int entries = protocolled();
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("BackAction");
+			Assert.True(Stored("Stamped run").GetCheques().GetOK());
+			Assert.Equal(entries, protocolled());
+		}
+
+		[Fact]
+		public void AReleasedBillsProposalIsOpenedAndLeft()
+		{
+			var form = mHost.OpenView<TVBillPayableForm>();
+			CreateSession(form, "Bills May", transactionDate: new DateTime(2026, 4, 1));
+			Release(form);
+			mHost.RunAction("DetailAction");
+			Assert.Same(form.mGeneratePaymentDetailState, form.GetDocumentController().GetCurrentState());
+			mHost.RunAction("BackAction");
+			Assert.Same(form.mGeneratePaymentSessionDetailState, form.GetDocumentController().GetCurrentState());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void TheMinimumInvoiceAmountLeavesReceiptsAlone()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.MinimumAmountInvoiceNumberField.SetFixed(new VFixed(100m));
+			CreateSessionOnPage(form, "Minimum run");
+			Assert.DoesNotContain(Stored("Minimum run").GetGeneratePaymentErrorlists(), e => e.ReferenceNumber == "BK-0312");
+		}
+
+		/// <summary>The ledger's net debit of an account of DE01.</summary>
+		private static decimal NetDebit(string oidAccount)
+		{
+			return NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).SelectMany(t => t.GetEntries())
+				.Where(e => e.GetOidAccount() == oidAccount).Sum(e => e.GetDebit().ToDecimal() - e.GetCredit().ToDecimal());
+		}
+
+		[Fact]
+		public void ADiscountIsTakenUntilItsPeriodEndsAndPosted()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 10)));
+			form.VGeneratePaymentSessionDetailFrame1.InvoicesWithDiscountVCheckBox.Checked = true;
+			CreateSessionOnPage(form, "Discount run");
+			GeneratePaymentOpenItem item = Stored("Discount run").GetGeneratePayments().Single().GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4005");
+			Assert.Equal("2027-06-15 10.00 490.00", item.DiscountDate.ToString("yyyy-MM-dd") + " " + item.DiscountAmount.ToString("0.00") + " " + item.AmountOfPayment.ToString("0.00"));
+			Release(form);
+			decimal control = NetDebit("ACC-DE-1600"), bank = NetDebit("ACC-DE-1200");
+			form.PostPaymentsAction.DoExecute();
+			Assert.Equal(1900m, NetDebit("ACC-DE-1600") - control);
+			Assert.Equal(-10m, NetDebit("ACC-I20-DE-3730"));
+			Assert.Equal(-1890m, NetDebit("ACC-DE-1200") - bank);
 			Assert.Empty(mHost.GetMessages());
 		}
 
@@ -324,8 +396,11 @@ namespace Tests.P003
 		[Fact]
 		public void OpenItemsAreAddedToAPaymentOfTheProposal()
 		{
+			CreateSession(mHost.OpenView<TVGenerateForeignPaymentForm>(), "Foreign first");
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.FromDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 6)));
+			form.VGeneratePaymentSessionDetailFrame1.IgnorePaymentsVCheckBox.Checked = true;
 			form.VGeneratePaymentSessionDetailFrame1.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
 			CreateSessionOnPage(form, "Added items");
 			Assert.Equal(1100m, Stored("Added items").GetGeneratePayments().Single().Amount);

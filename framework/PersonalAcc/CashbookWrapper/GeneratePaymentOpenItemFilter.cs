@@ -10,6 +10,7 @@ namespace CashbookWrapper
 	public class GeneratePaymentOpenItemFilter : IDisposable
 	{
 		private string mOidPayment = "";
+		private string mOidGeneratePaymentSession = "";
 		private NewPayment mNewPayment;
 		private string mReferenceNumber = "";
 		private string mReferenceNumberFrom = "";
@@ -28,6 +29,7 @@ namespace CashbookWrapper
 		public GeneratePaymentOpenItemFilter(GeneratePaymentOpenItemFilter other)
 		{
 			mOidPayment = other.mOidPayment;
+			mOidGeneratePaymentSession = other.mOidGeneratePaymentSession;
 			mNewPayment = other.mNewPayment == null ? null : new NewPayment(other.mNewPayment);
 			mReferenceNumber = other.mReferenceNumber;
 			mReferenceNumberFrom = other.mReferenceNumberFrom;
@@ -48,6 +50,17 @@ namespace CashbookWrapper
 		public void SetOidPayment(string oid)
 		{
 			mOidPayment = oid ?? "";
+		}
+
+		/// <summary>The session of the payment (payment oids count per session).</summary>
+		public ObjectID GetOidGeneratePaymentSession()
+		{
+			return new ObjectID(mOidGeneratePaymentSession);
+		}
+
+		public void SetOidGeneratePaymentSession(ObjectID oid)
+		{
+			mOidGeneratePaymentSession = (object)oid == null ? "" : oid.ToString();
 		}
 
 		public bool HasNewPayment()

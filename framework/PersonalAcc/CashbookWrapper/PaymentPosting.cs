@@ -12,7 +12,7 @@ namespace CashbookWrapper
 	/// account's nominal account and the payee's control account (a bank payment, or a collection for direct
 	/// debits and bills receivable; an advance payment to a nominal account goes to that account), in the
 	/// financial year of the date; the open items the payment settles are reduced by what it pays on them (with
-	/// the discount) and the bank account's balance moves. Bills processed by open-item status (codes 4 and 5
+	/// the discount, which is posted too, as is a foreign payment's exchange difference) and the bank account's balance moves. Bills processed by open-item status (codes 4 and 5
 	/// with "use open item status") only change the open items.
 	/// </summary>
 	internal static class PaymentPosting
@@ -38,9 +38,9 @@ namespace CashbookWrapper
 			return entry;
 		}
 
-		/// <summary>Posts money between the bank account and the other account (out: a payment; in: a collection).</summary>
+		/// <summary>Posts money between the bank account and the other account (out: a payment; in: a collection), with the further entries given.</summary>
 		private static void Post(string oidCompany, FinancialYear year, VDate date, string reference, string note, DocumentType documentType,
-			BankAccountShort bankAccount, string oidOtherAccount, decimal amount, bool moneyIn)
+			BankAccountShort bankAccount, string oidOtherAccount, decimal amount, bool moneyIn, params NominalLedgerEntry[] more)
 		{
 			if (bankAccount == null || bankAccount.OidNominalAccount.Length == 0)
 				throw new VException("Payment", "The payment has no bank account with a nominal account.", 10010);
@@ -60,10 +60,25 @@ namespace CashbookWrapper
 			{
 				Entry(bankAccount.OidNominalAccount, note, moneyIn ? amount : 0m, moneyIn ? 0m : amount),
 				Entry(oidOtherAccount, note, moneyIn ? 0m : amount, moneyIn ? amount : 0m)
-			});
+			}.Concat(more).ToList());
 			transaction.Commit();
 			bankAccount.Balance += moneyIn ? amount : -amount;
 			ObjectStore.Commit(bankAccount);
+		}
+
+		/// <summary>
+		/// The entries that move an amount off the control account to the account of that code in the company's
+		/// ledger, on the side the bank's entry takes (a negative amount the other way): a discount or an exchange difference.
+		/// </summary>
+		private static NominalLedgerEntry[] Difference(string oidCompany, string oidControlAccount, string accountCode, string text, decimal amount, bool moneyIn)
+		{
+			if (amount == 0m)
+				return new NominalLedgerEntry[0];
+			NominalLedger ledger = FinanceSetupShort.GetFinanceSetupShort(CompanyShort.GetCompanyShort(oidCompany)).GetLedger();
+			string oidAccount = NominalLedgerItemShort.GetNominalAccountByCode(ledger, new VString(accountCode)).GetObjectID();
+			bool debit = moneyIn == amount > 0m;
+			amount = Math.Abs(amount);
+			return new[] { Entry(oidAccount, text, debit ? amount : 0m, debit ? 0m : amount), Entry(oidControlAccount, text, debit ? 0m : amount, debit ? amount : 0m) };
 		}
 
 		/// <summary>
@@ -81,9 +96,25 @@ namespace CashbookWrapper
 			{
 				PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(payment.OidPersonalAccount) ?? new PersonalAccountShort();
 				decimal baseAmount = payment.HasForeignPayment ? payment.BaseAmount : payment.Amount;
+				// the control account loses what the open items lose: the payment, the discount (to discounts granted 8730
+				// or received 3730) and, for a foreign payment, the exchange difference (to losses 2150 or gains 2660)
+				decimal discount = 0m, settledBase = 0m;
+				foreach (GeneratePaymentOpenItem item in payment.OpenItems.Where(o => !o.Stop))
+				{
+					OpenItem openItem = ObjectStore.Get<OpenItem>(item.OidOpenItem);
+					if (openItem == null)
+						continue;
+					decimal rate = openItem.GetForeignOpenAmount().IsZero() ? 1m : openItem.GetBaseOpenAmount().ToDecimal() / openItem.GetForeignOpenAmount().ToDecimal();
+					discount += Math.Round(item.DiscountAmount * rate, 2);
+					settledBase += Math.Round((item.AmountOfPayment + item.DiscountAmount) * rate, 2);
+				}
+				decimal exchange = payment.HasForeignPayment ? settledBase - baseAmount - discount : 0m;
+				string note = session.GetName() + " " + payment.PersonalAccountCode;
 				Post(session.GetOidCompany(), YearOf(session.GetOidCompany(), financialYear, date), date, payment.BillNumber.Length != 0 ? payment.BillNumber : payment.PersonalAccountCode,
-					session.GetName() + " " + payment.PersonalAccountCode, session.GetSequenceNo(), BankAccountShort.GetBankAccountShort(payment.OidBankAccount),
-					account.GetOidControlAccount(), baseAmount, moneyIn);
+					note, session.GetSequenceNo(), BankAccountShort.GetBankAccountShort(payment.OidBankAccount),
+					account.GetOidControlAccount(), baseAmount, moneyIn,
+					Difference(session.GetOidCompany(), account.GetOidControlAccount(), sign > 0 ? "8730" : "3730", note, discount, moneyIn)
+					.Concat(Difference(session.GetOidCompany(), account.GetOidControlAccount(), (exchange > 0m) == moneyIn ? "2150" : "2660", note, exchange, moneyIn)).ToArray());
 			}
 			var changed = new List<StoreRecord>();
 			foreach (GeneratePaymentOpenItem item in payment.OpenItems.Where(o => !o.Stop))

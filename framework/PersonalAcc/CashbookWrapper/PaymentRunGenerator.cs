@@ -90,7 +90,7 @@ namespace CashbookWrapper
 			{
 				TermOfPayment term = item.GetTermOfPayment();
 				if (discountDate != null && !discountDate.IsEmpty())
-					goi.DiscountDate = item.GetDocumentDate().ToDateTime();
+					goi.DiscountDate = (item.GetValueDate().IsEmpty() ? item.GetDocumentDate() : item.GetValueDate()).ToDateTime().AddDays(term.GetDiscountDays());
 				goi.DiscountPercent = discountDate == null || discountDate.IsEmpty() ? 0m : item.GetDiscountPercentAt(discountDate);
 			}
 			goi.AmountOfPayment = goi.SettlementAmount - goi.DiscountAmount;
@@ -140,7 +140,7 @@ namespace CashbookWrapper
 					AddError(session, goi, GeneratePaymentErrormessageEnum.GPE_BLOCKED);
 					continue;
 				}
-				if (!IsCreditNote(item, sign) && session.HasMinimumAmountInvoice() && goi.SettlementAmount < session.GetMinimumAmountInvoice().ToDecimal())
+				if (!IsCreditNote(item, sign) && !IsPaymentItem(item) && session.HasMinimumAmountInvoice() && goi.SettlementAmount < session.GetMinimumAmountInvoice().ToDecimal())
 				{
 					AddError(session, goi, GeneratePaymentErrormessageEnum.GPE_BELOW_MINIMUM);
 					continue;
@@ -374,7 +374,7 @@ namespace CashbookWrapper
 			}
 			else
 			{
-				session = ObjectStore.GetAll<GeneratePaymentSession>(s => s.Payments.Any(p => p.ObjectID == filter.GetOidPayment())).FirstOrDefault();
+				session = GeneratePaymentSession.GetGeneratePaymentSession(filter.GetOidGeneratePaymentSession());
 				GeneratePayment payment = session == null ? null : session.Payments.First(p => p.ObjectID == filter.GetOidPayment());
 				if (payment != null)
 					oidPersonalAccount = payment.OidPersonalAccount;

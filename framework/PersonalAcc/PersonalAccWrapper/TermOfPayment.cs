@@ -69,6 +69,12 @@ namespace PersonalAccWrapper
 			return mDays;
 		}
 
+		/// <summary>Days from the value date in which the discount is granted.</summary>
+		public int GetDiscountDays()
+		{
+			return mDiscountDays;
+		}
+
 		public PaymentTypeEnum GetPaymentType()
 		{
 			return mPaymentType;
