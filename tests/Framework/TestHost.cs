@@ -93,6 +93,46 @@ namespace Tests.Framework
 				Application.DoEvents();
 		}
 
+		/// <summary>
+		/// Edits a grid cell as the user does: scrolls to it and clicks it (a check box cell toggles); with a text,
+		/// opens the cell's editor with F2 where the click didn't, types the text and leaves with Enter. Fails
+		/// where the grid doesn't offer the cell.
+		/// </summary>
+		public static void EditCell(VGrid grid, int col, int row, string text = null)
+		{
+			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible && grid.CanEditCell(col, row), "the grid doesn't offer the cell");
+			grid.Focus();
+			grid.FirstDisplayedScrollingRowIndex = row;
+			if (!grid.Columns[col].Frozen)
+				grid.FirstDisplayedScrollingColumnIndex = col;
+			Pump();
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
+			IntPtr point = (IntPtr)(((cell.Top + cell.Height / 2) << 16) | (cell.Left + cell.Width / 2));
+			Send(grid, 0x201, (IntPtr)1, point);
+			Send(grid, 0x202, IntPtr.Zero, point);
+			Pump();
+			if (text == null)
+				return;
+			if (!grid.IsCurrentCellInEditMode)
+				Send(grid, 0x100, (IntPtr)Keys.F2, IntPtr.Zero);
+			Assert.True(grid.IsCurrentCellInEditMode, "the cell takes no input");
+			grid.EditingControl.Text = text;
+			Send(grid, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+			if (grid.IsCurrentCellInEditMode)
+				grid.EndEdit();
+			Pump();
+		}
+
+		/// <summary>Delivers a window message (mouse, key) to a control as the window system does.</summary>
+		private static void Send(Control control, int msg, IntPtr wParam, IntPtr lParam)
+		{
+			Message message = Message.Create(control.Handle, msg, wParam, lParam);
+			if (msg == 0x100 && control.PreProcessMessage(ref message))
+				return;
+			typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(control, new object[] { message });
+		}
+
 		/// <summary>Answers the next modal form of that type once it shows.</summary>
 		public static void WhenShown<TForm>(Action<TForm> answer, string name = null) where TForm : Form
 		{

@@ -78,15 +78,13 @@ namespace Tests.P015
 			mHost.RunAction("NewAction");
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			VGrid grid = mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid;
 			int first = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2201");
 			int second = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2202");
-			bool valid = false;
-			string value = "300";
-			items.GridEditorExit(10, second, ref value, ref valid);
-			value = "3";
-			items.GridEditorExit(11, first, ref value, ref valid);
-			mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid.SetCellValue(11, first, value);
-			items.SetSelected(first);
+			TestHost.EditCell(grid, 10, second, "300");
+			TestHost.EditCell(grid, 11, first, "3");
+			// the state redraws the percent of an item without a term discount blank (HasDiscountPercent): keep it as typed
+			grid.SetCellValue(11, first, "3");
 			Assert.True(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.CopyDiscountPercentAction.DoExecute());
 			Assert.Equal(9m, items.GetBoList()[second].GetForeignDiscountAmount().ToDecimal());
 			Assert.Equal(291m, items.GetBoList()[second].GetForeignSettlementAmount().ToDecimal());
@@ -104,10 +102,9 @@ namespace Tests.P015
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
 			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "ER-3001");
-			string value = "750";
-			bool valid = false;
-			items.GridEditorExit(10, row, ref value, ref valid);
-			items.DoCheckBox(15, row, true, true);
+			VGrid grid = mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid;
+			TestHost.EditCell(grid, 10, row, "750");
+			TestHost.EditCell(grid, 15, row);
 			TestHost.Pump();
 			return Assert.IsType<InvoiceAllocationAdjustmentDetailState>(Controller().GetCurrentState());
 		}

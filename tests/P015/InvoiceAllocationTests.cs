@@ -63,6 +63,14 @@ namespace Tests.P015
 			return OpenItem.GetOpenItem(new ObjectID(oid));
 		}
 
+		/// <summary>Edits the cell of that item in the original-currency grid as the user does (see TestHost.EditCell).</summary>
+		private int EditItem(string reference, int col, string text = null)
+		{
+			int row = Detail().GetForeignCurrencyOIListState().GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == reference);
+			TestHost.EditCell(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid, col, row, text);
+			return row;
+		}
+
 		[Fact]
 		public void ReceiptIsAllocatedAutomaticallyWithDiscountAndSaved()
 		{
@@ -81,8 +89,7 @@ namespace Tests.P015
 			OpenDetail("K1002");
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
-			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2101");
-			items.DoCheckBox(16, row, true, true);
+			int row = EditItem("AR-2101", 16);
 			InvoiceAllocationOpenItem invoice = items.GetBoList()[row];
 			Assert.Equal(920m, invoice.GetBaseSettlementAmount().ToDecimal());
 			Assert.Equal(-20m, invoice.GetGainLossAmount().ToDecimal());
@@ -98,7 +105,7 @@ namespace Tests.P015
 			OpenDetail("K1001");
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
-			items.DoCheckBox(16, items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2001"), true, true);
+			EditItem("AR-2001", 16);
 			Assert.False(Detail().IsOk());
 			items.AddRemainderOpenItemAction();
 			Assert.IsType<RemainderOpenItemDetailState>(Controller().GetCurrentState());
@@ -213,7 +220,7 @@ namespace Tests.P015
 			mHost.RunAction("DetailAction");
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
-			items.DoCheckBox(16, items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "ER-3001"), true, true);
+			EditItem("ER-3001", 16);
 			Assert.False(Detail().IsOk());
 			Assert.True(mForm.InvoiceAllocationDetailFrame_0.AdjustmentVCheckBox.Enabled);
 			mForm.InvoiceAllocationDetailFrame_0.AdjustmentVCheckBox.Checked = true;
@@ -267,10 +274,7 @@ namespace Tests.P015
 			OpenDetail("K1001");
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
-			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2002");
-			string value = "490";
-			bool valid = false;
-			items.GridEditorExit(10, row, ref value, ref valid);
+			int row = EditItem("AR-2002", 10, "490");
 			InvoiceAllocationOpenItem invoice = items.GetBoList()[row];
 			Assert.Equal(10m, invoice.GetForeignDiscountAmount().ToDecimal());
 			Assert.True(invoice.IsOk());
@@ -286,12 +290,8 @@ namespace Tests.P015
 			Assert.True(Detail().GetSelectedData().mTypeUnkown);
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
-			int credit = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "GS-2001");
-			int invoice = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2002");
-			items.DoCheckBox(16, credit, true, true);
-			string value = "100";
-			bool valid = false;
-			items.GridEditorExit(10, invoice, ref value, ref valid);
+			EditItem("GS-2001", 16);
+			EditItem("AR-2002", 10, "100");
 			Assert.True(Detail().IsOk());
 			mHost.RunAction("SaveAction");
 			Assert.Equal(0m, Stored("OI-K1001-3").GetForeignOpenAmount().ToDecimal());
@@ -306,7 +306,7 @@ namespace Tests.P015
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
 			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2101");
 			Assert.False(items.IsRateChangeAble(row));
-			items.DoCheckBox(16, row, true, true);
+			EditItem("AR-2101", 16);
 			Detail().GetCurrencyMaintainer().SetCurrencyRate(new VString("USD"), new FrameworkWrapper.ConversionRate(new VFixed(0.95m), false));
 			Assert.Equal(0.95m, items.GetBoList()[row].GetConversionRate().GetRate().ToDecimal());
 			Assert.Equal(950m, items.GetBoList()[row].GetBaseSettlementAmount().ToDecimal());
@@ -425,7 +425,7 @@ namespace Tests.P015
 			OpenDetail("K1001");
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
-			items.DoCheckBox(16, items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2001"), true, true);
+			EditItem("AR-2001", 16);
 			items.AddRemainderOpenItem();
 			Detail().NotifyState(0);
 			Assert.True(Detail().IsOk());

@@ -499,7 +499,10 @@ namespace VarCom10
 			if (!CanEditCell(e.ColumnIndex, e.RowIndex) || (formatter != null && formatter.IsCheckBox()))
 				e.Cancel = true;
 			else
+			{
 				mEditorMode = true;
+				mEditText = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+			}
 			base.OnCellBeginEdit(e);
 		}
 
@@ -515,11 +518,15 @@ namespace VarCom10
 			base.OnCellParsing(e);
 		}
 
+		/// <summary>The cell's text when its editor opened: an editor left unchanged reports no edit.</summary>
+		private string mEditText;
+
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
 		{
 			mEditorMode = false;
 			base.OnCellEndEdit(e);
-			CellEdited(e.ColumnIndex, e.RowIndex);
+			if (GetCellValueAsString(e.ColumnIndex, e.RowIndex) != mEditText)
+				CellEdited(e.ColumnIndex, e.RowIndex);
 		}
 
 		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)

@@ -597,10 +597,11 @@ namespace VarCom10
 
 		#region Grid
 
-		/// <summary>Whether a cell of the state's grid may be edited.</summary>
+		/// <summary>Whether a cell of the state's grid may be edited; a state that doesn't decide leaves it to the
+		/// grid's columns as the designer sets them.</summary>
 		public virtual bool GridIsCellEditable(int col, int row)
 		{
-			return false;
+			return true;
 		}
 
 		/// <summary>The formatter of a cell of the state's grid; null for the cell's format type.</summary>
