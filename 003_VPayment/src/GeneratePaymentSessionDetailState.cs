@@ -1327,6 +1327,16 @@ namespace VPayment
       }
     }
 
+    /// <summary>The session's bank accounts are checked with the page: a row without a bank account is refused.</summary>
+    public override void CheckValues()
+    {
+      base.CheckValues();
+      if (this.mController.GetPaymentBaseFromType().UsesBankAccounts())
+      {
+        this.mPaymentSessionBankAccountListState.CheckValues();
+      }
+    }
+
     public override void UpdateActions()
     {
       base.UpdateActions();

@@ -29,11 +29,10 @@ namespace Tests.P003
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
 			if (baseDate.HasValue)
 				form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(baseDate.Value));
+			form.VGeneratePaymentSessionDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentSessionDetailFrame1.BankAccounts;
+			TestHost.Pump();
 			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
-			string code = "1200";
-			bool ok = true;
-			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			TestHost.EditCell(form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.Grid, 0, 0, "1200");
 			mHost.RunAction("SaveAction");
 			return form;
 		}

@@ -51,25 +51,28 @@ namespace Tests.P003
 			if (transactionDate.HasValue)
 				frame.TransactionDateDateField.SetDate(new VDate(transactionDate.Value));
 			if (bankAccountCode != null)
-			{
-				frame.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-				var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
-				bool ok = true;
-				accounts.GridEditorExit(0, 0, ref bankAccountCode, ref ok);
-			}
+				AddBankAccount(form, bankAccountCode);
 			mHost.RunAction("SaveAction");
 			return Stored(name);
+		}
+
+		/// <summary>Adds a row on the session's bank-account page (its menu's New) and types the account's code into it (none: the row stays empty).</summary>
+		private static void AddBankAccount(TVPaymentBaseForm form, string code)
+		{
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.BankAccounts;
+			TestHost.Pump();
+			frame.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+			VStateGrid grid = frame.VPaymentSessionBankAccountListFrame1.Grid;
+			if (code != null)
+				TestHost.EditCell(grid, 0, grid.RowCount - 1, code);
 		}
 
 		/// <summary>Names the new session shown, gives it bank account 1200 and saves it.</summary>
 		private void CreateSessionOnPage(TVPaymentBaseForm form, string name)
 		{
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
-			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
-			string code = "1200";
-			bool ok = true;
-			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			AddBankAccount(form, "1200");
 			mHost.RunAction("SaveAction");
 		}
 
@@ -101,6 +104,24 @@ namespace Tests.P003
 			int row = Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid["Grid_column_ReferenceNumber", r].FormattedValue, "ER-4003"));
 			Assert.Equal("4004 Open item is blocked", grid["Grid_column_SequenceNumber", row].FormattedValue + " " + grid["Grid_column_6", row].FormattedValue);
 			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void ASessionsBankAccountRowIsFilledFromItsCodeAndNotSavedEmpty()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Typed accounts";
+			AddBankAccount(form, null);
+			mHost.RunAction("SaveAction");
+			Assert.Contains("Please choose a bank account for each row.", mHost.GetMessages());
+			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
+			VStateGrid grid = form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.Grid;
+			TestHost.EditCell(grid, 0, 0, "1210");
+			Assert.Equal("Sparkasse KoelnBonn EUR 1,000.00 Bank transfer", string.Join(" ", new[] { 1, 5, 8, 9 }.Select(c => grid[c, 0].FormattedValue)));
+			mHost.RunAction("SaveAction");
+			PaymentSessionBankAccount account = Stored("Typed accounts").GetPaymentSessionBankAccount();
+			Assert.Equal("1210 EUR 1000", account.GetBankAccount().Code + " " + account.GetCurrency().Code + " " + account.GetMaxTotalOfPayments().ToDecimal().ToString("0"));
 		}
 
 		[Fact]
@@ -280,11 +301,7 @@ namespace Tests.P003
 			mHost.SetAnswer(DialogResult.No);
 			mHost.RunAction("NewAction");
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run";
-			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
-			string code = "1210";
-			bool ok = true;
-			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			AddBankAccount(form, "1210");
 			mHost.RunAction("SaveAction");
 			Assert.Contains("The payments pass the maximum total of a bank account. Save without the payments past it?", mHost.GetMessages());
 			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
