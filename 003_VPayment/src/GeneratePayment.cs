@@ -103,6 +103,11 @@ namespace VPayment
             mParent.EnableSave();
         }
 
+        /// <summary>The open items are saved with the payments of the page (its Save), not each on its own.</summary>
+        public override void SaveImpl()
+        {
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool SelectedBoAfterLoad()
         {
@@ -195,7 +200,7 @@ namespace VPayment
             // settlement amount; Grid_CellValueChanged subtracts it to get the change passed to
             // the parent. Without this the difference would be taken from a stale value of an
             // earlier row.
-            if (e.ColumnIndex == 21 || e.ColumnIndex == 22 || e.ColumnIndex == 19)
+            if (e.ColumnIndex == 21 || e.ColumnIndex == 22 || e.ColumnIndex == 19 || e.ColumnIndex == 23)
             {
                 // Intialise the old amount of payment before the cell value is changed
                 oldAmountOfPayment = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).AmountOfPayment;
@@ -227,7 +232,16 @@ namespace VPayment
             }
             else if (e.ColumnIndex == 22)
             {
+                // Discount amount changed: the payment is the settlement less the typed discount.
                 changedOK = true;
+                settlementAmount = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SettlementAmount - ((GeneratePaymentOpenItem)mBos[e.RowIndex]).DiscountAmount;
+                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SetAmountOfPayment(settlementAmount, mParent.GetBo(), true);
+            }
+            else if (e.ColumnIndex == 23)
+            {
+                // Amount of payment typed: it is taken as it is (rounded to the currency).
+                changedOK = true;
+                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SetAmountOfPayment(((GeneratePaymentOpenItem)mBos[e.RowIndex]).AmountOfPayment, mParent.GetBo(), true);
             }
             else if (e.ColumnIndex == 19)
             {

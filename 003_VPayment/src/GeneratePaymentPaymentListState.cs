@@ -38,6 +38,9 @@ namespace VPayment
 		//------------------------------------------------------------------------------------
 		private decimal mNewConversionRate = 0;
 
+		/// <summary>Whether the bank-account code was changed in the cell just left (its lookup runs only then, or on F4).</summary>
+		private bool mBankAccountCodeEdited = false;
+
 		//------------------------------------------------------------------------------------
 		// Member mIsPostSinglePayments
 		//------------------------------------------------------------------------------------
@@ -237,10 +240,12 @@ namespace VPayment
 				|| (e.ColumnIndex == 16 && (e.RowIndex < 0 || e.RowIndex >= mBos.Count || !mBos[e.RowIndex].HasForeignPayment));
 		}
 
-		/// <summary>A rate must be a positive number.</summary>
+		/// <summary>A rate must be a positive number; a bank-account code is noted as edited when its text changed.</summary>
 		public void Grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
 			decimal rate;
+			if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+				mBankAccountCodeEdited = Convert.ToString(e.FormattedValue) != Convert.ToString(mGrid[0, e.RowIndex].FormattedValue);
 			if (e.ColumnIndex != 16 || e.RowIndex < 0)
 				return;
 			if (!decimal.TryParse(Convert.ToString(e.FormattedValue), out rate) || rate <= 0)
@@ -764,8 +769,9 @@ namespace VPayment
 				mGrid.CancelEdit();
 				mGrid.InvalidateRow(e.RowIndex);
 			}
-			else if (e.ColumnIndex==0) // BankAccountCode
+			else if (e.ColumnIndex==0 && (e.MustShow || mBankAccountCodeEdited)) // BankAccountCode
 			{
+				mBankAccountCodeEdited = false;
 				if (GetSelectBankAccountShortForm().ShowAccounts(Convert.ToString(e.Value), 
 					mDocumentController.GetCurrentCompany(), BankAccountTypeEnum.BANKACCOUNT_ALL, e.MustShow) == DialogResult.OK)
 				{
@@ -1027,6 +1033,11 @@ namespace VPayment
                         payment.BaseAmount = mController.GetStateHelper().GetBaseCurrency().RoundAmount(newBaseAmount.ToDecimal());
                     }
                 }
+            }
+            else
+            {
+                // A payment in the base currency has its amount as base amount.
+                payment.BaseAmount = payment.Amount;
             }
 
             mParent.SetAskForReassignBankAccounts(true);

@@ -76,6 +76,40 @@ namespace Tests.P003
 			mHost.RunAction("SaveAction");
 		}
 
+		/// <summary>Delivers a window message (mouse, key) to a control as the window system does.</summary>
+		private static void Send(Control control, int msg, IntPtr wParam, IntPtr lParam)
+		{
+			Message message = Message.Create(control.Handle, msg, wParam, lParam);
+			if (msg == 0x100 && control.PreProcessMessage(ref message))
+				return;
+			typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { message });
+		}
+
+		/// <summary>Edits a cell of a proposal's grid as the user does: clicks it, types the text and leaves with Enter (no text: only clicks it).</summary>
+		private static void EditCell(DataGridView grid, int col, int row, string text = null)
+		{
+			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible, "the grid doesn't offer the cell " + col);
+			grid.Focus();
+			grid.FirstDisplayedScrollingRowIndex = row;
+			grid.FirstDisplayedScrollingColumnIndex = col;
+			TestHost.Pump();
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
+			IntPtr point = (IntPtr)(((cell.Top + cell.Height / 2) << 16) | (cell.Left + cell.Width / 2));
+			Send(grid, 0x201, (IntPtr)1, point);
+			Send(grid, 0x202, IntPtr.Zero, point);
+			TestHost.Pump();
+			if (text == null)
+				return;
+			if (!grid.IsCurrentCellInEditMode)
+				Send(grid, 0x100, (IntPtr)Keys.F2, IntPtr.Zero);
+			Assert.True(grid.IsCurrentCellInEditMode, "the cell takes no input");
+			grid.EditingControl.Text = text;
+			Send(grid, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+			if (grid.IsCurrentCellInEditMode)
+				grid.EndEdit();
+			TestHost.Pump();
+		}
+
 		/// <summary>Ticks "free for payment" and saves.</summary>
 		private void Release(TVPaymentBaseForm form)
 		{
@@ -120,6 +154,7 @@ namespace Tests.P003
 			TestHost.EditCell(grid, 0, 0, "1210");
 			Assert.Equal("Sparkasse KoelnBonn EUR 1,000.00 Bank transfer", string.Join(" ", new[] { 1, 5, 8, 9 }.Select(c => grid[c, 0].FormattedValue)));
 			mHost.RunAction("SaveAction");
+			Assert.Equal("1210", grid[0, 0].FormattedValue);
 			PaymentSessionBankAccount account = Stored("Typed accounts").GetPaymentSessionBankAccount();
 			Assert.Equal("1210 EUR 1000", account.GetBankAccount().Code + " " + account.GetCurrency().Code + " " + account.GetMaxTotalOfPayments().ToDecimal().ToString("0"));
 		}
@@ -295,6 +330,49 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void TypedAmountsOfTheOpenItemsMakeThePayment()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Typed amounts");
+			mHost.RunAction("DetailAction");
+			TVGeneratePaymentDetailFrame frame = form.VGeneratePaymentDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.OpenItemTabSheet;
+			TestHost.Pump();
+			DataGridView grid = frame.VGeneratePaymentOpenItemListFrame1.Grid;
+			Func<string, int> row = reference => Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid[9, r].Value, reference));
+			EditCell(grid, 23, row("ER-4001"), "1150");
+			EditCell(grid, 22, row("ER-4002"), "20");
+			EditCell(grid, 9, row("GS-4001"));
+			Assert.Empty(ObjectStore.GetAll<GeneratePaymentOpenItem>());
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Typed amounts").GetGeneratePayments().Single();
+			Assert.Equal("1330.00 1330.00", payment.Amount.ToString("0.00") + " " + payment.BaseAmount.ToString("0.00"));
+		}
+
+		[Fact]
+		public void APaymentAddedByHandNeedsTheBankDataOfTheRun()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			CreateSession(form, "Hand collections");
+			mHost.RunAction("DetailAction");
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
+			{
+				dialog.StartButton.PerformClick();
+				dialog.OpenItemGrid.ClearSelection();
+				for (int i = 0; i < dialog.OpenItemGrid.Rows.Count; i++)
+					dialog.OpenItemGrid.Rows[i].Selected = dialog.OpenItemGrid.GetCellValueAsString(4, i) == "AR-2201";
+				dialog.DialogResult = DialogResult.OK;
+			});
+			form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.AddPersonalAcountAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			GeneratePaymentSession session = Stored("Hand collections");
+			Assert.DoesNotContain(session.GetGeneratePayments(), p => p.PersonalAccountCode == "K1003");
+			Assert.Contains(session.GetGeneratePaymentErrorlists(), e => e.ReferenceNumber == "AR-2201" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
+		}
+
+		[Fact]
 		public void ABankAccountsMaximumTotalIsAskedAboutAndKept()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
@@ -398,12 +476,14 @@ namespace Tests.P003
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			CreateSession(form, "Bank data");
 			mHost.RunAction("DetailAction");
-			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
+			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			grid.CurrentCell = grid[1, 0];
-			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(0, 0, "1210", false));
-			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(20, 0, "HASPA", false));
-			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(22, 0, "200505", false));
+			EditCell(grid, 0, 0);
+			EditCell(grid, 1, 0);
+			Assert.DoesNotContain("Change the bank account of every payment that has the one of this payment?", mHost.GetMessages());
+			EditCell(grid, 0, 0, "1210");
+			EditCell(grid, 20, 0, "HASPA");
+			EditCell(grid, 22, 0, "200505");
 			mHost.RunAction("SaveAction");
 			GeneratePayment payment = Stored("Bank data").GetGeneratePayments().Single();
 			Assert.Equal("1210 BAD-L3000 DE75200505501245126199 20050550 HASPDEHHXXX", payment.BankAccountCode + " " + payment.OidPersonalAccountBankAddress + " " + payment.Iban + " " + payment.BankSortingCode + " " + payment.Swift);

@@ -422,11 +422,13 @@ namespace CashbookWrapper
 
 		/// <summary>
 		/// Adds payments for the open items the user picked (paid from that bank account, caused by the personal
-		/// account the user chose, if any): one payment per payee; the session is stored.
+		/// account the user chose, if any): one payment per payee that has the bank data the run needs (else an error
+		/// of the list); the session is stored.
 		/// </summary>
 		public SortableBindingList<GeneratePayment> AddGeneratePayment(SortableBindingList<GeneratePaymentOpenItem> openItems, string oidBankAccount, string causedBy)
 		{
-			List<GeneratePayment> added = PaymentRunGenerator.BuildPayments(this, openItems.Select(o => new GeneratePaymentOpenItem(o)).ToList(), oidBankAccount);
+			List<GeneratePayment> added = PaymentRunGenerator.BuildPayments(this, openItems.Select(o => new GeneratePaymentOpenItem(o)).ToList(), oidBankAccount)
+				.Where(p => PaymentRunGenerator.HasBankData(this, p)).ToList();
 			foreach (GeneratePayment payment in added)
 				payment.CausedBy = causedBy ?? "";
 			mPayments.AddRange(added);

@@ -177,7 +177,7 @@ namespace CashbookWrapper
 		}
 
 		/// <summary>Whether the payee has what the run needs to pay by bank (a bank address; a SEPA mandate for a SEPA direct debit); else an error.</summary>
-		private static bool HasBankData(GeneratePaymentSession session, GeneratePayment payment)
+		internal static bool HasBankData(GeneratePaymentSession session, GeneratePayment payment)
 		{
 			int kind = session.GetPaymentBaseFromType();
 			if (payment.TypeOfAdvice != PaymentTypeEnum.TOA_Payment && kind != 0)
