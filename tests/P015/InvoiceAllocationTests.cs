@@ -104,10 +104,10 @@ namespace Tests.P015
 		{
 			OpenDetail("K1001");
 			Detail().LoadAllOP(false);
-			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
+			mHost.SetAnswer(DialogResult.No);
 			EditItem("AR-2001", 16);
 			Assert.False(Detail().IsOk());
-			items.AddRemainderOpenItemAction();
+			Assert.True(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.AddRemainderOpenItemAction.DoExecute());
 			Assert.IsType<RemainderOpenItemDetailState>(Controller().GetCurrentState());
 			mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit.Text = "REST-2001";
 			mHost.RunAction("BackAction");
@@ -116,6 +116,7 @@ namespace Tests.P015
 			mHost.RunAction("SaveAction");
 			Assert.Equal(0m, Stored("OI-K1001-4").GetForeignOpenAmount().ToDecimal());
 			Assert.Contains(OpenItem.GetOpenItems("PA-DE01-K1001"), o => o.GetForeignOpenAmount().ToDecimal() == -390m);
+			Assert.Empty(mHost.GetMessages());
 		}
 
 		[Fact]

@@ -109,6 +109,12 @@ namespace VNLAccountOpenItem
 			return mChanged && mTicked.Count > 0;
 		}
 
+		/// <summary>The ticks of every row are saved together: a row change asks nothing.</summary>
+		public override bool GridSetSelected(int row)
+		{
+			return SetSelected(row);
+		}
+
 		/// <summary>Allocates the ticked items (refused when they don't balance).</summary>
 		public override void SaveImpl()
 		{

@@ -97,8 +97,9 @@ namespace VarCom10
 
 		/// <summary>
 		/// Makes a state current: the current one is asked about unsaved changes (it stays when the user
-		/// cancels) and left, the new one's page is shown and the state initialized. Answers whether it changed
-		/// (the current state stays as it is).
+		/// cancels) and left, the new one's page is shown and the state initialized. A child page (one that goes
+		/// back to the current state) works on the current record, so nothing is asked. Answers whether it
+		/// changed (the current state stays as it is).
 		/// </summary>
 		public virtual bool SetState(VState state)
 		{
@@ -106,7 +107,7 @@ namespace VarCom10
 				return false;
 			if (mState != null && mState != state)
 			{
-				if (!mState.CheckChanges())
+				if (state.GetState(StateNavigation.PREVIOUS_STATE) != mState && !mState.CheckChanges())
 					return false;
 				mState.Exit();
 			}

@@ -300,12 +300,13 @@ namespace VarCom10
 			return mBos;
 		}
 
-		/// <summary>The user selected a grid row: asks about unsaved changes, then selects it.</summary>
+		/// <summary>The user selected a grid row: asks about unsaved changes (not in a list on the current state's
+		/// page: its rows belong to that state's record), then selects it.</summary>
 		public override bool GridSetSelected(int row)
 		{
 			if (row == mPos)
 				return true;
-			if (!CheckChanges())
+			if (IsCurrentState() && !CheckChanges())
 				return false;
 			return SetSelected(row);
 		}
@@ -422,10 +423,11 @@ namespace VarCom10
 			return true;
 		}
 
-		/// <summary>New: asks about unsaved changes, then adds a new object and selects it.</summary>
+		/// <summary>New: asks about unsaved changes (not in a list on the current state's page: its rows belong to
+		/// that state's record), then adds a new object and selects it.</summary>
 		public override void Create()
 		{
-			if (!CheckChanges())
+			if (IsCurrentState() && !CheckChanges())
 				return;
 			DoCreate();
 		}
