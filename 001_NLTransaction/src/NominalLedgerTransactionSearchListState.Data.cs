@@ -66,5 +66,13 @@ namespace NLTransaction
 			SetPrintHelper(new VPrintHelper(this, controller));
 			mFrame.SetState(this);
 		}
+
+		/// <summary>New: the search detail starts the posting as New on the detail page does (date and financial year preset).</summary>
+		public override void Create()
+		{
+			VState detail = GetState(StateNavigation.NEXT_STATE);
+			if (detail != null && mDocumentController.SetState(detail))
+				detail.Create();
+		}
 	}
 }

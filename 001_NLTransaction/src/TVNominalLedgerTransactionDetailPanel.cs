@@ -174,8 +174,8 @@ namespace NLTransaction
 			// VPanel1
 			// 
 			this.VPanel1.Controls.Add(this.ValueDatePanel);
-			this.VPanel1.Controls.Add(this.VPanel3);
 			this.VPanel1.Controls.Add(this.PuraIvaPanel);
+			this.VPanel1.Controls.Add(this.VPanel3);
 			this.VPanel1.Controls.Add(this.CorrectionDocumentVPanel);
 			this.VPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.VPanel1.Location = new System.Drawing.Point(0, 33);

@@ -245,6 +245,11 @@ namespace NLTransaction
 			{
 				if (!oid.IsEmpty())
 				{
+					// The posting opens in its own company, whether or not the caller named it (COMPANY=).
+					string oidCompany = NomledgerWrapper.NominalLedgerTransaction.GetTransaction(oid.ToString()).GetOidCompany();
+					int companyIndex = FirmaComboBox.GetCompanies().FindIndex(c => c.ObjectID == oidCompany);
+					if (companyIndex >= 0)
+						mNominalLedgerTransactionController.SetCurrentCompanyIndex(companyIndex);
 					mNominalLedgerTransactionListState.SetOidTransaction(oid);
 					mNominalLedgerTransactionListState.Initialize();
 					mNominalLedgerTransactionListState.InitializeBatchFromBooking();

@@ -67,6 +67,8 @@ namespace NLTransaction
 				VTransactionSearchListFrame1, mDocumentController);
 
 			VTransactionSearchListFrame1.SetState(mTransactionSearchListState);
+			// The dialog has no toolbar: its search is started and stopped by the frame's own buttons.
+			VTransactionSearchListFrame1.StartStopVPanel.Visible = true;
 			
 			mDocumentController.AddState(mTransactionSearchListState);
 			if (mTransactionSearchListState != null)

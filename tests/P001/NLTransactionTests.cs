@@ -82,12 +82,6 @@ namespace Tests.P001
 			mForm.mNominalLedgerTransactionDetailState.DocumentTypeComboBoxExit();
 		}
 
-		/// <summary>Clicks a button (also one on a page the window system doesn't show).</summary>
-		private static void Click(Button button)
-		{
-			typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
-		}
-
 		private static List<NominalLedgerTransaction> Stored()
 		{
 			return NominalLedgerTransaction.GetTransactions(new ObjectID("CO-GB01"));
@@ -207,6 +201,8 @@ namespace Tests.P001
 			Assert.True(both.Single(t => !t.IsReversal()).GetNominalTransactionBase().IsCancelled());
 			Assert.Equal(120m, (decimal)both.Single(t => t.IsReversal()).GetEntries()[0].GetCredit());
 			Assert.False(List().IsCancellable());
+			int row = List().GetBoList().FindIndex(t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-7" && !t.IsReversal());
+			Assert.Equal(new[] { 1m.ToString("N2"), "", 1m.ToString("N2") }, new[] { 10, 11, 12 }.Select(c => mForm.VNominalLedgerTransactionListFrame1.Grid.GetCellValueAsString(c, row)));
 		}
 
 		[Fact]
@@ -231,7 +227,7 @@ namespace Tests.P001
 			Assert.Same(Search(), Controller().GetCurrentState());
 			Assert.Empty(Search().GetBoList());
 			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2026-02-01";
-			Click(mForm.VTransactionSearchListFrame1.StartButton);
+			mHost.RunAction("ReloadAction");
 			Assert.Equal(new[] { "2602", "2603" }, Search().GetBoList().Select(t => (string)t.GetSequenceNumber()));
 			Assert.False(mForm.StopAction.Enabled);
 			Search().SetSelected(0);
@@ -249,7 +245,28 @@ namespace Tests.P001
 				Assert.Same(form.mNominalLedgerTransactionDetailState, form.GetDocumentController().GetCurrentState());
 				Assert.Equal("2602", form.NominalLedgerTransactionDetailFrame_0.SequenceNumberEdit.Text);
 				Assert.Equal("BAT-GB01-1", form.mNominalLedgerTransactionBatchListState.GetSelected().GetStoreOid());
+				TVNominalLedgerTransactionForm other = host.OpenView<TVNominalLedgerTransactionForm>("OID=NLT-PL01-1");
+				Assert.Equal("PL01", other.FirmaComboBox.Text.Split(' ')[0]);
+				Assert.Equal("PL-RENT-05", other.NominalLedgerTransactionDetailFrame_0.ReferenceEdit.Text);
+				Assert.Equal("2026", other.NominalLedgerTransactionDetailFrame_0.VTransactionDateFinancialYearPanel1.FinancialYearComboBox.Text);
 			}
+		}
+
+		[Fact]
+		public void NewOnTheSearchPageStartsAPosting()
+		{
+			mForm.SearchAction.DoExecute();
+			mHost.RunAction("NewAction");
+			Assert.Same(mForm.mNominalLedgerTransactionSearchDetailState, Controller().GetCurrentState());
+			TVNominalLedgerTransactionDetailPanel page = mForm.NominalLedgerTransactionDetailFrame_1;
+			Assert.True(page.ReferenceEdit.Enabled);
+			Assert.Equal("2026", page.VTransactionDateFinancialYearPanel1.FinancialYearComboBox.Text);
+			page.ReferenceEdit.Text = "R-17";
+			SetLine(page.NominalAccountSplitPanel1, 0, "7500", "40", "");
+			SetLine(page.NominalAccountSplitPanel1, 1, "1200", "", "40");
+			mForm.mNominalLedgerTransactionSearchDetailState.EnableSave();
+			mHost.RunAction("SaveAction");
+			Assert.Contains(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-17");
 		}
 
 		[Fact]
@@ -299,6 +316,47 @@ namespace Tests.P001
 			Assert.False(mForm.ActionCallArchive.Enabled);
 		}
 
+		/// <summary>Leaves a field for the next one, as Tab does (its Leave handler runs).</summary>
+		private static void Leave(Control field)
+		{
+			field.Focus();
+			field.FindForm().SelectNextControl(field, true, true, true, true);
+			TestHost.Pump();
+		}
+
+		/// <summary>The rows (cells) of the report written last whose name starts so.</summary>
+		private List<string[]> Report(string name)
+		{
+			string file = System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")).Where(r => System.IO.Path.GetFileName(r).StartsWith(name)).OrderBy(r => System.IO.File.GetLastWriteTimeUtc(r)).Last();
+			return System.IO.File.ReadAllLines(file).Select(l => l.Split('\t')).ToList();
+		}
+
+		[Fact]
+		public void TotalsAndPrintsTheBatchWithTaxLinesInTheBaseCurrency()
+		{
+			Enter("2026-12-14", "PUR-331", "5000", "2100", "300", "360");
+			Page().TaxTypeComboBox.SelectedIndex = 1;
+			Leave(Page().TaxTypeComboBox);
+			Page().NominalAccountSplitPanel1.Grid.Rows[0].Cells[TVNominalLedgerSplitPanel.COL_TAXCODE].Value = "S-IN";
+			mHost.RunAction("SaveAction");
+			Enter("2026-12-14", "US-INV-9", "7500", "1200", "250");
+			Page().CurrencyComboBox.SelectedIndex = Page().CurrencyComboBox.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("USD"));
+			Leave(Page().CurrencyComboBox);
+			mHost.RunAction("SaveAction");
+			Assert.Empty(mMessages);
+			mHost.RunAction("BackAction");
+			List().SetSelected(List().GetBoList().FindIndex(t => t.GetNominalTransactionBase().GetReferenceNumber() == "PUR-331"));
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("PrintAction");
+			Assert.Equal(new[] { "2201", "", "60", "0" }, Report("NLPostingDocument").Single(r => r[0] == "2201").Select(c => c.Length > 0 && char.IsDigit(c[0]) ? decimal.Parse(c).ToString("0.##") : c));
+			mHost.RunAction("BackAction");
+			mHost.RunAction("BackAction");
+			Assert.Equal(560m.ToString("N2"), mForm.BatchListPanel1.Grid.GetCellValueAsString(TVBatchListPanel.COL_DEBIT, 0));
+			Assert.Equal(560m.ToString("N2"), mForm.BatchListPanel1.Grid.GetCellValueAsString(TVBatchListPanel.COL_CREDIT, 0));
+			mForm.PrintBatchAction.DoExecute();
+			Assert.Equal(new[] { "Total", "2", "560.00", "560.00" }, Report("NLBatchJournal").Last());
+		}
+
 		[Fact]
 		public void AllocatesBalancingOpenItems()
 		{
@@ -306,7 +364,7 @@ namespace Tests.P001
 			mForm.VTransactionSearchListFrame1.ReferenceNumberEdit.Text = "";
 			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2025-03-01";
 			mForm.VTransactionSearchListFrame1.ToTranscationDateDateField.Text = "2025-03-01";
-			Click(mForm.VTransactionSearchListFrame1.StartButton);
+			mHost.RunAction("ReloadAction");
 			Assert.True(mForm.NLAllocationAction.DoExecute());
 			VNLAccountOpenItem.NLAllocationListState allocation = mForm.mNLAllocationFormHelper.GetAllocationListState();
 			Assert.Same(allocation, Controller().GetCurrentState());
@@ -362,20 +420,31 @@ namespace Tests.P001
 			Assert.Equal("CO-DE01", (string)NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).Single().GetOidCompany());
 		}
 
+		/// <summary>Clicks a button where the user sees it: the shown control on top at its middle must be the button.</summary>
+		private static void ClickWhereShown(Button button)
+		{
+			System.Drawing.Point point = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
+			Control at = button.FindForm(), child;
+			while ((child = at.GetChildAtPoint(at.PointToClient(point), GetChildAtPointSkip.Invisible)) != null)
+				at = child;
+			Assert.Same(button, at);
+			button.PerformClick();
+			TestHost.Pump();
+		}
+
 		[Fact]
 		public void LinksAPuraIvaInvoiceOrCreditNote()
 		{
 			SelectCompany("ES01");
-			Assert.True(Page().PuraIvaPanel.Visible);
 			Enter("2026-12-13", "R-15", "4930", "1200", "121");
 			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-ES01")).Single());
 			WhenShown<VInvoiceOrCreditNoteTransaction.TVSearchTransactionDialog>(dialog =>
 			{
 				Assert.Equal(new[] { "FV-2026-7", "FR-2026-1" }, dialog.GetTransactions().Select(t => (string)t.GetReferenceNumber()));
 				dialog.SetSelected(1);
-				dialog.DialogResult = DialogResult.OK;
+				ClickWhereShown(dialog.OkButton);
 			});
-			mForm.mNominalLedgerTransactionDetailState.PuraIvaEditPanelButtonClick();
+			ClickWhereShown(Page().PuraIvaEditPanel.Controls.OfType<Button>().Single());
 			Assert.Equal("FR-2026-1", Page().PuraIvaEditPanel.Text);
 			mHost.RunAction("SaveAction");
 			NominalLedgerTransaction posted = NominalLedgerTransaction.GetTransactions(new ObjectID("CO-ES01")).Single();
@@ -386,17 +455,16 @@ namespace Tests.P001
 		public void LinksTheCorrectedPosting()
 		{
 			SelectCompany("PL01");
-			Assert.True(Page().CorrectionDocumentVPanel.Visible);
 			Enter("2026-12-13", "R-16", "4210", "1200", "100");
 			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-PL01")).Single());
 			Page().HasCorrectionDocumentVCheckBox.Checked = true;
 			WhenShown<TVSearchNLTransactionDialog>(dialog =>
 			{
-				Click(dialog.VTransactionSearchListFrame1.StartButton);
-				dialog.DialogResult = DialogResult.OK;
+				ClickWhereShown(dialog.VTransactionSearchListFrame1.StartButton);
+				ClickWhereShown(dialog.OkButton);
 			});
 			Page().CorrectionDocumentVEditPanel.Text = "PL-RENT";
-			mForm.mNominalLedgerTransactionDetailState.CorrectionDocumentEditPanelButtonClick();
+			ClickWhereShown(Page().CorrectionDocumentVEditPanel.Controls.OfType<Button>().Single());
 			Assert.Equal("PL-RENT-05", Page().CorrectionDocumentVEditPanel.Text);
 			mHost.RunAction("SaveAction");
 			NominalLedgerTransaction posted = NominalLedgerTransaction.GetTransactions(new ObjectID("CO-PL01")).Single(t => t.GetStoreOid() != "NLT-PL01-1");

@@ -109,7 +109,7 @@ namespace NomledgerWrapper
 
 		/// <summary>
 		/// The batch journal as a report: a line per posting (sequence number, date, reference, note, debit and
-		/// credit of its lines) and the batch's totals.
+		/// credit of its lines and tax lines in the base currency) and the batch's totals.
 		/// </summary>
 		public VPrintCallback Print(ReportExportFormatEnum format)
 		{
@@ -120,7 +120,7 @@ namespace NomledgerWrapper
 			{
 				NominalTransactionBase header = transaction.GetNominalTransactionBase();
 				callback.AddRow(header.GetSequenceNumber(), header.GetTransactionDate(), header.GetReferenceNumber(), header.GetNote(),
-					transaction.GetEntries().Sum(e => (decimal)e.GetDebit()), transaction.GetEntries().Sum(e => (decimal)e.GetCredit()));
+					TransactionWithBatchTotals.BaseSum(transaction, e => e.GetDebit()), TransactionWithBatchTotals.BaseSum(transaction, e => e.GetCredit()));
 			}
 			TransactionWithBatchTotals totals = new TransactionWithBatchTotals(this);
 			callback.AddRow("Total", totals.GetCount(), totals.GetDebitTotal(), totals.GetCreditTotal());

@@ -157,7 +157,7 @@ namespace NomledgerWrapper
 				header.SetFinancialYear(null);
 			else
 				header.SetFinancialYear(ObjectStore.Get<FinancialYear>(mOidFinancialYear));
-			header.SetTotal(new VFixed(mEntries.Sum(e => (decimal)e.GetDebit())));
+			header.SetTotal(new VFixed(mEntries.Concat(mTaxEntries).Sum(e => (decimal)e.GetDebit())));
 			return header;
 		}
 
@@ -306,7 +306,7 @@ namespace NomledgerWrapper
 				mCreatorId = Priravio.Instance().GetUser().ObjectID;
 			if (!GetIsUnfinished())
 				CheckPosting();
-			mHeader.SetTotal(new VFixed(mEntries.Sum(e => (decimal)e.GetDebit())));
+			mHeader.SetTotal(new VFixed(mEntries.Concat(mTaxEntries).Sum(e => (decimal)e.GetDebit())));
 			if (mHeader.HasForeignCurrencyRate())
 			{
 				ForeignCurrencyRate rate = mHeader.GetForeignCurrencyRate();

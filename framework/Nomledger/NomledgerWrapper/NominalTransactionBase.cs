@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BaseWrapper;
 using FrameworkWrapper;
 
@@ -175,7 +176,7 @@ namespace NomledgerWrapper
 			mJournalized = !mJournalNumber.IsEmpty();
 		}
 
-		/// <summary>The posting's total (its debit sum) in the posting's currency.</summary>
+		/// <summary>The posting's total (the debit sum of its lines and tax lines) in the posting's currency.</summary>
 		public VFixed GetTotal()
 		{
 			return mTotal;
@@ -282,7 +283,7 @@ namespace NomledgerWrapper
 
 		/// <summary>
 		/// The posting document as a report: a header row (reference, sequence number, dates, note) and, unless
-		/// the type is NONE, one row per line of the stored posting whose header it is.
+		/// the type is NONE, one row per line and tax line of the stored posting whose header it is.
 		/// </summary>
 		public VPrintCallback Print(PrintDocumentTypeEnum type, ReportExportFormatEnum format)
 		{
@@ -291,7 +292,7 @@ namespace NomledgerWrapper
 			NominalLedgerTransaction transaction = mOid.Length == 0 ? null : ObjectStore.Get<NominalLedgerTransaction>(mOid);
 			if (transaction != null && type != PrintDocumentTypeEnum.NONE)
 			{
-				foreach (NominalLedgerEntry entry in transaction.GetEntries())
+				foreach (NominalLedgerEntry entry in transaction.GetEntries().Concat(transaction.GetTaxEntries()))
 					callback.AddRow(entry.GetAccountCode(), entry.GetDescription(), entry.GetDebit(), entry.GetCredit());
 			}
 			return callback;

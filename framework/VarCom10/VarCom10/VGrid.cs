@@ -705,6 +705,8 @@ namespace VarCom10
 				return (decimal)value;
 			if (value is int || value is long || value is double || value is float || value is short)
 				return Convert.ToDecimal(value);
+			if (value is bool)
+				return (bool)value ? 1 : 0;
 			decimal number;
 			return TryParseDecimal(value.ToString(), out number) ? number : 0;
 		}
