@@ -755,6 +755,7 @@ namespace VPayment
             this.ExtraMenu.Name = "ExtraMenu";
             this.ExtraMenu.Size = new System.Drawing.Size(200, 24);
             this.ExtraMenu.TabIndex = 0;
+            this.ExtraMenu.Visible = false;
             // 
             // TVAdvancePaymentForm
             // 
@@ -762,6 +763,7 @@ namespace VPayment
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(792, 442);
+            this.Controls.Add(this.ExtraMenu);
             this.Controls.Add(this.VPageControlWithoutTabs1);
             this.Controls.Add(this.BoStatusBar);
             this.Controls.Add(this.ActionList1);

@@ -189,6 +189,8 @@ namespace VPayment
                 BACSPrintAction.Enabled = (mAdvancePaymentSessionListState.IsBACSPrintActionEnabled()) && !mAdvancePaymentSessionDetailState.IsPrintStopActionEnabled();
                 bool flag = mAdvancePaymentSessionListState.IsBACSAdvicePrintActionEnabled();
                 BACSSettlementAdvicePrintAction.Enabled = flag;
+                // The host's Print prints the settlement advice (DoPrint), so it follows that action.
+                SetPrint(flag);
                 // Margins can be edited whenever cheque printing would be enabled or the
                 // settlement advice can be printed. Because of this, the action stays usable
                 // during a running print when settlement advice is available.

@@ -167,6 +167,51 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void OpeningTheFirstPaymentOfANewSessionStoresNoBlankPayment()
+		{
+			mHost.RunAction("NewAction");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Type(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, frame.VBankAccountBalancePanel.AccountEditPanel, "1200");
+			frame.NameEdit.Text = "Advance September";
+			frame.VAdvancePaymentListFrame1.NewAction.DoExecute();
+			frame.VAdvancePaymentListFrame1.DetailAction.DoExecute();
+			Assert.Equal(DateTime.Today, mForm.VAdvancePaymentDetailFrame1.DocumentDateEdit.GetDate());
+			Assert.Equal("EUR", mForm.VAdvancePaymentDetailFrame1.CurrencyText.Text);
+			mHost.RunAction("BackAction");
+			Assert.Empty(Stored("Advance September").GetAdvancePayments());
+		}
+
+		[Fact]
+		public void TheRemittanceAdviceIsPrintedFromTheExtraMenuAndThePrintButton()
+		{
+			CreateSessionWithTwoPayments("Advance October");
+			Raise(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox, "OnClick");
+			mHost.RunAction("SaveAction");
+			var extra = (ToolStripMenuItem)mHost.GetMainForm().MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "E&xtra");
+			extra.DropDownItems.Cast<ToolStripItem>().Single(i => i.Name == "BACSSettlementAdviceMenuItem").PerformClick();
+			Assert.True(Stored("Advance October").GetRemittanceAdvice().GetOK());
+			Assert.True(mHost.RunAction("PrintAction"));
+			Assert.Equal(2, Directory.GetFiles(Path.Combine(mHost.GetDataFolder(), "reports"), "SettlementAdvice-*.txt").Length);
+			Assert.Contains("L3000\tHamburger Stahl GmbH\tAV-1 \t250.00\t\tEUR\tLetter", Report("SettlementAdvice"));
+		}
+
+		[Fact]
+		public void ASuppliersAdvanceStandsOnItsAccountUnderItsNumber()
+		{
+			CreateSession("Advance November");
+			AddPayment("L3001", "300", "AV-7", beforeSave: frame => Raise(frame.SequenceNumberEdit, "OnEnter"));
+			mHost.RunAction("BackAction");
+			Raise(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox, "OnClick");
+			mHost.RunAction("SaveAction");
+			mForm.PostPaymentsAction.DoExecute();
+			OpenItem advance = OpenItem.GetOpenItems("PA-DE01-L3001").Single(o => (string)o.GetReferenceNumber() == "AV-7");
+			Assert.Equal(new[] { "300", "AP0001" }, new[] { advance.GetBaseOpenAmount().ToDecimal().ToString(), (string)advance.GetSequenceNumber() });
+			NomledgerWrapper.NominalLedgerTransaction posting = ObjectStore.GetAll<NomledgerWrapper.NominalLedgerTransaction>(t => (string)t.GetSequenceNumber() == "AP0001").Single();
+			Assert.Contains(posting.GetEntries(), e => (string)e.GetOidPersonalAccount() == "PA-DE01-L3001" && e.GetDebit().ToDecimal() == 300m);
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
 		public void APaymentOfNothingIsRefused()
 		{
 			CreateSession("Advance May");

@@ -144,6 +144,11 @@ namespace NomledgerWrapper
 			return mOidPersonalAccount;
 		}
 
+		public void SetOidPersonalAccount(ObjectID oidPersonalAccount)
+		{
+			mOidPersonalAccount = new ObjectID(oidPersonalAccount);
+		}
+
 		public void Dispose()
 		{
 		}

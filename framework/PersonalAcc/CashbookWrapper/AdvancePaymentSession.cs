@@ -66,12 +66,16 @@ namespace CashbookWrapper
 
 		/// <summary>
 		/// Stores the session with its payments under the company; each new payment gets its key, and a new payment
-		/// that took the next cash-book number of its document type moves that numbering on.
+		/// that took the next cash-book number of its document type moves that numbering on. A new payment is stored
+		/// only as the checks of its page allow (a document date, an amount above zero, the payee's name: Payment/10004,
+		/// 10005, 10007); one not filled in yet (a row just added to the list) stays new in the session, out of the store.
 		/// </summary>
 		public void Commit(CompanyShort company)
 		{
 			if (company != null && mOidCompany.Length == 0)
 				mOidCompany = company.ObjectID;
+			List<AdvancePayment> payments = mAdvancePayments;
+			mAdvancePayments = payments.Where(p => !p.IsNew() || (p.GetDocumentDate() != DateTime.MinValue && p.GetAmount().ToDecimal() > 0m && p.GetPersonalAccountName().Length != 0)).ToList();
 			var mappings = new List<StoreRecord>();
 			foreach (AdvancePayment payment in mAdvancePayments.Where(p => p.IsNew()))
 			{
@@ -84,7 +88,14 @@ namespace CashbookWrapper
 				}
 			}
 			mappings.Insert(0, this);
-			ObjectStore.Commit(mappings.ToArray());
+			try
+			{
+				ObjectStore.Commit(mappings.ToArray());
+			}
+			finally
+			{
+				mAdvancePayments = payments;
+			}
 		}
 
 		/// <summary>The cash-book numbering of the payment's document type in the financial year of its date, or null.</summary>

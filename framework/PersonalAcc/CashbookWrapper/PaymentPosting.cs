@@ -38,9 +38,12 @@ namespace CashbookWrapper
 			return entry;
 		}
 
-		/// <summary>Posts money between the bank account and the other account (out: a payment; in: a collection).</summary>
+		/// <summary>
+		/// Posts money between the bank account and the other account (out: a payment; in: a collection), under the
+		/// sequence number given (else the next one of the document type), the other line on the personal account given.
+		/// </summary>
 		private static void Post(string oidCompany, FinancialYear year, VDate date, string reference, string note, DocumentType documentType,
-			BankAccountShort bankAccount, string oidOtherAccount, decimal amount, bool moneyIn)
+			BankAccountShort bankAccount, string oidOtherAccount, decimal amount, bool moneyIn, string sequenceNumber = "", string oidPersonalAccount = "")
 		{
 			if (bankAccount == null || bankAccount.OidNominalAccount.Length == 0)
 				throw new VException("Payment", "The payment has no bank account with a nominal account.", 10010);
@@ -51,6 +54,7 @@ namespace CashbookWrapper
 			header.SetFinancialYear(year);
 			header.SetReferenceNumber(new VString(reference));
 			header.SetNote(new VString(note));
+			header.SetSequenceNumber(new VString(sequenceNumber));
 			if (documentType != null)
 				header.SetDocumentType(documentType);
 			var transaction = new NominalLedgerTransaction();
@@ -61,6 +65,7 @@ namespace CashbookWrapper
 				Entry(bankAccount.OidNominalAccount, note, moneyIn ? amount : 0m, moneyIn ? 0m : amount),
 				Entry(oidOtherAccount, note, moneyIn ? 0m : amount, moneyIn ? amount : 0m)
 			});
+			transaction.GetEntries()[1].SetOidPersonalAccount(new ObjectID(oidPersonalAccount));
 			transaction.Commit();
 			bankAccount.Balance += moneyIn ? amount : -amount;
 			ObjectStore.Commit(bankAccount);
@@ -109,15 +114,32 @@ namespace CashbookWrapper
 			payment.ToPost = false;
 		}
 
-		/// <summary>Posts one advance payment at its document date to its personal account's control account or its nominal account.</summary>
+		/// <summary>
+		/// Posts one advance payment at its document date, under its sequence number, to its personal account's control
+		/// account (the line on the personal account, where the advance then stands as an open payment item) or to its
+		/// nominal account.
+		/// </summary>
 		internal static void PostAdvancePayment(AdvancePaymentSession session, AdvancePayment payment)
 		{
 			VDate date = payment.GetDocumentDate() == DateTime.MinValue ? VDate.Today() : new VDate(payment.GetDocumentDate());
-			string oidOther = payment.HasPersonalAccount()
-				? (PersonalAccountShort.GetPersonalAccountShort(payment.GetOidPersonalAccount()) ?? new PersonalAccountShort()).GetOidControlAccount()
-				: payment.GetOidNominalAccount();
-			Post(session.GetOidCompany(), YearOf(session.GetOidCompany(), null, date), date, payment.GetReferenceNumber(), session.GetName() + " " + (string)payment.GetReferenceNumber(),
-				ObjectStore.Get<DocumentType>(payment.GetOidDocumentType()), session.GetPaymentSessionBankAccount().GetBankAccount(), oidOther, payment.GetAmount().ToDecimal(), false);
+			PersonalAccountShort account = payment.HasPersonalAccount() ? PersonalAccountShort.GetPersonalAccountShort(payment.GetOidPersonalAccount()) ?? new PersonalAccountShort() : null;
+			string oidOther = account != null ? account.GetOidControlAccount() : payment.GetOidNominalAccount();
+			FinancialYear year = YearOf(session.GetOidCompany(), null, date);
+			Post(session.GetOidCompany(), year, date, payment.GetReferenceNumber(), session.GetName() + " " + (string)payment.GetReferenceNumber(),
+				ObjectStore.Get<DocumentType>(payment.GetOidDocumentType()), session.GetPaymentSessionBankAccount().GetBankAccount(), oidOther, payment.GetAmount().ToDecimal(), false,
+				payment.GetSequenceNumber(), payment.GetOidPersonalAccount());
+			if (account != null)
+			{
+				OpenItem advance = OpenItem.Create(account, OpenItemTypeEnum.PERSONAL_ACCOUNT_PAYMENT_OPEN_ITEM_TYPE, date, payment.GetOidCurrency(), payment.GetOidCurrency(),
+					new FrameworkWrapper.ConversionRate(), payment.GetAmount().ToDecimal(), payment.GetAmount().ToDecimal());
+				advance.SetTransactionType(TransactionTypeEnum.CASH);
+				advance.SetReferenceNumber(payment.GetReferenceNumber());
+				advance.SetSequenceNumber(payment.GetSequenceNumber());
+				advance.SetNote(new VString(session.GetName()));
+				advance.SetFinancialYear(year);
+				advance.SetPaymentType(payment.GetTypeOfAdvice());
+				ObjectStore.Commit(advance);
+			}
 			payment.SetIsPosted(true);
 		}
 	}

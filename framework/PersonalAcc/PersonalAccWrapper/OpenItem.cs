@@ -106,9 +106,11 @@ namespace PersonalAccWrapper
 		public string GetOidPersonalAccount() { return mOidPersonalAccount; }
 		public OpenItemTypeEnum GetOpenItemType() { return mOpenItemType; }
 		public TransactionTypeEnum GetTransactionType() { return mTransactionType; }
+		public void SetTransactionType(TransactionTypeEnum value) { mTransactionType = value; }
 		public VString GetReferenceNumber() { return new VString(mReferenceNumber); }
 		public void SetReferenceNumber(VString value) { mReferenceNumber = value ?? ""; }
 		public VString GetSequenceNumber() { return new VString(mSequenceNumber); }
+		public void SetSequenceNumber(VString value) { mSequenceNumber = value ?? ""; }
 		public VString GetProcessId() { return new VString(mProcessId); }
 		public void SetProcessId(VString value) { mProcessId = value ?? ""; }
 		public VString GetNote() { return new VString(mNote); }
