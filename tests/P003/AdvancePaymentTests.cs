@@ -144,11 +144,13 @@ namespace Tests.P003
 		public void AReleasedSessionIsPrintedWrittenPostedAndClosed()
 		{
 			CreateSessionWithTwoPayments("Advance April");
+			AddPayment("L3001", "120", "AV-6", beforeSave: cheque => cheque.TypeOfAdviceComboBox.SelectedItem = "Cheque");
+			mHost.RunAction("BackAction");
 			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
 			Raise(frame.FreeForPaymentOKCheckBox, "OnClick");
 			mHost.RunAction("SaveAction");
 			mForm.ChequeAction.DoExecute();
-			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t250.00\tEUR\t1200"));
+			Assert.Equal(new[] { "Berliner Papier AG\t120.00\tEUR\t1200" }, Report("Cheque").Skip(2).Select(l => l.Substring(l.IndexOf('\t') + 1)).ToArray());
 			mForm.BACSPrintAction.DoExecute();
 			Assert.Contains("1200\tTotal\t2\t\t\t\t\t330.00\t", Report("BACSReport"));
 			mForm.BacsAction.DoExecute();
@@ -156,7 +158,7 @@ namespace Tests.P003
 			Assert.StartsWith("0128AGK37070060", dtaus[0]);
 			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
 			mForm.PostPaymentsAction.DoExecute();
-			Assert.Equal(49670m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
+			Assert.Equal(49550m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
 			mForm.CloseAction.DoExecute();
 			frame.NoteMemo.Text = "paid";
 			mHost.RunAction("SaveAction");

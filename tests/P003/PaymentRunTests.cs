@@ -231,10 +231,10 @@ namespace Tests.P003
 			CreateSession(form, "Printed run");
 			Release(form);
 			form.ChequeAction.DoExecute();
-			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t1400.00\tEUR"));
+			Assert.DoesNotContain(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH"));
 			Assert.True(Stored("Printed run").GetCheques().GetOK());
 			form.PrintBillReverseAction.DoExecute();
-			Assert.Contains(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH\t1400.00"));
+			Assert.DoesNotContain(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH"));
 			form.BACSPrintAction.DoExecute();
 			Assert.Contains(Report("BACSReport"), l => l.StartsWith("1200\tL3000"));
 			form.BACSSettlementAdvicePrintAction.DoExecute();

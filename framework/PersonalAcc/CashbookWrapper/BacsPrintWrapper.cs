@@ -27,7 +27,7 @@ namespace CashbookWrapper
 		{
 			var callback = new VPrintCallback("BACSReport", ReportExportFormatEnum.PDF);
 			foreach (PaymentSession session in sessions)
-				foreach (var account in session.GetPayments().GroupBy(p => p.BankAccountCode))
+				foreach (var account in session.GetTransfers().GroupBy(p => p.BankAccountCode))
 				{
 					foreach (GeneratePayment p in account)
 						callback.AddRow(account.Key, p.PersonalAccountCode, p.PersonalAccountName, p.Iban, p.Swift, p.BankSortingCode, p.BankAccountNumber, Amount(p.Amount), p.CurrencyCode);
@@ -41,7 +41,7 @@ namespace CashbookWrapper
 			var callback = new VPrintCallback("DtausAccompanyingNotice", ReportExportFormatEnum.PDF);
 			foreach (PaymentSession session in sessions)
 			{
-				List<GeneratePayment> payments = session.GetPayments();
+				List<GeneratePayment> payments = session.GetTransfers();
 				callback.AddRow(session.GetName(), "Count", payments.Count);
 				callback.AddRow(session.GetName(), "Total", Amount(payments.Sum(p => p.Amount)));
 				callback.AddRow(session.GetName(), "Sum of account numbers", payments.Sum(p => PaymentFileExport.Digits(p.BankAccountNumber)));

@@ -3,7 +3,7 @@ using BaseWrapper;
 namespace CashbookWrapper
 {
 	/// <summary>
-	/// Prints the reverse bills of payment sessions through the report engine: one bill per payment, due at the
+	/// Prints the reverse bills of payment sessions through the report engine: one bill per bill payment, due at the
 	/// base payment date, at the margins; sets the sessions' "cheques printed" step (a reverse bill is printed like a cheque).
 	/// </summary>
 	public class BillPrintWrapper : PaymentPrintWrapper
@@ -14,7 +14,7 @@ namespace CashbookWrapper
 
 		public VPrintCallback GetPrintReverseBill(int left, int top)
 		{
-			return Print("ReverseBill", left, top);
+			return Print("ReverseBill", left, top, FrameworkWrapper.PaymentTypeEnum.PAYMENTTYPE_BILL);
 		}
 	}
 }

@@ -3,7 +3,7 @@ using BaseWrapper;
 namespace CashbookWrapper
 {
 	/// <summary>
-	/// Prints the cheques of payment sessions through the report engine: one cheque per payment, dated at the
+	/// Prints the cheques of payment sessions through the report engine: one cheque per cheque payment, dated at the
 	/// base payment date, at the margins; sets the sessions' "cheques printed" step.
 	/// </summary>
 	public class ChequePrintWrapper : PaymentPrintWrapper
@@ -14,7 +14,7 @@ namespace CashbookWrapper
 
 		public VPrintCallback GetPrintJasper(int left, int top)
 		{
-			return Print("Cheque", left, top);
+			return Print("Cheque", left, top, FrameworkWrapper.PaymentTypeEnum.PAYMENTTYPE_CHEQUE);
 		}
 	}
 }

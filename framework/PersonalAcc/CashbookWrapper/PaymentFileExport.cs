@@ -13,8 +13,9 @@ namespace CashbookWrapper
 	/// <summary>
 	/// Writes the bank files of payment runs, one per session and company bank account: a SEPA XML file (pain.001
 	/// credit transfer, or pain.008 direct debit for collections) when the session generates SEPA, else a BACS file
-	/// (British companies) or a DTAUS file (the others), one fixed-width record per payment. The files hold only
-	/// the fields the payments have. Writing a session's files sets its "file created" (Bacs) step.
+	/// (British companies) or a DTAUS file (the others), one fixed-width record per payment; a file takes the payments
+	/// whose type of advice is the run's transfer (no cheques, bills, slips or cash). The files hold only the fields
+	/// the payments have. Writing a session's files sets its "file created" (Bacs) step.
 	/// </summary>
 	public static class PaymentFileExport
 	{
@@ -60,7 +61,7 @@ namespace CashbookWrapper
 			bool sepa = generate != null ? generate.GetGenerateSEPA() : advance != null && advance.GetGenerateSEPA();
 			CompanyShort company = CompanyShort.GetCompanyShort(session.GetOidCompany());
 			string name = session.GetName().Length == 0 ? "payments" : session.GetName().Replace(' ', '_');
-			foreach (IGrouping<string, GeneratePayment> account in session.GetPayments().GroupBy(p => p.OidBankAccount))
+			foreach (IGrouping<string, GeneratePayment> account in session.GetTransfers().GroupBy(p => p.OidBankAccount))
 			{
 				BankAccountShort bankAccount = BankAccountShort.GetBankAccountShort(account.Key) ?? new BankAccountShort();
 				List<GeneratePayment> payments = account.ToList();

@@ -133,6 +133,12 @@ namespace CashbookWrapper
 			return payments;
 		}
 
+		/// <summary>The payments that go into the bank file: those whose type of advice is the run's transfer (not cheques, bills, slips or cash).</summary>
+		internal List<GeneratePayment> GetTransfers()
+		{
+			return GetPayments().Where(p => p.TypeOfAdvice == FrameworkWrapper.PaymentTypeEnum.TOA_Payment).ToList();
+		}
+
 		public bool IsPrinted()
 		{
 			GeneratePaymentSession session = GetGeneratePaymentSession();

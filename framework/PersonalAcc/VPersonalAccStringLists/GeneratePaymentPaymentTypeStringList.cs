@@ -12,6 +12,8 @@ namespace VPersonalAccStringLists
 		public GeneratePaymentPaymentTypeStringList()
 		{
 			Add("Bank transfer", PaymentTypeEnum.TOA_Payment);
+			Add("Cheque", PaymentTypeEnum.PAYMENTTYPE_CHEQUE);
+			Add("Bill of exchange", PaymentTypeEnum.PAYMENTTYPE_BILL);
 			Add("Payment by slip", PaymentTypeEnum.PAYMENTTYPE_PAYMENTBYSLIP);
 			Add("Cash", PaymentTypeEnum.PaymentTypeCash);
 			Add("Undefined", PaymentTypeEnum.PaymentTypeUNDEF);

@@ -12,6 +12,7 @@ namespace VPersonalAccStringLists
 		public GenerateRePaymentTypeStringList()
 		{
 			Add("Bank transfer", PaymentTypeEnum.TOA_Payment);
+			Add("Cheque", PaymentTypeEnum.PAYMENTTYPE_CHEQUE);
 			Add("Cash", PaymentTypeEnum.PaymentTypeCash);
 			Add("Undefined", PaymentTypeEnum.PaymentTypeUNDEF);
 		}

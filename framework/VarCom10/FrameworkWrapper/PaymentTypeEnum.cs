@@ -12,6 +12,8 @@ namespace FrameworkWrapper
 		TOA_Payment,
 		PAYMENTTYPE_PAYMENTBYSLIP,
 		eValue_CashLedger,
-		eValue_Exemption
+		eValue_Exemption,
+		PAYMENTTYPE_CHEQUE,
+		PAYMENTTYPE_BILL
 	}
 }
