@@ -123,6 +123,16 @@ namespace Tests.Framework
 			Pump();
 		}
 
+		/// <summary>Types a text into a field key by key as the user does (the field may refuse a key).</summary>
+		public static void TypeText(Control field, string text)
+		{
+			field.Focus();
+			field.Text = "";
+			foreach (char c in text)
+				Send(field, 0x102, (IntPtr)c, IntPtr.Zero);
+			Pump();
+		}
+
 		/// <summary>Delivers a window message (mouse, key) to a control as the window system does.</summary>
 		private static void Send(Control control, int msg, IntPtr wParam, IntPtr lParam)
 		{

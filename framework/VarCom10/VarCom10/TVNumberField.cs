@@ -55,7 +55,7 @@ namespace VarCom10
 
 		public void SetFixed(VFixed value)
 		{
-			SetDecimal(value == null ? 0 : value.ToDecimal(), IntegerOnly ? 0 : DecimalPlaces);
+			SetDecimal(value == null ? 0 : value.ToDecimal());
 		}
 
 		public void SetInt(int value)
@@ -65,7 +65,17 @@ namespace VarCom10
 
 		public void SetDecimal(decimal value)
 		{
-			SetDecimal(value, IntegerOnly ? 0 : DecimalPlaces);
+			SetDecimal(value, PlacesOf(value));
+		}
+
+		/// <summary>The decimal places a number is shown with: none where IntegerOnly; else DecimalPlaces, or
+		/// where that is 0 the places the value has (at least 2: cents are kept).</summary>
+		private int PlacesOf(decimal value)
+		{
+			if (IntegerOnly || DecimalPlaces > 0)
+				return IntegerOnly ? 0 : DecimalPlaces;
+			int places = (decimal.GetBits(value / 1.000000000000000000000000000m)[3] >> 16) & 0xFF;
+			return places == 0 ? 0 : Math.Max(2, places);
 		}
 
 		/// <summary>Shows the typed number in the field's format.</summary>
@@ -94,7 +104,7 @@ namespace VarCom10
 			string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 			bool allowed = char.IsControl(c) || char.IsDigit(c)
 				|| (!PositiveValuesOnly && c == '-')
-				|| (!IntegerOnly && DecimalPlaces > 0 && (c.ToString() == separator || c == '.' || c == ','));
+				|| (!IntegerOnly && (c.ToString() == separator || c == '.' || c == ','));
 			if (!allowed)
 				e.Handled = true;
 			base.OnKeyPress(e);
