@@ -107,6 +107,17 @@ namespace NLTransaction
         }
 
         /// <summary>
+        /// Starts a new posting on the detail page, as its New does (New on the search page): the page shows
+        /// the list's posting, or a new one when there is none, and a shown stored posting makes way for a new one.
+        /// </summary>
+        public void CreateOnDetailPage()
+        {
+            NominalLedgerTransactionDetailState detail = mForm.mNominalLedgerTransactionDetailState;
+            if (SetState(detail) && (detail.GetBo() == null || !detail.GetBo().IsNew()))
+                detail.Create();
+        }
+
+        /// <summary>
         /// @short	Is search action enabled?
         /// 
         /// Search action is enabled when the current state has a search state to go to.

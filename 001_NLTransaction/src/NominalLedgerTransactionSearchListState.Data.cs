@@ -67,12 +67,16 @@ namespace NLTransaction
 			mFrame.SetState(this);
 		}
 
-		/// <summary>New: the search detail starts the posting as New on the detail page does (date and financial year preset).</summary>
+		/// <summary>
+		/// New on the search page starts the posting on the detail page, as New there does (the search detail
+		/// shows found postings and creates none); a search list that isn't the view's page creates as a list does.
+		/// </summary>
 		public override void Create()
 		{
-			VState detail = GetState(StateNavigation.NEXT_STATE);
-			if (detail != null && mDocumentController.SetState(detail))
-				detail.Create();
+			if (IsCurrentState())
+				((NominalLedgerTransactionController)mDocumentController).CreateOnDetailPage();
+			else
+				base.Create();
 		}
 	}
 }

@@ -257,14 +257,12 @@ namespace Tests.P001
 		{
 			mForm.SearchAction.DoExecute();
 			mHost.RunAction("NewAction");
-			Assert.Same(mForm.mNominalLedgerTransactionSearchDetailState, Controller().GetCurrentState());
-			TVNominalLedgerTransactionDetailPanel page = mForm.NominalLedgerTransactionDetailFrame_1;
-			Assert.True(page.ReferenceEdit.Enabled);
-			Assert.Equal("2026", page.VTransactionDateFinancialYearPanel1.FinancialYearComboBox.Text);
-			page.ReferenceEdit.Text = "R-17";
-			SetLine(page.NominalAccountSplitPanel1, 0, "7500", "40", "");
-			SetLine(page.NominalAccountSplitPanel1, 1, "1200", "", "40");
-			mForm.mNominalLedgerTransactionSearchDetailState.EnableSave();
+			Assert.Same(mForm.mNominalLedgerTransactionDetailState, Controller().GetCurrentState());
+			Assert.True(Page().ReferenceEdit.Enabled);
+			Assert.Equal("2026", Page().VTransactionDateFinancialYearPanel1.FinancialYearComboBox.Text);
+			Page().ReferenceEdit.Text = "R-17";
+			SetLine(Page().NominalAccountSplitPanel1, 0, "7500", "40", "");
+			SetLine(Page().NominalAccountSplitPanel1, 1, "1200", "", "40");
 			mHost.RunAction("SaveAction");
 			Assert.Contains(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-17");
 		}
