@@ -550,6 +550,8 @@ namespace VCostingQuantity
 					int b = colCount - (firstEmptyCol+1);
 					valueToFill = mFrame.DistributionGrid.GetCellValueAsFixed(firstEmptyCol,start).ToDecimal() / (decimal)b;
 				}
+				// Each period gets the share as it shows, rounded: 8.33 of 100.
+				valueToFill = Math.Round(valueToFill, mDecimalPlaces, MidpointRounding.AwayFromZero);
 			}
 
 			decimal newSum = 0;
@@ -559,14 +561,13 @@ namespace VCostingQuantity
 				{
 					mFrame.DistributionGrid.SetCellValue(i, start, valueToFill);
 
-					// Each period is summed as it will show after rounding. With 2 decimals that
-					// is 8.33 × 12 = 99.96.
+					// Each period is summed as it shows. With 2 decimals that is 8.33 × 12 = 99.96.
 					newSum += Math.Round(valueToFill, mDecimalPlaces, MidpointRounding.AwayFromZero);
 				}
 			}
 			// The rounding remainder goes into the last period so that the periods add up to the
 			// entered total. In the example the remainder is 0.04, so the last cell becomes
-			// 8.3733…, shown as 8.37, and 11 × 8.33 + 8.37 = 100.00.
+			// 8.37, and 11 × 8.33 + 8.37 = 100.00.
 			if(firstEmptyCol == 1 && mFrame.AverageComboBox.SelectedIndex == 1)
 			{
 				decimal firstCell = mFrame.DistributionGrid.GetCellValueAsFixed(firstEmptyCol,start).ToDecimal();

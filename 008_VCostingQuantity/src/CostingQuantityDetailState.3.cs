@@ -277,12 +277,13 @@ namespace VCostingQuantity
 
 			if( iDataCol == 1 )
 			{
-				// The last row holds the remainder that is still unallocated. When a distribute
-				// value is set, the colour means: lime if nothing is left (0), red if too much was
-				// allocated (below 0), yellow if some is still open (above 0).
+				// The last row shows the colour of the remainder that is still unallocated (the
+				// footer's second row). When a distribute value is set, the colour means: lime if
+				// nothing is left (0), red if too much was allocated (below 0), yellow if some is
+				// still open (above 0).
 				if(iDataRow == iRowCount -1 && mFrame.DistributeValueNumberField.GetDecimal() != iZero )
 				{
-					distributeValue = mFrame.DistributionGrid.GetCellValueAsFixed(iDataCol, iDataRow).ToDecimal();
+					distributeValue = mFrame.SumCCGrid.GetCellValueAsFixed(iDataCol, 1).ToDecimal();
 					if(distributeValue == iZero)
 					{
                         e.CellStyle.BackColor = Color.Lime;

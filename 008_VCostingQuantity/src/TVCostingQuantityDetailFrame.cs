@@ -82,6 +82,12 @@ namespace VCostingQuantity
 
 		private TTntAction Action(string name, string caption, EventHandler execute)
 		{
+			return Action(name, caption, execute, mToolPanel);
+		}
+
+		/// <summary>An action with its button on that tool panel.</summary>
+		private TTntAction Action(string name, string caption, EventHandler execute, Control tools)
+		{
 			TTntAction action = new TTntAction();
 			action.ID = name;
 			action.Text = caption;
@@ -90,7 +96,7 @@ namespace VCostingQuantity
 			button.Text = caption;
 			button.AutoSize = true;
 			button.Click += delegate { if (action.Enabled) action.DoExecute(); };
-			mToolPanel.Controls.Add(button);
+			tools.Controls.Add(button);
 			return action;
 		}
 
@@ -211,23 +217,26 @@ namespace VCostingQuantity
 			CCGroupVEditPanel = new TVEditPanel();
 			CUGroupVEditPanel = new TVEditPanel();
 			CTGroupVEditPanel = new TVEditPanel();
-			VGridCC = AmountGrid(TabSheetCC, VCheckBoxAlleKST, "All cost centres", CCGroupVEditPanel);
-			VGridCU = AmountGrid(TabSheetCU, VCheckBoxAlleKTR, "All cost units", CUGroupVEditPanel);
-			VGridCT = AmountGrid(TabSheetCT, VCheckBoxAlleKOA, "All cost types", CTGroupVEditPanel);
+			FlowLayoutPanel ccTools, cuTools, ctTools;
+			VGridCC = AmountGrid(TabSheetCC, VCheckBoxAlleKST, "All cost centres", CCGroupVEditPanel, out ccTools, "Group", "Code", "Description");
+			VGridCU = AmountGrid(TabSheetCU, VCheckBoxAlleKTR, "All cost units", CUGroupVEditPanel, out cuTools, "Group", "Code", "Description");
+			VGridCT = AmountGrid(TabSheetCT, VCheckBoxAlleKOA, "All cost types", CTGroupVEditPanel, out ctTools, "Group", "Account", "Code", "Description");
 			Row(TabSheetCT, "With direct costs", VCheckBoxMitEK);
+			VGridCT.BringToFront();
 			TabSheetErmittlung.Controls.Add(PageControl3);
-			ActionAmountAddCC = new TTntAction();
-			ActionAmountRemoveCC = new TTntAction();
-			ActionAmountAddCU = new TTntAction();
-			ActionAmountRemoveCU = new TTntAction();
-			ActionAddCTForAmount = new TTntAction();
-			ActionRemoveCTForAmount = new TTntAction();
-			ActionAmountAddCC.Execute += delegate { if (mState != null) mState.AddCCForAmount(); };
-			ActionAmountRemoveCC.Execute += delegate { if (mState != null) mState.RemoveCCForAmount(); };
-			ActionAmountAddCU.Execute += delegate { if (mState != null) mState.AddCUForAmount(); };
-			ActionAmountRemoveCU.Execute += delegate { if (mState != null) mState.RemoveCUForAmount(); };
-			ActionAddCTForAmount.Execute += delegate { if (mState != null) mState.AddCTForAmount(); };
-			ActionRemoveCTForAmount.Execute += delegate { if (mState != null) mState.RemoveCTForAmount(); };
+			ActionAmountAddCC = Action("ActionAmountAddCC", "Add cost centres", delegate { if (mState != null) mState.AddCCForAmount(); }, ccTools);
+			ActionAmountRemoveCC = Action("ActionAmountRemoveCC", "Remove cost centres", delegate { if (mState != null) mState.RemoveCCForAmount(); }, ccTools);
+			ActionAmountAddCU = Action("ActionAmountAddCU", "Add cost units", delegate { if (mState != null) mState.AddCUForAmount(); }, cuTools);
+			ActionAmountRemoveCU = Action("ActionAmountRemoveCU", "Remove cost units", delegate { if (mState != null) mState.RemoveCUForAmount(); }, cuTools);
+			ActionAddCTForAmount = Action("ActionAddCTForAmount", "Add cost types", delegate { if (mState != null) mState.AddCTForAmount(); }, ctTools);
+			ActionRemoveCTForAmount = Action("ActionRemoveCTForAmount", "Remove cost types", delegate { if (mState != null) mState.RemoveCTForAmount(); }, ctTools);
+			// the group panels: the button picks a group, a typed text is looked up on leaving
+			CCGroupVEditPanel.OnButtonClick += delegate { if (mState != null) mState.SelectCostCentreFrom(true); };
+			CUGroupVEditPanel.OnButtonClick += delegate { if (mState != null) mState.SelectCostUnitFrom(true); };
+			CTGroupVEditPanel.OnButtonClick += delegate { if (mState != null) mState.SelectCTFrom(true); };
+			CCGroupVEditPanel.OnPanelExit += delegate { if (mState != null) mState.SelectCostCentreFrom(false); };
+			CUGroupVEditPanel.OnPanelExit += delegate { if (mState != null) mState.SelectCostUnitFrom(false); };
+			CTGroupVEditPanel.OnPanelExit += delegate { if (mState != null) mState.SelectCTFrom(false); };
 
 			// analysis codes and chart
 			AnalysisFilterPanel1 = new TAnalysisFilterPanel();
@@ -243,8 +252,20 @@ namespace VCostingQuantity
 			chartControlCostCentres = new TVChartControl();
 			chartControlCostCentres.Dock = DockStyle.Fill;
 			TabSheetChart.Controls.Add(chartControlCostCentres);
-			TabSheetChart.Enter += delegate { TabSheetChart.Controls.Add(chartControlCostCentres); };
-			TabSheetChartCU.Enter += delegate { TabSheetChartCU.Controls.Add(chartControlCostCentres); };
+			// a chart page shows the chart of the current cost centre or cost unit row
+			PageControl1.SelectedIndexChanged += delegate
+			{
+				if (PageControl1.SelectedTab == TabSheetChart)
+				{
+					TabSheetChart.Controls.Add(chartControlCostCentres);
+					if (mState != null) mState.MakeSumChartMirrorCC();
+				}
+				else if (PageControl1.SelectedTab == TabSheetChartCU)
+				{
+					TabSheetChartCU.Controls.Add(chartControlCostCentres);
+					if (mState != null) mState.MakeSumChartMirrorCU();
+				}
+			};
 
 			// edits go to the state
 			foreach (Control c in new Control[] { CodeEdit, DescriptionEdit, NotesMemo, DecPlacesNumberField, FromDateField, ToDateField })
@@ -297,13 +318,23 @@ namespace VCostingQuantity
 			return grid;
 		}
 
-		private VGrid AmountGrid(Control page, TVCheckBox all, string allText, TVEditPanel group)
+		private VGrid AmountGrid(Control page, TVCheckBox all, string allText, TVEditPanel group, out FlowLayoutPanel tools, params string[] headers)
 		{
 			VGrid grid = new VGrid();
 			grid.Dock = DockStyle.Fill;
+			grid.ColumnCount = headers.Length;
+			for (int i = 0; i < headers.Length; i++)
+				grid.SetHeaderText(i, headers[i]);
 			page.Controls.Add(grid);
+			tools = new FlowLayoutPanel();
+			tools.Dock = DockStyle.Top;
+			tools.Height = 32;
+			page.Controls.Add(tools);
+			tools.BringToFront();
 			Row(page, "Group", group);
 			Row(page, allText, all);
+			// the grid fills what the rows above leave (docked last)
+			grid.BringToFront();
 			return grid;
 		}
 	}

@@ -476,7 +476,7 @@ namespace VCostingQuantity
 			//YearViewButton
 			//
 			this.ActionList1.SetAction(this.YearViewButton, this.YearViewAction);
-			this.YearViewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.YearViewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.YearViewButton.Image = ((System.Drawing.Image)(resources.GetObject("YearViewButton.Image")));
 			this.YearViewButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.YearViewButton.Name = "YearViewButton";

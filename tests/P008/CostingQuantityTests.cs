@@ -125,11 +125,6 @@ namespace Tests.P008
 				&& k.AreaType == area && k.OidPlanVariant == oidPlanVariant).SingleOrDefault();
 		}
 
-		private static TTntAction Action(TVCostingQuantityForm form, string name)
-		{
-			return (TTntAction)typeof(TVCostingQuantityForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-		}
-
 		[Fact]
 		public void ListsQuantitiesByFilter()
 		{
@@ -259,9 +254,9 @@ namespace Tests.P008
 			EnterCC(0, 1, 100);
 			mHost.RunAction("SaveAction");
 			List<decimal> periods = Key("KM-HRS", "KJ-2026", CostingAreaTypeEnum.Actual).CostCentreDistributions[0].Quantities;
-			Assert.Equal(8.33m, Math.Round(periods[0], 2));
-			Assert.Equal(8.37m, Math.Round(periods[11], 2));
-			Assert.Equal(100m, periods.Sum(p => Math.Round(p, 2)));
+			Assert.Equal(8.33m, periods[0]);
+			Assert.Equal(8.37m, periods[11]);
+			Assert.Equal(100m, periods.Sum());
 			// the average shows the mean of the periods
 			Detail().AverageComboBox.SelectedIndex = 0;
 			mForm.mCostingQuantityDetailState.AverageValueChecked();
@@ -468,11 +463,70 @@ namespace Tests.P008
 			Assert.Equal(new decimal[] { 0, 0, 12000, 11000 }, key.CostCentreDistributions.Single(d => d.CCCode == "1000").Quantities.Take(4));
 		}
 
+		/// <summary>Clicks the button of that text on the page, as the user does.</summary>
+		private static void ClickButton(Control page, string text)
+		{
+			Button button = Buttons(page).Single(b => b.Text == text);
+			Assert.True(button.Visible && button.Enabled, text);
+			button.PerformClick();
+			TestHost.Pump();
+		}
+
+		private static IEnumerable<Button> Buttons(Control parent)
+		{
+			return parent.Controls.OfType<Button>().Concat(parent.Controls.Cast<Control>().SelectMany(Buttons));
+		}
+
+		/// <summary>Picks the group of that code in the hierarchy dialog's tree.</summary>
+		private static void PickGroup(TSelectCCHierarchyForm d, string hierarchy, string group)
+		{
+			TreeNode root = d.TreeView1.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(hierarchy));
+			root.Expand();
+			// a click on the group's image checks it
+			TreeNode node = root.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(group));
+			var click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.Left - 8, node.Bounds.Top + node.Bounds.Height / 2, 0);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d.TreeView1, new object[] { click });
+			Assert.True(d.OkButton.Enabled, "checked");
+			d.OkButton.PerformClick();
+		}
+
+		[Fact]
+		public void AddsAndRemovesExplicitCostCentresUnitsAndGroupsOfTheAmountRule()
+		{
+			Open("MAT");
+			Detail().PageControl1.SelectedTab = Detail().TabSheetErmittlung;
+			Detail().PageControl3.SelectedTab = Detail().TabSheetCC;
+			Run(() => ClickButton(Detail().TabSheetCC, "Add cost centres"),
+				On<TVTinyCCForm>(d => Pick(d.ItemsGrid, d.Button1, d.OkButton, "2000", "3000")));
+			List<string> shown = Enumerable.Range(0, Detail().VGridCC.GetRowCount()).Select(r => Detail().VGridCC.GetCellValueAsString(1, r)).ToList();
+			Assert.Equal(new[] { "2000", "3000" }, shown.OrderBy(c => c));
+			Detail().VGridCC.SelectRow(shown.IndexOf("3000"));
+			ClickButton(Detail().TabSheetCC, "Remove cost centres");
+			Assert.Equal("2000", Detail().VGridCC.GetCellValueAsString(1, 0));
+			Assert.Equal(1, Detail().VGridCC.GetRowCount());
+			Detail().PageControl3.SelectedTab = Detail().TabSheetCU;
+			Run(() => ClickButton(Detail().TabSheetCU, "Add cost units"),
+				On<TVTinyCUForm>(d => Pick(d.ItemsGrid, d.StartButton, d.OkButton, "K100")));
+			// the cost-type group: the group panel's button
+			Detail().PageControl3.SelectedTab = Detail().TabSheetCT;
+			Run(() => ClickButton(Detail().CTGroupVEditPanel, "..."), On<TSelectCCHierarchyForm>(d => PickGroup(d, "KOA-STD", "PERS")));
+			Assert.Equal("KOA-STD -> PERS", Detail().CTGroupVEditPanel.Text);
+			mHost.RunAction("SaveAction");
+			Amount amount = Key("KM-MAT", "KJ-2026", CostingAreaTypeEnum.Actual).Amount;
+			Assert.Equal(new[] { "2000" }, amount.CostCentreBases.Select(c => c.Code));
+			Assert.Equal(new[] { "K100" }, amount.CostUnitShorts.Select(c => c.Code));
+			Assert.Equal("KG-PERS", amount.OidCostTypeGroup);
+		}
+
 		[Fact]
 		public void ShowsTheYearViewAndDrillsDownIntoAYear()
 		{
 			Open("HRS");
-			Assert.True(Action(mForm, "YearViewAction").DoExecute());
+			// the toolbar's year view button (shown by its text, having no image)
+			var button = (ToolStripButton)mForm.ClientToolBar.Items["YearViewButton"];
+			Assert.True(button.Available && button.Enabled);
+			Assert.True(button.Image != null || button.DisplayStyle != ToolStripItemDisplayStyle.Image, "nothing to show");
+			button.PerformClick();
 			TestHost.Pump();
 			Assert.Same(mForm.mCostingQuantityYearListState, mForm.GetDocumentController().GetCurrentState());
 			DataGridView grid = mForm.VCostingQuantityYearListFrame1.GridCC;
@@ -504,16 +558,41 @@ namespace Tests.P008
 		}
 
 		[Fact]
+		public void ColoursTheTargetByTheRemainder()
+		{
+			// 1320 + 1080 of the target 2400: nothing remains, the last row is lime
+			Open("HRS");
+			Detail().PageControl1.SelectedTab = Detail().TabSheetDistribution;
+			TestHost.Pump();
+			Assert.Equal(0m, Detail().SumCCGrid.GetCellValueAsFixed(1, 1).ToDecimal());
+			VGrid grid = Detail().DistributionGrid;
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, grid.GetRowCount() - 1, false);
+			using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+			{
+				grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+				Assert.Equal(System.Drawing.Color.Lime.ToArgb(), bitmap.GetPixel(cell.Left + 2, cell.Top + 2).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void ChartsARowsPeriodValues()
 		{
 			Open("HRS");
+			// the row chosen on the distribution page, then the chart page
+			Detail().PageControl1.SelectedTab = Detail().TabSheetDistribution;
 			Detail().DistributionGrid.CurrentCell = Detail().DistributionGrid[0, 1];
-			mForm.mCostingQuantityDetailState.MakeSumChartMirrorCC();
-			Assert.Equal(2, Detail().PageControl1.ActivePageIndex);
+			Detail().PageControl1.SelectedTab = Detail().TabSheetChart;
+			TestHost.Pump();
 			Assert.StartsWith("HRS - 2026", Detail().chartControlCostCentres.ChartTitleText);
 			var series = (List<VBusinessGraphics.TVBarChartSeries>)typeof(VBusinessGraphics.TVChartControl).GetField("mSeries", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Detail().chartControlCostCentres);
 			Assert.Equal(2, series.Count);
 			Assert.Equal(90d, series[1].ChartValues[0].Value);
+			// the cost unit chart: the cost unit row's periods
+			Detail().PageControl1.SelectedTab = Detail().TabSheetChartCU;
+			TestHost.Pump();
+			Assert.EndsWith("K100 - Order Alpha", Detail().chartControlCostCentres.ChartTitleText);
+			Assert.Same(Detail().TabSheetChartCU, Detail().chartControlCostCentres.Parent);
+			Assert.Equal(100d, series.Single().ChartValues[0].Value);
 		}
 	}
 }

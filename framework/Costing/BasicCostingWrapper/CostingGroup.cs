@@ -7,7 +7,7 @@ namespace BasicCostingWrapper
     /// A group (folder) of a costing hierarchy: below the hierarchy's root (empty parent) or below another group.
     /// Items are placed in a group through their OidCostingGroups.
     /// </summary>
-    public class CostingGroup : StoreRecord, System.IDisposable
+    public class CostingGroup : StoreRecord, BWObjectStruct, System.IDisposable
     {
         private string mOidHierarchy = "";
         private string mOidParentGroup = "";
