@@ -17,8 +17,9 @@ namespace VFormulaSession
 		{
 			if (mBo == null)
 				return;
-			if (mFromYears == null || mFromYears.Count == 0)
-				LoadYears();
+			// the years of the current company (another one's may be left from before a company change); a
+			// company without one stops below with its message, and a session is not saved without a year
+			LoadYears();
 			mFrame.NameVEdit.Text = mBo.CodeSession;
 			mFrame.ReferenceNoVEdit.Text = mBo.ReferenceNumber;
 			mFrame.BookingTextVEdit.Text = mBo.Description;

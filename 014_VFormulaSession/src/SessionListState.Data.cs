@@ -33,6 +33,13 @@ namespace VFormulaSession
 
 		public override FormulaSessionCallback GetCallback()
 		{
+			// a company without a costing year has no sessions: the list shows empty
+			if (mFromYears.Count == 0)
+			{
+				FormulaSessionCallback none = new FormulaSessionCallback();
+				none.Finish();
+				return none;
+			}
 			return FormulaSession.GetFormulaSessions(GetFilter());
 		}
 

@@ -76,14 +76,40 @@ namespace Tests.P014
 			Assert.Equal("2026", mForm.VSessionDetailFrame1.YearFromVComboBox.Text);
 		}
 
+		private void SwitchTo(string company)
+		{
+			VDocumentController controller = mForm.GetDocumentController();
+			controller.SetCurrentCompanyIndex(controller.GetCompanyComboBox().GetCompanies().FindIndex(c => c.Code == company));
+			TestHost.Pump();
+		}
+
 		[Fact]
 		public void ACompanyWithoutCostingYearIsRefusedWithAMessage()
 		{
-			VDocumentController controller = mForm.GetDocumentController();
-			controller.SetCurrentCompanyIndex(controller.GetCompanyComboBox().GetCompanies().FindIndex(c => c.Code == "DE02"));
-			TestHost.Pump();
+			SwitchTo("DE02");
 			Assert.Equal("The company has no costing year", mHost.GetMessages().Last());
-			Assert.Equal("DE02", controller.GetCurrentCompany().Code);
+			Assert.Equal("DE02", mForm.GetDocumentController().GetCurrentCompany().Code);
+			// its list shows empty
+			int shown = mHost.GetMessages().Count;
+			Assert.True(mHost.RunAction("ReloadAction"));
+			Assert.Equal(shown, mHost.GetMessages().Count);
+			Assert.Empty(mForm.mSessionListState.Get_mBos());
+		}
+
+		[Fact]
+		public void ANewSessionOfACompanyWithoutCostingYearIsNotStoredWithAnothersYear()
+		{
+			// FS-MAR of DE01 seen, then a new session in DE02
+			mForm.VSessionListFrame1.Grid.SelectRow(0);
+			Assert.True(mHost.RunAction("DetailAction"));
+			Assert.Equal("FS-MAR", mForm.VSessionDetailFrame1.NameVEdit.Text);
+			Assert.True(mHost.RunAction("BackAction"));
+			SwitchTo("DE02");
+			Assert.True(mHost.RunAction("NewAction"));
+			mForm.VSessionDetailFrame1.NameVEdit.Text = "FS-X";
+			mHost.RunAction("SaveAction");
+			Assert.Equal("The session needs a costing year.", mHost.GetMessages().Last());
+			Assert.Empty(ObjectStore.GetAll<FormulaSession>(s => s.OidCompany == "CO-DE02"));
 		}
 	}
 }
