@@ -190,6 +190,20 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void ANewSessionProposesAllDueInvoicesAndDownPaymentsOnlyWhenAsked()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			Assert.False(frame.VCheckBoxDownPayment.Checked);
+			frame.VCheckBoxDownPayment.Checked = true;
+			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
+			CreateSessionOnPage(form, "Down payments");
+			GeneratePayment payment = Stored("Down payments").GetGeneratePayments().Single();
+			Assert.Equal("K2000 AZ-5003 250", payment.PersonalAccountCode + " " + payment.GeneratePaymentOpenItems.Single().ReferenceNumber + " " + payment.Amount.ToString("0"));
+		}
+
+		[Fact]
 		public void TheMinimumInvoiceAmountLeavesReceiptsAlone()
 		{
 			var form = mHost.OpenView<TVDirectDebitForm>();
@@ -281,7 +295,7 @@ namespace Tests.P003
 			form.CollectionsAction.DoExecute();
 			string[] dtaus = File.ReadAllLines(mSavedFiles.Single());
 			Assert.StartsWith("0128ALK", dtaus[0]);
-			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
+			Assert.Equal(new[] { 187, 187 }, dtaus.Where(l => l.StartsWith("0187C")).Select(l => l.Length).ToArray());
 			form.NoticeAction.DoExecute();
 			Assert.Contains(Report("DtausAccompanyingNotice"), l => l == "Collections March\tTotal\t2150.00");
 			form.PostCollectionsAction.DoExecute();
@@ -406,9 +420,17 @@ namespace Tests.P003
 			Assert.Contains(Report("BACSReport"), l => l.StartsWith("1200\tL3000"));
 			form.BACSSettlementAdvicePrintAction.DoExecute();
 			Assert.Contains(Report("SettlementAdvice"), l => l.StartsWith("L3000\tHamburger Stahl GmbH\tER-4001\t1200.00"));
-			WhenShown<TVProposalPrintOptionsDlg>(dialog => dialog.DialogResult = DialogResult.OK);
+			WhenShown<TVProposalPrintOptionsDlg>(dialog =>
+			{
+				dialog.PrintTaxCodesCheckBox.Checked = dialog.PrintAccountNotesCheckBox.Checked = dialog.PrintTermsOfPaymentCheckBox.Checked = true;
+				dialog.SortingOIComboBox.SelectedItem = "ReferenceNumber";
+				dialog.DialogResult = DialogResult.OK;
+			});
 			form.PrintProposalListAction.DoExecute();
 			Assert.Contains(Report("PaymentProposalList"), l => l.Contains("L3000") && l.Contains("1400.00"));
+			string[] items = Report("PaymentProposalList").Where(l => l.StartsWith("\t\t")).ToArray();
+			Assert.Equal(new[] { "ER-4001", "ER-4002", "GS-4001" }, items.Select(l => l.Split('\t')[2]).ToArray());
+			Assert.All(items, l => Assert.Equal(10, l.Split('\t').Length));
 			Assert.Empty(mHost.GetMessages());
 		}
 

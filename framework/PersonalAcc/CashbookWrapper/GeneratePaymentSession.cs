@@ -100,6 +100,7 @@ namespace CashbookWrapper
 			mCreator = Priravio.Instance().GetUserID().ToString();
 			mBaseDatePayment = VDate.Today();
 			mTransactionDate = VDate.Today();
+			mAllInvoices = true;
 		}
 
 		public GeneratePaymentSession(GeneratePaymentSession other) : this(other, false)

@@ -168,7 +168,7 @@ namespace CashbookWrapper
 			return Encoding.ASCII.GetBytes(text.ToString());
 		}
 
-		/// <summary>A DTAUS file: the A record (sender), one C record a payment (fixed width) and the E record with the control sums.</summary>
+		/// <summary>A DTAUS file: the A record (sender), one C record a payment (187 characters, no extensions) and the E record with the control sums.</summary>
 		private static byte[] Dtaus(PaymentSession session, CompanyShort company, BankAccountShort bankAccount, List<GeneratePayment> payments)
 		{
 			var text = new StringBuilder();
@@ -181,7 +181,7 @@ namespace CashbookWrapper
 					.Append(Number(0, 13)).Append(session.IsCollection() ? "05000" : "51000").Append(" ").Append(Number(0, 11))
 					.Append(Number(Digits(bankAccount.BankAccountSortCode), 8)).Append(Number(Digits(bankAccount.AccountNumber), 10))
 					.Append(Number(Cents(p.Amount), 11)).Append(Fixed("", 3)).Append(Fixed(p.PersonalAccountName, 27)).Append(Fixed("", 8))
-					.Append(Fixed(company == null ? "" : company.ShortName, 27)).Append(Fixed(p.PersonalAccountCode + " " + p.BillNumber, 27)).Append("1\r\n");
+					.Append(Fixed(company == null ? "" : company.ShortName, 27)).Append(Fixed(p.PersonalAccountCode + " " + p.BillNumber, 27)).Append("1").Append(Fixed("", 2)).Append("00\r\n");
 			text.Append("0128E").Append(Fixed("", 5)).Append(Number(payments.Count, 7)).Append(Number(0, 13))
 				.Append(Number(payments.Sum(p => Digits(p.BankAccountNumber)), 17)).Append(Number(payments.Sum(p => Digits(p.BankSortingCode)), 17))
 				.Append(Number(payments.Sum(p => Cents(p.Amount)), 13)).Append(Fixed("", 51)).Append("\r\n");

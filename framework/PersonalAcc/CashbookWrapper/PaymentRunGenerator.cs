@@ -123,6 +123,8 @@ namespace CashbookWrapper
 					continue;
 				if (session.GetIgnorePayments() && IsPaymentItem(item))
 					continue;
+				if (!session.GetAllInvoices() && !item.GetOpenItemType().ToString().StartsWith("ADVANCE_"))
+					continue;
 				if ((kind == 2) != (baseCurrency != null && item.GetOidCurrency() != baseCurrency.ObjectID))
 					continue;
 				VDate due = item.GetDueDate();

@@ -278,8 +278,21 @@ namespace CashbookWrapper
 						p.Amount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), p.CurrencyCode, option.GetPrintRunningAmount() ? running.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : "");
 					if (option.GetOnlyTotalPerRecipient())
 						continue;
-					foreach (GeneratePaymentOpenItem item in p.OpenItems.Where(o => !o.Stop))
-						callback.AddRow("", "", item.ReferenceNumber, item.DueDate.ToString("yyyy-MM-dd"), item.AmountOfPayment.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), item.DiscountAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), "");
+					// the open items in the order chosen; the tax code of the payee, the note and the term of payment of each item as asked
+					string sort = option.GetSortOIEnums();
+					TaxCode taxCode = TaxCode.GetTaxCode(new ObjectID((PersonalAccountShort.GetPersonalAccountShort(p.OidPersonalAccount) ?? new PersonalAccountShort()).GetOidTaxCode()));
+					foreach (GeneratePaymentOpenItem item in p.OpenItems.Where(o => !o.Stop).OrderBy(o => sort == "ReferenceNumber" ? o.ReferenceNumber : sort == "DocumentDate" ? o.DocumentDate.ToString("yyyy-MM-dd") : o.DueDate.ToString("yyyy-MM-dd"), StringComparer.Ordinal))
+					{
+						OpenItem openItem = ObjectStore.Get<OpenItem>(item.OidOpenItem);
+						var row = new List<object> { "", "", item.ReferenceNumber, item.DueDate.ToString("yyyy-MM-dd"), item.AmountOfPayment.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), item.DiscountAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), "" };
+						if (option.GetPrintTaxCodes())
+							row.Add(taxCode == null ? "" : (string)taxCode.GetCode());
+						if (option.GetPrintAccountNotes())
+							row.Add(item.Note);
+						if (option.GetPrintTermsOfPayment())
+							row.Add(openItem == null || !openItem.HasTermOfPayment() ? "" : (string)openItem.GetTermOfPayment().GetCode());
+						callback.AddRow(row.ToArray());
+					}
 				}
 			}
 			return callback;
