@@ -41,6 +41,9 @@ namespace VPayment
 		/// <summary>Whether the bank-account code was changed in the cell just left (its lookup runs only then, or on F4).</summary>
 		private bool mBankAccountCodeEdited = false;
 
+		/// <summary>The value of the cell whose editing began last: a commit that leaves it so changes nothing.</summary>
+		private object mEditStartValue = null;
+
 		//------------------------------------------------------------------------------------
 		// Member mIsPostSinglePayments
 		//------------------------------------------------------------------------------------
@@ -238,6 +241,8 @@ namespace VPayment
 			int[] editable = { 0, 16, 19, 20, 21, 22, 38, 42, 49 };
 			e.Cancel = mParent.SessionIsFreeForPayment() && e.ColumnIndex != 38 || Array.IndexOf(editable, e.ColumnIndex) < 0
 				|| (e.ColumnIndex == 16 && (e.RowIndex < 0 || e.RowIndex >= mBos.Count || !mBos[e.RowIndex].HasForeignPayment));
+			if (!e.Cancel && e.RowIndex >= 0)
+				mEditStartValue = mGrid[e.ColumnIndex, e.RowIndex].Value;
 		}
 
 		/// <summary>A rate must be a positive number; a bank-account code is noted as edited when its text changed.</summary>
@@ -569,7 +574,7 @@ namespace VPayment
 
 			// Header clicks and rows outside the bound list raise this event with indices that
 			// must not reach mBos.
-			if ( e.ColumnIndex < 0 || e.RowIndex < 0 || e.RowIndex >= mBos.Count )
+			if ( e.ColumnIndex < 0 || e.RowIndex < 0 || e.RowIndex >= mBos.Count || Equals( mGrid[e.ColumnIndex, e.RowIndex].Value, mEditStartValue ) )
 			{
 				return;
 			}

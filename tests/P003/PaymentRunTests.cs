@@ -502,7 +502,7 @@ namespace Tests.P003
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
 			EditCell(grid, 0, 0);
 			EditCell(grid, 1, 0);
-			Assert.DoesNotContain("Change the bank account of every payment that has the one of this payment?", mHost.GetMessages());
+			Assert.Empty(mHost.GetMessages());
 			EditCell(grid, 0, 0, "1210");
 			EditCell(grid, 20, 0, "HASPA");
 			EditCell(grid, 22, 0, "200505");
