@@ -435,6 +435,21 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void ASettlementAdviceIsMailedToThePayeesAddress()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.EmailCheckBox.Checked = true;
+			CreateSessionOnPage(form, "Mailed run");
+			Release(form);
+			TestHost.WhenShown<Form>(mail => ((Button)mail.AcceptButton).PerformClick(), "TVMailForm");
+			form.BACSSettlementAdvicePrintAction.DoExecute();
+			string mailed = File.ReadAllText(Directory.GetFiles(Path.Combine(mHost.GetDataFolder(), "outbox")).Single());
+			Assert.Contains("To: zahlungen@hamburger-stahl.example", mailed);
+			Assert.Contains("ER-4001\t1200.00", mailed);
+		}
+
+		[Fact]
 		public void EachRunListsItsOwnSessionsAndDuplicatesAndDeletesThem()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();

@@ -3,14 +3,15 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using BaseWrapper;
+using PersonalAccWrapper;
 
 namespace CashbookWrapper
 {
 	/// <summary>
 	/// The prints that go with a bank file, through the report engine: the BACS report (the file's payments per
 	/// bank account), the DTAUS accompanying notice (count, total and control sums) and the settlement
-	/// (remittance) advice to each payee, which goes by e-mail or fax where the session says so and the payee has
-	/// an address for it (through the mail component), else on paper.
+	/// (remittance) advice to each payee, which goes by e-mail (its rows in the mail) where the session says so and
+	/// the payee has an e-mail address (through the mail component), else on paper.
 	/// </summary>
 	public class BacsPrintWrapper : IDisposable
 	{
@@ -66,12 +67,18 @@ namespace CashbookWrapper
 				bool email = generate != null && generate.GetSendEmail();
 				foreach (GeneratePayment p in session.GetPayments())
 				{
+					// the advice rows: what the payment pays on each open item (the payment itself without any)
+					List<object[]> rows = p.OpenItems.Where(o => !o.Stop).DefaultIfEmpty(null).Select(item => new object[] { p.PersonalAccountCode, p.PersonalAccountName,
+						item == null ? p.Note : item.ReferenceNumber, Amount(item == null ? p.Amount : item.AmountOfPayment), item == null ? "" : Amount(item.DiscountAmount), p.CurrencyCode }).ToList();
 					string sentBy = "Letter";
-					if (email)
+					string address = (PersonalAccountShort.GetPersonalAccountShort(p.OidPersonalAccount) ?? new PersonalAccountShort()).GetEmail();
+					if (email && address.Length != 0)
 					{
 						using (var mailer = new VarCom10.TVMailer())
 						{
-							mailer.ToAddress = p.PersonalAccountName;
+							mailer.ToAddress = address;
+							mailer.Subject = "Settlement advice " + generate.GetName();
+							mailer.Text = string.Join(Environment.NewLine, rows.Select(r => string.Join("\t", r.Skip(2))));
 							if (mailer.MailDialog())
 							{
 								mailer.Connect();
@@ -81,9 +88,8 @@ namespace CashbookWrapper
 						}
 					}
 					if (sentBy == "Letter" || (generate != null && generate.GetSendEmailExtraPrint()))
-						foreach (GeneratePaymentOpenItem item in p.OpenItems.Where(o => !o.Stop).DefaultIfEmpty(null))
-							callback.AddRow(p.PersonalAccountCode, p.PersonalAccountName, item == null ? p.Note : item.ReferenceNumber,
-								Amount(item == null ? p.Amount : item.AmountOfPayment), item == null ? "" : Amount(item.DiscountAmount), p.CurrencyCode, sentBy);
+						foreach (object[] row in rows)
+							callback.AddRow(row.Concat(new object[] { sentBy }).ToArray());
 				}
 				session.SetStepDone("RemittanceAdvice");
 			}

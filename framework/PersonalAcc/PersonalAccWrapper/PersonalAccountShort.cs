@@ -28,6 +28,7 @@ namespace PersonalAccWrapper
 		private string mStreet = "";
 		private string mPostCode = "";
 		private string mTown = "";
+		private string mEmail = "";
 
 		public PersonalAccountShort()
 		{
@@ -150,6 +151,12 @@ namespace PersonalAccWrapper
 		public string GetOidTaxCode()
 		{
 			return mOidTaxCode;
+		}
+
+		/// <summary>The e-mail address advices and letters go to (empty: none).</summary>
+		public string GetEmail()
+		{
+			return mEmail;
 		}
 
 		/// <summary>The full account.</summary>
