@@ -204,6 +204,21 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void APaymentAmountIsRoundedAsTheSessionSays()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 10)));
+			frame.InvoicesWithDiscountVCheckBox.Checked = true;
+			frame.RoundPaymentAmountComboBox.SelectedIndex = 1;
+			CreateSessionOnPage(form, "Rounded run");
+			GeneratePayment payment = Stored("Rounded run").GetGeneratePayments().Single();
+			Assert.Equal(1902m, payment.Amount);
+			Assert.Equal(1902m, payment.GeneratePaymentOpenItems.Sum(o => o.AmountOfPayment));
+		}
+
+		[Fact]
 		public void TheMinimumInvoiceAmountLeavesReceiptsAlone()
 		{
 			var form = mHost.OpenView<TVDirectDebitForm>();
@@ -229,13 +244,13 @@ namespace Tests.P003
 			form.VGeneratePaymentSessionDetailFrame1.InvoicesWithDiscountVCheckBox.Checked = true;
 			CreateSessionOnPage(form, "Discount run");
 			GeneratePaymentOpenItem item = Stored("Discount run").GetGeneratePayments().Single().GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4005");
-			Assert.Equal("2027-06-15 10.00 490.00", item.DiscountDate.ToString("yyyy-MM-dd") + " " + item.DiscountAmount.ToString("0.00") + " " + item.AmountOfPayment.ToString("0.00"));
+			Assert.Equal("2027-06-15 10.25 502.25", item.DiscountDate.ToString("yyyy-MM-dd") + " " + item.DiscountAmount.ToString("0.00") + " " + item.AmountOfPayment.ToString("0.00"));
 			Release(form);
 			decimal control = NetDebit("ACC-DE-1600"), bank = NetDebit("ACC-DE-1200");
 			form.PostPaymentsAction.DoExecute();
-			Assert.Equal(1900m, NetDebit("ACC-DE-1600") - control);
-			Assert.Equal(-10m, NetDebit("ACC-I20-DE-3730"));
-			Assert.Equal(-1890m, NetDebit("ACC-DE-1200") - bank);
+			Assert.Equal(1912.50m, NetDebit("ACC-DE-1600") - control);
+			Assert.Equal(-10.25m, NetDebit("ACC-I20-DE-3730"));
+			Assert.Equal(-1902.25m, NetDebit("ACC-DE-1200") - bank);
 			Assert.Empty(mHost.GetMessages());
 		}
 
@@ -487,24 +502,25 @@ namespace Tests.P003
 		}
 
 		[Fact]
-		public void AForeignPaymentsRateChangesItsBaseAmount()
+		public void AForeignPaymentsRateChangesItsBaseAmountAndItsExchangeDifferenceIsPosted()
 		{
 			var form = mHost.OpenView<TVGenerateForeignPaymentForm>();
 			GeneratePayment proposed = CreateSession(form, "Foreign March").GetGeneratePayments().Single();
 			Assert.Equal("L3002 CHF 1000 1050", proposed.PersonalAccountCode + " " + proposed.CurrencyCode + " " + proposed.Amount.ToString("0") + " " + proposed.BaseAmount.ToString("0"));
 			mHost.RunAction("DetailAction");
-			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
-			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			grid.CurrentCell = grid[1, 0];
-			var validating = (DataGridViewCellValidatingEventArgs)typeof(DataGridViewCellValidatingEventArgs)
-				.GetConstructors(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)[0]
-				.Invoke(new object[] { 16, 0, "1.10" });
-			payments.Grid_CellValidating(null, validating);
-			payments.Grid_CellValueChanged(null, new DataGridViewCellEventArgs(16, 0));
+			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
+			EditCell(form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid, 16, 0, "1.10");
 			mHost.RunAction("SaveAction");
 			GeneratePayment stored = Stored("Foreign March").GetGeneratePayments().Single();
 			Assert.Equal(1.10m, stored.Rate);
 			Assert.Equal(1100m, stored.BaseAmount);
+			mHost.RunAction("BackAction");
+			Release(form);
+			decimal control = NetDebit("ACC-DE-1600");
+			form.PostPaymentsAction.DoExecute();
+			Assert.Equal(1050m, NetDebit("ACC-DE-1600") - control);
+			Assert.Equal(50m, NetDebit("ACC-I20-DE-2150"));
+			Assert.Empty(mHost.GetMessages());
 		}
 
 		[Fact]

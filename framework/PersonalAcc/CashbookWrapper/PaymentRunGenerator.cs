@@ -156,6 +156,7 @@ namespace CashbookWrapper
 			}
 			foreach (GeneratePayment payment in BuildPayments(session, selected, ""))
 			{
+				RoundAmount(session, payment, baseCurrency);
 				if (payment.Amount <= 0m)
 				{
 					AddError(session, payment.OpenItems[0], GeneratePaymentErrormessageEnum.GPE_CREDIT_BALANCE);
@@ -176,6 +177,18 @@ namespace CashbookWrapper
 				session.Payments.Add(payment);
 			}
 			AssignBankAccounts(session, null);
+		}
+
+		/// <summary>The session's rounding of the payment amounts (down or up to whole units): the difference goes on the payment's first open item.</summary>
+		private static void RoundAmount(GeneratePaymentSession session, GeneratePayment payment, VCurrency baseCurrency)
+		{
+			RoundPaymentAmountEnum round = session.GetRoundPaymentAmount();
+			decimal whole = round == RoundPaymentAmountEnum.RPA_DOWN_TO_WHOLE ? Math.Floor(payment.Amount) : Math.Ceiling(payment.Amount);
+			GeneratePaymentOpenItem first = payment.OpenItems.FirstOrDefault(o => !o.Stop && o.AmountOfPayment > 0m);
+			if (round == RoundPaymentAmountEnum.RPA_NONE || first == null || whole == payment.Amount)
+				return;
+			first.AmountOfPayment += whole - payment.Amount;
+			payment.Recalculate(baseCurrency);
 		}
 
 		/// <summary>Whether the payee has what the run needs to pay by bank (a bank address; a SEPA mandate for a SEPA direct debit); else an error.</summary>
