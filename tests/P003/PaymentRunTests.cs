@@ -219,6 +219,16 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void ItemsDueBeforeTheNextPaymentDateArePaidNow()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.DateNextPaymentDateField.SetDate(new VDate(new DateTime(2027, 7, 1)));
+			CreateSessionOnPage(form, "Early run");
+			Assert.Contains(Stored("Early run").GetGeneratePayments().Single(p => p.PersonalAccountCode == "L3000").GeneratePaymentOpenItems, o => o.ReferenceNumber == "ER-4005");
+		}
+
+		[Fact]
 		public void TheMinimumInvoiceAmountLeavesReceiptsAlone()
 		{
 			var form = mHost.OpenView<TVDirectDebitForm>();

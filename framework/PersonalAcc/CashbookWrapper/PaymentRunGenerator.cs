@@ -129,7 +129,8 @@ namespace CashbookWrapper
 					continue;
 				VDate due = item.GetDueDate();
 				bool inRange = (session.GetDueFromDate().IsEmpty() || due >= session.GetDueFromDate()) && (session.GetDueToDate().IsEmpty() || due <= session.GetDueToDate());
-				bool isDue = due <= baseDate && inRange;
+				// an item due before the next payment date is paid in this run
+				bool isDue = due <= (session.GetNextDatePayment().IsEmpty() || session.GetNextDatePayment() < baseDate ? baseDate : session.GetNextDatePayment()) && inRange;
 				bool withDiscount = session.GetInvoicesDueWithDiscount() && item.GetDiscountPercentAt(discountDate) > 0m;
 				bool creditNoteNow = session.GetCreditNotesdueImmediately() && IsCreditNote(item, sign);
 				if (session.GetInvoicesOverdue() && due >= baseDate)
