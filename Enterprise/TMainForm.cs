@@ -117,11 +117,33 @@ namespace Enterprise
 			TVDocument view = ActiveMdiChild as TVDocument;
 			if (view != null)
 			{
+				FollowMergedMenus();
 				view.UpdateVActions();
 				return;
 			}
 			foreach (string id in SharedActionIDs)
 				mActionList.FindAction(id).Enabled = false;
+		}
+
+		/// <summary>
+		/// A menu entry merged from a view (e.g. "Extra") is drawn as enabled as the view's menu it comes from:
+		/// when that menu is enabled again (after a modal dialog, later than this window) the menu is drawn again.
+		/// </summary>
+		private void FollowMergedMenus()
+		{
+			foreach (ToolStripItem item in mMenu.Items)
+			{
+				if (item.Owner != null && item.Owner != mMenu)
+				{
+					item.Owner.EnabledChanged -= MergedMenuEnabledChanged;
+					item.Owner.EnabledChanged += MergedMenuEnabledChanged;
+				}
+			}
+		}
+
+		private void MergedMenuEnabledChanged(object sender, EventArgs e)
+		{
+			mMenu.Invalidate();
 		}
 	}
 }

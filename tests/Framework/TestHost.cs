@@ -94,23 +94,14 @@ namespace Tests.Framework
 		}
 
 		/// <summary>
-		/// Edits a grid cell as the user does: scrolls to it and clicks it (a check box cell toggles); with a text,
-		/// opens the cell's editor with F2 where the click didn't, types the text and leaves with Enter. Fails
-		/// where the grid doesn't offer the cell.
+		/// Edits a grid cell as the user does: clicks it (a check box cell toggles); with a text, opens the cell's
+		/// editor with F2 where the click didn't, types the text and leaves with Enter. Fails where the grid
+		/// doesn't offer the cell.
 		/// </summary>
 		public static void EditCell(VGrid grid, int col, int row, string text = null)
 		{
-			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible && grid.CanEditCell(col, row), "the grid doesn't offer the cell");
-			grid.Focus();
-			grid.FirstDisplayedScrollingRowIndex = row;
-			if (!grid.Columns[col].Frozen)
-				grid.FirstDisplayedScrollingColumnIndex = col;
-			Pump();
-			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
-			IntPtr point = (IntPtr)(((cell.Top + cell.Height / 2) << 16) | (cell.Left + cell.Width / 2));
-			Send(grid, 0x201, (IntPtr)1, point);
-			Send(grid, 0x202, IntPtr.Zero, point);
-			Pump();
+			Assert.True(grid.CanEditCell(col, row), "the grid doesn't offer the cell");
+			ClickCell(grid, col, row);
 			if (text == null)
 				return;
 			if (!grid.IsCurrentCellInEditMode)
@@ -120,6 +111,22 @@ namespace Tests.Framework
 			Send(grid, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
 			if (grid.IsCurrentCellInEditMode)
 				grid.EndEdit();
+			Pump();
+		}
+
+		/// <summary>Scrolls to a grid cell and clicks it with the mouse.</summary>
+		public static void ClickCell(VGrid grid, int col, int row)
+		{
+			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible, "the grid doesn't show the cell");
+			grid.Focus();
+			grid.FirstDisplayedScrollingRowIndex = row;
+			if (!grid.Columns[col].Frozen)
+				grid.FirstDisplayedScrollingColumnIndex = col;
+			Pump();
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
+			IntPtr point = (IntPtr)(((cell.Top + cell.Height / 2) << 16) | (cell.Left + cell.Width / 2));
+			Send(grid, 0x201, (IntPtr)1, point);
+			Send(grid, 0x202, IntPtr.Zero, point);
 			Pump();
 		}
 
