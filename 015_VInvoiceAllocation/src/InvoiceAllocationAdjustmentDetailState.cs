@@ -647,9 +647,7 @@ namespace VInvoiceAllocation
             }
             using (VarCom10.Guard Guard = new VarCom10.Guard(mDocumentController))
             {
-                // Total is read before SetTotal replaces it, so CalculateBaseAmount receives the
-                // previous total, not the newly entered one.
-                using (BaseWrapper.VFixed Total = new BaseWrapper.VFixed(mPaat.GetNominalTransactionBase().GetTotal()))
+                // CalculateBaseAmount receives the newly entered total, so the base amount follows it.
                 using (BaseWrapper.VFixed _Amount = new BaseWrapper.VFixed(mFrame.AmountNumberField.GetFixed()))
                 {
                     using (nominalTransactionBase = new NomledgerWrapper.NominalTransactionBase(mPaat.GetNominalTransactionBase()))
@@ -659,7 +657,7 @@ namespace VInvoiceAllocation
                         nominalTransactionBase.SetTotal(_Amount.abs());
                         mPaat.SetNominalTransactionBase(nominalTransactionBase);
                         SetFirstAmount(_Amount);
-                        CalculateBaseAmount(Total);
+                        CalculateBaseAmount(_Amount.abs());
                     }
                 }
             }

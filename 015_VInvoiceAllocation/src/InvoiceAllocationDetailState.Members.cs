@@ -81,7 +81,8 @@ namespace VInvoiceAllocation
 					UpdateView(!mDownPaymentRequestAllocationForm && (mBo.IsNew() || mBo.GetInvoiceAllocationShort().IsUnfinished()));
 					NotifyState(StateChangeIds.BALANCE_CHANGED);
 				}
-				mChanged = mBo.IsNew();
+				// a new allocation too is stored only once the user changes it
+				mChanged = false;
 				mPrivateChanged = false;
 			}
 			catch (VException e)

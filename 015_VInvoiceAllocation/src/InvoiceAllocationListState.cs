@@ -119,6 +119,8 @@ namespace VInvoiceAllocation
             {
                 this.DisableView();
             }
+            // The account filter (field and its lookup button) is the user's to change.
+            mFrame.PersonalAccountEdit.Enabled = true;
             // The code passed in from outside is chosen by the current PAType. For ALL, the
             // customer code wins, and the supplier code is used only when the customer code is
             // null or empty.
@@ -946,6 +948,7 @@ namespace VInvoiceAllocation
                 {
                     mDocumentController.ShowException(ex);
                     mSelectCancelDate.SetEnterLikeTab(mDocumentController.GetEnterLikeTab());
+                    mSelectCancelDate.SetCompanyShort(mAccountingStateHelper.GetCompanyShort());
                     if (mSelectCancelDate.ShowDialog() != DialogResult.OK)
                     {
                         // Cancelling the date dialog aborts the delete by throwing, so the caller

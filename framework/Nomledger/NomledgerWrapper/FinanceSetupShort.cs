@@ -19,6 +19,9 @@ namespace NomledgerWrapper
 		private ObjectID mOidConversionTable = new ObjectID();
 		/// <summary>Whether the company reconciles its bank statements (payments then change open items' status).</summary>
 		private bool mBankReconciliation;
+		/// <summary>The accounts invoice allocations post settlement discounts (allowed, received) and realised
+		/// currency gains and losses to.</summary>
+		private string mOidDiscountAllowedAccount = "", mOidDiscountReceivedAccount = "", mOidCurrencyGainAccount = "", mOidCurrencyLossAccount = "";
 
 		/// <summary>The company's finance setup; a VException when the company has none.</summary>
 		public static FinanceSetupShort GetFinanceSetupShort(CompanyShort company)
@@ -72,6 +75,11 @@ namespace NomledgerWrapper
 		{
 			return mBankReconciliation;
 		}
+
+		public string GetOidDiscountAllowedAccount() { return mOidDiscountAllowedAccount; }
+		public string GetOidDiscountReceivedAccount() { return mOidDiscountReceivedAccount; }
+		public string GetOidCurrencyGainAccount() { return mOidCurrencyGainAccount; }
+		public string GetOidCurrencyLossAccount() { return mOidCurrencyLossAccount; }
 
 		/// <summary>This finance setup (its short form).</summary>
 		public FinanceSetupShort GetFinanceSetupShort()

@@ -376,9 +376,9 @@ namespace NomledgerWrapper
 
 		/// <summary>
 		/// Reverses the posting: stores the mirror posting (debit and credit swapped, on the same date and
-		/// batch) and marks this one cancelled. Returns the mirror posting.
+		/// batch, or at the date and in the financial year given) and marks this one cancelled. Returns the mirror posting.
 		/// </summary>
-		public NominalLedgerTransaction Cancel()
+		public NominalLedgerTransaction Cancel(VDate date = null, ObjectID oidFinancialYear = null)
 		{
 			if (!IsCancellable())
 				throw new VException("NominalLedgerTransaction", "The posting can't be reversed.", 9);
@@ -389,6 +389,11 @@ namespace NomledgerWrapper
 			reversal.mSequenceNumber = new VString();
 			reversal.mHeader.SetJournalNumber(new VString());
 			reversal.mNote = new VString("Reversal of " + (mSequenceNumber.IsEmpty() ? mOid : (string)mSequenceNumber));
+			if (date != null && !date.IsEmpty())
+			{
+				reversal.mTransactionDate = new VDate(date);
+				reversal.mOidFinancialYear = new ObjectID(oidFinancialYear);
+			}
 			foreach (NominalLedgerEntry entry in reversal.mEntries.Concat(reversal.mTaxEntries))
 			{
 				VFixed debit = new VFixed(entry.GetDebit());

@@ -9,8 +9,9 @@ namespace PersonalAccWrapper
 	/// <summary>
 	/// An invoice allocation: one payment or receipt open item matched against open invoices and credit notes
 	/// of a personal account. Saving (Commit) posts it: what each item settles (with its discount) is taken off
-	/// the open item, and a remainder row creates a new open item; saving again first takes back what the
-	/// stored version posted, deleting takes it back for good. Copies share the data of one allocation.
+	/// the open item, a remainder row creates a new open item, and the settlement discounts and the currency
+	/// gain or loss are posted from the control account; saving again first takes back what the stored version
+	/// posted, deleting takes it back for good. Copies share the data of one allocation.
 	/// </summary>
 	public class InvoiceAllocation : IDisposable
 	{
@@ -269,9 +270,10 @@ namespace PersonalAccWrapper
 			mChangedOpenItems.Clear();
 			List<StoreRecord> changed = new List<StoreRecord>();
 			List<string> keptPostings = Adjustments(mRecord).ConvertAll(a => a.GetOidPosting());
+			InvoiceAllocationRecord stored = null;
 			if (mRecord.IsStored())
 			{
-				InvoiceAllocationRecord stored = ObjectStore.Get<InvoiceAllocationRecord>(mRecord.GetStoreOid());
+				stored = ObjectStore.Get<InvoiceAllocationRecord>(mRecord.GetStoreOid());
 				if (stored != null)
 				{
 					Post(stored, -1m, changed);
@@ -285,12 +287,14 @@ namespace PersonalAccWrapper
 			Post(mRecord, 1m, changed);
 			foreach (PersonalAccountAdjustmentTransaction adjustment in Adjustments(mRecord))
 				adjustment.Post(mRecord.mOidCompany);
+			PostDiscountsAndGainLoss(stored, mRecord);
 			changed.Add(mRecord);
 			ObjectStore.Commit(changed.ToArray());
 		}
 
 		/// <summary>Deletes the allocation and takes back what it posted. A finished allocation needs the date
-		/// (and financial year) of the reversal: without one error Transaction/416 is thrown.</summary>
+		/// (and financial year) of the reversal: without one error Transaction/416 is thrown; its postings are
+		/// reversed at that date in that year.</summary>
 		public void Delete(bool downPaymentRequestAllocation, VDate cancelDate, string oidFinancialYear)
 		{
 			if (!mRecord.IsStored())
@@ -302,9 +306,10 @@ namespace PersonalAccWrapper
 				throw new VException("Transaction", "The allocation is finished: it is reversed at a date you choose.", ErrorReversalDateNeeded);
 			mChangedOpenItems.Clear();
 			List<StoreRecord> changed = new List<StoreRecord>();
-			Post(stored, -1m, changed);
 			foreach (PersonalAccountAdjustmentTransaction adjustment in Adjustments(stored))
-				adjustment.Unpost();
+				adjustment.Unpost(cancelDate, oidFinancialYear);
+			Unpost(stored.mOidDiscountGainLossPosting, cancelDate, oidFinancialYear);
+			Post(stored, -1m, changed);
 			if (changed.Count > 0)
 				ObjectStore.Commit(changed.ToArray());
 			ObjectStore.Delete(stored);
@@ -324,11 +329,21 @@ namespace PersonalAccWrapper
 			}
 		}
 
-		/// <summary>Journalizes the write-offs of a finished allocation.</summary>
+		/// <summary>Journalizes the write-offs of a finished allocation: their postings get the company's next
+		/// journal number.</summary>
 		public void JournalizeAdjustments()
 		{
 			if (mRecord.mUnfinished)
 				throw new VException("Transaction", "Only the adjustments of a finished allocation are journalized.", 7);
+			int journalNumber = 1;
+			foreach (NominalLedgerTransaction posting in NominalLedgerTransaction.GetTransactions(new ObjectID(mRecord.mOidCompany)))
+			{
+				int number;
+				if (int.TryParse(posting.GetNominalTransactionBase().GetJournalNumber(), out number) && number >= journalNumber)
+					journalNumber = number + 1;
+			}
+			foreach (PersonalAccountAdjustmentTransaction adjustment in Adjustments(mRecord))
+				adjustment.Journalize(new VString(journalNumber.ToString()));
 			mRecord.mAdjustmentsJournalized = true;
 			InvoiceAllocationRecord stored = ObjectStore.Get<InvoiceAllocationRecord>(mRecord.GetStoreOid());
 			if (stored != null)
@@ -424,6 +439,88 @@ namespace PersonalAccWrapper
 			ObjectStore.Commit(openItem);
 			remainder.SetOidCreatedOpenItem(openItem.GetStoreOid());
 			item.SetRemainderOpenItem(remainder);
+		}
+
+		/// <summary>Posts the record's settlement discounts and currency gain or loss (in base currency) from the
+		/// control account to the accounts of the company's finance setup: a discount on a debit to the discount
+		/// allowed, on a credit to the discount received, a gain and a loss to their accounts. The stored version's
+		/// posting is reversed unless it posted the same.</summary>
+		private static void PostDiscountsAndGainLoss(InvoiceAllocationRecord stored, InvoiceAllocationRecord record)
+		{
+			decimal discount, gainLoss;
+			DiscountAndGainLoss(record, out discount, out gainLoss);
+			if (stored != null && stored.mOidDiscountGainLossPosting.Length != 0)
+			{
+				decimal storedDiscount, storedGainLoss;
+				DiscountAndGainLoss(stored, out storedDiscount, out storedGainLoss);
+				if (storedDiscount == discount && storedGainLoss == gainLoss)
+					return;
+				Unpost(stored.mOidDiscountGainLossPosting, null, "");
+			}
+			record.mOidDiscountGainLossPosting = "";
+			if (discount == 0m && gainLoss == 0m)
+				return;
+			PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(record.mOidPersonalAccount);
+			FinanceSetupShort setup = FinanceSetupShort.GetFinanceSetupShort(CompanyShort.GetCompanyShort(record.mOidCompany));
+			List<NominalLedgerEntry> entries = new List<NominalLedgerEntry>();
+			AddEntries(entries, account.GetOidControlAccount(), discount > 0m ? setup.GetOidDiscountAllowedAccount() : setup.GetOidDiscountReceivedAccount(), discount, "Discount");
+			AddEntries(entries, account.GetOidControlAccount(), gainLoss > 0m ? setup.GetOidCurrencyLossAccount() : setup.GetOidCurrencyGainAccount(), gainLoss, "Currency gain/loss");
+			NominalTransactionBase header = new NominalTransactionBase();
+			header.SetTransactionDate(record.mAllocationDate);
+			header.SetDocumentDate(record.mAllocationDate);
+			header.SetFinancialYear(ObjectStore.Get<FinancialYear>(record.mOidFinancialYear));
+			header.SetReferenceNumber(new VString(account.GetCode()));
+			header.SetNote(new VString("Invoice allocation " + account.GetCode()));
+			NominalLedgerTransaction posting = new NominalLedgerTransaction();
+			posting.SetOidCompany(new ObjectID(record.mOidCompany));
+			posting.SetNominalTransactionBase(header);
+			posting.SetEntries(entries);
+			posting.SetIsUnfinished(false);
+			posting.Commit();
+			record.mOidDiscountGainLossPosting = posting.GetStoreOid();
+		}
+
+		/// <summary>The base discounts and gains/losses of the record's items (a remainder row has none).</summary>
+		private static void DiscountAndGainLoss(InvoiceAllocationRecord record, out decimal discount, out decimal gainLoss)
+		{
+			discount = gainLoss = 0m;
+			List<InvoiceAllocationOpenItem> items = new List<InvoiceAllocationOpenItem>(record.mAllocatedOpenItems);
+			if (record.mPaymentReceiptOpenItem != null)
+				items.Add(record.mPaymentReceiptOpenItem);
+			foreach (InvoiceAllocationOpenItem item in items)
+			{
+				if (item.HasRemainderOpenItem())
+					continue;
+				discount += item.GetBaseDiscountAmount().ToDecimal();
+				gainLoss += item.GetGainLossAmount().ToDecimal();
+			}
+		}
+
+		/// <summary>The control account gives up the amount (credit when it is positive), the other account takes it.</summary>
+		private static void AddEntries(List<NominalLedgerEntry> entries, string oidControlAccount, string oidAccount, decimal amount, string text)
+		{
+			if (amount == 0m)
+				return;
+			if (string.IsNullOrEmpty(oidAccount))
+				throw new VException("Transaction", "The finance setup has no account for: " + text + ".", 11);
+			foreach (string oid in new[] { oidControlAccount, oidAccount })
+			{
+				bool credit = (oid == oidControlAccount) == (amount > 0m);
+				NominalLedgerEntry entry = new NominalLedgerEntry();
+				entry.SetOidAccount(new ObjectID(oid));
+				entry.SetDescription(new VString(text));
+				entry.SetDebit(new VFixed(credit ? 0m : Math.Abs(amount)));
+				entry.SetCredit(new VFixed(credit ? Math.Abs(amount) : 0m));
+				entries.Add(entry);
+			}
+		}
+
+		/// <summary>Takes a posting back: it is reversed (at the date and in the year given, else at its own).</summary>
+		private static void Unpost(string oidPosting, VDate date, string oidFinancialYear)
+		{
+			NominalLedgerTransaction posting = string.IsNullOrEmpty(oidPosting) ? null : ObjectStore.Get<NominalLedgerTransaction>(oidPosting);
+			if (posting != null && posting.IsCancellable())
+				posting.Cancel(date, new ObjectID(oidFinancialYear));
 		}
 
 		/// <summary>The write-offs of a record: those of its items and its own.</summary>

@@ -22,6 +22,8 @@ namespace PersonalAccWrapper
 		/// <summary>The cash transaction or business invoice/voucher the payment/receipt comes from.</summary>
 		public string mOidCashTransaction = "";
 		public bool mAdjustmentsJournalized;
+		/// <summary>The nominal-ledger posting of the settlement discounts and the currency gain or loss.</summary>
+		public string mOidDiscountGainLossPosting = "";
 		public InvoiceAllocationOpenItem mPaymentReceiptOpenItem;
 		public List<InvoiceAllocationOpenItem> mAllocatedOpenItems = new List<InvoiceAllocationOpenItem>();
 		public PersonalAccountAdjustmentTransaction mAdjustment;

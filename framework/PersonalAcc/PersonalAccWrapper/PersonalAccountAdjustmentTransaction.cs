@@ -115,15 +115,28 @@ namespace PersonalAccWrapper
 			return mOidPosting;
 		}
 
-		/// <summary>Takes the posting back: it is reversed (or deleted while unfinished).</summary>
-		internal void Unpost()
+		/// <summary>Takes the posting back: it is reversed, at the date and in the financial year given (else at
+		/// its own), or deleted while unfinished.</summary>
+		internal void Unpost(VDate date = null, string oidFinancialYear = "")
 		{
 			NominalLedgerTransaction posting = NominalLedgerTransaction.GetTransaction(mOidPosting);
 			if (posting != null && posting.IsCancellable())
-				posting.Cancel();
+				posting.Cancel(date, new ObjectID(oidFinancialYear));
 			else if (posting != null && posting.IsDeleteable())
 				posting.Delete();
 			mOidPosting = "";
+		}
+
+		/// <summary>Journalizes the posting under the journal number (once).</summary>
+		internal void Journalize(VString journalNumber)
+		{
+			NominalLedgerTransaction posting = mOidPosting.Length == 0 ? null : ObjectStore.Get<NominalLedgerTransaction>(mOidPosting);
+			if (posting == null || posting.GetNominalTransactionBase().IsJournalized())
+				return;
+			NominalTransactionBase header = posting.GetNominalTransactionBase();
+			header.SetJournalNumber(journalNumber);
+			posting.SetNominalTransactionBase(header);
+			ObjectStore.Commit(posting);
 		}
 
 		public void Dispose()

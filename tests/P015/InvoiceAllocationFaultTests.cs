@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseWrapper;
+using NomledgerWrapper;
+using PersonalAccWrapper;
+using Tests.Framework;
+using VarCom10;
+using VInvoiceAllocation;
+using Xunit;
+
+namespace Tests.P015
+{
+	/// <summary>Faults of the invoice allocation view (015) seen by use, tried as the user meets them.</summary>
+	public class InvoiceAllocationFaultTests : IDisposable
+	{
+		private readonly TestHost mHost = new TestHost();
+		private TVInvoiceAllocationForm mForm;
+
+		public void Dispose()
+		{
+			mHost.Dispose();
+		}
+
+		private InvoiceAllocationListState List()
+		{
+			return (InvoiceAllocationListState)mForm.GetDocumentController().GetState(InvoiceAllocationListState.STATE_ID);
+		}
+
+		private TVInvoiceAllocationDetailPanel Page()
+		{
+			return mForm.InvoiceAllocationDetailFrame_0;
+		}
+
+		/// <summary>A mouse click (left button) at a point of a grid, as the window system delivers it.</summary>
+		private static void ClickCell(DataGridView grid, int col, int row)
+		{
+			Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
+			Assert.False(cell.IsEmpty, "the cell isn't shown");
+			MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+				Raise(grid, name, args);
+		}
+
+		/// <summary>A click on a button or check box (when it can be clicked).</summary>
+		private static void Click(Control control)
+		{
+			Assert.True(control.Visible && control.Enabled, control.Name + " can't be clicked");
+			Raise(control, "OnClick", EventArgs.Empty);
+		}
+
+		private static void Raise(Control control, string name, EventArgs args)
+		{
+			typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+			TestHost.Pump();
+		}
+
+
+		/// <summary>Opens the view of that side with all allocations listed and the detail of that account's one.</summary>
+		private void OpenDetail<T>(string accountCode) where T : TVInvoiceAllocationForm
+		{
+			mForm = mHost.OpenView<T>();
+			Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
+			mHost.RunAction("ReloadAction");
+			List().SetSelected(List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == accountCode));
+			while (!(mForm.GetDocumentController().GetCurrentState() is InvoiceAllocationDetailState))
+				mHost.RunAction("DetailAction");
+		}
+
+		/// <summary>Types into a grid cell (picks the item that starts so in a drop-down cell) and ends the edit.</summary>
+		private static void Type(DataGridView grid, int col, int row, string text)
+		{
+			while (grid.AllowUserToAddRows && grid.Rows.Count - 1 <= row)
+				grid.Rows.Add();
+			grid.CurrentCell = grid[col, row];
+			Assert.True(grid.BeginEdit(true), "the cell takes no edit");
+			ComboBox combo = grid.EditingControl as ComboBox;
+			if (combo != null)
+				combo.SelectedIndex = combo.FindString(text);
+			else
+				grid.EditingControl.Text = text;
+			grid.EndEdit();
+			TestHost.Pump();
+		}
+
+		/// <summary>Types into a field and leaves it for the next one.</summary>
+		private static void Type(Control field, string text, Control next)
+		{
+			Assert.True(field.Enabled && field.Visible, field.Name + " can't be reached");
+			field.Focus();
+			field.Text = text;
+			next.Focus();
+			TestHost.Pump();
+		}
+
+		private static int RowOf(VGrid grid, string reference)
+		{
+			for (int row = 0; row < grid.GetRowCount(); row++)
+				if (grid.GetCellValueAsString(0, row) == reference)
+					return row;
+			return -1;
+		}
+
+		/// <summary>Settles an item fully with the Ok box of the base-currency grid.</summary>
+		private void SettleInBaseCurrency(string reference)
+		{
+			Page().PageControl1.SelectedTab = Page().BaseCurrencyTabSheet;
+			TestHost.Pump();
+			VStateGrid grid = Page().VBaseCurrencyOIListFrame1.Grid;
+			ClickCell(grid, 17, RowOf(grid, reference));
+		}
+
+		private static List<NominalLedgerTransaction> Postings()
+		{
+			return NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01"));
+		}
+
+		private static string Lines(NominalLedgerTransaction posting)
+		{
+			return string.Join(", ", posting.GetEntries().Select(e => e.GetAccountCode() + " " + e.GetDebit().ToDecimal().ToString("0.00") + "/" + e.GetCredit().ToDecimal().ToString("0.00")));
+		}
+
+		[Fact]
+		public void DiscountIsPostedOnSave()
+		{
+			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
+			Assert.True(mForm.AllTryOPAction.DoExecute());
+			mHost.RunAction("SaveAction");
+			Assert.Single(Postings(), t => Lines(t) == "1400 0.00/30.00, 8730 30.00/0.00");
+		}
+
+		[Fact]
+		public void CurrencyGainIsPostedOnSave()
+		{
+			OpenDetail<TVCustomerInvoiceAllocationForm>("K1002");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			SettleInBaseCurrency("AR-2101");
+			mHost.RunAction("SaveAction");
+			Assert.Single(Postings(), t => Lines(t) == "1400 20.00/0.00, 2660 0.00/20.00");
+		}
+
+		[Fact]
+		public void FinishedAllocationsDiscountIsReversedAtTheChosenDateAndYear()
+		{
+			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
+			mForm.AllTryOPAction.DoExecute();
+			Assert.False(Page().UnfinishedCheckBox.Checked);
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			ClickCell(mForm.VInvoiceAllocationListFrame1.Grid, 0, List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == "K1001"));
+			string year = null;
+			TestHost.WhenShown<VPersonalAccountDialogs.TVSelectCancelDate>(dialog =>
+			{
+				dialog.DatePicker.Value = new DateTime(2026, 11, 30);
+				year = (string)dialog.FinancialYearComboBox.SelectedItem;
+				dialog.OKButton.PerformClick();
+			});
+			mHost.RunAction("DeleteAction");
+			Assert.Equal("2026", year);
+			NominalLedgerTransaction reversal = Postings().Single(t => t.IsReversal());
+			Assert.Equal("2026-11-30 FY-DE01-2026 1400 30.00/0.00, 8730 0.00/30.00", reversal.GetTransactionDate().ToIdl() + " " + reversal.GetOidFinancialYear() + " " + Lines(reversal));
+		}
+
+		/// <summary>Settles the supplier's invoice fully against the payment (50 more) and opens the write-off of
+		/// the difference.</summary>
+		private void OpenWriteOff()
+		{
+			OpenDetail<TVSupplierInvoiceAllocationForm>("L2000");
+			mForm.OldOpAction.DoExecute();
+			SettleInBaseCurrency("ER-3001");
+			Click(Page().AdjustmentVCheckBox);
+			Assert.IsType<InvoiceAllocationAdjustmentDetailState>(mForm.GetDocumentController().GetCurrentState());
+		}
+
+		[Fact]
+		public void WriteOffsBaseAmountFollowsTheTypedAmount()
+		{
+			OpenWriteOff();
+			TVInvoiceAllocationAdjustmentDetailPanel page = mForm.InvoiceAllocationAdjustmentDetailFrame_0;
+			Type(page.AmountNumberField, "60", page.ReferenceEdit);
+			Assert.Equal(60m, page.AmountInBaseCurrencyPanel.GetAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void JournalizingMakesTheWriteOffPostingJournalized()
+		{
+			OpenWriteOff();
+			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT, 1, "4930");
+			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT, 1, "50");
+			mHost.RunAction("BackAction");
+			Assert.False(Page().UnfinishedCheckBox.Checked);
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.VInvoiceAllocationListFrame1.JournalizeAdjustmentsAction.DoExecute());
+			NominalTransactionBase header = Postings().Single(t => t.GetEntries().Exists(e => (string)e.GetAccountCode() == "4930")).GetNominalTransactionBase();
+			Assert.True(header.IsJournalized());
+			Assert.Equal("1", (string)header.GetJournalNumber());
+		}
+
+		[Fact]
+		public void FilterAccountIsClearedByTheUser()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1002");
+			TVInvoiceAllocationListFrame list = mForm.VInvoiceAllocationListFrame1;
+			Click(list.AllCheckBox);
+			Type(list.PersonalAccountEdit.EditControl, "", list.StartDateField);
+			Assert.Equal("", list.CustomerCodeExtStaticText.Text);
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(3, List().GetBoList().Count);
+		}
+
+		[Fact]
+		public void BackOnAnUntouchedNewAllocationStoresNothing()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1003");
+			mHost.RunAction("NewAction");
+			Assert.IsType<InvoiceAllocationDetailState>(mForm.GetDocumentController().GetCurrentState());
+			mHost.RunAction("BackAction");
+			Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
+			mHost.RunAction("ReloadAction");
+			Assert.Empty(List().GetBoList());
+		}
+	}
+}
