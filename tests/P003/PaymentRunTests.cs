@@ -220,7 +220,7 @@ namespace Tests.P003
 			decimal control = NetDebit("ACC-DE-1600"), bank = NetDebit("ACC-DE-1200");
 			form.PostPaymentsAction.DoExecute();
 			Assert.Equal(1900m, NetDebit("ACC-DE-1600") - control);
-			Assert.Equal(-10m, NetDebit("ACC-I20-DE-3730"));
+			Assert.Equal(-10m, NetDebit("ACC-DE-I22-3730"));
 			Assert.Equal(-1890m, NetDebit("ACC-DE-1200") - bank);
 			Assert.Empty(mHost.GetMessages());
 		}
