@@ -300,10 +300,12 @@ namespace Tests.P003
 		public void TheRunsPrintChequesAdvicesAndTheProposalList()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Printed run");
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 9, 30)));
+			CreateSessionOnPage(form, "Printed run");
 			Release(form);
 			form.ChequeAction.DoExecute();
-			Assert.DoesNotContain(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH"));
+			Assert.Equal(new[] { "2027-09-30\tDresdner Druckerei\t240.00\tEUR\t1200" }, Report("Cheque").Skip(2));
 			Assert.True(Stored("Printed run").GetCheques().GetOK());
 			form.PrintBillReverseAction.DoExecute();
 			Assert.DoesNotContain(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH"));
@@ -313,7 +315,7 @@ namespace Tests.P003
 			Assert.Contains(Report("SettlementAdvice"), l => l.StartsWith("L3000\tHamburger Stahl GmbH\tER-4001\t1200.00"));
 			WhenShown<TVProposalPrintOptionsDlg>(dialog => dialog.DialogResult = DialogResult.OK);
 			form.PrintProposalListAction.DoExecute();
-			Assert.Contains(Report("PaymentProposalList"), l => l.Contains("L3000") && l.Contains("1400.00"));
+			Assert.Contains(Report("PaymentProposalList"), l => l.Contains("L3000") && l.Contains("1900.00"));
 			Assert.Empty(mHost.GetMessages());
 		}
 
