@@ -143,6 +143,17 @@ namespace VarCom10
 			base.OnSelectionChangeCommitted(e);
 		}
 
+		/// <summary>
+		/// The list shows its items as high as Mono makes them for the font (its height and 2) at least: Mono
+		/// draws an item's text only where a whole line fits, so a designer's smaller ItemHeight left the list blank.
+		/// </summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			if (ItemHeight < Font.Height + 2)
+				ItemHeight = Font.Height + 2;
+			base.OnHandleCreated(e);
+		}
+
 		/// <summary>An owner-drawn combo draws its items (background, text, focus) before its DrawItem handlers run.</summary>
 		protected override void OnDrawItem(DrawItemEventArgs e)
 		{
