@@ -66,5 +66,17 @@ namespace NLTransaction
 			SetPrintHelper(new VPrintHelper(this, controller));
 			mFrame.SetState(this);
 		}
+
+		/// <summary>
+		/// New on the search page starts the posting on the detail page, as New there does (the search detail
+		/// shows found postings and creates none); a search list that isn't the view's page creates as a list does.
+		/// </summary>
+		public override void Create()
+		{
+			if (IsCurrentState())
+				((NominalLedgerTransactionController)mDocumentController).CreateOnDetailPage();
+			else
+				base.Create();
+		}
 	}
 }

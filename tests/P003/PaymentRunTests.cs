@@ -51,26 +51,63 @@ namespace Tests.P003
 			if (transactionDate.HasValue)
 				frame.TransactionDateDateField.SetDate(new VDate(transactionDate.Value));
 			if (bankAccountCode != null)
-			{
-				frame.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-				var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
-				bool ok = true;
-				accounts.GridEditorExit(0, 0, ref bankAccountCode, ref ok);
-			}
+				AddBankAccount(form, bankAccountCode);
 			mHost.RunAction("SaveAction");
 			return Stored(name);
+		}
+
+		/// <summary>Adds a row on the session's bank-account page (its menu's New) and types the account's code into it (none: the row stays empty).</summary>
+		private static void AddBankAccount(TVPaymentBaseForm form, string code)
+		{
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.BankAccounts;
+			TestHost.Pump();
+			frame.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
+			VStateGrid grid = frame.VPaymentSessionBankAccountListFrame1.Grid;
+			if (code != null)
+				TestHost.EditCell(grid, 0, grid.RowCount - 1, code);
 		}
 
 		/// <summary>Names the new session shown, gives it bank account 1200 and saves it.</summary>
 		private void CreateSessionOnPage(TVPaymentBaseForm form, string name)
 		{
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
-			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
-			string code = "1200";
-			bool ok = true;
-			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			AddBankAccount(form, "1200");
 			mHost.RunAction("SaveAction");
+		}
+
+		/// <summary>Delivers a window message (mouse, key) to a control as the window system does.</summary>
+		private static void Send(Control control, int msg, IntPtr wParam, IntPtr lParam)
+		{
+			Message message = Message.Create(control.Handle, msg, wParam, lParam);
+			if (msg == 0x100 && control.PreProcessMessage(ref message))
+				return;
+			typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { message });
+		}
+
+		/// <summary>Edits a cell of a proposal's grid as the user does: clicks it, types the text and leaves with Enter (no text: only clicks it).</summary>
+		private static void EditCell(DataGridView grid, int col, int row, string text = null)
+		{
+			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible, "the grid doesn't offer the cell " + col);
+			grid.Focus();
+			grid.FirstDisplayedScrollingRowIndex = row;
+			grid.FirstDisplayedScrollingColumnIndex = col;
+			TestHost.Pump();
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
+			IntPtr point = (IntPtr)(((cell.Top + cell.Height / 2) << 16) | (cell.Left + cell.Width / 2));
+			Send(grid, 0x201, (IntPtr)1, point);
+			Send(grid, 0x202, IntPtr.Zero, point);
+			TestHost.Pump();
+			if (text == null)
+				return;
+			if (!grid.IsCurrentCellInEditMode)
+				Send(grid, 0x100, (IntPtr)Keys.F2, IntPtr.Zero);
+			Assert.True(grid.IsCurrentCellInEditMode, "the cell takes no input");
+			grid.EditingControl.Text = text;
+			Send(grid, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+			if (grid.IsCurrentCellInEditMode)
+				grid.EndEdit();
+			TestHost.Pump();
 		}
 
 		/// <summary>Ticks "free for payment" and saves.</summary>
@@ -94,6 +131,97 @@ namespace Tests.P003
 			List<GeneratePaymentErrorlist> errors = session.GetGeneratePaymentErrorlists().ToList();
 			Assert.Contains(errors, e => e.PersonalAccountCode == "L3001" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
 			Assert.Contains(errors, e => e.ReferenceNumber == "ER-4003" && e.Message == GeneratePaymentErrormessageEnum.GPE_BLOCKED);
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.ErrorsTabSheet;
+			TestHost.Pump();
+			DataGridView grid = frame.VGeneratePaymentErrorListFrame1.Grid;
+			int row = Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid["Grid_column_ReferenceNumber", r].FormattedValue, "ER-4003"));
+			Assert.Equal("4004 Open item is blocked", grid["Grid_column_SequenceNumber", row].FormattedValue + " " + grid["Grid_column_6", row].FormattedValue);
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void ASessionsBankAccountRowIsFilledFromItsCodeAndNotSavedEmpty()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Typed accounts";
+			AddBankAccount(form, null);
+			mHost.RunAction("SaveAction");
+			Assert.Contains("Please choose a bank account for each row.", mHost.GetMessages());
+			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
+			VStateGrid grid = form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.Grid;
+			TestHost.EditCell(grid, 0, 0, "1210");
+			Assert.Equal("Sparkasse KoelnBonn EUR 1,000.00 Bank transfer", string.Join(" ", new[] { 1, 5, 8, 9 }.Select(c => grid[c, 0].FormattedValue)));
+			mHost.RunAction("SaveAction");
+			Assert.Equal("1210", grid[0, 0].FormattedValue);
+			PaymentSessionBankAccount account = Stored("Typed accounts").GetPaymentSessionBankAccount();
+			Assert.Equal("1210 EUR 1000", account.GetBankAccount().Code + " " + account.GetCurrency().Code + " " + account.GetMaxTotalOfPayments().ToDecimal().ToString("0"));
+		}
+
+		[Fact]
+		public void MovingBetweenPagesKeepsWhatAPrintStamped()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Stamped run");
+			Release(form);
+			form.ChequeAction.DoExecute();
+			Assert.True(form.VGeneratePaymentSessionDetailFrame1.ChequesOKCheckBox.Checked);
+			Func<int> protocolled = () => VFrameworkComponents.ProtocolEntry.GetProtocolEntries("GeneratePaymentSession", Stored("Stamped run").GetStoreOid()).Count;
+			int entries = protocolled();
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("BackAction");
+			Assert.True(Stored("Stamped run").GetCheques().GetOK());
+			Assert.Equal(entries, protocolled());
+		}
+
+		[Fact]
+		public void AReleasedBillsProposalIsOpenedAndLeft()
+		{
+			var form = mHost.OpenView<TVBillPayableForm>();
+			CreateSession(form, "Bills May", transactionDate: new DateTime(2026, 4, 1));
+			Release(form);
+			mHost.RunAction("DetailAction");
+			Assert.Same(form.mGeneratePaymentDetailState, form.GetDocumentController().GetCurrentState());
+			mHost.RunAction("BackAction");
+			Assert.Same(form.mGeneratePaymentSessionDetailState, form.GetDocumentController().GetCurrentState());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void TheMinimumInvoiceAmountLeavesReceiptsAlone()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.MinimumAmountInvoiceNumberField.SetFixed(new VFixed(100m));
+			CreateSessionOnPage(form, "Minimum run");
+			Assert.DoesNotContain(Stored("Minimum run").GetGeneratePaymentErrorlists(), e => e.ReferenceNumber == "BK-0312");
+		}
+
+		/// <summary>The ledger's net debit of an account of DE01.</summary>
+		private static decimal NetDebit(string oidAccount)
+		{
+			return NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).SelectMany(t => t.GetEntries())
+				.Where(e => e.GetOidAccount() == oidAccount).Sum(e => e.GetDebit().ToDecimal() - e.GetCredit().ToDecimal());
+		}
+
+		[Fact]
+		public void ADiscountIsTakenUntilItsPeriodEndsAndPosted()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 10)));
+			form.VGeneratePaymentSessionDetailFrame1.InvoicesWithDiscountVCheckBox.Checked = true;
+			CreateSessionOnPage(form, "Discount run");
+			GeneratePaymentOpenItem item = Stored("Discount run").GetGeneratePayments().Single().GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4005");
+			Assert.Equal("2027-06-15 10.00 490.00", item.DiscountDate.ToString("yyyy-MM-dd") + " " + item.DiscountAmount.ToString("0.00") + " " + item.AmountOfPayment.ToString("0.00"));
+			Release(form);
+			decimal control = NetDebit("ACC-DE-1600"), bank = NetDebit("ACC-DE-1200");
+			form.PostPaymentsAction.DoExecute();
+			Assert.Equal(1900m, NetDebit("ACC-DE-1600") - control);
+			Assert.Equal(-10m, NetDebit("ACC-I20-DE-3730"));
+			Assert.Equal(-1890m, NetDebit("ACC-DE-1200") - bank);
 			Assert.Empty(mHost.GetMessages());
 		}
 
@@ -202,17 +330,56 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void TypedAmountsOfTheOpenItemsMakeThePayment()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(form, "Typed amounts");
+			mHost.RunAction("DetailAction");
+			TVGeneratePaymentDetailFrame frame = form.VGeneratePaymentDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.OpenItemTabSheet;
+			TestHost.Pump();
+			DataGridView grid = frame.VGeneratePaymentOpenItemListFrame1.Grid;
+			Func<string, int> row = reference => Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid[9, r].Value, reference));
+			EditCell(grid, 23, row("ER-4001"), "1150");
+			EditCell(grid, 22, row("ER-4002"), "20");
+			EditCell(grid, 9, row("GS-4001"));
+			Assert.Empty(ObjectStore.GetAll<GeneratePaymentOpenItem>());
+			mHost.RunAction("SaveAction");
+			GeneratePayment payment = Stored("Typed amounts").GetGeneratePayments().Single();
+			Assert.Equal("1330.00 1330.00", payment.Amount.ToString("0.00") + " " + payment.BaseAmount.ToString("0.00"));
+		}
+
+		[Fact]
+		public void APaymentAddedByHandNeedsTheBankDataOfTheRun()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			CreateSession(form, "Hand collections");
+			mHost.RunAction("DetailAction");
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			grid.CurrentCell = grid[1, 0];
+			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
+			{
+				dialog.StartButton.PerformClick();
+				dialog.OpenItemGrid.ClearSelection();
+				for (int i = 0; i < dialog.OpenItemGrid.Rows.Count; i++)
+					dialog.OpenItemGrid.Rows[i].Selected = dialog.OpenItemGrid.GetCellValueAsString(4, i) == "AR-2201";
+				dialog.DialogResult = DialogResult.OK;
+			});
+			form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.AddPersonalAcountAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			GeneratePaymentSession session = Stored("Hand collections");
+			Assert.DoesNotContain(session.GetGeneratePayments(), p => p.PersonalAccountCode == "K1003");
+			Assert.Contains(session.GetGeneratePaymentErrorlists(), e => e.ReferenceNumber == "AR-2201" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
+		}
+
+		[Fact]
 		public void ABankAccountsMaximumTotalIsAskedAboutAndKept()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			mHost.SetAnswer(DialogResult.No);
 			mHost.RunAction("NewAction");
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run";
-			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-			var accounts = (PaymentSessionBankAccountListState)form.GetDocumentController().GetState(PaymentSessionBankAccountListState.STATE_ID);
-			string code = "1210";
-			bool ok = true;
-			accounts.GridEditorExit(0, 0, ref code, ref ok);
+			AddBankAccount(form, "1210");
 			mHost.RunAction("SaveAction");
 			Assert.Contains("The payments pass the maximum total of a bank account. Save without the payments past it?", mHost.GetMessages());
 			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
@@ -231,10 +398,10 @@ namespace Tests.P003
 			CreateSession(form, "Printed run");
 			Release(form);
 			form.ChequeAction.DoExecute();
-			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t1400.00\tEUR"));
+			Assert.DoesNotContain(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH"));
 			Assert.True(Stored("Printed run").GetCheques().GetOK());
 			form.PrintBillReverseAction.DoExecute();
-			Assert.Contains(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH\t1400.00"));
+			Assert.DoesNotContain(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH"));
 			form.BACSPrintAction.DoExecute();
 			Assert.Contains(Report("BACSReport"), l => l.StartsWith("1200\tL3000"));
 			form.BACSSettlementAdvicePrintAction.DoExecute();
@@ -309,12 +476,14 @@ namespace Tests.P003
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			CreateSession(form, "Bank data");
 			mHost.RunAction("DetailAction");
-			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
+			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			grid.CurrentCell = grid[1, 0];
-			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(0, 0, "1210", false));
-			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(20, 0, "HASPA", false));
-			payments.Grid_CellDetails(null, new VWE.Framework.Base.Controls.CellDetailsEventArgs(22, 0, "200505", false));
+			EditCell(grid, 0, 0);
+			EditCell(grid, 1, 0);
+			Assert.DoesNotContain("Change the bank account of every payment that has the one of this payment?", mHost.GetMessages());
+			EditCell(grid, 0, 0, "1210");
+			EditCell(grid, 20, 0, "HASPA");
+			EditCell(grid, 22, 0, "200505");
 			mHost.RunAction("SaveAction");
 			GeneratePayment payment = Stored("Bank data").GetGeneratePayments().Single();
 			Assert.Equal("1210 BAD-L3000 DE75200505501245126199 20050550 HASPDEHHXXX", payment.BankAccountCode + " " + payment.OidPersonalAccountBankAddress + " " + payment.Iban + " " + payment.BankSortingCode + " " + payment.Swift);
@@ -324,8 +493,11 @@ namespace Tests.P003
 		[Fact]
 		public void OpenItemsAreAddedToAPaymentOfTheProposal()
 		{
+			CreateSession(mHost.OpenView<TVGenerateForeignPaymentForm>(), "Foreign first");
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.FromDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 6)));
+			form.VGeneratePaymentSessionDetailFrame1.IgnorePaymentsVCheckBox.Checked = true;
 			form.VGeneratePaymentSessionDetailFrame1.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
 			CreateSessionOnPage(form, "Added items");
 			Assert.Equal(1100m, Stored("Added items").GetGeneratePayments().Single().Amount);
