@@ -103,6 +103,7 @@ namespace Tests.P015
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
 			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "ER-3001");
 			VGrid grid = mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid;
+			mHost.SetAnswer(DialogResult.No);
 			TestHost.EditCell(grid, 10, row, "750");
 			TestHost.EditCell(grid, 15, row);
 			TestHost.Pump();
