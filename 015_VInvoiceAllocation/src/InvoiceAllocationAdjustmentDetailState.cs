@@ -111,15 +111,16 @@ namespace VInvoiceAllocation
                 selectedData = mDataSource.GetSelectedData();
                 if (mParent.IsInvoiceAllocationAdjustment())
                 {
-                    mFrame.CustomerCodeStaticText.Caption = selectedData.mPersonalAccountCode.ToString();
+                    mFrame.CustomerCodeStaticText.Text = selectedData.mPersonalAccountCode.ToString();
                     mFrame.CustomerShortAddressEditPanel.Text = selectedData.mPersonalAccountShortAddress.ToString();
                 }
                 else
                 {
                     ioi = mDataSource.GetSelectedData().mCurrentOpenItem;
-                    mFrame.CustomerCodeStaticText.Caption = ioi.GetPersonalAccountCode().op_Implicit();
+                    mFrame.CustomerCodeStaticText.Text = ioi.GetPersonalAccountCode().op_Implicit();
                     mFrame.CustomerShortAddressEditPanel.Text = ioi.GetPersonalAccountShortAddress().op_Implicit();
                 }
+                mFrame.CustomerBalanceLabel.Text = selectedData.mIsCustomer ? "Customer Account Balance" : "Supplier Account Balance";
                 if (!selectedData.mTypeUnkown)
                 {
                     if (!selectedData.mBalance.IsNew)

@@ -116,7 +116,11 @@ namespace VInvoiceAllocation
 				mFrame.CustomerCodeStaticText.Text = (string)mData.mPersonalAccountCode;
 				mFrame.ShortAddressEditPanel.Text = (string)mData.mPersonalAccountShortAddress;
 				if (mData.mBalance != null)
+				{
+					// read afresh: a save changes the account's open items
+					mData.mBalance = new Balance(PersonalBalance.GetBalance(mStateHelper.GetFinancialYear(), mData.mOidPersonalAccount, mData.mBaseCurrency, "", ""));
 					mFrame.AccountBalanceCurrencyPanel.SetCurrencyAmount(mData.mBaseCurrency, mData.mBalance.BalanceValue);
+				}
 				mFrame.ModeOfPayment_VEdit.Text = mData.mIsCustomer ? mCustomerPaymentTypeStringList.GetString(mData.mPersonalAccountPaymentType)
 					: mSupplierPaymentTypeStringList.GetString(mData.mPersonalAccountPaymentType);
 				mFrame.VTransactionDateFinancialYearPanel1.SetCompanyShort(mStateHelper.GetCompanyShort());

@@ -223,5 +223,24 @@ namespace Tests.P015
 			mHost.RunAction("ReloadAction");
 			Assert.Empty(List().GetBoList());
 		}
+
+		[Fact]
+		public void AccountBalanceIsCurrentAfterSaveAndReload()
+		{
+			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
+			Assert.Equal(30m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
+			mForm.AllTryOPAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(0m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void WriteOffPageShowsTheSuppliersCodeAndBalance()
+		{
+			OpenWriteOff();
+			TVInvoiceAllocationAdjustmentDetailPanel page = mForm.InvoiceAllocationAdjustmentDetailFrame_0;
+			Assert.Equal("L2000 Supplier Account Balance", page.CustomerCodeStaticText.Text + " " + page.CustomerBalanceLabel.Text);
+		}
 	}
 }
