@@ -186,7 +186,7 @@ namespace VInvoiceAllocation
 			return true;
 		}
 
-		/// <summary>Takes the selected remainder row out of the allocation.</summary>
+		/// <summary>Takes the selected remainder row out of the allocation (unfinished again while it doesn't balance).</summary>
 		public void RemoveRemainderOpenItem()
 		{
 			if (mViewDisabled || !IsValid() || !GetSelected().HasRemainderOpenItem())
@@ -195,6 +195,8 @@ namespace VInvoiceAllocation
 			mPos = Math.Min(mPos, mBos.Count - 1);
 			Load();
 			mParent.NotifyState(0);
+			if (!mParent.IsOk())
+				mParent.SetUnfinished();
 			mParent.SetPrivateChanged();
 			EnableSave();
 		}

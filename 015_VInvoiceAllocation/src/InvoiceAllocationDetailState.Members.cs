@@ -93,6 +93,12 @@ namespace VInvoiceAllocation
 			mDocumentController.UpdateActions();
 		}
 
+		/// <summary>Marks the allocation unfinished (what is left open is no longer allocated).</summary>
+		public void SetUnfinished()
+		{
+			mFrame.UnfinishedCheckBox.Checked = true;
+		}
+
 		/// <summary>The proposal chosen on the proposal page brings its association and sub-account choice.</summary>
 		private void ApplyPaymentProposal()
 		{

@@ -242,5 +242,23 @@ namespace Tests.P015
 			TVInvoiceAllocationAdjustmentDetailPanel page = mForm.InvoiceAllocationAdjustmentDetailFrame_0;
 			Assert.Equal("L2000 Supplier Account Balance", page.CustomerCodeStaticText.Text + " " + page.CustomerBalanceLabel.Text);
 		}
+
+		[Fact]
+		public void RemovingTheRemainderMakesTheAllocationUnfinishedAgain()
+		{
+			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
+			mForm.OldOpAction.DoExecute();
+			SettleInBaseCurrency("AR-2001");
+			Page().PageControl1.SelectedTab = Page().ForeignCurrencyTabSheet;
+			TestHost.Pump();
+			TVForeignCurrencyOIListFrame items = Page().VForeignCurrencyOIListFrame1;
+			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
+			Type(mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit, "RST-190", mForm.RemainderOpenItemDetailPanel_1.NoteMemo);
+			mHost.RunAction("BackAction");
+			Assert.False(Page().UnfinishedCheckBox.Checked);
+			ClickCell(items.Grid, 0, items.Grid.GetRowCount() - 1);
+			Assert.True(items.RemoveRemainderOpenItemAction.DoExecute());
+			Assert.True(Page().UnfinishedCheckBox.Checked);
+		}
 	}
 }
