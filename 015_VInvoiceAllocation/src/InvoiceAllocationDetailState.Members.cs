@@ -93,6 +93,28 @@ namespace VInvoiceAllocation
 			mDocumentController.UpdateActions();
 		}
 
+		/// <summary>After a save the items take their write-offs as stored (posted) and the adjustments tab shows
+		/// them so (Print there needs the posting).</summary>
+		protected override void AfterSave()
+		{
+			base.AfterSave();
+			List<InvoiceAllocationOpenItem> stored = mBo.GetAllocatedOpenItems();
+			if (mBo.HasPaymentReceiptOpenItem())
+				stored.Add(mBo.GetPaymentReceiptOpenItem());
+			List<InvoiceAllocationOpenItem> shown = new List<InvoiceAllocationOpenItem>(mData.mAllocatedOpenItems);
+			if (!mData.mTypeUnkown && mData.mPROpenItems != null)
+				shown.AddRange(mData.mPROpenItems);
+			foreach (InvoiceAllocationOpenItem item in shown.FindAll(i => i.HasAdjustment()))
+			{
+				InvoiceAllocationOpenItem saved = stored.Find(i => i.HasAdjustment() && i.GetObjectID().ToString() == item.GetObjectID().ToString());
+				if (saved != null)
+					item.SetAdjustment(saved.GetAdjustment());
+			}
+			mAdjustmentsListState.ClearBos();
+			if (mFrame.PageControl1.ActivePage == mFrame.AdjustmentsTabSheet)
+				AdjustmentShow();
+		}
+
 		/// <summary>Marks the allocation unfinished (what is left open is no longer allocated).</summary>
 		public void SetUnfinished()
 		{

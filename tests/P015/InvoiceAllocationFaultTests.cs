@@ -260,5 +260,19 @@ namespace Tests.P015
 			Assert.True(items.RemoveRemainderOpenItemAction.DoExecute());
 			Assert.True(Page().UnfinishedCheckBox.Checked);
 		}
+
+		[Fact]
+		public void SavedWriteOffIsPrintedFromTheAdjustmentsTab()
+		{
+			OpenWriteOff();
+			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT, 1, "4930");
+			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT, 1, "50");
+			mHost.RunAction("BackAction");
+			Page().PageControl1.SelectedTab = Page().AdjustmentsTabSheet;
+			TestHost.Pump();
+			mHost.RunAction("SaveAction");
+			Assert.True(mHost.RunAction("PrintAction"));
+			Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")));
+		}
 	}
 }
