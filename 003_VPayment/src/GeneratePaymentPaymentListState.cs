@@ -38,6 +38,9 @@ namespace VPayment
 		//------------------------------------------------------------------------------------
 		private decimal mNewConversionRate = 0;
 
+		/// <summary>Whether the bank-account code was changed in the cell just left (its lookup runs only then, or on F4).</summary>
+		private bool mBankAccountCodeEdited = false;
+
 		//------------------------------------------------------------------------------------
 		// Member mIsPostSinglePayments
 		//------------------------------------------------------------------------------------
@@ -237,10 +240,12 @@ namespace VPayment
 				|| (e.ColumnIndex == 16 && (e.RowIndex < 0 || e.RowIndex >= mBos.Count || !mBos[e.RowIndex].HasForeignPayment));
 		}
 
-		/// <summary>A rate must be a positive number.</summary>
+		/// <summary>A rate must be a positive number; a bank-account code is noted as edited when its text changed.</summary>
 		public void Grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
 			decimal rate;
+			if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+				mBankAccountCodeEdited = Convert.ToString(e.FormattedValue) != Convert.ToString(mGrid[0, e.RowIndex].FormattedValue);
 			if (e.ColumnIndex != 16 || e.RowIndex < 0)
 				return;
 			if (!decimal.TryParse(Convert.ToString(e.FormattedValue), out rate) || rate <= 0)
@@ -478,9 +483,8 @@ namespace VPayment
 				// When single payments are posted, adding open items is allowed for an unposted
 				// row of a printed session, or when the session is not free for payment or the row
 				// is not a split payment, and in every case only if a row is valid.
-				mFrame.AddOpenItemsAction.Enabled = ( sessionIsPrinted && !GetSelected().IsPosted ||
-													( !sessionIsFreeForPayment || !GetSelected().IsSplitPayment ) )
-													? IsValid() : false;
+				mFrame.AddOpenItemsAction.Enabled = IsValid() && ( sessionIsPrinted && !GetSelected().IsPosted ||
+													( !sessionIsFreeForPayment || !GetSelected().IsSplitPayment ) );
 			}
 			else
 			{
@@ -765,8 +769,9 @@ namespace VPayment
 				mGrid.CancelEdit();
 				mGrid.InvalidateRow(e.RowIndex);
 			}
-			else if (e.ColumnIndex==0) // BankAccountCode
+			else if (e.ColumnIndex==0 && (e.MustShow || mBankAccountCodeEdited)) // BankAccountCode
 			{
+				mBankAccountCodeEdited = false;
 				if (GetSelectBankAccountShortForm().ShowAccounts(Convert.ToString(e.Value), 
 					mDocumentController.GetCurrentCompany(), BankAccountTypeEnum.BANKACCOUNT_ALL, e.MustShow) == DialogResult.OK)
 				{
@@ -1029,6 +1034,11 @@ namespace VPayment
                     }
                 }
             }
+            else
+            {
+                // A payment in the base currency has its amount as base amount.
+                payment.BaseAmount = payment.Amount;
+            }
 
             mParent.SetAskForReassignBankAccounts(true);
         }
@@ -1122,6 +1132,7 @@ namespace VPayment
                 using(generatePaymentOpenItemFilter = new GeneratePaymentOpenItemFilter())
                 {
                     generatePaymentOpenItemFilter.SetOidPayment(GetSelected().ObjectID);
+                    generatePaymentOpenItemFilter.SetOidGeneratePaymentSession(mParent.GetBo().GetObjectID());
                     // Open items already in the session are excluded so that none is added twice.
                     GetSelectGeneratePaymentOpenItemForm().SetOpenItemsToIgnore(mParent.GetAllOpenItems());
 

@@ -144,11 +144,13 @@ namespace Tests.P003
 		public void AReleasedSessionIsPrintedWrittenPostedAndClosed()
 		{
 			CreateSessionWithTwoPayments("Advance April");
+			AddPayment("L3001", "120", "AV-6", beforeSave: cheque => cheque.TypeOfAdviceComboBox.SelectedItem = "Cheque");
+			mHost.RunAction("BackAction");
 			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
 			Raise(frame.FreeForPaymentOKCheckBox, "OnClick");
 			mHost.RunAction("SaveAction");
 			mForm.ChequeAction.DoExecute();
-			Assert.Contains(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH\t250.00\tEUR\t1200"));
+			Assert.Equal(new[] { "Berliner Papier AG\t120.00\tEUR\t1200" }, Report("Cheque").Skip(2).Select(l => l.Substring(l.IndexOf('\t') + 1)).ToArray());
 			mForm.BACSPrintAction.DoExecute();
 			Assert.Contains("1200\tTotal\t2\t\t\t\t\t330.00\t", Report("BACSReport"));
 			mForm.BacsAction.DoExecute();
@@ -156,13 +158,58 @@ namespace Tests.P003
 			Assert.StartsWith("0128AGK37070060", dtaus[0]);
 			Assert.Equal(2, dtaus.Count(l => l.StartsWith("0187C")));
 			mForm.PostPaymentsAction.DoExecute();
-			Assert.Equal(49670m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
+			Assert.Equal(49550m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
 			mForm.CloseAction.DoExecute();
 			frame.NoteMemo.Text = "paid";
 			mHost.RunAction("SaveAction");
 			AdvancePaymentSession stored = Stored("Advance April");
 			Assert.Equal("paid", (string)stored.GetNote());
 			Assert.True(stored.GetCheques().GetOK() && stored.GetBacs().GetOK() && stored.GetPaymentsPosted().GetOK() && stored.GetIsDone().GetOK());
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void OpeningTheFirstPaymentOfANewSessionStoresNoBlankPayment()
+		{
+			mHost.RunAction("NewAction");
+			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
+			Type(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, frame.VBankAccountBalancePanel.AccountEditPanel, "1200");
+			frame.NameEdit.Text = "Advance September";
+			frame.VAdvancePaymentListFrame1.NewAction.DoExecute();
+			frame.VAdvancePaymentListFrame1.DetailAction.DoExecute();
+			Assert.Equal(DateTime.Today, mForm.VAdvancePaymentDetailFrame1.DocumentDateEdit.GetDate());
+			Assert.Equal("EUR", mForm.VAdvancePaymentDetailFrame1.CurrencyText.Text);
+			mHost.RunAction("BackAction");
+			Assert.Empty(Stored("Advance September").GetAdvancePayments());
+		}
+
+		[Fact]
+		public void TheRemittanceAdviceIsPrintedFromTheExtraMenuAndThePrintButton()
+		{
+			CreateSessionWithTwoPayments("Advance October");
+			Raise(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox, "OnClick");
+			mHost.RunAction("SaveAction");
+			var extra = (ToolStripMenuItem)mHost.GetMainForm().MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "E&xtra");
+			extra.DropDownItems.Cast<ToolStripItem>().Single(i => i.Name == "BACSSettlementAdviceMenuItem").PerformClick();
+			Assert.True(Stored("Advance October").GetRemittanceAdvice().GetOK());
+			Assert.True(mHost.RunAction("PrintAction"));
+			Assert.Equal(2, Directory.GetFiles(Path.Combine(mHost.GetDataFolder(), "reports"), "SettlementAdvice-*.txt").Length);
+			Assert.Contains("L3000\tHamburger Stahl GmbH\tAV-1 \t250.00\t\tEUR\tLetter", Report("SettlementAdvice"));
+		}
+
+		[Fact]
+		public void ASuppliersAdvanceStandsOnItsAccountUnderItsNumber()
+		{
+			CreateSession("Advance November");
+			AddPayment("L3001", "300", "AV-7", beforeSave: frame => Raise(frame.SequenceNumberEdit, "OnEnter"));
+			mHost.RunAction("BackAction");
+			Raise(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox, "OnClick");
+			mHost.RunAction("SaveAction");
+			mForm.PostPaymentsAction.DoExecute();
+			OpenItem advance = OpenItem.GetOpenItems("PA-DE01-L3001").Single(o => (string)o.GetReferenceNumber() == "AV-7");
+			Assert.Equal(new[] { "300", "AP0001" }, new[] { advance.GetBaseOpenAmount().ToDecimal().ToString(), (string)advance.GetSequenceNumber() });
+			NomledgerWrapper.NominalLedgerTransaction posting = ObjectStore.GetAll<NomledgerWrapper.NominalLedgerTransaction>(t => (string)t.GetSequenceNumber() == "AP0001").Single();
+			Assert.Contains(posting.GetEntries(), e => (string)e.GetOidPersonalAccount() == "PA-DE01-L3001" && e.GetDebit().ToDecimal() == 300m);
 			Assert.Empty(mHost.GetMessages());
 		}
 
