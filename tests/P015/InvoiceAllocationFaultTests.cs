@@ -223,5 +223,56 @@ namespace Tests.P015
 			mHost.RunAction("ReloadAction");
 			Assert.Empty(List().GetBoList());
 		}
+
+		[Fact]
+		public void AccountBalanceIsCurrentAfterSaveAndReload()
+		{
+			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
+			Assert.Equal(30m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
+			mForm.AllTryOPAction.DoExecute();
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(0m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void WriteOffPageShowsTheSuppliersCodeAndBalance()
+		{
+			OpenWriteOff();
+			TVInvoiceAllocationAdjustmentDetailPanel page = mForm.InvoiceAllocationAdjustmentDetailFrame_0;
+			Assert.Equal("L2000 Supplier Account Balance", page.CustomerCodeStaticText.Text + " " + page.CustomerBalanceLabel.Text);
+		}
+
+		[Fact]
+		public void RemovingTheRemainderMakesTheAllocationUnfinishedAgain()
+		{
+			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
+			mForm.OldOpAction.DoExecute();
+			SettleInBaseCurrency("AR-2001");
+			Page().PageControl1.SelectedTab = Page().ForeignCurrencyTabSheet;
+			TestHost.Pump();
+			TVForeignCurrencyOIListFrame items = Page().VForeignCurrencyOIListFrame1;
+			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
+			Type(mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit, "RST-190", mForm.RemainderOpenItemDetailPanel_1.NoteMemo);
+			mHost.RunAction("BackAction");
+			Assert.False(Page().UnfinishedCheckBox.Checked);
+			ClickCell(items.Grid, 0, items.Grid.GetRowCount() - 1);
+			Assert.True(items.RemoveRemainderOpenItemAction.DoExecute());
+			Assert.True(Page().UnfinishedCheckBox.Checked);
+		}
+
+		[Fact]
+		public void SavedWriteOffIsPrintedFromTheAdjustmentsTab()
+		{
+			OpenWriteOff();
+			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT, 1, "4930");
+			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT, 1, "50");
+			mHost.RunAction("BackAction");
+			Page().PageControl1.SelectedTab = Page().AdjustmentsTabSheet;
+			TestHost.Pump();
+			mHost.RunAction("SaveAction");
+			Assert.True(mHost.RunAction("PrintAction"));
+			Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")));
+		}
 	}
 }
