@@ -58,14 +58,13 @@ namespace Tests.P015
 			TestHost.Pump();
 		}
 
-
 		/// <summary>Opens the view of that side with all allocations listed and the detail of that account's one.</summary>
 		private void OpenDetail<T>(string accountCode) where T : TVInvoiceAllocationForm
 		{
 			mForm = mHost.OpenView<T>();
 			Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
 			mHost.RunAction("ReloadAction");
-			List().SetSelected(List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == accountCode));
+			ClickCell(mForm.VInvoiceAllocationListFrame1.Grid, 0, List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == accountCode));
 			while (!(mForm.GetDocumentController().GetCurrentState() is InvoiceAllocationDetailState))
 				mHost.RunAction("DetailAction");
 		}
