@@ -121,6 +121,16 @@ namespace VarCom10
 			}
 		}
 
+		/// <summary>Rows removed at or above the current cell move it up without a CurrentCellChanged (Mono
+		/// reports the row below by its index before the removal): the row last seen follows the current cell,
+		/// so a click on the row now at that index is reported to the state.</summary>
+		protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+		{
+			base.OnRowsRemoved(e);
+			if (CurrentCell != null)
+				mLastRow = CurrentCell.RowIndex;
+		}
+
 		private void RevertTo(int row)
 		{
 			mReverting = true;
