@@ -111,15 +111,16 @@ namespace VInvoiceAllocation
                 selectedData = mDataSource.GetSelectedData();
                 if (mParent.IsInvoiceAllocationAdjustment())
                 {
-                    mFrame.CustomerCodeStaticText.Caption = selectedData.mPersonalAccountCode.ToString();
+                    mFrame.CustomerCodeStaticText.Text = selectedData.mPersonalAccountCode.ToString();
                     mFrame.CustomerShortAddressEditPanel.Text = selectedData.mPersonalAccountShortAddress.ToString();
                 }
                 else
                 {
                     ioi = mDataSource.GetSelectedData().mCurrentOpenItem;
-                    mFrame.CustomerCodeStaticText.Caption = ioi.GetPersonalAccountCode().op_Implicit();
+                    mFrame.CustomerCodeStaticText.Text = ioi.GetPersonalAccountCode().op_Implicit();
                     mFrame.CustomerShortAddressEditPanel.Text = ioi.GetPersonalAccountShortAddress().op_Implicit();
                 }
+                mFrame.CustomerBalanceLabel.Text = selectedData.mIsCustomer ? "Customer Account Balance" : "Supplier Account Balance";
                 if (!selectedData.mTypeUnkown)
                 {
                     if (!selectedData.mBalance.IsNew)
@@ -647,9 +648,7 @@ namespace VInvoiceAllocation
             }
             using (VarCom10.Guard Guard = new VarCom10.Guard(mDocumentController))
             {
-                // Total is read before SetTotal replaces it, so CalculateBaseAmount receives the
-                // previous total, not the newly entered one.
-                using (BaseWrapper.VFixed Total = new BaseWrapper.VFixed(mPaat.GetNominalTransactionBase().GetTotal()))
+                // CalculateBaseAmount receives the newly entered total, so the base amount follows it.
                 using (BaseWrapper.VFixed _Amount = new BaseWrapper.VFixed(mFrame.AmountNumberField.GetFixed()))
                 {
                     using (nominalTransactionBase = new NomledgerWrapper.NominalTransactionBase(mPaat.GetNominalTransactionBase()))
@@ -659,7 +658,7 @@ namespace VInvoiceAllocation
                         nominalTransactionBase.SetTotal(_Amount.abs());
                         mPaat.SetNominalTransactionBase(nominalTransactionBase);
                         SetFirstAmount(_Amount);
-                        CalculateBaseAmount(Total);
+                        CalculateBaseAmount(_Amount.abs());
                     }
                 }
             }

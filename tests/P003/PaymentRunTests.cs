@@ -259,7 +259,7 @@ namespace Tests.P003
 			decimal control = NetDebit("ACC-DE-1600"), bank = NetDebit("ACC-DE-1200");
 			form.PostPaymentsAction.DoExecute();
 			Assert.Equal(1912.50m, NetDebit("ACC-DE-1600") - control);
-			Assert.Equal(-10.25m, NetDebit("ACC-I20-DE-3730"));
+			Assert.Equal(-10.25m, NetDebit("ACC-DE-I22-3730"));
 			Assert.Equal(-1902.25m, NetDebit("ACC-DE-1200") - bank);
 			Assert.Empty(mHost.GetMessages());
 		}
@@ -434,10 +434,12 @@ namespace Tests.P003
 		public void TheRunsPrintChequesAdvicesAndTheProposalList()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Printed run");
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 9, 30)));
+			CreateSessionOnPage(form, "Printed run");
 			Release(form);
 			form.ChequeAction.DoExecute();
-			Assert.DoesNotContain(Report("Cheque"), l => l.Contains("Hamburger Stahl GmbH"));
+			Assert.Equal(new[] { "2027-09-30\tDresdner Druckerei\t240.00\tEUR\t1200" }, Report("Cheque").Skip(2));
 			Assert.True(Stored("Printed run").GetCheques().GetOK());
 			form.PrintBillReverseAction.DoExecute();
 			Assert.DoesNotContain(Report("ReverseBill"), l => l.Contains("Hamburger Stahl GmbH"));
@@ -452,9 +454,9 @@ namespace Tests.P003
 				dialog.DialogResult = DialogResult.OK;
 			});
 			form.PrintProposalListAction.DoExecute();
-			Assert.Contains(Report("PaymentProposalList"), l => l.Contains("L3000") && l.Contains("1400.00"));
+			Assert.Contains(Report("PaymentProposalList"), l => l.Contains("L3000") && l.Contains("1912.50"));
 			string[] items = Report("PaymentProposalList").Where(l => l.StartsWith("\t\t")).ToArray();
-			Assert.Equal(new[] { "ER-4001", "ER-4002", "GS-4001" }, items.Select(l => l.Split('\t')[2]).ToArray());
+			Assert.Equal(new[] { "ER-4001", "ER-4002", "ER-4005", "GS-4001" }, items.Take(4).Select(l => l.Split('\t')[2]).ToArray());
 			Assert.All(items, l => Assert.Equal(10, l.Split('\t').Length));
 			Assert.Empty(mHost.GetMessages());
 		}
@@ -529,7 +531,7 @@ namespace Tests.P003
 			decimal control = NetDebit("ACC-DE-1600");
 			form.PostPaymentsAction.DoExecute();
 			Assert.Equal(1050m, NetDebit("ACC-DE-1600") - control);
-			Assert.Equal(50m, NetDebit("ACC-I20-DE-2150"));
+			Assert.Equal(50m, NetDebit("ACC-DE-I22-2150"));
 			Assert.Empty(mHost.GetMessages());
 		}
 

@@ -74,15 +74,14 @@ namespace CashbookWrapper
 		}
 
 		/// <summary>
-		/// The entries that move an amount off the control account to the account of that code in the company's
-		/// ledger, on the side the bank's entry takes (a negative amount the other way): a discount or an exchange difference.
+		/// The entries that move an amount off the control account to the account of the company's finance setup that
+		/// account picks, on the side the bank's entry takes (a negative amount the other way): a discount or an exchange difference.
 		/// </summary>
-		private static NominalLedgerEntry[] Difference(string oidCompany, string oidControlAccount, string accountCode, string text, decimal amount, bool moneyIn)
+		private static NominalLedgerEntry[] Difference(string oidCompany, string oidControlAccount, Func<FinanceSetupShort, string> account, string text, decimal amount, bool moneyIn)
 		{
 			if (amount == 0m)
 				return new NominalLedgerEntry[0];
-			NominalLedger ledger = FinanceSetupShort.GetFinanceSetupShort(CompanyShort.GetCompanyShort(oidCompany)).GetLedger();
-			string oidAccount = NominalLedgerItemShort.GetNominalAccountByCode(ledger, new VString(accountCode)).GetObjectID();
+			string oidAccount = account(FinanceSetupShort.GetFinanceSetupShort(CompanyShort.GetCompanyShort(oidCompany)));
 			bool debit = moneyIn == amount > 0m;
 			amount = Math.Abs(amount);
 			return new[] { Entry(oidAccount, text, debit ? amount : 0m, debit ? 0m : amount), Entry(oidControlAccount, text, debit ? 0m : amount, debit ? amount : 0m) };
@@ -103,8 +102,8 @@ namespace CashbookWrapper
 			{
 				PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(payment.OidPersonalAccount) ?? new PersonalAccountShort();
 				decimal baseAmount = payment.HasForeignPayment ? payment.BaseAmount : payment.Amount;
-				// the control account loses what the open items lose: the payment, the discount (to discounts granted 8730
-				// or received 3730) and, for a foreign payment, the exchange difference (to losses 2150 or gains 2660)
+				// the control account loses what the open items lose: the payment, the discount (to the finance setup's
+				// account of discounts allowed or received) and, for a foreign payment, the exchange difference (currency loss or gain)
 				decimal discount = 0m, settledBase = 0m;
 				foreach (GeneratePaymentOpenItem item in payment.OpenItems.Where(o => !o.Stop))
 				{
@@ -120,8 +119,8 @@ namespace CashbookWrapper
 				Post(session.GetOidCompany(), YearOf(session.GetOidCompany(), financialYear, date), date, payment.BillNumber.Length != 0 ? payment.BillNumber : payment.PersonalAccountCode,
 					note, session.GetSequenceNo(), BankAccountShort.GetBankAccountShort(payment.OidBankAccount),
 					account.GetOidControlAccount(), baseAmount, moneyIn, "", "",
-					Difference(session.GetOidCompany(), account.GetOidControlAccount(), sign > 0 ? "8730" : "3730", note, discount, moneyIn)
-					.Concat(Difference(session.GetOidCompany(), account.GetOidControlAccount(), (exchange > 0m) == moneyIn ? "2150" : "2660", note, exchange, moneyIn)).ToArray());
+					Difference(session.GetOidCompany(), account.GetOidControlAccount(), f => sign > 0 ? f.GetOidDiscountAllowedAccount() : f.GetOidDiscountReceivedAccount(), note, discount, moneyIn)
+					.Concat(Difference(session.GetOidCompany(), account.GetOidControlAccount(), f => (exchange > 0m) == moneyIn ? f.GetOidCurrencyLossAccount() : f.GetOidCurrencyGainAccount(), note, exchange, moneyIn)).ToArray());
 			}
 			var changed = new List<StoreRecord>();
 			foreach (GeneratePaymentOpenItem item in payment.OpenItems.Where(o => !o.Stop))
