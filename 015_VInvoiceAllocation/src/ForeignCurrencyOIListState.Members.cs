@@ -116,7 +116,7 @@ namespace VInvoiceAllocation
 			using (new Guard(mDocumentController))
 			{
 				grid.Empty();
-				if (!IsValid() || GetSelected().IsNew() || !GetSelected().HasDiscountPercent())
+				if (!IsValid() || GetSelected().IsNew() || GetSelected().GetTermDiscountPercent() == 0)
 					return;
 				InvoiceAllocationOpenItem openItem = GetSelected();
 				VFixed open = openItem.GetForeignOpenAmount();

@@ -317,6 +317,12 @@ namespace VInvoiceAllocation
             return Result;
         }
 
+        /// <summary>Only the blank new row takes a reference; an item's reference stays its own.</summary>
+        public override bool GridIsCellEditable(int col, int row)
+        {
+            return col != 0 || mBos == null || row >= mBos.Count || mBos[row].IsNew();
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool ShouldSetBoInterface()
         {

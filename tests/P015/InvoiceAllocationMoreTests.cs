@@ -83,11 +83,22 @@ namespace Tests.P015
 			int second = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2202");
 			TestHost.EditCell(grid, 10, second, "300");
 			TestHost.EditCell(grid, 11, first, "3");
-			// the state redraws the percent of an item without a term discount blank (HasDiscountPercent): keep it as typed
-			grid.SetCellValue(11, first, "3");
 			Assert.True(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.CopyDiscountPercentAction.DoExecute());
 			Assert.Equal(9m, items.GetBoList()[second].GetForeignDiscountAmount().ToDecimal());
 			Assert.Equal(291m, items.GetBoList()[second].GetForeignSettlementAmount().ToDecimal());
+		}
+
+		[Fact]
+		public void TryingAllItemsOpensNoEditorOnAnItemsReference()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1003");
+			mHost.RunAction("NewAction");
+			Assert.True(mForm.AllTryOPAction.DoExecute());
+			TestHost.Pump();
+			VGrid grid = mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid;
+			Assert.False(grid.IsCurrentCellInEditMode);
+			Assert.False(grid.CanEditCell(0, 0));
+			Assert.Equal("AR-2201", grid.GetCellValueAsString(0, 0));
 		}
 
 		/// <summary>Settles the supplier invoice with the payment (750 of 800) and ticks its write-off box.</summary>

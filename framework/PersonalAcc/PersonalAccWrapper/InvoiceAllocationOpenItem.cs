@@ -234,9 +234,10 @@ namespace PersonalAccWrapper
 			return new VFixed(mTermDiscountPercent);
 		}
 
+		/// <summary>Whether the item has a discount percent: its term's or one the user set.</summary>
 		public bool HasDiscountPercent()
 		{
-			return mTermDiscountPercent != 0m;
+			return mTermDiscountPercent != 0m || mPercentDiscount != 0m;
 		}
 
 		public VFixed GetPercentDiscountForDisplay()
