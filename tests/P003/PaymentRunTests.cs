@@ -154,7 +154,11 @@ namespace Tests.P003
 			TestHost.EditCell(grid, 0, 0, "1210");
 			Assert.Equal("Sparkasse KoelnBonn EUR 1,000.00 Bank transfer", string.Join(" ", new[] { 1, 5, 8, 9 }.Select(c => grid[c, 0].FormattedValue)));
 			mHost.RunAction("SaveAction");
-			Assert.Equal("1210", grid[0, 0].FormattedValue);
+			Func<object> shown = () => grid.IsCurrentCellInEditMode && grid.CurrentCell == grid[0, 0] ? grid.EditingControl.Text : grid[0, 0].FormattedValue;
+			Assert.Equal("1210", shown());
+			mHost.RunAction("BackAction");
+			mHost.RunAction("DetailAction");
+			Assert.Equal("1210", shown());
 			PaymentSessionBankAccount account = Stored("Typed accounts").GetPaymentSessionBankAccount();
 			Assert.Equal("1210 EUR 1000", account.GetBankAccount().Code + " " + account.GetCurrency().Code + " " + account.GetMaxTotalOfPayments().ToDecimal().ToString("0"));
 		}

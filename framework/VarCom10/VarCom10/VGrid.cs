@@ -217,6 +217,9 @@ namespace VarCom10
 			if (row >= DataRowCount())
 				SetRowCount(row + 1);
 			this[col, row].Value = value;
+			// a value written into the cell whose editor is open shows in the editor (as its text when opened)
+			if (IsCurrentCellInEditMode && CurrentCell.ColumnIndex == col && CurrentCell.RowIndex == row && RefreshEdit())
+				mEditText = GetCellValueAsString(col, row);
 		}
 
 		public object GetCellValue(int col, int row)
