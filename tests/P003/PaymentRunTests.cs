@@ -290,6 +290,27 @@ namespace Tests.P003
 			Assert.Empty(mHost.GetMessages());
 		}
 
+		[Fact]
+		public void ConsideringTheSepaAreaPaysPayeesOutsideItByTheDomesticFile()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2028, 1, 31)));
+			frame.GenerateSEPACheckBox.Checked = true;
+			frame.ConsiderSepaAreaCheckBox.Checked = true;
+			CreateSessionOnPage(form, "Area run");
+			Release(form);
+			form.BacsAction.DoExecute();
+			Assert.Equal(new[] { ".dta", ".xml" }, mSavedFiles.Select(Path.GetExtension).OrderBy(e => e).ToArray());
+			string xml = File.ReadAllText(mSavedFiles.Single(f => f.EndsWith(".xml")));
+			string dtaus = File.ReadAllText(mSavedFiles.Single(f => f.EndsWith(".dta")));
+			Assert.Contains("DE75200505501245126199", xml);
+			Assert.DoesNotContain("4471280035", xml);
+			Assert.Contains("4471280035", dtaus);
+			Assert.DoesNotContain("1245126199", dtaus);
+		}
+
 		/// <summary>Answers the next modal form of that type once it shows.</summary>
 		private static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
 		{

@@ -66,8 +66,14 @@ namespace CashbookWrapper
 				BankAccountShort bankAccount = BankAccountShort.GetBankAccountShort(account.Key) ?? new BankAccountShort();
 				List<GeneratePayment> payments = account.ToList();
 				string suffix = bankAccount.Code.Length == 0 ? "" : "_" + bankAccount.Code;
-				if (sepa)
-					files.Add(new FileExport(name + suffix + ".xml", Sepa(session, company, bankAccount, payments)));
+				// "consider SEPA area": the payees outside the SEPA area are paid by the country's own file
+				List<GeneratePayment> outside = sepa && generate != null && generate.GetConsiderSepaArea()
+					? payments.Where(p => !(CountryShort.GetCountryShort(p.PersonalAccountOidCountry) ?? new CountryShort()).IsSEPACountry).ToList() : new List<GeneratePayment>();
+				if (sepa && outside.Count < payments.Count)
+					files.Add(new FileExport(name + suffix + ".xml", Sepa(session, company, bankAccount, payments.Except(outside).ToList())));
+				payments = sepa ? outside : payments;
+				if (payments.Count == 0)
+					continue;
 				else if (company != null && company.Jurisdiction == JurisdictionEnum.GB)
 					files.Add(new FileExport(name + suffix + ".bacs", Bacs(session, bankAccount, payments)));
 				else
