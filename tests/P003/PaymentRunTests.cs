@@ -208,6 +208,26 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void DownPaymentsArePostedOnlyWhenTheSessionSaysSo()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
+			TestHost.Pump();
+			Action<CheckBox> click = box => { Assert.True(box.Visible && box.Enabled); typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }); };
+			click(frame.VCheckBoxDownPayment);
+			Assert.True(frame.PostDownPaymentsVCheckBox.Checked);
+			click(frame.PostDownPaymentsVCheckBox);
+			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
+			CreateSessionOnPage(form, "Unposted down payments");
+			Release(form);
+			form.PostPaymentsAction.DoExecute();
+			Assert.False(Stored("Unposted down payments").GetGeneratePayments().Single().IsPosted);
+			Assert.Equal(250m, ObjectStore.GetAll<OpenItem>(o => o.GetReferenceNumber() == "AZ-5003").Single().GetForeignOpenAmount().ToDecimal());
+		}
+
+		[Fact]
 		public void APaymentAmountIsRoundedAsTheSessionSays()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();

@@ -205,7 +205,8 @@ namespace CashbookWrapper
 			if (session != null)
 			{
 				VDate date = session.GetTransactionDate().IsEmpty() ? VDate.Today() : session.GetTransactionDate();
-				foreach (GeneratePayment payment in session.Payments.Where(p => !p.Stop && !p.RemovePayment && !p.IsPosted))
+				// a session of down payments only posts them when it says "post down payments"
+				foreach (GeneratePayment payment in session.Payments.Where(p => !p.Stop && !p.RemovePayment && !p.IsPosted && (session.GetAllInvoices() || session.GetPostDownPayments())))
 					PaymentPosting.PostPayment(session, payment, null, date.ToDateTime());
 				session.Store();
 			}
