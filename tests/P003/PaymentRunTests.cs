@@ -154,7 +154,11 @@ namespace Tests.P003
 			TestHost.EditCell(grid, 0, 0, "1210");
 			Assert.Equal("Sparkasse KoelnBonn EUR 1,000.00 Bank transfer", string.Join(" ", new[] { 1, 5, 8, 9 }.Select(c => grid[c, 0].FormattedValue)));
 			mHost.RunAction("SaveAction");
-			Assert.Equal("1210", grid[0, 0].FormattedValue);
+			Func<object> shown = () => grid.IsCurrentCellInEditMode && grid.CurrentCell == grid[0, 0] ? grid.EditingControl.Text : grid[0, 0].FormattedValue;
+			Assert.Equal("1210", shown());
+			mHost.RunAction("BackAction");
+			mHost.RunAction("DetailAction");
+			Assert.Equal("1210", shown());
 			PaymentSessionBankAccount account = Stored("Typed accounts").GetPaymentSessionBankAccount();
 			Assert.Equal("1210 EUR 1000", account.GetBankAccount().Code + " " + account.GetCurrency().Code + " " + account.GetMaxTotalOfPayments().ToDecimal().ToString("0"));
 		}
@@ -201,6 +205,26 @@ namespace Tests.P003
 			CreateSessionOnPage(form, "Down payments");
 			GeneratePayment payment = Stored("Down payments").GetGeneratePayments().Single();
 			Assert.Equal("K2000 AZ-5003 250", payment.PersonalAccountCode + " " + payment.GeneratePaymentOpenItems.Single().ReferenceNumber + " " + payment.Amount.ToString("0"));
+		}
+
+		[Fact]
+		public void DownPaymentsArePostedOnlyWhenTheSessionSaysSo()
+		{
+			var form = mHost.OpenView<TVDirectDebitForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
+			TestHost.Pump();
+			Action<CheckBox> click = box => { Assert.True(box.Visible && box.Enabled); typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }); };
+			click(frame.VCheckBoxDownPayment);
+			Assert.True(frame.PostDownPaymentsVCheckBox.Checked);
+			click(frame.PostDownPaymentsVCheckBox);
+			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
+			CreateSessionOnPage(form, "Unposted down payments");
+			Release(form);
+			form.PostPaymentsAction.DoExecute();
+			Assert.False(Stored("Unposted down payments").GetGeneratePayments().Single().IsPosted);
+			Assert.Equal(250m, ObjectStore.GetAll<OpenItem>(o => o.GetReferenceNumber() == "AZ-5003").Single().GetForeignOpenAmount().ToDecimal());
 		}
 
 		[Fact]
@@ -284,6 +308,27 @@ namespace Tests.P003
 			form.CloseAction.DoExecute();
 			Assert.True(Stored("Run April").GetIsDone().GetOK());
 			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
+		public void ConsideringTheSepaAreaPaysPayeesOutsideItByTheDomesticFile()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2028, 1, 31)));
+			frame.GenerateSEPACheckBox.Checked = true;
+			frame.ConsiderSepaAreaCheckBox.Checked = true;
+			CreateSessionOnPage(form, "Area run");
+			Release(form);
+			form.BacsAction.DoExecute();
+			Assert.Equal(new[] { ".dta", ".xml" }, mSavedFiles.Select(Path.GetExtension).OrderBy(e => e).ToArray());
+			string xml = File.ReadAllText(mSavedFiles.Single(f => f.EndsWith(".xml")));
+			string dtaus = File.ReadAllText(mSavedFiles.Single(f => f.EndsWith(".dta")));
+			Assert.Contains("DE75200505501245126199", xml);
+			Assert.DoesNotContain("4471280035", xml);
+			Assert.Contains("4471280035", dtaus);
+			Assert.DoesNotContain("1245126199", dtaus);
 		}
 
 		/// <summary>Answers the next modal form of that type once it shows.</summary>
