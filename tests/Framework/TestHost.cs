@@ -101,6 +101,12 @@ namespace Tests.Framework
 		public static void EditCell(VGrid grid, int col, int row, string text = null)
 		{
 			Assert.True(grid.CanEditCell(col, row), "the grid doesn't offer the cell");
+			EditCell((DataGridView)grid, col, row, text);
+		}
+
+		/// <summary>Edits a cell of a plain grid (one without a state to ask) as the user does, as above.</summary>
+		public static void EditCell(DataGridView grid, int col, int row, string text = null)
+		{
 			ClickCell(grid, col, row);
 			if (text == null)
 				return;
@@ -115,7 +121,7 @@ namespace Tests.Framework
 		}
 
 		/// <summary>Scrolls to a grid cell and clicks it with the mouse.</summary>
-		public static void ClickCell(VGrid grid, int col, int row)
+		public static void ClickCell(DataGridView grid, int col, int row)
 		{
 			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible, "the grid doesn't show the cell");
 			grid.Focus();

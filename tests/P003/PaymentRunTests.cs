@@ -76,40 +76,6 @@ namespace Tests.P003
 			mHost.RunAction("SaveAction");
 		}
 
-		/// <summary>Delivers a window message (mouse, key) to a control as the window system does.</summary>
-		private static void Send(Control control, int msg, IntPtr wParam, IntPtr lParam)
-		{
-			Message message = Message.Create(control.Handle, msg, wParam, lParam);
-			if (msg == 0x100 && control.PreProcessMessage(ref message))
-				return;
-			typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { message });
-		}
-
-		/// <summary>Edits a cell of a proposal's grid as the user does: clicks it, types the text and leaves with Enter (no text: only clicks it).</summary>
-		private static void EditCell(DataGridView grid, int col, int row, string text = null)
-		{
-			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible, "the grid doesn't offer the cell " + col);
-			grid.Focus();
-			grid.FirstDisplayedScrollingRowIndex = row;
-			grid.FirstDisplayedScrollingColumnIndex = col;
-			TestHost.Pump();
-			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
-			IntPtr point = (IntPtr)(((cell.Top + cell.Height / 2) << 16) | (cell.Left + cell.Width / 2));
-			Send(grid, 0x201, (IntPtr)1, point);
-			Send(grid, 0x202, IntPtr.Zero, point);
-			TestHost.Pump();
-			if (text == null)
-				return;
-			if (!grid.IsCurrentCellInEditMode)
-				Send(grid, 0x100, (IntPtr)Keys.F2, IntPtr.Zero);
-			Assert.True(grid.IsCurrentCellInEditMode, "the cell takes no input");
-			grid.EditingControl.Text = text;
-			Send(grid, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
-			if (grid.IsCurrentCellInEditMode)
-				grid.EndEdit();
-			TestHost.Pump();
-		}
-
 		/// <summary>Ticks "free for payment" and saves.</summary>
 		private void Release(TVPaymentBaseForm form)
 		{
@@ -424,9 +390,9 @@ namespace Tests.P003
 			TestHost.Pump();
 			DataGridView grid = frame.VGeneratePaymentOpenItemListFrame1.Grid;
 			Func<string, int> row = reference => Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid[9, r].Value, reference));
-			EditCell(grid, 23, row("ER-4001"), "1150");
-			EditCell(grid, 22, row("ER-4002"), "20");
-			EditCell(grid, 9, row("GS-4001"));
+			TestHost.EditCell(grid, 23, row("ER-4001"), "1150");
+			TestHost.EditCell(grid, 22, row("ER-4002"), "20");
+			TestHost.EditCell(grid, 9, row("GS-4001"));
 			Assert.Empty(ObjectStore.GetAll<GeneratePaymentOpenItem>());
 			mHost.RunAction("SaveAction");
 			GeneratePayment payment = Stored("Typed amounts").GetGeneratePayments().Single();
@@ -566,7 +532,7 @@ namespace Tests.P003
 			Assert.Equal("L3002 CHF 1000 1050", proposed.PersonalAccountCode + " " + proposed.CurrencyCode + " " + proposed.Amount.ToString("0") + " " + proposed.BaseAmount.ToString("0"));
 			mHost.RunAction("DetailAction");
 			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
-			EditCell(form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid, 16, 0, "1.10");
+			TestHost.EditCell(form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid, 16, 0, "1.10");
 			mHost.RunAction("SaveAction");
 			GeneratePayment stored = Stored("Foreign March").GetGeneratePayments().Single();
 			Assert.Equal(1.10m, stored.Rate);
@@ -588,12 +554,12 @@ namespace Tests.P003
 			mHost.RunAction("DetailAction");
 			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			EditCell(grid, 0, 0);
-			EditCell(grid, 1, 0);
+			TestHost.EditCell(grid, 0, 0);
+			TestHost.EditCell(grid, 1, 0);
 			Assert.Empty(mHost.GetMessages());
-			EditCell(grid, 0, 0, "1210");
-			EditCell(grid, 20, 0, "HASPA");
-			EditCell(grid, 22, 0, "200505");
+			TestHost.EditCell(grid, 0, 0, "1210");
+			TestHost.EditCell(grid, 20, 0, "HASPA");
+			TestHost.EditCell(grid, 22, 0, "200505");
 			mHost.RunAction("SaveAction");
 			GeneratePayment payment = Stored("Bank data").GetGeneratePayments().Single();
 			Assert.Equal("1210 BAD-L3000 DE75200505501245126199 20050550 HASPDEHHXXX", payment.BankAccountCode + " " + payment.OidPersonalAccountBankAddress + " " + payment.Iban + " " + payment.BankSortingCode + " " + payment.Swift);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -35,16 +34,6 @@ namespace Tests.P015
 			return mForm.InvoiceAllocationDetailFrame_0;
 		}
 
-		/// <summary>A mouse click (left button) at a point of a grid, as the window system delivers it.</summary>
-		private static void ClickCell(DataGridView grid, int col, int row)
-		{
-			Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
-			Assert.False(cell.IsEmpty, "the cell isn't shown");
-			MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-			foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
-				Raise(grid, name, args);
-		}
-
 		/// <summary>A click on a button or check box (when it can be clicked).</summary>
 		private static void Click(Control control)
 		{
@@ -64,7 +53,7 @@ namespace Tests.P015
 			mForm = mHost.OpenView<T>();
 			Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
 			mHost.RunAction("ReloadAction");
-			ClickCell(mForm.VInvoiceAllocationListFrame1.Grid, 0, List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == accountCode));
+			TestHost.ClickCell(mForm.VInvoiceAllocationListFrame1.Grid, 0, List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == accountCode));
 			while (!(mForm.GetDocumentController().GetCurrentState() is InvoiceAllocationDetailState))
 				mHost.RunAction("DetailAction");
 		}
@@ -109,7 +98,7 @@ namespace Tests.P015
 			Page().PageControl1.SelectedTab = Page().BaseCurrencyTabSheet;
 			TestHost.Pump();
 			VStateGrid grid = Page().VBaseCurrencyOIListFrame1.Grid;
-			ClickCell(grid, 17, RowOf(grid, reference));
+			TestHost.ClickCell(grid, 17, RowOf(grid, reference));
 		}
 
 		private static List<NominalLedgerTransaction> Postings()
@@ -149,7 +138,7 @@ namespace Tests.P015
 			Assert.False(Page().UnfinishedCheckBox.Checked);
 			mHost.RunAction("SaveAction");
 			mHost.RunAction("BackAction");
-			ClickCell(mForm.VInvoiceAllocationListFrame1.Grid, 0, List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == "K1001"));
+			TestHost.ClickCell(mForm.VInvoiceAllocationListFrame1.Grid, 0, List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == "K1001"));
 			string year = null;
 			TestHost.WhenShown<VPersonalAccountDialogs.TVSelectCancelDate>(dialog =>
 			{
@@ -255,7 +244,7 @@ namespace Tests.P015
 			Type(mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit, "RST-190", mForm.RemainderOpenItemDetailPanel_1.NoteMemo);
 			mHost.RunAction("BackAction");
 			Assert.False(Page().UnfinishedCheckBox.Checked);
-			ClickCell(items.Grid, 0, items.Grid.GetRowCount() - 1);
+			TestHost.ClickCell(items.Grid, 0, items.Grid.GetRowCount() - 1);
 			Assert.True(items.RemoveRemainderOpenItemAction.DoExecute());
 			Assert.True(Page().UnfinishedCheckBox.Checked);
 		}
