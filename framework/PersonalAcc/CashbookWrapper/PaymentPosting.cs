@@ -98,6 +98,10 @@ namespace CashbookWrapper
 			int sign = kind == 0 || kind == 3 || kind == 5 ? 1 : -1;
 			VDate date = new VDate(transactionDate);
 			bool statusOnly = (kind == 4 || kind == 5) && session.GetUsedOpenItemStatus();
+			// the open items the payment settles, each with its rate of base to foreign amount (1 where none is open)
+			var settles = payment.OpenItems.Where(o => !o.Stop).Select(item => new { Item = item, OpenItem = ObjectStore.Get<OpenItem>(item.OidOpenItem) })
+				.Where(s => s.OpenItem != null).Select(s => new { s.Item, s.OpenItem, Rate = s.OpenItem.GetForeignOpenAmount().IsZero() ? 1m
+					: s.OpenItem.GetBaseOpenAmount().ToDecimal() / s.OpenItem.GetForeignOpenAmount().ToDecimal() }).ToList();
 			if (!statusOnly)
 			{
 				PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(payment.OidPersonalAccount) ?? new PersonalAccountShort();
@@ -105,14 +109,10 @@ namespace CashbookWrapper
 				// the control account loses what the open items lose: the payment, the discount (to the finance setup's
 				// account of discounts allowed or received) and, for a foreign payment, the exchange difference (currency loss or gain)
 				decimal discount = 0m, settledBase = 0m;
-				foreach (GeneratePaymentOpenItem item in payment.OpenItems.Where(o => !o.Stop))
+				foreach (var settle in settles)
 				{
-					OpenItem openItem = ObjectStore.Get<OpenItem>(item.OidOpenItem);
-					if (openItem == null)
-						continue;
-					decimal rate = openItem.GetForeignOpenAmount().IsZero() ? 1m : openItem.GetBaseOpenAmount().ToDecimal() / openItem.GetForeignOpenAmount().ToDecimal();
-					discount += Math.Round(item.DiscountAmount * rate, 2);
-					settledBase += Math.Round((item.AmountOfPayment + item.DiscountAmount) * rate, 2);
+					discount += Math.Round(settle.Item.DiscountAmount * settle.Rate, 2);
+					settledBase += Math.Round((settle.Item.AmountOfPayment + settle.Item.DiscountAmount) * settle.Rate, 2);
 				}
 				decimal exchange = payment.HasForeignPayment ? settledBase - baseAmount - discount : 0m;
 				string note = session.GetName() + " " + payment.PersonalAccountCode;
@@ -123,14 +123,11 @@ namespace CashbookWrapper
 					.Concat(Difference(session.GetOidCompany(), account.GetOidControlAccount(), f => (exchange > 0m) == moneyIn ? f.GetOidCurrencyLossAccount() : f.GetOidCurrencyGainAccount(), note, exchange, moneyIn)).ToArray());
 			}
 			var changed = new List<StoreRecord>();
-			foreach (GeneratePaymentOpenItem item in payment.OpenItems.Where(o => !o.Stop))
+			foreach (var settle in settles)
 			{
-				OpenItem openItem = ObjectStore.Get<OpenItem>(item.OidOpenItem);
-				if (openItem == null)
-					continue;
-				decimal settled = sign * (item.AmountOfPayment + item.DiscountAmount);
-				decimal rate = openItem.GetForeignOpenAmount().IsZero() ? 1m : openItem.GetBaseOpenAmount().ToDecimal() / openItem.GetForeignOpenAmount().ToDecimal();
-				openItem.Reduce(settled, Math.Round(settled * rate, 2));
+				OpenItem openItem = settle.OpenItem;
+				decimal settled = sign * (settle.Item.AmountOfPayment + settle.Item.DiscountAmount);
+				openItem.Reduce(settled, Math.Round(settled * settle.Rate, 2));
 				if (statusOnly)
 				{
 					var status = new CurrentStatus();
