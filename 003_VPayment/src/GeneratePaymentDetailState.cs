@@ -548,6 +548,7 @@ namespace VPayment
                 mSessionIsFreeForPayment = mBo.HasFreeForPayment() && mBo.GetFreeForPayment().GetOK();
                 mSessionIsPrinted = (mBo.HasCheques() && mBo.GetCheques().GetOK()) || (mBo.HasBills() && mBo.GetBills().GetOK());
                 mGeneratePaymentPaymentListState.SetGeneratePaymentPayments(mPayments);
+                mGeneratePaymentPaymentListState.SetIsAssociation(mBo.HasPersonalAccountSelection() && mBo.GetPersonalAccountSelection().GetCorporateAccount());
                 mGeneratePaymentOpenItemListState.SetGeneratePaymentOpenItems(mOpenItems);
                 mGeneratePaymentErrorListState.SetGeneratePaymentErrorlists(mErrorlists);
                 FillBalanceGrid();

@@ -1096,7 +1096,7 @@ namespace VPayment
       mFrame.SplitEcTransferVCheckBox.Enabled = (!FreeForPaymentOK);
       mFrame.GenerateSEPACheckBox.Enabled = (!FreeForPaymentOK);
       mFrame.ConsiderSepaAreaCheckBox.Enabled = (!FreeForPaymentOK);
-      mFrame.IgnoreCorpAccCheckBox.Enabled = (!FreeForPaymentOK);
+      mFrame.IgnoreCorpAccCheckBox.Enabled = (!FreeForPaymentOK && !mFrame.AssociationVCheckBox.Checked);
 
       if (!(mController.GetPaymentBaseFromType().UsesSEPA() && mController.GetCurrentCompany().PostalAddress.Country.IsSEPACountry))
       {

@@ -117,7 +117,7 @@ namespace CashbookWrapper
 			foreach (OpenItem item in GetOpenItems(session.GetOidCompany(), kind, session.GetStoreOid()))
 			{
 				PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(item.GetOidPersonalAccount());
-				if (accounts != null && !accounts.Contains(account.GetCode()))
+				if (!IsSelected(session, accounts, account))
 					continue;
 				if (references != null && !references.Contains(item.GetReferenceNumber()))
 					continue;
@@ -180,6 +180,30 @@ namespace CashbookWrapper
 			AssignBankAccounts(session, null);
 		}
 
+		/// <summary>
+		/// Whether the selection takes the account: with corporate accounts, a member (sub-account) of one the
+		/// range names; else an account in the range or, with sub-accounts, a member of one in it. "Ignore
+		/// corporate accounts" leaves out the accounts that have members.
+		/// </summary>
+		private static bool IsSelected(GeneratePaymentSession session, PersonalAccountSelection accounts, PersonalAccountShort account)
+		{
+			PersonalAccountShort association = PersonalAccountShort.GetPersonalAccountShort(account.GetOidAssociation());
+			bool associationInRange = association != null && (accounts == null || accounts.Contains(association.GetCode()));
+			if (session.GetIgnoreCorpAcc() && ObjectStore.GetAll<PersonalAccountShort>(a => a.GetOidAssociation() == account.GetStoreOid()).Count != 0)
+				return false;
+			if (accounts != null && accounts.GetCorporateAccount())
+				return associationInRange;
+			return accounts == null || accounts.Contains(account.GetCode()) || (session.GetWithSubAccounts() && associationInRange);
+		}
+
+		/// <summary>Gives the code and name of the account's corporate account (association) to a payment or error row ("" for none).</summary>
+		private static void SetAssociation(string oidPersonalAccount, Action<string, string> set)
+		{
+			PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(oidPersonalAccount);
+			PersonalAccountShort association = (account == null ? null : PersonalAccountShort.GetPersonalAccountShort(account.GetOidAssociation())) ?? new PersonalAccountShort();
+			set(association.GetCode(), association.GetPersonalAccountAddress().Name);
+		}
+
 		/// <summary>The session's rounding of the payment amounts (down or up to whole units): the difference goes on the payment's first open item.</summary>
 		private static void RoundAmount(GeneratePaymentSession session, GeneratePayment payment, VCurrency baseCurrency)
 		{
@@ -225,6 +249,7 @@ namespace CashbookWrapper
 			error.CurrencyCode = item.CurrencyCode;
 			error.ReferenceNumber = item.ReferenceNumber;
 			error.SequenceNumber = item.SequenceNumber;
+			SetAssociation(item.OidPersonalAccount, (code, name) => { error.PersonalAccountAssociationCode = code; error.PersonalAccountAssociationName = name; });
 			error.Message = message;
 			session.Errorlists.Add(error);
 		}
@@ -262,6 +287,7 @@ namespace CashbookWrapper
 					payment.PersonalAccountTown = first.PersonalAccountTown;
 					payment.PersonalAccountControlAccountCode = first.PersonalAccountControlAccountCode;
 					payment.PersonalAccountControlAccountShortName = first.PersonalAccountControlAccountShortName;
+					SetAssociation(first.OidPersonalAccount, (code, name) => { payment.PersonalAccountAssociationCode = code; payment.PersonalAccountAssociationName = name; });
 					string isoCountry = account.GetPersonalAccountAddress().Country;
 					payment.PersonalAccountOidCountry = (CountryShort.GetCountryShorts().Find(c => c.ISOCode == isoCountry) ?? new CountryShort()).ObjectID;
 					payment.IsOneOffAccount = account.IsOneOffAccount();

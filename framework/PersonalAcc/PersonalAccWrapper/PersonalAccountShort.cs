@@ -29,6 +29,8 @@ namespace PersonalAccWrapper
 		private string mPostCode = "";
 		private string mTown = "";
 		private string mEmail = "";
+		/// <summary>The corporate account (another account of the company and side) this one belongs to as a sub-account, or "".</summary>
+		private string mOidAssociation = "";
 
 		public PersonalAccountShort()
 		{
@@ -157,6 +159,11 @@ namespace PersonalAccWrapper
 		public string GetEmail()
 		{
 			return mEmail;
+		}
+
+		public string GetOidAssociation()
+		{
+			return mOidAssociation;
 		}
 
 		/// <summary>The full account.</summary>
