@@ -111,5 +111,39 @@ namespace Tests.P003
 			Assert.Equal(3, grid.RowCount);
 			Assert.NotNull(grid[1, 0].FormattedValue);
 		}
+
+		[Fact]
+		public void PriorityInvoicesArePaidBeforeTheyAreDueWhenTheSessionSaysSo()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.NameEdit.Text = "Priority run";
+			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
+			TestHost.Pump();
+			frame.InvoicesWithPriorityVCheckBox.Checked = true;
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("DetailAction");
+			TVGeneratePaymentDetailFrame detail = form.VGeneratePaymentDetailFrame1;
+			detail.PageControl1.SelectedTab = detail.OpenItemTabSheet;
+			TestHost.Pump();
+			DataGridView grid = detail.VGeneratePaymentOpenItemListFrame1.Grid;
+			Assert.Contains(Enumerable.Range(0, grid.RowCount), r => Equals(grid["Grid_column_2", r].FormattedValue, "ER-4006"));
+		}
+
+		[Fact]
+		public void ATransferReachingTheShiftAmountIsPaidByCheque()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Shift run";
+			form.VGeneratePaymentSessionDetailFrame1.ShiftAmountForChequeVNumberField.SetFixed(new VFixed(1400m));
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("DetailAction");
+			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
+			TestHost.Pump();
+			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			Assert.Equal("L3000 1,400.00 Cheque", grid[2, 0].FormattedValue + " " + grid[15, 0].FormattedValue + " " + grid[19, 0].Value);
+		}
 	}
 }

@@ -135,6 +135,9 @@ namespace CashbookWrapper
 				bool creditNoteNow = session.GetCreditNotesdueImmediately() && IsCreditNote(item, sign);
 				if (session.GetInvoicesOverdue() && due >= baseDate)
 					isDue = false;
+				// "invoices with priority": an item with the priority mark is paid in this run, due or not
+				if (session.GetForcedPayments() && item.GetPriority())
+					isDue = true;
 				if (!isDue && !withDiscount && !creditNoteNow)
 					continue;
 				GeneratePaymentOpenItem goi = FromOpenItem(item, kind, withDiscount || session.GetInvoicesDueWithDiscount() ? discountDate : null);
@@ -173,6 +176,9 @@ namespace CashbookWrapper
 					AddError(session, payment.OpenItems[0], GeneratePaymentErrormessageEnum.GPE_ABOVE_MAXIMUM);
 					continue;
 				}
+				// "shift amount for cheque": a transfer of that amount or more is paid by cheque
+				if (session.HasShiftAmountForCheque() && payment.TypeOfAdvice == PaymentTypeEnum.TOA_Payment && payment.Amount >= session.GetShiftAmountForCheque().ToDecimal())
+					payment.TypeOfAdvice = PaymentTypeEnum.PAYMENTTYPE_CHEQUE;
 				if (!HasBankData(session, payment))
 					continue;
 				session.Payments.Add(payment);

@@ -37,6 +37,7 @@ namespace PersonalAccWrapper
 		private decimal mBaseOpenAmount;
 		private string mOidTermOfPayment = "";
 		private PaymentTypeEnum mPaymentType = PaymentTypeEnum.PaymentTypeUNDEF;
+		private bool mPriority;
 		private string mOidBankAddress = "";
 		private string mOidDunningGrade = "";
 		private DunningStatusEnum mDunningStatus = DunningStatusEnum.NORMAL;
@@ -166,6 +167,10 @@ namespace PersonalAccWrapper
 
 		public PaymentTypeEnum GetPaymentType() { return mPaymentType; }
 		public void SetPaymentType(PaymentTypeEnum type) { mPaymentType = type; }
+
+		/// <summary>The priority mark: a payment run with "invoices with priority" pays the item even before it is due.</summary>
+		public bool GetPriority() { return mPriority; }
+		public void SetPriority(bool value) { mPriority = value; }
 
 		public bool HasBankAccount() { return BankAddress.GetBankAddress(mOidBankAddress) != null; }
 		public BankAddress GetBankAccount() { return BankAddress.GetBankAddress(mOidBankAddress) ?? new BankAddress(); }
