@@ -488,6 +488,27 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void ASettlementAdviceGoesByATickedChannelThePayeeHasElseByTheDefaultSendType()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 9, 30)));
+			frame.FaxCheckBox.Checked = true;
+			frame.DefaultSendTypeComboBox.SelectedItem = "E-mail";
+			CreateSessionOnPage(form, "Faxed run");
+			Release(form);
+			TestHost.WhenShown<Form>(mail => ((Button)mail.AcceptButton).PerformClick(), "TVMailForm");
+			form.BACSSettlementAdvicePrintAction.DoExecute();
+			string outbox = Path.Combine(mHost.GetDataFolder(), "outbox");
+			string faxed = File.ReadAllText(Directory.GetFiles(outbox, "fax-*").Single());
+			Assert.Contains("Fax: +49 351 4862090", faxed);
+			Assert.Contains("ER-4401\t240.00", faxed);
+			Assert.Contains("ER-4005\t512.50", File.ReadAllText(Directory.GetFiles(outbox, "mail-*").Single()));
+			Assert.Equal(new[] { "L3003\tMuenchner Kurierdienst\tER-4301\t90.00\t0.00\tEUR\tLetter" }, Report("SettlementAdvice").Skip(2));
+		}
+
+		[Fact]
 		public void EachRunListsItsOwnSessionsAndDuplicatesAndDeletesThem()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();

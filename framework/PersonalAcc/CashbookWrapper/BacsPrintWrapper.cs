@@ -10,8 +10,8 @@ namespace CashbookWrapper
 	/// <summary>
 	/// The prints that go with a bank file, through the report engine: the BACS report (the file's payments per
 	/// bank account), the DTAUS accompanying notice (count, total and control sums) and the settlement
-	/// (remittance) advice to each payee, which goes by e-mail (its rows in the mail) where the session says so and
-	/// the payee has an e-mail address (through the mail component), else on paper.
+	/// (remittance) advice to each payee, which goes by letter, e-mail or fax (its rows in the mail or fax, through
+	/// the mail component or the fax device) as the session's sending options and the payee's addresses say.
 	/// </summary>
 	public class BacsPrintWrapper : IDisposable
 	{
@@ -64,15 +64,16 @@ namespace CashbookWrapper
 			foreach (PaymentSession session in sessions)
 			{
 				GeneratePaymentSession generate = session.GetGeneratePaymentSession();
-				bool email = generate != null && generate.GetSendEmail();
 				foreach (GeneratePayment p in session.GetPayments())
 				{
 					// the advice rows: what the payment pays on each open item (the payment itself without any)
 					List<object[]> rows = p.OpenItems.Where(o => !o.Stop).DefaultIfEmpty(null).Select(item => new object[] { p.PersonalAccountCode, p.PersonalAccountName,
 						item == null ? p.Note : item.ReferenceNumber, Amount(item == null ? p.Amount : item.AmountOfPayment), item == null ? "" : Amount(item.DiscountAmount), p.CurrencyCode }).ToList();
 					string sentBy = "Letter";
-					string address = (PersonalAccountShort.GetPersonalAccountShort(p.OidPersonalAccount) ?? new PersonalAccountShort()).GetEmail();
-					if (email && address.Length != 0)
+					PersonalAccountShort payee = PersonalAccountShort.GetPersonalAccountShort(p.OidPersonalAccount) ?? new PersonalAccountShort();
+					string address = payee.GetEmail();
+					RemittanceTypeEnum sendType = GetSendType(generate, payee);
+					if (sendType == RemittanceTypeEnum.RTE_EMAIL)
 					{
 						using (var mailer = new VarCom10.TVMailer())
 						{
@@ -87,13 +88,49 @@ namespace CashbookWrapper
 							}
 						}
 					}
-					if (sentBy == "Letter" || (generate != null && generate.GetSendEmailExtraPrint()))
+					else if (sendType == RemittanceTypeEnum.RTE_FAX)
+					{
+						using (var faxer = new VarCom10.TVFaxer())
+						{
+							faxer.FaxNumber = payee.GetFax();
+							faxer.Subject = "Settlement advice " + generate.GetName();
+							faxer.Text = string.Join(Environment.NewLine, rows.Select(r => string.Join("\t", r.Skip(2))));
+							faxer.Connect();
+							faxer.SendFax();
+							sentBy = "Fax";
+						}
+					}
+					if (sentBy == "Letter" || (generate != null && (sentBy == "E-mail" ? generate.GetSendEmailExtraPrint() : generate.GetSendFaxExtraPrint())))
 						foreach (object[] row in rows)
 							callback.AddRow(row.Concat(new object[] { sentBy }).ToArray());
 				}
 				session.SetStepDone("RemittanceAdvice");
 			}
 			return callback;
+		}
+
+		/// <summary>
+		/// How the advice goes to the payee: by a ticked channel the payee can receive (e-mail: it has an e-mail
+		/// address, fax: a fax number, letter or "print all": always), the default send type first where several
+		/// fit; where none fits (or none is ticked), by the default send type if the payee can receive it, else by letter.
+		/// </summary>
+		private static RemittanceTypeEnum GetSendType(GeneratePaymentSession generate, PersonalAccountShort payee)
+		{
+			if (generate == null)
+				return RemittanceTypeEnum.RTE_LETTER;
+			Func<RemittanceTypeEnum, bool> receives = t => t == RemittanceTypeEnum.RTE_LETTER || (t == RemittanceTypeEnum.RTE_EMAIL ? payee.GetEmail() : payee.GetFax()).Length != 0;
+			var ticked = new List<RemittanceTypeEnum>();
+			if (generate.GetSendEmail())
+				ticked.Add(RemittanceTypeEnum.RTE_EMAIL);
+			if (generate.GetSendFax())
+				ticked.Add(RemittanceTypeEnum.RTE_FAX);
+			if (generate.GetPrintLetter() || generate.GetPrintAll())
+				ticked.Add(RemittanceTypeEnum.RTE_LETTER);
+			List<RemittanceTypeEnum> fitting = ticked.Where(receives).ToList();
+			RemittanceTypeEnum preferred = generate.GetDefaultSendType();
+			if (fitting.Count != 0)
+				return fitting.Contains(preferred) ? preferred : fitting[0];
+			return receives(preferred) ? preferred : RemittanceTypeEnum.RTE_LETTER;
 		}
 
 		public void Dispose()

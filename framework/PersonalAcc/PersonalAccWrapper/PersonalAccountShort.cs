@@ -29,6 +29,7 @@ namespace PersonalAccWrapper
 		private string mPostCode = "";
 		private string mTown = "";
 		private string mEmail = "";
+		private string mFax = "";
 
 		public PersonalAccountShort()
 		{
@@ -157,6 +158,12 @@ namespace PersonalAccWrapper
 		public string GetEmail()
 		{
 			return mEmail;
+		}
+
+		/// <summary>The fax number advices go to (empty: none).</summary>
+		public string GetFax()
+		{
+			return mFax;
 		}
 
 		/// <summary>The full account.</summary>
