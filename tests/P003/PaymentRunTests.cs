@@ -112,6 +112,9 @@ namespace Tests.P003
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			mHost.RunAction("NewAction");
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Typed accounts";
+			form.VGeneratePaymentSessionDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentSessionDetailFrame1.BankAccounts;
+			TestHost.Pump();
+			Assert.False(form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.Grid.CanEditCell(0, 0)); // the empty list's blank row: a row comes with New
 			AddBankAccount(form, null);
 			mHost.RunAction("SaveAction");
 			Assert.Contains("Please choose a bank account for each row.", mHost.GetMessages());

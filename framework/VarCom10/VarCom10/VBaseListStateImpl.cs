@@ -14,6 +14,12 @@ namespace VarCom10
 		{
 		}
 
+		/// <summary>Whether the row shows one of the state's objects (the blank row of an empty list shows none).</summary>
+		public virtual bool IsValid(int pos)
+		{
+			return true;
+		}
+
 		/// <summary>Sorts the rows by a column of the grid (ascending or descending).</summary>
 		public virtual void SortByColumn(int col, bool ascending)
 		{

@@ -201,7 +201,7 @@ namespace VarCom10
 			return IsValid(mPos);
 		}
 
-		public virtual bool IsValid(int pos)
+		public override bool IsValid(int pos)
 		{
 			return mBos != null && pos >= 0 && pos < mBos.Count;
 		}

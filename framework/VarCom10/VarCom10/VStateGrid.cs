@@ -38,6 +38,10 @@ namespace VarCom10
 		{
 			if (!base.CanEditCell(col, row))
 				return false;
+			// the blank row an empty list shows has no object to take the input
+			VBaseListStateImpl list = mState as VBaseListStateImpl;
+			if (list != null && !AllowUserToAddRows && !list.IsValid(row))
+				return false;
 			return mState == null || mState.GridIsCellEditable(col, row);
 		}
 
