@@ -111,5 +111,33 @@ namespace Tests.P003
 			Assert.Equal(3, grid.RowCount);
 			Assert.NotNull(grid[1, 0].FormattedValue);
 		}
+
+		[Fact]
+		public void ASplitPaymentPaysTheNetOrTheVatPartAsTheSessionSays()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			form.FirmaComboBox.SelectedIndex = form.FirmaComboBox.GetCompanies().FindIndex(c => c.Code == "PL01");
+			TestHost.Pump();
+			mHost.RunAction("NewAction");
+			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
+			frame.NameEdit.Text = "Split run";
+			Func<int, string> run = type =>
+			{
+				frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
+				TestHost.Pump();
+				Assert.True(frame.SplitPaymentTypeComboBox.Visible && frame.SplitPaymentTypeComboBox.Enabled);
+				frame.SplitPaymentTypeComboBox.SelectedIndex = type;
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frame.SplitPaymentTypeComboBox, new object[] { EventArgs.Empty });
+				mHost.RunAction("SaveAction");
+				mHost.RunAction("DetailAction");
+				DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+				string shown = string.Join(" ", new[] { 2, 15, 49, 50, 51 }.Select(c => grid[c, 0].FormattedValue));
+				mHost.RunAction("BackAction");
+				return shown;
+			};
+			Assert.Equal("L5000 230.00 True 230.00 6762462345", run(2));
+			mHost.SetAnswer(DialogResult.No);
+			Assert.Equal("L5000 1,000.00 True 0.00 6762462345", run(1));
+		}
 	}
 }

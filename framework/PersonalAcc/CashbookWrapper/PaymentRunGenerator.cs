@@ -153,6 +153,7 @@ namespace CashbookWrapper
 					AddError(session, goi, GeneratePaymentErrormessageEnum.GPE_ABOVE_MAXIMUM);
 					continue;
 				}
+				SetSplitPayment(session, goi, item, account);
 				selected.Add(goi);
 			}
 			foreach (GeneratePayment payment in BuildPayments(session, selected, ""))
@@ -243,7 +244,7 @@ namespace CashbookWrapper
 			foreach (var group in items.GroupBy(o => o.OidPersonalAccount + "|" + o.OidCurrency))
 			{
 				List<GeneratePaymentOpenItem> groupItems = group.OrderBy(o => o.DueDate).ToList();
-				int size = session.GetPaymentPerOpenItem() ? 1 : (session.GetEntryLimit() > 0 ? session.GetEntryLimit() : groupItems.Count);
+				int size = session.GetPaymentPerOpenItem() || groupItems[0].IsSplitPayment ? 1 : (session.GetEntryLimit() > 0 ? session.GetEntryLimit() : groupItems.Count);
 				for (int start = 0; start < groupItems.Count; start += size)
 				{
 					List<GeneratePaymentOpenItem> chunk = groupItems.Skip(start).Take(size).ToList();
@@ -283,12 +284,46 @@ namespace CashbookWrapper
 					}
 					payment.GeneratePaymentOpenItems = new VWE.Framework.Base.Data.SortableBindingList<GeneratePaymentOpenItem>(chunk);
 					payment.Recalculate(baseCurrency);
+					SetSplitPayment(payment, account);
 					if (oidBankAccount != null && oidBankAccount.Length != 0)
 						SetBankAccount(payment, BankAccountShort.GetBankAccountShort(oidBankAccount));
 					payments.Add(payment);
 				}
 			}
 			return payments;
+		}
+
+		/// <summary>
+		/// Split payment (supplier runs of a company whose jurisdiction uses it): the items of an account marked for it
+		/// are paid one per payment, with the VAT share of the amount paid; the session's split type pays on them the
+		/// whole amount (its VAT shown apart), only the net part (amount less VAT) or only the VAT part.
+		/// </summary>
+		private static void SetSplitPayment(GeneratePaymentSession session, GeneratePaymentOpenItem goi, OpenItem item, PersonalAccountShort account)
+		{
+			CompanyShort company = CompanyShort.GetCompanyShort(session.GetOidCompany());
+			if (session.GetPaymentBaseFromType() != 1 || company == null || !new Jurisdiction(company.Jurisdiction).UsesSplitPayments
+				|| !account.IsSplitPayment() || item.GetForeignOriginalAmount().IsZero())
+				return;
+			decimal vat = Math.Round(goi.AmountOfPayment * item.GetForeignTaxAmount().ToDecimal() / item.GetForeignOriginalAmount().ToDecimal(), goi.CurrencyDecimalPlaces);
+			SplitPaymentTypeEnum type = session.GetSplitPaymentType();
+			goi.IsSplitPayment = true;
+			goi.TaxNumber = account.GetTaxNumber();
+			if (type == SplitPaymentTypeEnum.SPTE_NET_ONLY)
+				goi.AmountOfPayment -= vat;
+			else if (type == SplitPaymentTypeEnum.SPTE_VAT_ONLY)
+				goi.AmountOfPayment = vat;
+			goi.SplitPaymentVAT = type == SplitPaymentTypeEnum.SPTE_NET_ONLY ? 0m : vat;
+		}
+
+		/// <summary>A payment of a split-payment account's one open item takes its split data (as the proposal's edits do).</summary>
+		private static void SetSplitPayment(GeneratePayment payment, PersonalAccountShort account)
+		{
+			payment.IsPersonalAccountSplitPayment = account.IsSplitPayment();
+			if (payment.OpenItems.Count != 1)
+				return;
+			payment.IsSplitPayment = payment.OpenItems[0].IsSplitPayment;
+			payment.SplitPaymentVAT = payment.OpenItems[0].SplitPaymentVAT;
+			payment.TaxNumber = payment.OpenItems[0].TaxNumber;
 		}
 
 		/// <summary>The company's base currency, or null.</summary>

@@ -35,6 +35,7 @@ namespace PersonalAccWrapper
 		private decimal mForeignOpenAmount;
 		private decimal mBaseOriginalAmount;
 		private decimal mBaseOpenAmount;
+		private decimal mForeignTaxAmount;
 		private string mOidTermOfPayment = "";
 		private PaymentTypeEnum mPaymentType = PaymentTypeEnum.PaymentTypeUNDEF;
 		private string mOidBankAddress = "";
@@ -131,6 +132,8 @@ namespace PersonalAccWrapper
 		public VFixed GetForeignOpenAmount() { return new VFixed(mForeignOpenAmount); }
 		public VFixed GetBaseOriginalAmount() { return new VFixed(mBaseOriginalAmount); }
 		public VFixed GetBaseOpenAmount() { return new VFixed(mBaseOpenAmount); }
+		/// <summary>The VAT part of the original amount (the invoice's tax), in its currency and sign.</summary>
+		public VFixed GetForeignTaxAmount() { return new VFixed(mForeignTaxAmount); }
 
 		public FinancialYear GetFinancialYear()
 		{

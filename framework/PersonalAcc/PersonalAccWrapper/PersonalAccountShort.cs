@@ -29,6 +29,8 @@ namespace PersonalAccWrapper
 		private string mPostCode = "";
 		private string mTown = "";
 		private string mEmail = "";
+		private bool mSplitPayment;
+		private string mTaxNumber = "";
 
 		public PersonalAccountShort()
 		{
@@ -131,6 +133,18 @@ namespace PersonalAccWrapper
 		public bool IsOneOffAccount()
 		{
 			return mOneOff;
+		}
+
+		/// <summary>True when the account's invoices are paid by split payment (their VAT part apart).</summary>
+		public bool IsSplitPayment()
+		{
+			return mSplitPayment;
+		}
+
+		/// <summary>The account's tax (VAT registration) number.</summary>
+		public string GetTaxNumber()
+		{
+			return mTaxNumber;
 		}
 
 		public bool IsTransitCustomer()

@@ -82,9 +82,10 @@ namespace BaseWrapper
 			get { return Is("IT"); }
 		}
 
+		/// <summary>Split payment of supplier invoices: their VAT part paid apart (with the payee's tax number).</summary>
 		public bool UsesSplitPayments
 		{
-			get { return Is("IT"); }
+			get { return Is("IT", "PL"); }
 		}
 
 		/// <summary>Swiss payment slips with reference number.</summary>
