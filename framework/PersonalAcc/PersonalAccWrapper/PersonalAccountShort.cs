@@ -30,6 +30,8 @@ namespace PersonalAccWrapper
 		private string mTown = "";
 		private string mEmail = "";
 		private string mFax = "";
+		private bool mSplitPayment;
+		private string mTaxNumber = "";
 
 		public PersonalAccountShort()
 		{
@@ -132,6 +134,18 @@ namespace PersonalAccWrapper
 		public bool IsOneOffAccount()
 		{
 			return mOneOff;
+		}
+
+		/// <summary>True when the account's invoices are paid by split payment (their VAT part apart).</summary>
+		public bool IsSplitPayment()
+		{
+			return mSplitPayment;
+		}
+
+		/// <summary>The account's tax (VAT registration) number.</summary>
+		public string GetTaxNumber()
+		{
+			return mTaxNumber;
 		}
 
 		public bool IsTransitCustomer()
