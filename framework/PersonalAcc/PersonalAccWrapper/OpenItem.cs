@@ -35,8 +35,10 @@ namespace PersonalAccWrapper
 		private decimal mForeignOpenAmount;
 		private decimal mBaseOriginalAmount;
 		private decimal mBaseOpenAmount;
+		private decimal mForeignTaxAmount;
 		private string mOidTermOfPayment = "";
 		private PaymentTypeEnum mPaymentType = PaymentTypeEnum.PaymentTypeUNDEF;
+		private bool mPriority;
 		private string mOidBankAddress = "";
 		private string mOidDunningGrade = "";
 		private DunningStatusEnum mDunningStatus = DunningStatusEnum.NORMAL;
@@ -131,6 +133,8 @@ namespace PersonalAccWrapper
 		public VFixed GetForeignOpenAmount() { return new VFixed(mForeignOpenAmount); }
 		public VFixed GetBaseOriginalAmount() { return new VFixed(mBaseOriginalAmount); }
 		public VFixed GetBaseOpenAmount() { return new VFixed(mBaseOpenAmount); }
+		/// <summary>The VAT part of the original amount (the invoice's tax), in its currency and sign.</summary>
+		public VFixed GetForeignTaxAmount() { return new VFixed(mForeignTaxAmount); }
 
 		public FinancialYear GetFinancialYear()
 		{
@@ -166,6 +170,10 @@ namespace PersonalAccWrapper
 
 		public PaymentTypeEnum GetPaymentType() { return mPaymentType; }
 		public void SetPaymentType(PaymentTypeEnum type) { mPaymentType = type; }
+
+		/// <summary>The priority mark: a payment run with "invoices with priority" pays the item even before it is due.</summary>
+		public bool GetPriority() { return mPriority; }
+		public void SetPriority(bool value) { mPriority = value; }
 
 		public bool HasBankAccount() { return BankAddress.GetBankAddress(mOidBankAddress) != null; }
 		public BankAddress GetBankAccount() { return BankAddress.GetBankAddress(mOidBankAddress) ?? new BankAddress(); }

@@ -29,6 +29,9 @@ namespace PersonalAccWrapper
 		private string mPostCode = "";
 		private string mTown = "";
 		private string mEmail = "";
+		private string mFax = "";
+		private bool mSplitPayment;
+		private string mTaxNumber = "";
 		/// <summary>The corporate account (another account of the company and side) this one belongs to as a sub-account, or "".</summary>
 		private string mOidAssociation = "";
 
@@ -135,6 +138,18 @@ namespace PersonalAccWrapper
 			return mOneOff;
 		}
 
+		/// <summary>True when the account's invoices are paid by split payment (their VAT part apart).</summary>
+		public bool IsSplitPayment()
+		{
+			return mSplitPayment;
+		}
+
+		/// <summary>The account's tax (VAT registration) number.</summary>
+		public string GetTaxNumber()
+		{
+			return mTaxNumber;
+		}
+
 		public bool IsTransitCustomer()
 		{
 			return mCustomer && mTransit;
@@ -159,6 +174,12 @@ namespace PersonalAccWrapper
 		public string GetEmail()
 		{
 			return mEmail;
+		}
+
+		/// <summary>The fax number advices go to (empty: none).</summary>
+		public string GetFax()
+		{
+			return mFax;
 		}
 
 		public string GetOidAssociation()
