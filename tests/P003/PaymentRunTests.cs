@@ -394,6 +394,7 @@ namespace Tests.P003
 			DataGridView grid = frame.VGeneratePaymentOpenItemListFrame1.Grid;
 			Func<string, int> row = reference => Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid[9, r].Value, reference));
 			TestHost.EditCell(grid, 23, row("ER-4001"), "1150");
+			TestHost.EditCell(grid, 19, row("ER-4001")); // the settlement only passed through: the typed amount stays
 			TestHost.EditCell(grid, 22, row("ER-4002"), "20");
 			TestHost.EditCell(grid, 9, row("GS-4001"));
 			Assert.Empty(ObjectStore.GetAll<GeneratePaymentOpenItem>());

@@ -91,11 +91,25 @@ namespace VWE.Framework.Base.Controls
 			return args.SettingID;
 		}
 
+		/// <summary>The value of the cell whose editor is open: an editor left unchanged reports no change of value
+		/// (Mono's grid writes the editor's value back whenever it closes).</summary>
+		private object mEditValue;
+		private bool mInEdit;
+
 		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
 		{
 			if (CellIsEditable != null)
 				CellIsEditable(this, e);
 			base.OnCellBeginEdit(e);
+			mInEdit = !e.Cancel;
+			mEditValue = this[e.ColumnIndex, e.RowIndex].Value;
+		}
+
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			if (mInEdit && CurrentCell != null && CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex && Equals(this[e.ColumnIndex, e.RowIndex].Value, mEditValue))
+				return;
+			base.OnCellValueChanged(e);
 		}
 
 		protected override void OnCellContentClick(DataGridViewCellEventArgs e)
@@ -141,6 +155,7 @@ namespace VWE.Framework.Base.Controls
 
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
 		{
+			mInEdit = false;
 			base.OnCellEndEdit(e);
 			if (IsDetailCell(e.ColumnIndex, e.RowIndex))
 				RaiseDetails(e.ColumnIndex, e.RowIndex, false);
