@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests.P003
 {
 	/// <summary>
-	/// The account selection of a payments run with corporate accounts: L3010 is a sub-account of L3000 (seed), its
-	/// invoice ER-4501 (180.00) falls due 2028-06-30.
+	/// The account selection of a payments run with corporate accounts: L3000 and L3010 are the members of the
+	/// association V3000 (seed); L3010's invoice ER-4501 (180.00) falls due 2028-06-30.
 	/// </summary>
 	public class PaymentRunCorporateTests : IDisposable
 	{
@@ -36,8 +36,8 @@ namespace Tests.P003
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
 		}
 
-		/// <summary>New session dated 2028-06-30 on bank account 1200, accounts L3000 to L3000, the check boxes of those names clicked, saved.</summary>
-		private void CreateSession(string name, params string[] boxes)
+		/// <summary>New session dated 2028-06-30 on bank account 1200, accounts (or associations) code to code, the check boxes of those names clicked, saved.</summary>
+		private void CreateSession(string name, string code, params string[] boxes)
 		{
 			mForm = mHost.OpenView<TVGeneratePaymentForm>();
 			mHost.RunAction("NewAction");
@@ -48,7 +48,7 @@ namespace Tests.P003
 			foreach (Control box in boxes.Select(b => Frame().Controls.Find(b, true).Single()))
 				Click(box);
 			foreach (TVEdit edit in Frame().tvPersonalAccountSelectionPanel1.Controls.OfType<TVEdit>())
-				TestHost.TypeText(edit, "L3000");
+				TestHost.TypeText(edit, code);
 			Frame().PageControl1.SelectedTab = Frame().BankAccounts;
 			TestHost.Pump();
 			Frame().VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
@@ -69,23 +69,23 @@ namespace Tests.P003
 		}
 
 		[Fact]
-		public void CorporateAccountsPayTheSubAccountsOfTheAccountsInTheRange()
+		public void CorporateAccountsPayTheMembersOfTheAssociationsInTheRange()
 		{
-			CreateSession("Corporate run", "AssociationVCheckBox");
+			CreateSession("Corporate run", "V3000", "AssociationVCheckBox");
 			Assert.False(Frame().WithSubAccountsCheckBox.Enabled || Frame().IgnoreCorpAccCheckBox.Enabled);
-			Assert.Equal("L3010 Hamburger Stahl GmbH L3000", ShownPayments());
+			Assert.Equal("L3010 Stahlverbund Nord V3000,L3000 Stahlverbund Nord V3000", ShownPayments());
 		}
 
 		[Fact]
 		public void SubAccountsAreAddedAndCorporateAccountsIgnored()
 		{
-			CreateSession("Sub-accounts run", "WithSubAccountsCheckBox", "IgnoreCorpAccCheckBox");
-			Assert.Equal("L3010", ShownPayments());
-			Assert.Equal("L3000", ObjectStore.GetAll<GeneratePaymentSession>().Single().GetGeneratePayments().Single().PersonalAccountAssociationCode);
+			CreateSession("Sub-accounts run", "L3000", "WithSubAccountsCheckBox");
+			Assert.Equal("L3010,L3000", ShownPayments());
+			Assert.Equal("V3000", ObjectStore.GetAll<GeneratePaymentSession>().Single().GetGeneratePayments().First().PersonalAccountAssociationCode);
 			Click(Frame().IgnoreCorpAccCheckBox);
 			mHost.SetAnswer(DialogResult.No);
 			mHost.RunAction("SaveAction");
-			Assert.Equal("L3010,L3000", ShownPayments());
+			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>().Single().GetGeneratePayments());
 		}
 	}
 }

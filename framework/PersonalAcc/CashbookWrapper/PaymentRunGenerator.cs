@@ -188,27 +188,26 @@ namespace CashbookWrapper
 		}
 
 		/// <summary>
-		/// Whether the selection takes the account: with corporate accounts, a member (sub-account) of one the
-		/// range names; else an account in the range or, with sub-accounts, a member of one in it. "Ignore
-		/// corporate accounts" leaves out the accounts that have members.
+		/// Whether the selection takes the account: with corporate accounts, a member of an association (corporate
+		/// account) the range names; else an account in the range or, with sub-accounts, a member of an association
+		/// with one in it. "Ignore corporate accounts" leaves out the members of associations.
 		/// </summary>
 		private static bool IsSelected(GeneratePaymentSession session, PersonalAccountSelection accounts, PersonalAccountShort account)
 		{
-			PersonalAccountShort association = PersonalAccountShort.GetPersonalAccountShort(account.GetOidAssociation());
-			bool associationInRange = association != null && (accounts == null || accounts.Contains(association.GetCode()));
-			if (session.GetIgnoreCorpAcc() && ObjectStore.GetAll<PersonalAccountShort>(a => a.GetOidAssociation() == account.GetStoreOid()).Count != 0)
-				return false;
+			List<PersonalAccountAssociationShort> associations = PersonalAccountAssociationShort.GetAssociations(new ObjectID(account.GetStoreOid()));
 			if (accounts != null && accounts.GetCorporateAccount())
-				return associationInRange;
-			return accounts == null || accounts.Contains(account.GetCode()) || (session.GetWithSubAccounts() && associationInRange);
+				return associations.Any(a => accounts.Contains(a.GetCode()));
+			if (session.GetIgnoreCorpAcc() && associations.Count != 0)
+				return false;
+			return accounts == null || accounts.Contains(account.GetCode()) || (session.GetWithSubAccounts()
+				&& associations.Any(a => ObjectStore.GetAll<PersonalAccountShort>(o => a.HasMember(o.GetStoreOid())).Any(o => accounts.Contains(o.GetCode()))));
 		}
 
-		/// <summary>Gives the code and name of the account's corporate account (association) to a payment or error row ("" for none).</summary>
+		/// <summary>Gives the code and name of the account's association (corporate account) to a payment or error row ("" for none).</summary>
 		private static void SetAssociation(string oidPersonalAccount, Action<string, string> set)
 		{
-			PersonalAccountShort account = PersonalAccountShort.GetPersonalAccountShort(oidPersonalAccount);
-			PersonalAccountShort association = (account == null ? null : PersonalAccountShort.GetPersonalAccountShort(account.GetOidAssociation())) ?? new PersonalAccountShort();
-			set(association.GetCode(), association.GetPersonalAccountAddress().Name);
+			PersonalAccountAssociationShort association = PersonalAccountAssociationShort.GetAssociations(new ObjectID(oidPersonalAccount)).FirstOrDefault() ?? new PersonalAccountAssociationShort();
+			set(association.GetCode(), association.GetName());
 		}
 
 		/// <summary>The session's rounding of the payment amounts (down or up to whole units): the difference goes on the payment's first open item.</summary>

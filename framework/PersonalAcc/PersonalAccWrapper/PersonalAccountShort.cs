@@ -32,8 +32,6 @@ namespace PersonalAccWrapper
 		private string mFax = "";
 		private bool mSplitPayment;
 		private string mTaxNumber = "";
-		/// <summary>The corporate account (another account of the company and side) this one belongs to as a sub-account, or "".</summary>
-		private string mOidAssociation = "";
 
 		public PersonalAccountShort()
 		{
@@ -180,11 +178,6 @@ namespace PersonalAccWrapper
 		public string GetFax()
 		{
 			return mFax;
-		}
-
-		public string GetOidAssociation()
-		{
-			return mOidAssociation;
 		}
 
 		/// <summary>The full account.</summary>
