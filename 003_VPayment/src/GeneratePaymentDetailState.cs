@@ -549,6 +549,7 @@ namespace VPayment
                 mSessionIsPrinted = (mBo.HasCheques() && mBo.GetCheques().GetOK()) || (mBo.HasBills() && mBo.GetBills().GetOK());
                 mGeneratePaymentPaymentListState.SetGeneratePaymentPayments(mPayments);
                 mGeneratePaymentPaymentListState.SetIsAssociation(mBo.HasPersonalAccountSelection() && mBo.GetPersonalAccountSelection().GetCorporateAccount());
+                mGeneratePaymentErrorListState.SetIsAssociation(mBo.HasPersonalAccountSelection() && mBo.GetPersonalAccountSelection().GetCorporateAccount());
                 mGeneratePaymentOpenItemListState.SetGeneratePaymentOpenItems(mOpenItems);
                 mGeneratePaymentErrorListState.SetGeneratePaymentErrorlists(mErrorlists);
                 FillBalanceGrid();

@@ -74,6 +74,8 @@ namespace Tests.P003
 			CreateSession("Corporate run", "V3000", "AssociationVCheckBox");
 			Assert.False(Frame().WithSubAccountsCheckBox.Enabled || Frame().IgnoreCorpAccCheckBox.Enabled);
 			Assert.Equal("L3010 Stahlverbund Nord V3000,L3000 Stahlverbund Nord V3000", ShownPayments());
+			mHost.RunAction("DetailAction");
+			Assert.False(mForm.VGeneratePaymentDetailFrame1.VGeneratePaymentErrorListFrame1.Grid.Columns[1].Visible); // as on the session page
 		}
 
 		[Fact]
