@@ -136,6 +136,17 @@ namespace Tests.Framework
 			Pump();
 		}
 
+		/// <summary>Clicks a control with the mouse (a check box toggles), failing where the user can't reach it.</summary>
+		public static void Click(Control control)
+		{
+			Assert.True(control.Visible && control.Enabled, "the control can't be clicked");
+			IntPtr point = (IntPtr)(((control.Height / 2) << 16) | (control.Height / 2));
+			Send(control, 0x200, IntPtr.Zero, point);
+			Send(control, 0x201, (IntPtr)1, point);
+			Send(control, 0x202, IntPtr.Zero, point);
+			Pump();
+		}
+
 		/// <summary>Types a text into a field key by key as the user does (the field may refuse a key).</summary>
 		public static void TypeText(Control field, string text)
 		{

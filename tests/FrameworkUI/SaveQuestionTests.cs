@@ -32,7 +32,7 @@ namespace Tests.FrameworkUI
 			form.VTransactionSearchListFrame1.ReferenceNumberEdit.Text = "";
 			form.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2025-03-01";
 			form.VTransactionSearchListFrame1.ToTranscationDateDateField.Text = "2025-03-01";
-			typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form.VTransactionSearchListFrame1.StartButton, new object[] { EventArgs.Empty });
+			mHost.RunAction("ReloadAction");
 			Assert.True(form.NLAllocationAction.DoExecute());
 			TestHost.Pump();
 			mHost.SetAnswer(DialogResult.No);

@@ -33,7 +33,7 @@ namespace Tests.P003
 		/// <summary>The user clicks a check box of the session page.</summary>
 		private static void Click(Control box)
 		{
-			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+			TestHost.Click(box);
 		}
 
 		/// <summary>New session dated 2028-06-30 on bank account 1200, accounts (or associations) code to code, the check boxes of those names clicked, saved.</summary>
@@ -84,6 +84,8 @@ namespace Tests.P003
 			CreateSession("Sub-accounts run", "L3000", "WithSubAccountsCheckBox");
 			Assert.Equal("L3010,L3000", ShownPayments());
 			Assert.Equal("V3000", ObjectStore.GetAll<GeneratePaymentSession>().Single().GetGeneratePayments().First().PersonalAccountAssociationCode);
+			Frame().PageControl1.SelectedTab = Frame().SelectAccountTabSheet;
+			TestHost.Pump();
 			Click(Frame().IgnoreCorpAccCheckBox);
 			mHost.SetAnswer(DialogResult.No);
 			mHost.RunAction("SaveAction");

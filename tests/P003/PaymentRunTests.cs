@@ -79,8 +79,10 @@ namespace Tests.P003
 		/// <summary>Ticks "free for payment" and saves.</summary>
 		private void Release(TVPaymentBaseForm form)
 		{
-			form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox.Checked = true;
-			form.mGeneratePaymentSessionDetailState.WorkflowCheckBoxChange(form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox);
+			form.VGeneratePaymentSessionDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentSessionDetailFrame1.WorkflowTabSheet;
+			TestHost.Pump();
+			TestHost.Click(form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox);
+			Assert.True(form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox.Checked);
 			mHost.RunAction("SaveAction");
 		}
 
@@ -184,7 +186,7 @@ namespace Tests.P003
 			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
 			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
 			TestHost.Pump();
-			Action<CheckBox> click = box => { Assert.True(box.Visible && box.Enabled); typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }); };
+			Action<CheckBox> click = TestHost.Click;
 			click(frame.VCheckBoxDownPayment);
 			Assert.True(frame.PostDownPaymentsVCheckBox.Checked);
 			click(frame.PostDownPaymentsVCheckBox);

@@ -434,8 +434,7 @@ namespace Tests.P008
 
 		private static void Click(Control control)
 		{
-			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-			TestHost.Pump();
+			TestHost.Click(control);
 		}
 
 		[Fact]
@@ -451,6 +450,8 @@ namespace Tests.P008
 			Assert.Equal(50000m, Key("KM-MAT", "KJ-2026", CostingAreaTypeEnum.Actual).CostCentreDistributions.Single(d => d.CCCode == "2000").Quantities[2]);
 			Assert.Equal(50000m, Detail().DistributionGrid.GetCellValueAsFixed(1, 0).ToDecimal());
 			// all cost types instead of the group (the group is dropped on the question)
+			Detail().PageControl1.SelectedTab = Detail().TabSheetErmittlung;
+			Detail().PageControl3.SelectedTab = Detail().TabSheetCT;
 			Run(() => Click(Detail().VCheckBoxAlleKOA));
 			Assert.True(Detail().VCheckBoxAlleKOA.Checked, "checked");
 			mHost.RunAction("SaveAction");
