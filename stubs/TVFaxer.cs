@@ -2,9 +2,6 @@
 // It does the work in small: Connect opens the outbox (the folder "outbox" in the data folder) and SendFax puts the
 // fax there as a plain text file (Fax, Subject and Date lines, a blank line, the text), as TVMailer does with mails.
 using System;
-using System.Globalization;
-using System.IO;
-using System.Text;
 
 namespace VarCom10
 {
@@ -20,30 +17,16 @@ namespace VarCom10
 
 		public string Text { get; set; }
 
-		/// <summary>Opens the outbox: the folder "outbox" in the data folder ($ENTERPRISE_DATA, else the user's application data).</summary>
+		/// <summary>Opens the outbox the mail stand-in uses (the folder "outbox" in the data folder).</summary>
 		public void Connect()
 		{
-			string data = Environment.GetEnvironmentVariable("ENTERPRISE_DATA");
-			if (string.IsNullOrEmpty(data))
-				data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Enterprise");
-			mOutbox = Path.Combine(data, "outbox");
-			Directory.CreateDirectory(mOutbox);
+			mOutbox = TVMailer.OpenOutbox();
 		}
 
 		/// <summary>Puts the fax into the outbox as a plain text file.</summary>
 		public void SendFax()
 		{
-			if (mOutbox == null)
-				throw new InvalidOperationException("Not connected.");
-			DateTime now = DateTime.UtcNow;
-			var fax = new StringBuilder();
-			fax.Append("Fax: ").AppendLine(FaxNumber);
-			fax.Append("Subject: ").AppendLine(Subject);
-			fax.Append("Date: ").AppendLine(now.ToString("r", CultureInfo.InvariantCulture));
-			fax.AppendLine();
-			fax.AppendLine(Text);
-			string name = "fax-" + now.ToString("yyyyMMdd-HHmmss-fff", CultureInfo.InvariantCulture) + ".txt";
-			File.WriteAllText(Path.Combine(mOutbox, name), fax.ToString(), new UTF8Encoding(false));
+			TVMailer.PutIntoOutbox(mOutbox, "fax", ".txt", "Fax: " + FaxNumber, Subject, Text);
 		}
 
 		public void Dispose()

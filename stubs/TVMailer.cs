@@ -54,27 +54,40 @@ namespace VarCom10
 		/// <summary>Opens the outbox: the folder "outbox" in the data folder ($ENTERPRISE_DATA, else the user's application data).</summary>
 		public void Connect()
 		{
-			string data = Environment.GetEnvironmentVariable("ENTERPRISE_DATA");
-			if (string.IsNullOrEmpty(data))
-				data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Enterprise");
-			mOutbox = Path.Combine(data, "outbox");
-			Directory.CreateDirectory(mOutbox);
+			mOutbox = OpenOutbox();
 		}
 
 		/// <summary>Puts the e-mail into the outbox as a plain text mail file.</summary>
 		public void SendMail()
 		{
-			if (mOutbox == null)
+			PutIntoOutbox(mOutbox, "mail", ".eml", "To: " + ToAddress, Subject, Text);
+		}
+
+		/// <summary>The outbox folder in the data folder, created where missing (the fax stand-in shares it).</summary>
+		internal static string OpenOutbox()
+		{
+			string data = Environment.GetEnvironmentVariable("ENTERPRISE_DATA");
+			if (string.IsNullOrEmpty(data))
+				data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Enterprise");
+			string outbox = Path.Combine(data, "outbox");
+			Directory.CreateDirectory(outbox);
+			return outbox;
+		}
+
+		/// <summary>Writes a plain text file into the outbox: the address line, Subject and Date lines, a blank line, the text.</summary>
+		internal static void PutIntoOutbox(string outbox, string kind, string extension, string addressLine, string subject, string text)
+		{
+			if (outbox == null)
 				throw new InvalidOperationException("Not connected.");
 			DateTime now = DateTime.UtcNow;
-			var mail = new StringBuilder();
-			mail.Append("To: ").AppendLine(ToAddress);
-			mail.Append("Subject: ").AppendLine(Subject);
-			mail.Append("Date: ").AppendLine(now.ToString("r", CultureInfo.InvariantCulture));
-			mail.AppendLine();
-			mail.AppendLine(Text);
-			string name = "mail-" + now.ToString("yyyyMMdd-HHmmss-fff", CultureInfo.InvariantCulture) + ".eml";
-			File.WriteAllText(Path.Combine(mOutbox, name), mail.ToString(), new UTF8Encoding(false));
+			var file = new StringBuilder();
+			file.AppendLine(addressLine);
+			file.Append("Subject: ").AppendLine(subject);
+			file.Append("Date: ").AppendLine(now.ToString("r", CultureInfo.InvariantCulture));
+			file.AppendLine();
+			file.AppendLine(text);
+			string name = kind + "-" + now.ToString("yyyyMMdd-HHmmss-fff", CultureInfo.InvariantCulture) + extension;
+			File.WriteAllText(Path.Combine(outbox, name), file.ToString(), new UTF8Encoding(false));
 		}
 
 		public void Dispose()
