@@ -9,10 +9,10 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export ENTERPRISE_DATA="$(mktemp -d)"
 log="$(mktemp)"
 set +e
-run() { xvfb-run -a -s "-screen 0 1280x1024x24" timeout 600 mono "$runner" bin/Tests.dll -noshadow 2>&1 | tee "$log"; rc=${PIPESTATUS[0]}; }
+run() { xvfb-run -a -s "-screen 0 1280x1024x24" timeout -k 30 600 mono "$runner" bin/Tests.dll -noshadow 2>&1 | tee "$log"; rc=${PIPESTATUS[0]}; }
 run
 # a run that ended with no summary died in native code (libgdiplus under Mono, seldom; mono may then hang in its
-# crash report until the timeout): run it once more
+# crash report, ignoring TERM, until the timeout kills it 30 s later): run it once more
 grep -q "Total: [0-9]" "$log" || { echo "The test run ended without a summary; running it once more."; run; }
 set -e
 # the plain closing line: N passed, N failed
