@@ -147,6 +147,23 @@ namespace Tests.P012
 		}
 
 		[Fact]
+		public void ReloadKeepsANewlySavedRecordShown()
+		{
+			mHost.RunAction("NewAction");
+			TVEEDisabilityDetailFrame frame = mForm.VEEDisabilityDetailFrame1;
+			TypeText(frame.KeyVEditPanel.EditControl, "1002");
+			// Tab leaves the number for the next field: the employee is looked up
+			mForm.SelectNextControl(frame.KeyVEditPanel.EditControl, true, true, true, true);
+			Pump();
+			TypeText(frame.ReferenceNoProofVEdit, "VA-HH-1002");
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal("1002", frame.KeyVEditPanel.Text);
+			mHost.RunAction("BackAction");
+			Assert.Equal(1002, mForm.mEEDisabilityListState.GetSelected().GetRoot().GetEmployeeShort().GetPersonnelNumber());
+		}
+
+		[Fact]
 		public void RefusesASecondRecordOfAnEmployee()
 		{
 			mHost.RunAction("NewAction");

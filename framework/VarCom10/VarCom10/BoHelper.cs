@@ -4,8 +4,8 @@ using BaseWrapper;
 namespace VarCom10
 {
 	/// <summary>
-	/// What the state bases do with a business object they know only as T: ask whether it is new, commit it
-	/// and delete it, through the object's own IsNew/Commit/Delete methods (the store's when it has none).
+	/// What the state bases do with a business object they know only as T: ask whether it is new and its key, commit it
+	/// and delete it, through the object's own IsNew/GetObjectID/Commit/Delete methods (the store's when it has none).
 	/// </summary>
 	internal static class BoHelper
 	{
@@ -18,6 +18,16 @@ namespace VarCom10
 				return (bool)Invoke(method, bo);
 			StoreRecord record = bo as StoreRecord;
 			return record != null && !record.IsStored();
+		}
+
+		/// <summary>The object's key: the store's oid, else what its GetObjectID says ("" while it is new or has none).</summary>
+		public static string GetOid(object bo)
+		{
+			if (bo is StoreRecord)
+				return ((StoreRecord)bo).GetStoreOid();
+			MethodInfo method = bo == null ? null : bo.GetType().GetMethod("GetObjectID", BindingFlags.Instance | BindingFlags.Public, null, System.Type.EmptyTypes, null);
+			object oid = method == null ? null : Invoke(method, bo);
+			return oid == null ? "" : oid.ToString();
 		}
 
 		public static void Commit(object bo)

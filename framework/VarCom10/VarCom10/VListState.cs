@@ -81,14 +81,17 @@ namespace VarCom10
 		}
 
 		/// <summary>
-		/// The position of the object selected before loading (a loaded copy of the same stored record counts as it),
-		/// else the old position within the list.
+		/// The position of the object selected before loading (a loaded copy of the same record, by its oid, counts as
+		/// it; the old position first, as rows of one record's history share its oid), else the old position within the list.
 		/// </summary>
 		protected int PosAfterLoad(T selected, int oldPos)
 		{
-			StoreRecord record = selected as StoreRecord;
-			int pos = mBos.FindIndex(bo => Equals(bo, selected) || (record != null && record.IsStored() && bo != null
-				&& bo.GetType() == record.GetType() && ((StoreRecord)(object)bo).GetStoreOid() == record.GetStoreOid()));
+			string oid = BoHelper.GetOid(selected);
+			Predicate<T> same = bo => Equals(bo, selected) || (oid.Length != 0 && bo != null
+				&& bo.GetType() == selected.GetType() && BoHelper.GetOid(bo) == oid);
+			if (IsValid(oldPos) && same(mBos[oldPos]))
+				return oldPos;
+			int pos = mBos.FindIndex(same);
 			return pos >= 0 ? pos : Math.Max(0, Math.Min(oldPos, mBos.Count - 1));
 		}
 
