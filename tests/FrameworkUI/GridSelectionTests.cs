@@ -24,7 +24,7 @@ namespace Tests.FrameworkUI
 		public void RowClickedAfterADeleteIsTheOneTheNextDeleteTakes()
 		{
 			TVInvoiceAllocationForm form = mHost.OpenView<TVCustomerInvoiceAllocationForm>();
-			form.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			TestHost.Click(form.VInvoiceAllocationListFrame1.AllCheckBox);
 			mHost.RunAction("ReloadAction");
 			var list = (InvoiceAllocationListState)form.GetDocumentController().GetState(InvoiceAllocationListState.STATE_ID);
 			Assert.Equal("K1000", (string)list.GetSelected().GetAccountCode());

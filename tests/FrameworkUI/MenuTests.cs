@@ -23,7 +23,7 @@ namespace Tests.FrameworkUI
 		public void ExtraMenuIsDrawnEnabledAfterAMessageBox()
 		{
 			TVInvoiceAllocationForm form = mHost.OpenView<TVCustomerInvoiceAllocationForm>();
-			form.VInvoiceAllocationListFrame1.AllCheckBox.Checked = true;
+			TestHost.Click(form.VInvoiceAllocationListFrame1.AllCheckBox);
 			mHost.RunAction("ReloadAction");
 			MenuStrip menu = mHost.GetMainForm().MainMenuStrip;
 			ToolStripItem extra = menu.Items.Cast<ToolStripItem>().Single(i => i.Name == "Extra");

@@ -3,7 +3,6 @@ using System.Linq;
 using BaseWrapper;
 using CashbookWrapper;
 using Tests.Framework;
-using VarCom10;
 using VPayment;
 using Xunit;
 
@@ -19,11 +18,12 @@ namespace Tests.FrameworkUI
 			mHost.Dispose();
 		}
 
-		/// <summary>Types an account code into a lookup panel and leaves it.</summary>
-		private static void Type(TVEditPanel panel, string code)
+		/// <summary>Types into a field and leaves it for the next one, as Tab does.</summary>
+		private static void Type(System.Windows.Forms.Control field, string text)
 		{
-			panel.EditControl.Text = code;
-			typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(panel, new object[] { EventArgs.Empty });
+			TestHost.TypeText(field, text);
+			field.FindForm().SelectNextControl(field, true, true, true, true);
+			TestHost.Pump();
 		}
 
 		/// <summary>003's advance payment: the amount typed as 175.40 is stored and shown with its cents.</summary>
@@ -33,15 +33,15 @@ namespace Tests.FrameworkUI
 			TVAdvancePaymentForm form = mHost.OpenView<TVAdvancePaymentForm>();
 			mHost.RunAction("NewAction");
 			TVAdvancePaymentSessionDetailFrame session = form.VAdvancePaymentSessionDetailFrame1;
-			Type(session.VBankAccountBalancePanel.AccountEditPanel, "1200");
-			session.NameEdit.Text = "Cents";
+			Type(session.VBankAccountBalancePanel.AccountEditPanel.EditControl, "1200");
+			Type(session.NameEdit, "Cents");
 			mHost.RunAction("SaveAction");
 			session.VAdvancePaymentListFrame1.NewAction.DoExecute();
 			session.VAdvancePaymentListFrame1.DetailAction.DoExecute();
 			TVAdvancePaymentDetailFrame payment = form.VAdvancePaymentDetailFrame1;
-			Type(payment.VPersonalAccountBalancePanel.AccountEditPanel, "L3000");
-			payment.DocumentDateEdit.SetDate(new VDate(new DateTime(2026, 4, 1)));
-			payment.ReferenceNumberEdit.Text = "AV-C";
+			Type(payment.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, "L3000");
+			Type(payment.DocumentDateEdit, "01.04.2026");
+			Type(payment.ReferenceNumberEdit, "AV-C");
 			TestHost.TypeText(payment.AmountNumberField, "175.40");
 			mHost.RunAction("SaveAction");
 			Assert.Equal("175.40", payment.AmountNumberField.Text);
