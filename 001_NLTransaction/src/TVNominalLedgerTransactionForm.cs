@@ -245,14 +245,23 @@ namespace NLTransaction
 			{
 				if (!oid.IsEmpty())
 				{
-					// The posting opens in its own company, whether or not the caller named it (COMPANY=).
-					string oidCompany = NomledgerWrapper.NominalLedgerTransaction.GetTransaction(oid.ToString()).GetOidCompany();
-					int companyIndex = FirmaComboBox.GetCompanies().FindIndex(c => c.ObjectID == oidCompany);
-					if (companyIndex >= 0)
-						mNominalLedgerTransactionController.SetCurrentCompanyIndex(companyIndex);
-					mNominalLedgerTransactionListState.SetOidTransaction(oid);
-					mNominalLedgerTransactionListState.Initialize();
-					mNominalLedgerTransactionListState.InitializeBatchFromBooking();
+					// A posting that doesn't exist (any more) is shown as a message, and the view opens
+					// without it, as it does without an ObjectID.
+					try
+					{
+						// The posting opens in its own company, whether or not the caller named it (COMPANY=).
+						string oidCompany = NomledgerWrapper.NominalLedgerTransaction.GetTransaction(oid.ToString()).GetOidCompany();
+						int companyIndex = FirmaComboBox.GetCompanies().FindIndex(c => c.ObjectID == oidCompany);
+						if (companyIndex >= 0)
+							mNominalLedgerTransactionController.SetCurrentCompanyIndex(companyIndex);
+						mNominalLedgerTransactionListState.SetOidTransaction(oid);
+						mNominalLedgerTransactionListState.Initialize();
+						mNominalLedgerTransactionListState.InitializeBatchFromBooking();
+					}
+					catch (BaseWrapper.VException e)
+					{
+						GetDocumentController().ShowException(e);
+					}
 				}
 				((VarCom10.VDocumentController)mNominalLedgerTransactionController).SetState(mNominalLedgerTransactionDetailState);
 				// In "show" mode the search detail page loses its way back to the search list, and

@@ -253,6 +253,14 @@ namespace Tests.P001
 		}
 
 		[Fact]
+		public void AMissingPostingIsToldAndTheViewOpensOnANewOne()
+		{
+			TVNominalLedgerTransactionForm form = mHost.OpenView<TVNominalLedgerTransactionForm>("OID=NOPE-99");
+			Assert.Equal("The posting doesn't exist (any more).", mMessages.Single());
+			Assert.Same(form.mNominalLedgerTransactionDetailState, form.GetDocumentController().GetCurrentState());
+		}
+
+		[Fact]
 		public void NewOnTheSearchPageStartsAPosting()
 		{
 			mForm.SearchAction.DoExecute();
