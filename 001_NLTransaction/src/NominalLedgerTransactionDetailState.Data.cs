@@ -31,7 +31,12 @@ namespace NLTransaction
 			try
 			{
 				InitializeFrame();
-				CheckCompany();
+				// Refilling the page for another company is no change of the user's (the shown posting's
+				// changes were asked about before the company changed: CanCompanySelectionChange).
+				using (Guard g = new Guard(mDocumentController))
+				{
+					CheckCompany();
+				}
 				mBo = mDataSource.GetSelected();
 				if (mBo == null && !mCreating && !mIsRecurring && IsCreateable())
 				{

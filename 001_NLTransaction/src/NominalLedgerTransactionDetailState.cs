@@ -1138,10 +1138,11 @@ namespace NLTransaction
 
 		private void AskAndSave()
 		{
-			if (ShouldSave() == true)
+			// The user is asked about the changes (Yes saves, No drops them); Cancel or a failed
+			// save keeps the posting and its company.
+			if (!CheckChanges())
 			{
-				RetrieveData();
-				Save();
+				throw new InternalException("NominalLedgerTransactionDetailState::AskAndSave: the changes are kept");
 			}
 		}
 

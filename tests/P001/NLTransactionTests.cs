@@ -426,6 +426,27 @@ namespace Tests.P001
 			Assert.Equal("CO-DE01", (string)NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).Single().GetOidCompany());
 		}
 
+		[Fact]
+		public void SwitchingCompanyAsksOnlyAboutAChangedPostingAndSavesItInItsOwn()
+		{
+			Enter("2026-12-12", "R-18", "5000", "2100", "300", "360");
+			Page().TaxTypeComboBox.SelectedIndex = 1;
+			Leave(Page().TaxTypeComboBox);
+			EditCell(Page().NominalAccountSplitPanel1.Grid, TVNominalLedgerSplitPanel.COL_TAXCODE, 0, "S-IN");
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("DetailAction");
+			SelectCompany("DE01");
+			Assert.Empty(mMessages);
+			SelectCompany("GB01");
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("DetailAction");
+			TypeText(Page().ReferenceEdit, "R-19");
+			SelectCompany("DE01");
+			Assert.Equal(TVMessageDialog.SaveChangesText, mMessages.Last());
+			Assert.Contains(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-19");
+		}
+
 		/// <summary>Clicks a button where the user sees it: the shown control on top at its middle must be the button.</summary>
 		private static void ClickWhereShown(Button button)
 		{
