@@ -343,7 +343,7 @@ namespace Tests.P001
 			Enter("2026-12-14", "PUR-331", "5000", "2100", "300", "360");
 			Page().TaxTypeComboBox.SelectedIndex = 1;
 			Leave(Page().TaxTypeComboBox);
-			Page().NominalAccountSplitPanel1.Grid.Rows[0].Cells[TVNominalLedgerSplitPanel.COL_TAXCODE].Value = "S-IN";
+			EditCell(Page().NominalAccountSplitPanel1.Grid, TVNominalLedgerSplitPanel.COL_TAXCODE, 0, "S-IN");
 			mHost.RunAction("SaveAction");
 			Enter("2026-12-14", "US-INV-9", "7500", "1200", "250");
 			Page().CurrencyComboBox.SelectedIndex = Page().CurrencyComboBox.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("USD"));
@@ -351,7 +351,7 @@ namespace Tests.P001
 			mHost.RunAction("SaveAction");
 			Assert.Empty(mMessages);
 			mHost.RunAction("BackAction");
-			List().SetSelected(List().GetBoList().FindIndex(t => t.GetNominalTransactionBase().GetReferenceNumber() == "PUR-331"));
+			ClickCell(mForm.VNominalLedgerTransactionListFrame1.Grid, 1, List().GetBoList().FindIndex(t => t.GetNominalTransactionBase().GetReferenceNumber() == "PUR-331"));
 			mHost.RunAction("DetailAction");
 			mHost.RunAction("PrintAction");
 			Assert.Equal(new[] { "2201", "", "60", "0" }, Report("NLPostingDocument").Single(r => r[0] == "2201").Select(c => c.Length > 0 && char.IsDigit(c[0]) ? decimal.Parse(c).ToString("0.##") : c));
