@@ -253,6 +253,14 @@ namespace Tests.P001
 		}
 
 		[Fact]
+		public void AMissingPostingIsToldAndTheViewOpensOnANewOne()
+		{
+			TVNominalLedgerTransactionForm form = mHost.OpenView<TVNominalLedgerTransactionForm>("OID=NOPE-99");
+			Assert.Equal("The posting doesn't exist (any more).", mMessages.Single());
+			Assert.Same(form.mNominalLedgerTransactionDetailState, form.GetDocumentController().GetCurrentState());
+		}
+
+		[Fact]
 		public void NewOnTheSearchPageStartsAPosting()
 		{
 			mForm.SearchAction.DoExecute();
@@ -335,7 +343,7 @@ namespace Tests.P001
 			Enter("2026-12-14", "PUR-331", "5000", "2100", "300", "360");
 			Page().TaxTypeComboBox.SelectedIndex = 1;
 			Leave(Page().TaxTypeComboBox);
-			Page().NominalAccountSplitPanel1.Grid.Rows[0].Cells[TVNominalLedgerSplitPanel.COL_TAXCODE].Value = "S-IN";
+			EditCell(Page().NominalAccountSplitPanel1.Grid, TVNominalLedgerSplitPanel.COL_TAXCODE, 0, "S-IN");
 			mHost.RunAction("SaveAction");
 			Enter("2026-12-14", "US-INV-9", "7500", "1200", "250");
 			Page().CurrencyComboBox.SelectedIndex = Page().CurrencyComboBox.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("USD"));
@@ -343,7 +351,7 @@ namespace Tests.P001
 			mHost.RunAction("SaveAction");
 			Assert.Empty(mMessages);
 			mHost.RunAction("BackAction");
-			List().SetSelected(List().GetBoList().FindIndex(t => t.GetNominalTransactionBase().GetReferenceNumber() == "PUR-331"));
+			ClickCell(mForm.VNominalLedgerTransactionListFrame1.Grid, 1, List().GetBoList().FindIndex(t => t.GetNominalTransactionBase().GetReferenceNumber() == "PUR-331"));
 			mHost.RunAction("DetailAction");
 			mHost.RunAction("PrintAction");
 			Assert.Equal(new[] { "2201", "", "60", "0" }, Report("NLPostingDocument").Single(r => r[0] == "2201").Select(c => c.Length > 0 && char.IsDigit(c[0]) ? decimal.Parse(c).ToString("0.##") : c));
@@ -416,6 +424,27 @@ namespace Tests.P001
 			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-DE01")).Single());
 			mHost.RunAction("SaveAction");
 			Assert.Equal("CO-DE01", (string)NominalLedgerTransaction.GetTransactions(new ObjectID("CO-DE01")).Single().GetOidCompany());
+		}
+
+		[Fact]
+		public void SwitchingCompanyAsksOnlyAboutAChangedPostingAndSavesItInItsOwn()
+		{
+			Enter("2026-12-12", "R-18", "5000", "2100", "300", "360");
+			Page().TaxTypeComboBox.SelectedIndex = 1;
+			Leave(Page().TaxTypeComboBox);
+			EditCell(Page().NominalAccountSplitPanel1.Grid, TVNominalLedgerSplitPanel.COL_TAXCODE, 0, "S-IN");
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("DetailAction");
+			SelectCompany("DE01");
+			Assert.Empty(mMessages);
+			SelectCompany("GB01");
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("DetailAction");
+			TypeText(Page().ReferenceEdit, "R-19");
+			SelectCompany("DE01");
+			Assert.Equal(TVMessageDialog.SaveChangesText, mMessages.Last());
+			Assert.Contains(Stored(), t => t.GetNominalTransactionBase().GetReferenceNumber() == "R-19");
 		}
 
 		/// <summary>Clicks a button where the user sees it: the shown control on top at its middle must be the button.</summary>
