@@ -70,14 +70,13 @@ namespace VCostingQuantity
             if (ACol == 1)
             {
 
-                // The last row of column 1 holds the remaining balance, and it is coloured only
-                // while the distribute value is non-zero. A balance of zero is shown in Lime, a
-                // negative balance in Red and a positive one in Yellow. The direct cast requires
-                // the cell Value to be a boxed decimal; any other type throws
-                // InvalidCastException.
+                // The last row of column 1 shows the colour of the remaining balance (the
+                // footer's second row), and it is coloured only while the distribute value is
+                // non-zero. A balance of zero is shown in Lime, a negative balance in Red and a
+                // positive one in Yellow.
                 if (ARow == rowCount - 1 && mFrame.CUDistributeValueNumberField.GetFixed() != 0)
                 {
-                    decimal value = (decimal)mFrame.CUDistributionGrid[ACol, ARow].Value;
+                    decimal value = mFrame.SumCUGrid.GetCellValueAsFixed(ACol, 1).ToDecimal();
                     if (value == zero)
                     {
                         Color white = Color.Lime;

@@ -282,6 +282,7 @@ namespace VCostingQuantity
 				c.SelectionChangeCommitted += delegate { if (mState != null) mState.YearChange(); };
 			AverageComboBox.SelectionChangeCommitted += delegate { if (mState != null) mState.AverageValueChecked(); };
 			DistributeValueNumberField.Leave += delegate { if (mState != null) mState.DistributeValueChanged(); };
+			CUDistributeValueNumberField.Leave += delegate { if (mState != null) mState.DistributeValueChanged(); };
 			DistributionGrid.OnCanEditCell += delegate(object s, int col, int row, ref bool canEdit) { if (mState != null) mState.GridCanEditCell(row, col, ref canEdit); };
 			DistributionGrid.CellEndEdit += delegate(object s, DataGridViewCellEventArgs e) { if (mState != null) mState.UpdateGridRow(e.ColumnIndex); };
 			DistributionGrid.CellFormatting += delegate(object s, DataGridViewCellFormattingEventArgs e) { if (mState != null) mState.GridGetCellColor(s, e); };

@@ -566,8 +566,19 @@ namespace Tests.P008
 			Detail().PageControl1.SelectedTab = Detail().TabSheetDistribution;
 			TestHost.Pump();
 			Assert.Equal(0m, Detail().SumCCGrid.GetCellValueAsFixed(1, 1).ToDecimal());
-			VGrid grid = Detail().DistributionGrid;
-			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, grid.GetRowCount() - 1, false);
+			AssertSumLime(Detail().DistributionGrid, Detail().DistributionGrid.GetRowCount() - 1);
+			// K100's 1200 of the cost-unit target 1200: nothing remains either; a target of 1300 leaves 100
+			Detail().PageControl2.SelectedTab = Detail().TabSheetCostunits;
+			TestHost.Pump();
+			AssertSumLime(Detail().CUDistributionGrid, Detail().CUDistributionGrid.RowCount - 1);
+			TestHost.TypeText(Detail().CUDistributeValueNumberField, "1300");
+			TestHost.Click(Detail().DistributeValueNumberField);
+			Assert.Equal(100m, Detail().SumCUGrid.GetCellValueAsFixed(1, 1).ToDecimal());
+		}
+
+		private static void AssertSumLime(DataGridView grid, int row)
+		{
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, row, false);
 			using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
 			{
 				grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
