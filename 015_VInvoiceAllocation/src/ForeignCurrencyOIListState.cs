@@ -317,9 +317,12 @@ namespace VInvoiceAllocation
             return Result;
         }
 
-        /// <summary>Only the blank new row takes a reference; an item's reference stays its own.</summary>
+        /// <summary>Only the blank new row takes a reference; an item's reference stays its own. The rate takes
+        /// input only on an item whose rate may change (IsRateChangeAble).</summary>
         public override bool GridIsCellEditable(int col, int row)
         {
+            if (col == 13)
+                return mBos != null && row < mBos.Count && IsRateChangeAble(row);
             return col != 0 || mBos == null || row >= mBos.Count || mBos[row].IsNew();
         }
 

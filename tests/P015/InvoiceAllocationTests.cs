@@ -300,17 +300,22 @@ namespace Tests.P015
 		}
 
 		[Fact]
-		public void ChangedRateAppliesToEveryItemOfTheCurrency()
+		public void RateTakesInputOnlyWhereItMayChange()
 		{
-			OpenDetail("K1002");
+			// the receipt's allocation: an item in the receipt's own currency keeps its rate, the cell takes no input
+			Open<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1002");
+			mHost.RunAction("DetailAction");
 			Detail().LoadAllOP(false);
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
 			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2101");
-			Assert.False(items.IsRateChangeAble(row));
-			EditItem("AR-2101", 16);
-			Detail().GetCurrencyMaintainer().SetCurrencyRate(new VString("USD"), new FrameworkWrapper.ConversionRate(new VFixed(0.95m), false));
-			Assert.Equal(0.95m, items.GetBoList()[row].GetConversionRate().GetRate().ToDecimal());
-			Assert.Equal(950m, items.GetBoList()[row].GetBaseSettlementAmount().ToDecimal());
+			Assert.False(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid.CanEditCell(13, row));
+			// a new allocation of no known type: the rate typed on the USD invoice applies to every USD item
+			mHost.SetAnswer(DialogResult.No);
+			mHost.RunAction("BackAction");
+			mHost.RunAction("NewAction");
+			Detail().LoadAllOP(false);
+			EditItem("AR-2101", 13, "0.95");
+			Assert.All(items.GetBoList(), i => Assert.Equal(0.95m, i.GetConversionRate().GetRate().ToDecimal()));
 		}
 
 		[Fact]
