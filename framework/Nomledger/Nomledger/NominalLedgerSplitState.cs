@@ -50,7 +50,7 @@ namespace Nomledger
 			mStateHelper = stateHelper;
 			mEnableDialogs = enableDialogs;
 			mFrame.Grid.CellValueChanged += GridCellValueChanged;
-			mFrame.Grid.UserDeletedRow += GridUserDeletedRow;
+			mFrame.Grid.RowsRemoved += GridRowsRemoved;
 		}
 
 		public override string GetId()
@@ -87,9 +87,14 @@ namespace Nomledger
 			NotifyListeners(UPDATE_ALL);
 		}
 
-		private void GridUserDeletedRow(object sender, DataGridViewRowEventArgs e)
+		/// <summary>
+		/// A line deleted with the Del key (Mono raises no UserDeletedRow for it) leaves the sums. The grid also
+		/// removes its new row, the last one, on its own: that changes no line.
+		/// </summary>
+		private void GridRowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
 		{
-			NotifyListeners(UPDATE_ALL);
+			if (e.RowIndex < mFrame.Grid.Rows.Count)
+				NotifyListeners(UPDATE_ALL);
 		}
 
 		public void SetWithTax(bool withTax)
