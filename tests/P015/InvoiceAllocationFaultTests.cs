@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BaseWrapper;
 using NomledgerWrapper;
@@ -34,54 +33,22 @@ namespace Tests.P015
 			return mForm.InvoiceAllocationDetailFrame_0;
 		}
 
-		/// <summary>A click on a button or check box (when it can be clicked).</summary>
-		private static void Click(Control control)
-		{
-			Assert.True(control.Visible && control.Enabled, control.Name + " can't be clicked");
-			Raise(control, "OnClick", EventArgs.Empty);
-		}
-
-		private static void Raise(Control control, string name, EventArgs args)
-		{
-			typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
-			TestHost.Pump();
-		}
-
 		/// <summary>Opens the view of that side with all allocations listed and the detail of that account's one.</summary>
 		private void OpenDetail<T>(string accountCode) where T : TVInvoiceAllocationForm
 		{
 			mForm = mHost.OpenView<T>();
-			Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
+			TestHost.Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
 			mHost.RunAction("ReloadAction");
 			TestHost.ClickCell(mForm.VInvoiceAllocationListFrame1.Grid, 0, List().GetBoList().FindIndex(a => (string)a.GetAccountCode() == accountCode));
 			while (!(mForm.GetDocumentController().GetCurrentState() is InvoiceAllocationDetailState))
 				mHost.RunAction("DetailAction");
 		}
 
-		/// <summary>Types into a grid cell (picks the item that starts so in a drop-down cell) and ends the edit.</summary>
-		private static void Type(DataGridView grid, int col, int row, string text)
-		{
-			while (grid.AllowUserToAddRows && grid.Rows.Count - 1 <= row)
-				grid.Rows.Add();
-			grid.CurrentCell = grid[col, row];
-			Assert.True(grid.BeginEdit(true), "the cell takes no edit");
-			ComboBox combo = grid.EditingControl as ComboBox;
-			if (combo != null)
-				combo.SelectedIndex = combo.FindString(text);
-			else
-				grid.EditingControl.Text = text;
-			grid.EndEdit();
-			TestHost.Pump();
-		}
-
-		/// <summary>Types into a field and leaves it for the next one.</summary>
+		/// <summary>Types into a field and leaves it with a click on the next one.</summary>
 		private static void Type(Control field, string text, Control next)
 		{
-			Assert.True(field.Enabled && field.Visible, field.Name + " can't be reached");
-			field.Focus();
-			field.Text = text;
-			next.Focus();
-			TestHost.Pump();
+			TestHost.TypeText(field, text);
+			TestHost.Click(next);
 		}
 
 		private static int RowOf(VGrid grid, string reference)
@@ -112,12 +79,15 @@ namespace Tests.P015
 		}
 
 		[Fact]
-		public void DiscountIsPostedOnSave()
+		public void DiscountIsPostedOnSaveAndTheBalanceIsCurrentAfterReload()
 		{
 			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
+			Assert.Equal(30m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
 			Assert.True(mForm.AllTryOPAction.DoExecute());
 			mHost.RunAction("SaveAction");
 			Assert.Single(Postings(), t => Lines(t) == "1400 0.00/30.00, 8730 30.00/0.00");
+			mHost.RunAction("ReloadAction");
+			Assert.Equal(0m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
 		}
 
 		[Fact]
@@ -159,7 +129,7 @@ namespace Tests.P015
 			OpenDetail<TVSupplierInvoiceAllocationForm>("L2000");
 			mForm.OldOpAction.DoExecute();
 			SettleInBaseCurrency("ER-3001");
-			Click(Page().AdjustmentVCheckBox);
+			TestHost.Click(Page().AdjustmentVCheckBox);
 			Assert.IsType<InvoiceAllocationAdjustmentDetailState>(mForm.GetDocumentController().GetCurrentState());
 		}
 
@@ -173,14 +143,18 @@ namespace Tests.P015
 		}
 
 		[Fact]
-		public void JournalizingMakesTheWriteOffPostingJournalized()
+		public void SavedWriteOffIsPrintedFromTheAdjustmentsTabAndJournalized()
 		{
 			OpenWriteOff();
-			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT, 1, "4930");
-			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT, 1, "50");
+			TestHost.EditCell(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT, 1, "4930 Office supplies");
+			TestHost.EditCell(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT, 1, "50");
 			mHost.RunAction("BackAction");
 			Assert.False(Page().UnfinishedCheckBox.Checked);
+			Page().PageControl1.SelectedTab = Page().AdjustmentsTabSheet;
+			TestHost.Pump();
 			mHost.RunAction("SaveAction");
+			Assert.True(mHost.RunAction("PrintAction"));
+			Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")));
 			mHost.RunAction("BackAction");
 			Assert.True(mForm.VInvoiceAllocationListFrame1.JournalizeAdjustmentsAction.DoExecute());
 			NominalTransactionBase header = Postings().Single(t => t.GetEntries().Exists(e => (string)e.GetAccountCode() == "4930")).GetNominalTransactionBase();
@@ -193,7 +167,7 @@ namespace Tests.P015
 		{
 			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1002");
 			TVInvoiceAllocationListFrame list = mForm.VInvoiceAllocationListFrame1;
-			Click(list.AllCheckBox);
+			TestHost.Click(list.AllCheckBox);
 			Type(list.PersonalAccountEdit.EditControl, "", list.StartDateField);
 			Assert.Equal("", list.CustomerCodeExtStaticText.Text);
 			mHost.RunAction("ReloadAction");
@@ -207,20 +181,9 @@ namespace Tests.P015
 			mHost.RunAction("NewAction");
 			Assert.IsType<InvoiceAllocationDetailState>(mForm.GetDocumentController().GetCurrentState());
 			mHost.RunAction("BackAction");
-			Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
+			TestHost.Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
 			mHost.RunAction("ReloadAction");
 			Assert.Empty(List().GetBoList());
-		}
-
-		[Fact]
-		public void AccountBalanceIsCurrentAfterSaveAndReload()
-		{
-			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");
-			Assert.Equal(30m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
-			mForm.AllTryOPAction.DoExecute();
-			mHost.RunAction("SaveAction");
-			mHost.RunAction("ReloadAction");
-			Assert.Equal(0m, Page().AccountBalanceCurrencyPanel.GetAmount().ToDecimal());
 		}
 
 		[Fact]
@@ -241,26 +204,12 @@ namespace Tests.P015
 			TestHost.Pump();
 			TVForeignCurrencyOIListFrame items = Page().VForeignCurrencyOIListFrame1;
 			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
-			Type(mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit, "RST-190", mForm.RemainderOpenItemDetailPanel_1.NoteMemo);
+			TestHost.TypeText(mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit, "RST-190");
 			mHost.RunAction("BackAction");
 			Assert.False(Page().UnfinishedCheckBox.Checked);
 			TestHost.ClickCell(items.Grid, 0, items.Grid.GetRowCount() - 1);
 			Assert.True(items.RemoveRemainderOpenItemAction.DoExecute());
 			Assert.True(Page().UnfinishedCheckBox.Checked);
-		}
-
-		[Fact]
-		public void SavedWriteOffIsPrintedFromTheAdjustmentsTab()
-		{
-			OpenWriteOff();
-			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT, 1, "4930");
-			Type(mForm.InvoiceAllocationAdjustmentDetailFrame_0.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT, 1, "50");
-			mHost.RunAction("BackAction");
-			Page().PageControl1.SelectedTab = Page().AdjustmentsTabSheet;
-			TestHost.Pump();
-			mHost.RunAction("SaveAction");
-			Assert.True(mHost.RunAction("PrintAction"));
-			Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")));
 		}
 	}
 }
