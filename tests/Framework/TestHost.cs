@@ -120,13 +120,13 @@ namespace Tests.Framework
 			Pump();
 		}
 
-		/// <summary>Scrolls to a grid cell and clicks it with the mouse.</summary>
+		/// <summary>Scrolls to a grid cell and clicks it with the mouse (column -1: the row's header).</summary>
 		public static void ClickCell(DataGridView grid, int col, int row)
 		{
-			Assert.True(grid.Visible && grid.Enabled && grid.Columns[col].Visible, "the grid doesn't show the cell");
+			Assert.True(grid.Visible && grid.Enabled && (col < 0 ? grid.RowHeadersVisible : grid.Columns[col].Visible), "the grid doesn't show the cell");
 			grid.Focus();
 			grid.FirstDisplayedScrollingRowIndex = row;
-			if (!grid.Columns[col].Frozen)
+			if (col >= 0 && !grid.Columns[col].Frozen)
 				grid.FirstDisplayedScrollingColumnIndex = col;
 			Pump();
 			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
@@ -154,6 +154,14 @@ namespace Tests.Framework
 			field.Text = "";
 			foreach (char c in text)
 				Send(field, 0x102, (IntPtr)c, IntPtr.Zero);
+			Pump();
+		}
+
+		/// <summary>Presses a key on the control that has the focus, as the user does.</summary>
+		public static void PressKey(Control control, Keys key)
+		{
+			Assert.True(control.Focused, "the control doesn't have the focus");
+			Send(control, 0x100, (IntPtr)key, IntPtr.Zero);
 			Pump();
 		}
 

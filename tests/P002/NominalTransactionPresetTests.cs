@@ -168,6 +168,16 @@ namespace Tests.P002
 		}
 
 		[Fact]
+		public void ALineDeletedWithTheDelKeyLeavesTheSums()
+		{
+			TVNominalTransactionPresetDetailFrame frame = OpenDetail("MIETE");
+			TestHost.ClickCell(frame.NominalAccountSplitPanel1.Grid, -1, 1);
+			TestHost.PressKey(frame.NominalAccountSplitPanel1.Grid, Keys.Delete);
+			Assert.Equal(0m.ToString("N2") + " EUR", frame.VTransactionSumPanel1.CreditSumLabel.Text);
+			Assert.Equal(2400m.ToString("N2") + " EUR", frame.VTransactionSumPanel1.OutOfBalanceSumLabel.Text);
+		}
+
+		[Fact]
 		public void SaveStoresChangesAndRefusesWhatRulesForbid()
 		{
 			TVNominalTransactionPresetDetailFrame frame = OpenDetail("MIETE");
