@@ -61,7 +61,12 @@ namespace VInvoiceAllocation
 				if (customer)
 					mFrame.TypeOfPaymentComboBox.SelectedIndex = Math.Max(0, mPACustomerPaymentTypeStringList.GetIndex(mBo.GetPaymentType()));
 				else
+				{
 					mFrame.TypeOfPayment1ComboBox.SelectedIndex = Math.Max(0, mPASupplierPaymentTypeStringList.GetIndex(mBo.GetPaymentType()));
+					mFrame.ForcedCheckBox.Checked = mBo.GetSupplierSpecificData().ForcedPayment;
+					mFrame.WithholdPaymentDateField.SetDate(mBo.GetWithholdToDate());
+					mFrame.DetailsForPaymentEdit.Text = (string)mBo.GetDetails();
+				}
 				if (mBo.HasCustomerSpecificData() && mBo.GetCustomerSpecificData().WithholdReminderToDate != DateTime.MinValue)
 					mFrame.WithholdReminderToDateDateField.SetDate(mBo.GetCustomerSpecificData().WithholdReminderToDate);
 				if (mBo.HasOneOffAddress())
@@ -87,9 +92,14 @@ namespace VInvoiceAllocation
 			mBo.SetCustomerSpecificData(data);
 		}
 
-		/// <summary>A supplier's item holds no data of its own beyond what RetrieveData takes.</summary>
+		/// <summary>The supplier's data: the forced-payment mark, payment withheld up to the date entered, the details for payment.</summary>
 		private void RetrieveSupplierSpecificData()
 		{
+			SupplierSpecificData data = mBo.GetSupplierSpecificData();
+			data.ForcedPayment = mFrame.ForcedCheckBox.Checked;
+			mBo.SetSupplierSpecificData(data);
+			mBo.SetWithholdToDate(mFrame.WithholdPaymentDateField.GetVDate());
+			mBo.SetDetails(new VString(mFrame.DetailsForPaymentEdit.Text));
 			mBo.SetCustomerSpecificData(null);
 		}
 

@@ -1415,6 +1415,8 @@ namespace VInvoiceAllocation
                 case NomledgerWrapper.OpenItemTypeEnum.eValue_CreditProvision:
                 case NomledgerWrapper.OpenItemTypeEnum.eValue_IntraVatInvoice:
                 case NomledgerWrapper.OpenItemTypeEnum.eValue_IntraVatCreditNote:
+                case NomledgerWrapper.OpenItemTypeEnum.OpenItemTypeSuppInvoice:
+                case NomledgerWrapper.OpenItemTypeEnum.OpenItemTypeSuppCreditNote:
                     isInvoice = true;
                     break;
                 default:

@@ -113,7 +113,7 @@ namespace Tests.P003
 		}
 
 		[Fact]
-		public void PriorityInvoicesArePaidBeforeTheyAreDueWhenTheSessionSaysSo()
+		public void ForcedItemsArePaidBeforeTheyAreDueWhenTheSessionSaysSo()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			mHost.RunAction("NewAction");
@@ -121,7 +121,7 @@ namespace Tests.P003
 			frame.NameEdit.Text = "Priority run";
 			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
 			TestHost.Pump();
-			frame.InvoicesWithPriorityVCheckBox.Checked = true;
+			TestHost.Click(frame.InvoicesWithPriorityVCheckBox);
 			mHost.RunAction("SaveAction");
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentDetailFrame detail = form.VGeneratePaymentDetailFrame1;

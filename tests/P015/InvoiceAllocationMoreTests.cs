@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.P015
 {
-	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, write-off of one item, header, address.</summary>
+	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, write-off of one item, header, a supplier item's payment data, address.</summary>
 	public class InvoiceAllocationMoreTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
@@ -161,6 +161,41 @@ namespace Tests.P015
 			InvoiceAllocation saved = List().GetBoList().Find(a => (string)a.GetAccountCode() == "K1001");
 			Assert.Equal("Cleared by phone", (string)saved.GetNote());
 			Assert.False(saved.GetInvoiceAllocationShort().IsUnfinished());
+		}
+
+		/// <summary>Opens L2000's allocation in the supplier view with its open items loaded (Old Op).</summary>
+		private TVForeignCurrencyOIListFrame OpenSupplierItems()
+		{
+			mForm = mHost.OpenView<TVSupplierInvoiceAllocationForm>();
+			TestHost.Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
+			mHost.RunAction("ReloadAction");
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("DetailAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			return mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1;
+		}
+
+		/// <summary>Opens the open-item page of L2000's invoice ER-3001 (its row's Detail) on the Options tab.</summary>
+		private TVOpenItemDetailPanel OpenSupplierItemOptions()
+		{
+			TVForeignCurrencyOIListFrame items = OpenSupplierItems();
+			TestHost.ClickCell(items.Grid, 0, 0);
+			Assert.True(items.DetailAction.DoExecute());
+			mForm.OpenItemDetailPanel1.PageControl1.SelectedTab = mForm.OpenItemDetailPanel1.OptionsTabSheet;
+			TestHost.Pump();
+			return mForm.OpenItemDetailPanel1;
+		}
+
+		[Fact]
+		public void ASupplierItemsForcedMarkWithholdDateAndPaymentDetailsAreShownAgain()
+		{
+			TVOpenItemDetailPanel page = OpenSupplierItemOptions();
+			TestHost.Click(page.ForcedCheckBox);
+			TestHost.TypeText(page.WithholdPaymentDateField, "31.12.2027");
+			TestHost.TypeText(page.DetailsForPaymentEdit, "Order 77");
+			mHost.RunAction("SaveAction");
+			page = OpenSupplierItemOptions();
+			Assert.Equal("True 31.12.2027 Order 77", page.ForcedCheckBox.Checked + " " + page.WithholdPaymentDateField.Text + " " + page.DetailsForPaymentEdit.Text);
 		}
 
 		[Fact]

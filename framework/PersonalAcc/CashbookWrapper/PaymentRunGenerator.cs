@@ -135,8 +135,8 @@ namespace CashbookWrapper
 				bool creditNoteNow = session.GetCreditNotesdueImmediately() && IsCreditNote(item, sign);
 				if (session.GetInvoicesOverdue() && due >= baseDate)
 					isDue = false;
-				// "invoices with priority": an item with the priority mark is paid in this run, due or not
-				if (session.GetForcedPayments() && item.GetPriority())
+				// "invoices with priority": an item with the forced-payment mark is paid in this run, due or not
+				if (session.GetForcedPayments() && item.GetSupplierSpecificData().ForcedPayment)
 					isDue = true;
 				if (!isDue && !withDiscount && !creditNoteNow)
 					continue;

@@ -38,7 +38,9 @@ namespace PersonalAccWrapper
 		private decimal mForeignTaxAmount;
 		private string mOidTermOfPayment = "";
 		private PaymentTypeEnum mPaymentType = PaymentTypeEnum.PaymentTypeUNDEF;
-		private bool mPriority;
+		private bool mForcedPayment;
+		private VDate mWithholdToDate = new VDate("");
+		private string mDetails = "";
 		private string mOidBankAddress = "";
 		private string mOidDunningGrade = "";
 		private DunningStatusEnum mDunningStatus = DunningStatusEnum.NORMAL;
@@ -171,9 +173,21 @@ namespace PersonalAccWrapper
 		public PaymentTypeEnum GetPaymentType() { return mPaymentType; }
 		public void SetPaymentType(PaymentTypeEnum type) { mPaymentType = type; }
 
-		/// <summary>The priority mark: a payment run with "invoices with priority" pays the item even before it is due.</summary>
-		public bool GetPriority() { return mPriority; }
-		public void SetPriority(bool value) { mPriority = value; }
+		/// <summary>A supplier's data: the forced-payment mark (a payment run with "invoices with priority" pays the item even before it is due).</summary>
+		public SupplierSpecificData GetSupplierSpecificData()
+		{
+			SupplierSpecificData data = new SupplierSpecificData();
+			data.ForcedPayment = mForcedPayment;
+			return data;
+		}
+
+		public void SetSupplierSpecificData(SupplierSpecificData data) { mForcedPayment = data != null && data.ForcedPayment; }
+		/// <summary>Payment of the item is withheld up to this date (empty: not withheld).</summary>
+		public VDate GetWithholdToDate() { return new VDate(mWithholdToDate); }
+		public void SetWithholdToDate(VDate date) { mWithholdToDate = new VDate(date); }
+		/// <summary>The details for payment.</summary>
+		public VString GetDetails() { return new VString(mDetails); }
+		public void SetDetails(VString details) { mDetails = details ?? ""; }
 
 		public bool HasBankAccount() { return BankAddress.GetBankAddress(mOidBankAddress) != null; }
 		public BankAddress GetBankAccount() { return BankAddress.GetBankAddress(mOidBankAddress) ?? new BankAddress(); }
