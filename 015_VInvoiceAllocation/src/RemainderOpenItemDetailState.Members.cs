@@ -37,6 +37,7 @@ namespace VInvoiceAllocation
 			mFrame.LanguageComboBox.VItems = mLanguageStringList;
 			mFrame.CountryComboBox.VItems = mCountryShortStringList;
 			mFrame.TypeOfPayment1ComboBox.Items.AddRange(mPASupplierPaymentTypeStringList.Strings.ToArray());
+			mFrame.TypeOfPayment1ComboBox.SelectedIndex = 0;
 			InitializeFrame();
 			SetInvoiceReceivable(true);
 		}

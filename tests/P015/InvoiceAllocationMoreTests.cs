@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.P015
 {
-	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, write-off of one item, header, a supplier item's payment data, address.</summary>
+	/// <summary>More jobs of the invoice allocation view (015): host parameters, cash transaction, stop, discount copy, write-off of one item, header, a supplier item's and a remainder's payment data, address.</summary>
 	public class InvoiceAllocationMoreTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
@@ -196,6 +196,24 @@ namespace Tests.P015
 			mHost.RunAction("SaveAction");
 			page = OpenSupplierItemOptions();
 			Assert.Equal("True 31.12.2027 Order 77", page.ForcedCheckBox.Checked + " " + page.WithholdPaymentDateField.Text + " " + page.DetailsForPaymentEdit.Text);
+		}
+
+		[Fact]
+		public void ARemaindersForcedMarkAndWithholdDateGoToItsOpenItem()
+		{
+			TVForeignCurrencyOIListFrame items = OpenSupplierItems();
+			TestHost.EditCell(items.Grid, 16, 0);
+			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
+			TVRemainderOpenItemDetailPanel page = mForm.RemainderOpenItemDetailPanel_1;
+			TestHost.TypeText(page.ReferenceEdit, "RST-3001");
+			page.PageControl1.SelectedTab = page.TermsTabSheet;
+			TestHost.Pump();
+			TestHost.Click(page.ForcedCheckBox);
+			TestHost.TypeText(page.WithholdPaymentDateField, "30.06.2027");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("SaveAction");
+			OpenItem created = OpenItem.GetOpenItems("PA-DE01-L2000").Single(o => (string)o.GetReferenceNumber() == "RST-3001");
+			Assert.Equal("True 2027-06-30", created.GetSupplierSpecificData().ForcedPayment + " " + created.GetWithholdToDate().ToIdl());
 		}
 
 		[Fact]

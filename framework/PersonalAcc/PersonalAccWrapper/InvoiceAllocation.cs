@@ -436,6 +436,11 @@ namespace PersonalAccWrapper
 				openItem.SetDueDate(entry.GetDueDate());
 			openItem.SetTermOfPayment(TermOfPayment.GetTermOfPayment(entry.GetOidTermOfPayment()));
 			openItem.SetPaymentType(entry.GetPaymentType());
+			if (entry.HasSupplierSpecificData())
+			{
+				openItem.SetSupplierSpecificData(entry.GetSupplierSpecificData());
+				openItem.SetWithholdToDate(entry.GetWithholdToDate());
+			}
 			ObjectStore.Commit(openItem);
 			remainder.SetOidCreatedOpenItem(openItem.GetStoreOid());
 			item.SetRemainderOpenItem(remainder);
