@@ -6,6 +6,7 @@ using CashbookWrapper;
 using Tests.Framework;
 using VarCom10;
 using VFrameworkComponents;
+using VInvoiceAllocation;
 using VPayment;
 using Xunit;
 
@@ -129,6 +130,35 @@ namespace Tests.P003
 			TestHost.Pump();
 			DataGridView grid = detail.VGeneratePaymentOpenItemListFrame1.Grid;
 			Assert.Contains(Enumerable.Range(0, grid.RowCount), r => Equals(grid["Grid_column_2", r].FormattedValue, "ER-4006"));
+		}
+
+		[Fact]
+		public void AnItemWithheldPastTheDateOfPaymentIsLeftOutAndAddingItAsks()
+		{
+			var allocation = mHost.OpenView<TVSupplierInvoiceAllocationForm>("SUPPLIERCODE=L3000");
+			mHost.RunAction("NewAction");
+			Assert.True(allocation.OldOpAction.DoExecute());
+			TVForeignCurrencyOIListFrame items = allocation.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1;
+			TestHost.ClickCell(items.Grid, 0, Enumerable.Range(0, items.Grid.RowCount).First(r => items.Grid.GetCellValueAsString(0, r) == "ER-4002"));
+			Assert.True(items.DetailAction.DoExecute());
+			allocation.OpenItemDetailPanel1.PageControl1.SelectedTab = allocation.OpenItemDetailPanel1.OptionsTabSheet;
+			TestHost.Pump();
+			TestHost.TypeText(allocation.OpenItemDetailPanel1.WithholdPaymentDateField, "31.12.2027");
+			mHost.RunAction("SaveAction");
+			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Withheld run", new DateTime(2027, 6, 30));
+			Assert.DoesNotContain(ObjectStore.GetAll<GeneratePaymentSession>(s => s.GetName() == "Withheld run").Single().GetGeneratePayments().SelectMany(p => p.GeneratePaymentOpenItems), o => o.ReferenceNumber == "ER-4002");
+			mHost.RunAction("DetailAction");
+			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
+			TestHost.Pump();
+			TVGeneratePaymentPaymentListFrame payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1;
+			TestHost.ClickCell(payments.Grid, 2, 0);
+			TestHost.WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
+			{
+				dialog.StartButton.PerformClick();
+				dialog.DialogResult = DialogResult.OK;
+			});
+			Assert.True(payments.AddOpenItemsAction.DoExecute());
+			Assert.Contains("An open item is withheld until after the base payment date. Add it all the same?", mHost.GetMessages());
 		}
 
 		[Fact]

@@ -85,6 +85,7 @@ namespace CashbookWrapper
 			goi.SettlementAmount = goi.OpenAmount;
 			ConversionRate rate = item.GetConversionRate();
 			goi.OriginalRate = rate.GetRate().IsZero() ? 1m : rate.GetRate().ToDecimal();
+			goi.WithholdToDate = item.GetWithholdToDate().ToDateTime();
 			goi.Stop = item.HasCurrentStatus() && item.GetCurrentStatus().OpenItemStatusType == OpenItemStatusTypeEnum.BLOCKED;
 			if (item.HasTermOfPayment() && goi.SettlementAmount > 0)
 			{
@@ -139,6 +140,9 @@ namespace CashbookWrapper
 				if (session.GetForcedPayments() && item.GetSupplierSpecificData().ForcedPayment)
 					isDue = true;
 				if (!isDue && !withDiscount && !creditNoteNow)
+					continue;
+				// an item withheld up to or past the date of payment is not paid in this run
+				if (!item.GetWithholdToDate().IsEmpty() && item.GetWithholdToDate() >= baseDate)
 					continue;
 				GeneratePaymentOpenItem goi = FromOpenItem(item, kind, withDiscount || session.GetInvoicesDueWithDiscount() ? discountDate : null);
 				if (goi.Stop)
