@@ -85,6 +85,7 @@ namespace CashbookWrapper
 			goi.SettlementAmount = goi.OpenAmount;
 			ConversionRate rate = item.GetConversionRate();
 			goi.OriginalRate = rate.GetRate().IsZero() ? 1m : rate.GetRate().ToDecimal();
+			goi.WithholdToDate = item.GetWithholdToDate().ToDateTime();
 			goi.Stop = item.HasCurrentStatus() && item.GetCurrentStatus().OpenItemStatusType == OpenItemStatusTypeEnum.BLOCKED;
 			if (item.HasTermOfPayment() && goi.SettlementAmount > 0)
 			{
@@ -135,10 +136,13 @@ namespace CashbookWrapper
 				bool creditNoteNow = session.GetCreditNotesdueImmediately() && IsCreditNote(item, sign);
 				if (session.GetInvoicesOverdue() && due >= baseDate)
 					isDue = false;
-				// "invoices with priority": an item with the priority mark is paid in this run, due or not
-				if (session.GetForcedPayments() && item.GetPriority())
+				// "invoices with priority": an item with the forced-payment mark is paid in this run, due or not
+				if (session.GetForcedPayments() && item.GetSupplierSpecificData().ForcedPayment)
 					isDue = true;
 				if (!isDue && !withDiscount && !creditNoteNow)
+					continue;
+				// an item withheld up to or past the date of payment is not paid in this run
+				if (!item.GetWithholdToDate().IsEmpty() && item.GetWithholdToDate() >= baseDate)
 					continue;
 				GeneratePaymentOpenItem goi = FromOpenItem(item, kind, withDiscount || session.GetInvoicesDueWithDiscount() ? discountDate : null);
 				if (goi.Stop)
