@@ -27,11 +27,12 @@ namespace VPayment
 
         /// <summary>
         /// Sets the stop flag of the item in the row: a stopped item is not paid, so its payment's amount
-        /// loses (or, released again, regains) what is paid on it. bulk: the caller redraws the grid.
+        /// loses (or, released again, regains) what is paid on it. bulk: the caller redraws the grid and skips items
+        /// already so (a click on the grid's box has put the new flag into the item before).
         /// </summary>
         public void SetStop(int row, bool stop, bool bulk)
         {
-            if (mBos == null || row < 0 || row >= mBos.Count || mBos[row].Stop == stop)
+            if (mBos == null || row < 0 || row >= mBos.Count || bulk && mBos[row].Stop == stop)
                 return;
             GeneratePaymentOpenItem item = mBos[row];
             item.Stop = stop;

@@ -365,22 +365,33 @@ namespace Tests.P003
 			Assert.Empty(mHost.GetMessages());
 		}
 
+		/// <summary>Edits in the proposal's open items and payments: moving to another row asks nothing, the page's Save stores them.</summary>
 		[Fact]
-		public void ProposalEditsAreSavedWithTheirAmounts()
+		public void ProposalEditsAreSavedWithThePageAndARowChangeAsksNothing()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Edited run");
+			mHost.RunAction("NewAction");
+			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
+			CreateSessionOnPage(form, "Edited run");
 			mHost.RunAction("DetailAction");
-			Assert.Same(form.mGeneratePaymentDetailState, form.GetDocumentController().GetCurrentState());
-			GeneratePaymentOpenItemListState items = form.mGeneratePaymentDetailState.GetGeneratePaymentOpenItemListState();
-			Assert.Equal(3, items.GetBos().Count);
-			int row = items.GetBos().ToList().FindIndex(o => o.ReferenceNumber == "ER-4002");
-			DataGridView payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			payments.CurrentCell = payments[1, 0];
-			items.Grid_CellCheckboxClick(null, new VWE.Framework.Base.Controls.CellCheckboxClickEventArgs(0, row, true));
+			TVGeneratePaymentDetailFrame frame = form.VGeneratePaymentDetailFrame1;
+			frame.PageControl1.SelectedTab = frame.OpenItemTabSheet;
+			TestHost.Pump();
+			DataGridView items = frame.VGeneratePaymentOpenItemListFrame1.Grid;
+			int row = Enumerable.Range(0, items.RowCount).Single(r => Equals(items[9, r].Value, "ER-4002"));
+			TestHost.EditCell(items, 0, row);
+			TestHost.ClickCell(items, 9, row == 0 ? 1 : 0);
+			frame.PageControl1.SelectedTab = frame.PaymentsTabSheet;
+			TestHost.Pump();
+			DataGridView payments = frame.VGeneratePaymentPaymentListFrame1.Grid;
+			row = Enumerable.Range(0, payments.RowCount).Single(r => Equals(payments[2, r].Value, "L3003"));
+			TestHost.ClickCell(payments, 2, row);
+			TestHost.EditCell(payments, 42, row);
+			TestHost.ClickCell(payments, 2, 1 - row);
+			Assert.Empty(mHost.GetMessages());
 			mHost.RunAction("SaveAction");
 			GeneratePayment payment = Stored("Edited run").GetGeneratePayments().Single();
-			Assert.Equal(1100m, payment.Amount);
+			Assert.Equal("L3000 1100.00", payment.PersonalAccountCode + " " + payment.Amount.ToString("0.00"));
 			Assert.True(payment.GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4002").Stop);
 		}
 
