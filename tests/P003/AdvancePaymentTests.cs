@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BaseWrapper;
 using CashbookWrapper;
@@ -38,19 +37,6 @@ namespace Tests.P003
 			mHost.Dispose();
 		}
 
-		/// <summary>Raises a protected event method of a control (OnClick, OnLeave, OnEnter) as the user's action does.</summary>
-		private static void Raise(Control control, string method)
-		{
-			typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-		}
-
-		/// <summary>The user types into a field and leaves it.</summary>
-		private static void Type(Control field, Control panel, string text)
-		{
-			field.Text = text;
-			Raise(panel, "OnLeave");
-		}
-
 		private static AdvancePaymentSession Stored(string name)
 		{
 			return ObjectStore.GetAll<AdvancePaymentSession>(s => (string)s.GetName() == name).Single();
@@ -61,24 +47,39 @@ namespace Tests.P003
 		{
 			mHost.RunAction("NewAction");
 			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
-			Type(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, frame.VBankAccountBalancePanel.AccountEditPanel, "1200");
-			frame.NameEdit.Text = name;
+			TestHost.TypeText(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, "1200");
+			PaymentRunTests.Open(frame.TabSheet1);
+			TestHost.TypeText(frame.NameEdit, name);
 			mHost.RunAction("SaveAction");
 		}
 
-		/// <summary>On the session page: New in the payment list, Detail, the payee's code, date, reference, amount and name, then Save.</summary>
+		/// <summary>Ticks "free for payment" on the session's Workflow tab and saves.</summary>
+		private void Release()
+		{
+			PaymentRunTests.Open(mForm.VAdvancePaymentSessionDetailFrame1.AdvancePaymentAddressTabSheet);
+			TestHost.Click(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox);
+			mHost.RunAction("SaveAction");
+		}
+
+		/// <summary>On the session page: New in the payment list, Detail, the payee's code, reference, date, amount (and a name and town on the address tab), then Save.</summary>
 		private TVAdvancePaymentDetailFrame AddPayment(string accountCode, string amount, string reference, string name = null, Action<TVAdvancePaymentDetailFrame> beforeSave = null)
 		{
 			TVAdvancePaymentListFrame list = mForm.VAdvancePaymentSessionDetailFrame1.VAdvancePaymentListFrame1;
+			PaymentRunTests.Open(mForm.VAdvancePaymentSessionDetailFrame1.AdvancePaymentGeneralTabSheet);
 			list.NewAction.DoExecute();
 			list.DetailAction.DoExecute();
 			TVAdvancePaymentDetailFrame frame = mForm.VAdvancePaymentDetailFrame1;
-			Type(frame.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, frame.VPersonalAccountBalancePanel.AccountEditPanel, accountCode);
+			PaymentRunTests.Open(frame.AdvancePaymentGeneralTabSheet);
+			TestHost.TypeText(frame.VPersonalAccountBalancePanel.AccountEditPanel.EditControl, accountCode);
+			TestHost.TypeText(frame.ReferenceNumberEdit, reference);
 			frame.DocumentDateEdit.SetDate(new VDate(new DateTime(2026, 4, 1)));
-			frame.ReferenceNumberEdit.Text = reference;
-			frame.AmountNumberField.Text = amount;
+			TestHost.TypeText(frame.AmountNumberField, amount);
 			if (name != null)
-				frame.NameMemo.Text = name;
+			{
+				PaymentRunTests.Open(frame.AdvancePaymentAddressTabSheet);
+				TestHost.TypeText(frame.NameMemo, name);
+				TestHost.TypeText(frame.TownEdit, "Kiel");
+			}
 			if (beforeSave != null)
 				beforeSave(frame);
 			mHost.RunAction("SaveAction");
@@ -147,8 +148,7 @@ namespace Tests.P003
 			AddPayment("L3001", "120", "AV-6", beforeSave: cheque => cheque.TypeOfAdviceComboBox.SelectedItem = "Cheque");
 			mHost.RunAction("BackAction");
 			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
-			Raise(frame.FreeForPaymentOKCheckBox, "OnClick");
-			mHost.RunAction("SaveAction");
+			Release();
 			mForm.ChequeAction.DoExecute();
 			Assert.Equal(new[] { "Berliner Papier AG\t120.00\tEUR\t1200" }, Report("Cheque").Skip(2).Select(l => l.Substring(l.IndexOf('\t') + 1)).ToArray());
 			mForm.BACSPrintAction.DoExecute();
@@ -160,7 +160,8 @@ namespace Tests.P003
 			mForm.PostPaymentsAction.DoExecute();
 			Assert.Equal(49550m, BankAccountShort.GetBankAccountShort("BA-DE01-1").Balance);
 			mForm.CloseAction.DoExecute();
-			frame.NoteMemo.Text = "paid";
+			PaymentRunTests.Open(frame.TabSheet1);
+			TestHost.TypeText(frame.NoteMemo, "paid");
 			mHost.RunAction("SaveAction");
 			AdvancePaymentSession stored = Stored("Advance April");
 			Assert.Equal("paid", (string)stored.GetNote());
@@ -173,8 +174,9 @@ namespace Tests.P003
 		{
 			mHost.RunAction("NewAction");
 			TVAdvancePaymentSessionDetailFrame frame = mForm.VAdvancePaymentSessionDetailFrame1;
-			Type(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, frame.VBankAccountBalancePanel.AccountEditPanel, "1200");
-			frame.NameEdit.Text = "Advance September";
+			TestHost.TypeText(frame.VBankAccountBalancePanel.AccountEditPanel.EditControl, "1200");
+			TestHost.TypeText(frame.NameEdit, "Advance September");
+			PaymentRunTests.Open(frame.AdvancePaymentGeneralTabSheet);
 			frame.VAdvancePaymentListFrame1.NewAction.DoExecute();
 			frame.VAdvancePaymentListFrame1.DetailAction.DoExecute();
 			Assert.Equal(DateTime.Today, mForm.VAdvancePaymentDetailFrame1.DocumentDateEdit.GetDate());
@@ -187,8 +189,7 @@ namespace Tests.P003
 		public void TheRemittanceAdviceIsPrintedFromTheExtraMenuAndThePrintButton()
 		{
 			CreateSessionWithTwoPayments("Advance October");
-			Raise(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox, "OnClick");
-			mHost.RunAction("SaveAction");
+			Release();
 			var extra = (ToolStripMenuItem)mHost.GetMainForm().MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "E&xtra");
 			extra.DropDownItems.Cast<ToolStripItem>().Single(i => i.Name == "BACSSettlementAdviceMenuItem").PerformClick();
 			Assert.True(Stored("Advance October").GetRemittanceAdvice().GetOK());
@@ -201,10 +202,9 @@ namespace Tests.P003
 		public void ASuppliersAdvanceStandsOnItsAccountUnderItsNumber()
 		{
 			CreateSession("Advance November");
-			AddPayment("L3001", "300", "AV-7", beforeSave: frame => Raise(frame.SequenceNumberEdit, "OnEnter"));
+			AddPayment("L3001", "300", "AV-7", beforeSave: frame => TestHost.Click(frame.SequenceNumberEdit));
 			mHost.RunAction("BackAction");
-			Raise(mForm.VAdvancePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox, "OnClick");
-			mHost.RunAction("SaveAction");
+			Release();
 			mForm.PostPaymentsAction.DoExecute();
 			OpenItem advance = OpenItem.GetOpenItems("PA-DE01-L3001").Single(o => (string)o.GetReferenceNumber() == "AV-7");
 			Assert.Equal(new[] { "300", "AP0001" }, new[] { advance.GetBaseOpenAmount().ToDecimal().ToString(), (string)advance.GetSequenceNumber() });
@@ -229,7 +229,7 @@ namespace Tests.P003
 		public void PaymentsTakeTheNextCashBookNumbers()
 		{
 			CreateSession("Advance June");
-			Action<TVAdvancePaymentDetailFrame> numbered = frame => Raise(frame.SequenceNumberEdit, "OnEnter");
+			Action<TVAdvancePaymentDetailFrame> numbered = frame => TestHost.Click(frame.SequenceNumberEdit);
 			AddPayment("L3000", "250", "AV-4", beforeSave: numbered);
 			mHost.RunAction("BackAction");
 			AddPayment("L3000", "100", "AV-5", beforeSave: numbered);
@@ -249,7 +249,7 @@ namespace Tests.P003
 			TVAdvancePaymentSessionListFrame list = mForm.VAdvancePaymentSessionListFrame1;
 			Assert.Equal("Advance July", list.Grid.GetCellValueAsString(0, 0));
 			Assert.Equal(1, list.Grid.RowsCount);
-			list.ShowAllSessionsCheckBox.Checked = true;
+			TestHost.Click(list.ShowAllSessionsCheckBox);
 			mHost.RunAction("ReloadAction");
 			Assert.Equal(2, list.Grid.RowsCount);
 			mHost.RunAction("DeleteAction");

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BaseWrapper;
 using CashbookWrapper;
@@ -30,30 +29,19 @@ namespace Tests.P003
 			return mForm.VGeneratePaymentSessionDetailFrame1;
 		}
 
-		/// <summary>The user clicks a check box of the session page.</summary>
-		private static void Click(Control box)
-		{
-			TestHost.Click(box);
-		}
-
 		/// <summary>New session dated 2028-06-30 on bank account 1200, accounts (or associations) code to code, the check boxes of those names clicked, saved.</summary>
 		private void CreateSession(string name, string code, params string[] boxes)
 		{
 			mForm = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			Frame().NameEdit.Text = name;
-			Frame().BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2028, 6, 30)));
-			Frame().PageControl1.SelectedTab = Frame().SelectAccountTabSheet;
-			TestHost.Pump();
-			foreach (Control box in boxes.Select(b => Frame().Controls.Find(b, true).Single()))
-				Click(box);
-			foreach (TVEdit edit in Frame().tvPersonalAccountSelectionPanel1.Controls.OfType<TVEdit>())
-				TestHost.TypeText(edit, code);
-			Frame().PageControl1.SelectedTab = Frame().BankAccounts;
-			TestHost.Pump();
-			Frame().VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-			TestHost.EditCell(Frame().VPaymentSessionBankAccountListFrame1.Grid, 0, 0, "1200");
-			mHost.RunAction("SaveAction");
+			PaymentRunTests.CreateSession(mHost, mForm, name, frame =>
+			{
+				frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2028, 6, 30)));
+				PaymentRunTests.Open(frame.SelectAccountTabSheet);
+				foreach (Control box in boxes.Select(b => frame.Controls.Find(b, true).Single()))
+					TestHost.Click(box);
+				foreach (TVEdit edit in frame.tvPersonalAccountSelectionPanel1.Controls.OfType<TVEdit>())
+					TestHost.TypeText(edit, code);
+			});
 		}
 
 		/// <summary>The proposal's payments tab: each row's supplier, and the corporate account's name and code where the grid shows them.</summary>
@@ -84,9 +72,8 @@ namespace Tests.P003
 			CreateSession("Sub-accounts run", "L3000", "WithSubAccountsCheckBox");
 			Assert.Equal("L3010,L3000", ShownPayments());
 			Assert.Equal("V3000", ObjectStore.GetAll<GeneratePaymentSession>().Single().GetGeneratePayments().First().PersonalAccountAssociationCode);
-			Frame().PageControl1.SelectedTab = Frame().SelectAccountTabSheet;
-			TestHost.Pump();
-			Click(Frame().IgnoreCorpAccCheckBox);
+			PaymentRunTests.Open(Frame().SelectAccountTabSheet);
+			TestHost.Click(Frame().IgnoreCorpAccCheckBox);
 			mHost.SetAnswer(DialogResult.No);
 			mHost.RunAction("SaveAction");
 			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>().Single().GetGeneratePayments());

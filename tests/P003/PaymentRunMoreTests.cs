@@ -21,27 +21,13 @@ namespace Tests.P003
 			mHost.Dispose();
 		}
 
-		/// <summary>New session named so, with bank account 1200, saved (which generates the proposal).</summary>
-		private TVPaymentBaseForm CreateSession<T>(string name, DateTime? baseDate = null) where T : TVPaymentBaseForm
-		{
-			T form = mHost.OpenView<T>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
-			if (baseDate.HasValue)
-				form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(baseDate.Value));
-			form.VGeneratePaymentSessionDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentSessionDetailFrame1.BankAccounts;
-			TestHost.Pump();
-			form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
-			TestHost.EditCell(form.VGeneratePaymentSessionDetailFrame1.VPaymentSessionBankAccountListFrame1.Grid, 0, 0, "1200");
-			mHost.RunAction("SaveAction");
-			return form;
-		}
-
 		[Fact]
 		public void TheSessionsProtocolIsShown()
 		{
-			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Protocol run");
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Protocol run 2";
+			TVPaymentBaseForm form = mHost.OpenView<TVGeneratePaymentForm>();
+			PaymentRunTests.CreateSession(mHost, form, "Protocol run");
+			PaymentRunTests.Open(form.VGeneratePaymentSessionDetailFrame1.TabSheet1);
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Protocol run 2"; // keys typed after EditCell's Enter are swallowed (no key-up follows it)
 			mHost.RunAction("SaveAction");
 			form.UpdateVActions();
 			Assert.True(form.ProtocolAction.Enabled);
@@ -55,7 +41,8 @@ namespace Tests.P003
 		[Fact]
 		public void APaymentsSupplierIsOpenedFromTheProposal()
 		{
-			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Details run");
+			TVPaymentBaseForm form = mHost.OpenView<TVGeneratePaymentForm>();
+			PaymentRunTests.CreateSession(mHost, form, "Details run");
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentPaymentListFrame payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1;
 			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
@@ -69,7 +56,8 @@ namespace Tests.P003
 		[Fact]
 		public void TheReportMarginsSetAreUsedByThePrints()
 		{
-			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Margins run");
+			TVPaymentBaseForm form = mHost.OpenView<TVGeneratePaymentForm>();
+			PaymentRunTests.CreateSession(mHost, form, "Margins run");
 			TestHost.WhenShown<TReportMarginForm>(dialog =>
 			{
 				dialog.Controls.OfType<TVNumberField>().First().SetInt(15);
@@ -85,7 +73,8 @@ namespace Tests.P003
 		[Fact]
 		public void TheProposalIsSortedByTypeOfAdvice()
 		{
-			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Sorted run", new DateTime(2027, 6, 30));
+			TVPaymentBaseForm form = mHost.OpenView<TVGeneratePaymentForm>();
+			PaymentRunTests.CreateSession(mHost, form, "Sorted run", frame => frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30))));
 			mHost.RunAction("DetailAction");
 			var payments = (GeneratePaymentPaymentListState)form.GetDocumentController().GetState(GeneratePaymentPaymentListState.STATE_ID);
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
@@ -102,7 +91,8 @@ namespace Tests.P003
 		[Fact]
 		public void TheOpenItemsAreShownWithNoPaymentSelected()
 		{
-			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Open items run");
+			TVPaymentBaseForm form = mHost.OpenView<TVGeneratePaymentForm>();
+			PaymentRunTests.CreateSession(mHost, form, "Open items run");
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentDetailFrame frame = form.VGeneratePaymentDetailFrame1;
 			frame.PageControl1.SelectedTab = frame.OpenItemTabSheet;
@@ -121,7 +111,7 @@ namespace Tests.P003
 			frame.NameEdit.Text = "Priority run";
 			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
 			TestHost.Pump();
-			frame.InvoicesWithPriorityVCheckBox.Checked = true;
+			TestHost.Click(frame.InvoicesWithPriorityVCheckBox);
 			mHost.RunAction("SaveAction");
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentDetailFrame detail = form.VGeneratePaymentDetailFrame1;
@@ -137,7 +127,7 @@ namespace Tests.P003
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
 			mHost.RunAction("NewAction");
 			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Shift run";
-			form.VGeneratePaymentSessionDetailFrame1.ShiftAmountForChequeVNumberField.SetFixed(new VFixed(1400m));
+			TestHost.TypeText(form.VGeneratePaymentSessionDetailFrame1.ShiftAmountForChequeVNumberField, "1400");
 			mHost.RunAction("SaveAction");
 			mHost.RunAction("DetailAction");
 			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
@@ -155,13 +145,12 @@ namespace Tests.P003
 			mHost.RunAction("NewAction");
 			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
 			frame.NameEdit.Text = "Split run";
-			Func<int, string> run = type =>
+			Func<string, string> run = type =>
 			{
 				frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
 				TestHost.Pump();
 				Assert.True(frame.SplitPaymentTypeComboBox.Visible && frame.SplitPaymentTypeComboBox.Enabled);
-				frame.SplitPaymentTypeComboBox.SelectedIndex = type;
-				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frame.SplitPaymentTypeComboBox, new object[] { EventArgs.Empty });
+				TestHost.TypeText(frame.SplitPaymentTypeComboBox, type);
 				mHost.RunAction("SaveAction");
 				mHost.RunAction("DetailAction");
 				DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
@@ -169,9 +158,9 @@ namespace Tests.P003
 				mHost.RunAction("BackAction");
 				return shown;
 			};
-			Assert.Equal("L5000 230.00 True 230.00 6762462345", run(2));
+			Assert.Equal("L5000 230.00 True 230.00 6762462345", run("V"));
 			mHost.SetAnswer(DialogResult.No);
-			Assert.Equal("L5000 1,000.00 True 0.00 6762462345", run(1));
+			Assert.Equal("L5000 1,000.00 True 0.00 6762462345", run("NN")); // N twice: "None", then "Net amount only"
 		}
 	}
 }

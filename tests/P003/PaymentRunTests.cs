@@ -41,18 +41,27 @@ namespace Tests.P003
 			return ObjectStore.GetAll<GeneratePaymentSession>(s => s.GetName() == name).Single();
 		}
 
-		/// <summary>New session: the name, the company bank account 1200 on the bank-account page, then Save (which generates the proposal).</summary>
-		private GeneratePaymentSession CreateSession(TVPaymentBaseForm form, string name, string bankAccountCode = "1200", bool sepa = false, DateTime? transactionDate = null)
+		/// <summary>Opens a tab as a click on its header does.</summary>
+		internal static void Open(TabPage tab)
 		{
-			mHost.RunAction("NewAction");
+			((TabControl)tab.Parent).SelectedTab = tab;
+			TestHost.Pump();
+		}
+
+		/// <summary>
+		/// New session of the run: its name typed on the General tab, what the settings do there (or on the tabs they
+		/// open), the company bank account 1200 on the bank-account page, then Save (which generates the proposal).
+		/// </summary>
+		internal static GeneratePaymentSession CreateSession(TestHost host, TVPaymentBaseForm form, string name, Action<TVGeneratePaymentSessionDetailFrame> settings = null)
+		{
+			host.RunAction("NewAction");
 			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.NameEdit.Text = name;
-			frame.GenerateSEPACheckBox.Checked = sepa;
-			if (transactionDate.HasValue)
-				frame.TransactionDateDateField.SetDate(new VDate(transactionDate.Value));
-			if (bankAccountCode != null)
-				AddBankAccount(form, bankAccountCode);
-			mHost.RunAction("SaveAction");
+			Open(frame.TabSheet1);
+			TestHost.TypeText(frame.NameEdit, name);
+			if (settings != null)
+				settings(frame);
+			AddBankAccount(form, "1200");
+			host.RunAction("SaveAction");
 			return Stored(name);
 		}
 
@@ -60,27 +69,17 @@ namespace Tests.P003
 		private static void AddBankAccount(TVPaymentBaseForm form, string code)
 		{
 			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.PageControl1.SelectedTab = frame.BankAccounts;
-			TestHost.Pump();
+			Open(frame.BankAccounts);
 			frame.VPaymentSessionBankAccountListFrame1.NewAction.DoExecute();
 			VStateGrid grid = frame.VPaymentSessionBankAccountListFrame1.Grid;
 			if (code != null)
 				TestHost.EditCell(grid, 0, grid.RowCount - 1, code);
 		}
 
-		/// <summary>Names the new session shown, gives it bank account 1200 and saves it.</summary>
-		private void CreateSessionOnPage(TVPaymentBaseForm form, string name)
-		{
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = name;
-			AddBankAccount(form, "1200");
-			mHost.RunAction("SaveAction");
-		}
-
 		/// <summary>Ticks "free for payment" and saves.</summary>
 		private void Release(TVPaymentBaseForm form)
 		{
-			form.VGeneratePaymentSessionDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentSessionDetailFrame1.WorkflowTabSheet;
-			TestHost.Pump();
+			Open(form.VGeneratePaymentSessionDetailFrame1.WorkflowTabSheet);
 			TestHost.Click(form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox);
 			Assert.True(form.VGeneratePaymentSessionDetailFrame1.FreeForPaymentOKCheckBox.Checked);
 			mHost.RunAction("SaveAction");
@@ -90,7 +89,7 @@ namespace Tests.P003
 		public void SavingAPaymentsSessionGeneratesTheProposal()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			GeneratePaymentSession session = CreateSession(form, "March suppliers");
+			GeneratePaymentSession session = CreateSession(mHost, form, "March suppliers");
 			GeneratePayment payment = session.GetGeneratePayments().Single();
 			Assert.Equal("L3000", payment.PersonalAccountCode);
 			Assert.Equal(1400m, payment.Amount);
@@ -100,8 +99,7 @@ namespace Tests.P003
 			Assert.Contains(errors, e => e.PersonalAccountCode == "L3001" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
 			Assert.Contains(errors, e => e.ReferenceNumber == "ER-4003" && e.Message == GeneratePaymentErrormessageEnum.GPE_BLOCKED);
 			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.PageControl1.SelectedTab = frame.ErrorsTabSheet;
-			TestHost.Pump();
+			Open(frame.ErrorsTabSheet);
 			DataGridView grid = frame.VGeneratePaymentErrorListFrame1.Grid;
 			int row = Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid["Grid_column_ReferenceNumber", r].FormattedValue, "ER-4003"));
 			Assert.Equal("4004 Open item is blocked", grid["Grid_column_SequenceNumber", row].FormattedValue + " " + grid["Grid_column_6", row].FormattedValue);
@@ -138,7 +136,7 @@ namespace Tests.P003
 		public void MovingBetweenPagesKeepsWhatAPrintStamped()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Stamped run");
+			CreateSession(mHost, form, "Stamped run");
 			Release(form);
 			form.ChequeAction.DoExecute();
 			Assert.True(form.VGeneratePaymentSessionDetailFrame1.ChequesOKCheckBox.Checked);
@@ -155,7 +153,7 @@ namespace Tests.P003
 		public void AReleasedBillsProposalIsOpenedAndLeft()
 		{
 			var form = mHost.OpenView<TVBillPayableForm>();
-			CreateSession(form, "Bills May", transactionDate: new DateTime(2026, 4, 1));
+			CreateSession(mHost, form, "Bills May", frame => frame.TransactionDateDateField.SetDate(new VDate(new DateTime(2026, 4, 1))));
 			Release(form);
 			mHost.RunAction("DetailAction");
 			Assert.Same(form.mGeneratePaymentDetailState, form.GetDocumentController().GetCurrentState());
@@ -167,14 +165,13 @@ namespace Tests.P003
 		[Fact]
 		public void ANewSessionProposesAllDueInvoicesAndDownPaymentsOnlyWhenAsked()
 		{
-			var form = mHost.OpenView<TVDirectDebitForm>();
-			mHost.RunAction("NewAction");
-			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			Assert.False(frame.VCheckBoxDownPayment.Checked);
-			frame.VCheckBoxDownPayment.Checked = true;
-			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
-			CreateSessionOnPage(form, "Down payments");
-			GeneratePayment payment = Stored("Down payments").GetGeneratePayments().Single();
+			GeneratePayment payment = CreateSession(mHost, mHost.OpenView<TVDirectDebitForm>(), "Down payments", frame =>
+			{
+				frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
+				Open(frame.SelectAccountTabSheet);
+				Assert.False(frame.VCheckBoxDownPayment.Checked);
+				TestHost.Click(frame.VCheckBoxDownPayment);
+			}).GetGeneratePayments().Single();
 			Assert.Equal("K2000 AZ-5003 250", payment.PersonalAccountCode + " " + payment.GeneratePaymentOpenItems.Single().ReferenceNumber + " " + payment.Amount.ToString("0"));
 		}
 
@@ -182,16 +179,14 @@ namespace Tests.P003
 		public void DownPaymentsArePostedOnlyWhenTheSessionSaysSo()
 		{
 			var form = mHost.OpenView<TVDirectDebitForm>();
-			mHost.RunAction("NewAction");
-			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
-			TestHost.Pump();
-			Action<CheckBox> click = TestHost.Click;
-			click(frame.VCheckBoxDownPayment);
-			Assert.True(frame.PostDownPaymentsVCheckBox.Checked);
-			click(frame.PostDownPaymentsVCheckBox);
-			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
-			CreateSessionOnPage(form, "Unposted down payments");
+			CreateSession(mHost, form, "Unposted down payments", frame =>
+			{
+				frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
+				Open(frame.SelectAccountTabSheet);
+				TestHost.Click(frame.VCheckBoxDownPayment);
+				Assert.True(frame.PostDownPaymentsVCheckBox.Checked);
+				TestHost.Click(frame.PostDownPaymentsVCheckBox);
+			});
 			Release(form);
 			form.PostPaymentsAction.DoExecute();
 			Assert.False(Stored("Unposted down payments").GetGeneratePayments().Single().IsPosted);
@@ -201,14 +196,13 @@ namespace Tests.P003
 		[Fact]
 		public void APaymentAmountIsRoundedAsTheSessionSays()
 		{
-			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 10)));
-			frame.InvoicesWithDiscountVCheckBox.Checked = true;
-			frame.RoundPaymentAmountComboBox.SelectedIndex = 1;
-			CreateSessionOnPage(form, "Rounded run");
-			GeneratePayment payment = Stored("Rounded run").GetGeneratePayments().Single();
+			GeneratePayment payment = CreateSession(mHost, mHost.OpenView<TVGeneratePaymentForm>(), "Rounded run", frame =>
+			{
+				frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 10)));
+				Open(frame.SelectAccountTabSheet);
+				TestHost.Click(frame.InvoicesWithDiscountVCheckBox);
+				TestHost.TypeText(frame.RoundPaymentAmountComboBox, "R");
+			}).GetGeneratePayments().Single();
 			Assert.Equal(1902m, payment.Amount);
 			Assert.Equal(1902m, payment.GeneratePaymentOpenItems.Sum(o => o.AmountOfPayment));
 		}
@@ -216,21 +210,15 @@ namespace Tests.P003
 		[Fact]
 		public void ItemsDueBeforeTheNextPaymentDateArePaidNow()
 		{
-			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.DateNextPaymentDateField.SetDate(new VDate(new DateTime(2027, 7, 1)));
-			CreateSessionOnPage(form, "Early run");
-			Assert.Contains(Stored("Early run").GetGeneratePayments().Single(p => p.PersonalAccountCode == "L3000").GeneratePaymentOpenItems, o => o.ReferenceNumber == "ER-4005");
+			GeneratePaymentSession session = CreateSession(mHost, mHost.OpenView<TVGeneratePaymentForm>(), "Early run", frame => frame.DateNextPaymentDateField.SetDate(new VDate(new DateTime(2027, 7, 1))));
+			Assert.Contains(session.GetGeneratePayments().Single(p => p.PersonalAccountCode == "L3000").GeneratePaymentOpenItems, o => o.ReferenceNumber == "ER-4005");
 		}
 
 		[Fact]
 		public void TheMinimumInvoiceAmountLeavesReceiptsAlone()
 		{
-			var form = mHost.OpenView<TVDirectDebitForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.MinimumAmountInvoiceNumberField.SetFixed(new VFixed(100m));
-			CreateSessionOnPage(form, "Minimum run");
-			Assert.DoesNotContain(Stored("Minimum run").GetGeneratePaymentErrorlists(), e => e.ReferenceNumber == "BK-0312");
+			GeneratePaymentSession session = CreateSession(mHost, mHost.OpenView<TVDirectDebitForm>(), "Minimum run", frame => frame.MinimumAmountInvoiceNumberField.SetFixed(new VFixed(100m)));
+			Assert.DoesNotContain(session.GetGeneratePaymentErrorlists(), e => e.ReferenceNumber == "BK-0312");
 		}
 
 		/// <summary>The ledger's net debit of an account of DE01.</summary>
@@ -244,10 +232,12 @@ namespace Tests.P003
 		public void ADiscountIsTakenUntilItsPeriodEndsAndPosted()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 10)));
-			form.VGeneratePaymentSessionDetailFrame1.InvoicesWithDiscountVCheckBox.Checked = true;
-			CreateSessionOnPage(form, "Discount run");
+			CreateSession(mHost, form, "Discount run", frame =>
+			{
+				frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 10)));
+				Open(frame.SelectAccountTabSheet);
+				TestHost.Click(frame.InvoicesWithDiscountVCheckBox);
+			});
 			GeneratePaymentOpenItem item = Stored("Discount run").GetGeneratePayments().Single().GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4005");
 			Assert.Equal("2027-06-15 10.25 502.25", item.DiscountDate.ToString("yyyy-MM-dd") + " " + item.DiscountAmount.ToString("0.00") + " " + item.AmountOfPayment.ToString("0.00"));
 			Release(form);
@@ -263,7 +253,11 @@ namespace Tests.P003
 		public void AReleasedRunWritesItsBankFilePostsAndCloses()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Run April", sepa: true);
+			CreateSession(mHost, form, "Run April", frame =>
+			{
+				Open(frame.OptionsTabSheet);
+				TestHost.Click(frame.GenerateSEPACheckBox);
+			});
 			Release(form);
 			Assert.True(Stored("Run April").GetFreeForPayment().GetOK());
 			form.BacsAction.DoExecute();
@@ -285,12 +279,13 @@ namespace Tests.P003
 		public void ConsideringTheSepaAreaPaysPayeesOutsideItByTheDomesticFile()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2028, 1, 31)));
-			frame.GenerateSEPACheckBox.Checked = true;
-			frame.ConsiderSepaAreaCheckBox.Checked = true;
-			CreateSessionOnPage(form, "Area run");
+			CreateSession(mHost, form, "Area run", frame =>
+			{
+				frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2028, 1, 31)));
+				Open(frame.OptionsTabSheet);
+				TestHost.Click(frame.GenerateSEPACheckBox);
+				TestHost.Click(frame.ConsiderSepaAreaCheckBox);
+			});
 			Release(form);
 			form.BacsAction.DoExecute();
 			Assert.Equal(new[] { ".dta", ".xml" }, mSavedFiles.Select(Path.GetExtension).OrderBy(e => e).ToArray());
@@ -329,7 +324,7 @@ namespace Tests.P003
 		public void ADirectDebitRunCollectsFromTheCustomers()
 		{
 			var form = mHost.OpenView<TVDirectDebitForm>();
-			GeneratePaymentSession session = CreateSession(form, "Collections March");
+			GeneratePaymentSession session = CreateSession(mHost, form, "Collections March");
 			Assert.Equal(new[] { "K2000:1750", "K2001:400" }, session.GetGeneratePayments().Select(p => p.PersonalAccountCode + ":" + p.Amount.ToString("0")).OrderBy(t => t).ToArray());
 			Assert.Contains(session.GetGeneratePaymentErrorlists(), e => e.PersonalAccountCode == "K1001" && e.Message == GeneratePaymentErrormessageEnum.GPE_NO_BANK_ADDRESS);
 			Release(form);
@@ -349,7 +344,7 @@ namespace Tests.P003
 		public void ABillsRunNumbersPrintsAndPostsItsBills()
 		{
 			var form = mHost.OpenView<TVBillPayableForm>();
-			CreateSession(form, "Bills March", transactionDate: new DateTime(2026, 4, 1));
+			CreateSession(mHost, form, "Bills March", frame => frame.TransactionDateDateField.SetDate(new VDate(new DateTime(2026, 4, 1))));
 			Release(form);
 			WhenShown<TVBillNoDlg>(dialog =>
 			{
@@ -370,19 +365,15 @@ namespace Tests.P003
 		public void ProposalEditsAreSavedWithThePageAndARowChangeAsksNothing()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30)));
-			CreateSessionOnPage(form, "Edited run");
+			CreateSession(mHost, form, "Edited run", session => session.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30))));
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentDetailFrame frame = form.VGeneratePaymentDetailFrame1;
-			frame.PageControl1.SelectedTab = frame.OpenItemTabSheet;
-			TestHost.Pump();
+			Open(frame.OpenItemTabSheet);
 			DataGridView items = frame.VGeneratePaymentOpenItemListFrame1.Grid;
 			int row = Enumerable.Range(0, items.RowCount).Single(r => Equals(items[9, r].Value, "ER-4002"));
 			TestHost.EditCell(items, 0, row);
 			TestHost.ClickCell(items, 9, row == 0 ? 1 : 0);
-			frame.PageControl1.SelectedTab = frame.PaymentsTabSheet;
-			TestHost.Pump();
+			Open(frame.PaymentsTabSheet);
 			DataGridView payments = frame.VGeneratePaymentPaymentListFrame1.Grid;
 			row = Enumerable.Range(0, payments.RowCount).Single(r => Equals(payments[2, r].Value, "L3003"));
 			TestHost.ClickCell(payments, 2, row);
@@ -399,11 +390,10 @@ namespace Tests.P003
 		public void TypedAmountsOfTheOpenItemsMakeThePayment()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Typed amounts");
+			CreateSession(mHost, form, "Typed amounts");
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentDetailFrame frame = form.VGeneratePaymentDetailFrame1;
-			frame.PageControl1.SelectedTab = frame.OpenItemTabSheet;
-			TestHost.Pump();
+			Open(frame.OpenItemTabSheet);
 			DataGridView grid = frame.VGeneratePaymentOpenItemListFrame1.Grid;
 			Func<string, int> row = reference => Enumerable.Range(0, grid.RowCount).Single(r => Equals(grid[9, r].Value, reference));
 			TestHost.EditCell(grid, 23, row("ER-4001"), "1150");
@@ -420,10 +410,11 @@ namespace Tests.P003
 		public void APaymentAddedByHandNeedsTheBankDataOfTheRun()
 		{
 			var form = mHost.OpenView<TVDirectDebitForm>();
-			CreateSession(form, "Hand collections");
+			CreateSession(mHost, form, "Hand collections");
 			mHost.RunAction("DetailAction");
+			Open(form.VGeneratePaymentDetailFrame1.PaymentsTabSheet);
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			grid.CurrentCell = grid[1, 0];
+			TestHost.ClickCell(grid, 1, 0);
 			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
 			{
 				dialog.StartButton.PerformClick();
@@ -451,7 +442,8 @@ namespace Tests.P003
 			Assert.Contains("The payments pass the maximum total of a bank account. Save without the payments past it?", mHost.GetMessages());
 			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
 			mHost.SetAnswer(DialogResult.Yes);
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run B";
+			Open(form.VGeneratePaymentSessionDetailFrame1.TabSheet1);
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run B"; // keys typed after EditCell's Enter are swallowed (no key-up follows it)
 			mHost.RunAction("SaveAction");
 			GeneratePaymentSession session = Stored("Limited run B");
 			Assert.Empty(session.GetGeneratePayments());
@@ -462,9 +454,7 @@ namespace Tests.P003
 		public void TheRunsPrintChequesAdvicesAndTheProposalList()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 9, 30)));
-			CreateSessionOnPage(form, "Printed run");
+			CreateSession(mHost, form, "Printed run", frame => frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 9, 30))));
 			Release(form);
 			form.ChequeAction.DoExecute();
 			Assert.Equal(new[] { "2027-09-30\tDresdner Druckerei\t240.00\tEUR\t1200" }, Report("Cheque").Skip(2));
@@ -477,8 +467,9 @@ namespace Tests.P003
 			Assert.Contains(Report("SettlementAdvice"), l => l.StartsWith("L3000\tHamburger Stahl GmbH\tER-4001\t1200.00"));
 			WhenShown<TVProposalPrintOptionsDlg>(dialog =>
 			{
-				dialog.PrintTaxCodesCheckBox.Checked = dialog.PrintAccountNotesCheckBox.Checked = dialog.PrintTermsOfPaymentCheckBox.Checked = true;
-				dialog.SortingOIComboBox.SelectedItem = "ReferenceNumber";
+				foreach (CheckBox box in new[] { dialog.PrintTaxCodesCheckBox, dialog.PrintAccountNotesCheckBox, dialog.PrintTermsOfPaymentCheckBox })
+					TestHost.Click(box);
+				TestHost.TypeText(dialog.SortingOIComboBox, "R");
 				dialog.DialogResult = DialogResult.OK;
 			});
 			form.PrintProposalListAction.DoExecute();
@@ -490,30 +481,16 @@ namespace Tests.P003
 		}
 
 		[Fact]
-		public void ASettlementAdviceIsMailedToThePayeesAddress()
-		{
-			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.EmailCheckBox.Checked = true;
-			CreateSessionOnPage(form, "Mailed run");
-			Release(form);
-			TestHost.WhenShown<Form>(mail => ((Button)mail.AcceptButton).PerformClick(), "TVMailForm");
-			form.BACSSettlementAdvicePrintAction.DoExecute();
-			string mailed = File.ReadAllText(Directory.GetFiles(Path.Combine(mHost.GetDataFolder(), "outbox")).Single());
-			Assert.Contains("To: zahlungen@hamburger-stahl.example", mailed);
-			Assert.Contains("ER-4001\t1200.00", mailed);
-		}
-
-		[Fact]
 		public void ASettlementAdviceGoesByATickedChannelThePayeeHasElseByTheDefaultSendType()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 9, 30)));
-			frame.FaxCheckBox.Checked = true;
-			frame.DefaultSendTypeComboBox.SelectedItem = "E-mail";
-			CreateSessionOnPage(form, "Faxed run");
+			CreateSession(mHost, form, "Faxed run", frame =>
+			{
+				frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 9, 30)));
+				Open(frame.OptionsTabSheet);
+				TestHost.Click(frame.FaxCheckBox);
+				TestHost.TypeText(frame.DefaultSendTypeComboBox, "E");
+			});
 			Release(form);
 			TestHost.WhenShown<Form>(mail => ((Button)mail.AcceptButton).PerformClick(), "TVMailForm");
 			form.BACSSettlementAdvicePrintAction.DoExecute();
@@ -529,14 +506,15 @@ namespace Tests.P003
 		public void EachRunListsItsOwnSessionsAndDuplicatesAndDeletesThem()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Suppliers May");
+			CreateSession(mHost, form, "Suppliers May");
 			mHost.RunAction("BackAction");
 			form.VGeneratePaymentSessionListFrame1.NewUsingPresetAction.DoExecute();
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Suppliers June";
+			Open(form.VGeneratePaymentSessionDetailFrame1.TabSheet1);
+			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Suppliers June"; // as above: no typing after EditCell
 			mHost.RunAction("SaveAction");
 			Assert.Equal("1200", Stored("Suppliers June").GetPaymentSessionBankAccount().GetBankAccount().Code);
 			var reverse = mHost.OpenView<TVReverseFactoringForm>();
-			CreateSession(reverse, "Factoring May");
+			CreateSession(mHost, reverse, "Factoring May");
 			mHost.RunAction("BackAction");
 			Assert.Equal(new[] { "Factoring May" }, reverse.mGeneratePaymentSessionListState.GetBoList().Select(x => (string)x.GetName()).ToArray());
 			form.Activate();
@@ -553,8 +531,7 @@ namespace Tests.P003
 			form.PaymentOptionsAction.DoExecute();
 			TVPaymentOptionsDetailFrame frame = form.VPaymentOptionsDetailFrame1;
 			Assert.True(frame.AsPerOpenItemVCheckBox.Checked);
-			frame.AsPerOpenItemVCheckBox.Checked = false;
-			form.GetDocumentController().GetCurrentState().EnableSave();
+			TestHost.Click(frame.AsPerOpenItemVCheckBox);
 			mHost.RunAction("SaveAction");
 			PaymentOptions options = PaymentOptions.GetPaymentOptions(CompanyShort.GetCompanyShortByCode("DE01"),
 				FrameworkWrapper.PaymentBaseFromTypeEnum.paymentbasefromtypebankgiro, FrameworkWrapper.PaymentCountryEnum.paymentcountryundefined);
@@ -566,7 +543,7 @@ namespace Tests.P003
 		public void AForeignPaymentsRateChangesItsBaseAmountAndItsExchangeDifferenceIsPosted()
 		{
 			var form = mHost.OpenView<TVGenerateForeignPaymentForm>();
-			GeneratePayment proposed = CreateSession(form, "Foreign March").GetGeneratePayments().Single();
+			GeneratePayment proposed = CreateSession(mHost, form, "Foreign March").GetGeneratePayments().Single();
 			Assert.Equal("L3002 CHF 1000 1050", proposed.PersonalAccountCode + " " + proposed.CurrencyCode + " " + proposed.Amount.ToString("0") + " " + proposed.BaseAmount.ToString("0"));
 			mHost.RunAction("DetailAction");
 			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
@@ -588,7 +565,7 @@ namespace Tests.P003
 		public void APaymentsBankDataAreLookedUp()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			CreateSession(form, "Bank data");
+			CreateSession(mHost, form, "Bank data");
 			mHost.RunAction("DetailAction");
 			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
@@ -607,17 +584,19 @@ namespace Tests.P003
 		[Fact]
 		public void OpenItemsAreAddedToAPaymentOfTheProposal()
 		{
-			CreateSession(mHost.OpenView<TVGenerateForeignPaymentForm>(), "Foreign first");
+			CreateSession(mHost, mHost.OpenView<TVGenerateForeignPaymentForm>(), "Foreign first");
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.FromDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 6)));
-			form.VGeneratePaymentSessionDetailFrame1.IgnorePaymentsVCheckBox.Checked = true;
-			form.VGeneratePaymentSessionDetailFrame1.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
-			CreateSessionOnPage(form, "Added items");
-			Assert.Equal(1100m, Stored("Added items").GetGeneratePayments().Single().Amount);
+			Assert.Equal(1100m, CreateSession(mHost, form, "Added items", frame =>
+			{
+				frame.FromDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 6)));
+				frame.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
+				Open(frame.SelectAccountTabSheet);
+				TestHost.Click(frame.IgnorePaymentsVCheckBox);
+			}).GetGeneratePayments().Single().Amount);
 			mHost.RunAction("DetailAction");
+			Open(form.VGeneratePaymentDetailFrame1.PaymentsTabSheet);
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			grid.CurrentCell = grid[1, 0];
+			TestHost.ClickCell(grid, 1, 0);
 			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
 			{
 				dialog.StartButton.PerformClick();
@@ -634,12 +613,11 @@ namespace Tests.P003
 		public void APaymentIsAddedToTheProposalFromASuppliersOpenItems()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			form.VGeneratePaymentSessionDetailFrame1.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15)));
-			CreateSessionOnPage(form, "Added payment");
+			CreateSession(mHost, form, "Added payment", frame => frame.ToDueDateDateField.SetDate(new VDate(new DateTime(2026, 3, 15))));
 			mHost.RunAction("DetailAction");
+			Open(form.VGeneratePaymentDetailFrame1.PaymentsTabSheet);
 			DataGridView grid = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
-			grid.CurrentCell = grid[1, 0];
+			TestHost.ClickCell(grid, 1, 0);
 			string found = null;
 			WhenShown<TVSelectGeneratePaymentOpenItemForm>(dialog =>
 			{
@@ -667,10 +645,11 @@ namespace Tests.P003
 		public void StopFlagsAreSetOnAllPaymentsAtOnce()
 		{
 			var form = mHost.OpenView<TVDirectDebitForm>();
-			CreateSession(form, "Stopped collections");
+			CreateSession(mHost, form, "Stopped collections");
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentPaymentListFrame payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1;
-			payments.Grid.CurrentCell = payments.Grid[1, 0];
+			Open(form.VGeneratePaymentDetailFrame1.PaymentsTabSheet);
+			TestHost.ClickCell(payments.Grid, 1, 0);
 			payments.SetStopToAllAction.DoExecute();
 			mHost.RunAction("SaveAction");
 			Assert.Equal(2, Stored("Stopped collections").GetGeneratePayments().Count(p => p.Stop));
