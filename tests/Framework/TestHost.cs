@@ -147,13 +147,18 @@ namespace Tests.Framework
 			Pump();
 		}
 
-		/// <summary>Types a text into a field key by key as the user does (the field may refuse a key).</summary>
+		/// <summary>Types a text into a field key by key as the user does, each key pressed and let go (the field may refuse a key).</summary>
 		public static void TypeText(Control field, string text)
 		{
 			field.Focus();
 			field.Text = "";
 			foreach (char c in text)
+			{
+				Keys key = c < 0x80 && char.IsLetterOrDigit(c) || c == ' ' ? (Keys)char.ToUpperInvariant(c) : Keys.None;
+				Send(field, 0x100, (IntPtr)key, IntPtr.Zero);
 				Send(field, 0x102, (IntPtr)c, IntPtr.Zero);
+				Send(field, 0x101, (IntPtr)key, IntPtr.Zero);
+			}
 			Pump();
 		}
 

@@ -28,7 +28,7 @@ namespace Tests.P003
 			TVPaymentBaseForm form = mHost.OpenView<TVGeneratePaymentForm>();
 			PaymentRunTests.CreateSession(mHost, form, "Protocol run");
 			PaymentRunTests.Open(form.VGeneratePaymentSessionDetailFrame1.TabSheet1);
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Protocol run 2"; // keys typed after EditCell's Enter are swallowed (no key-up follows it)
+			TestHost.TypeText(form.VGeneratePaymentSessionDetailFrame1.NameEdit, "Protocol run 2");
 			mHost.RunAction("SaveAction");
 			form.UpdateVActions();
 			Assert.True(form.ProtocolAction.Enabled);
@@ -107,13 +107,11 @@ namespace Tests.P003
 		public void ForcedItemsArePaidBeforeTheyAreDueWhenTheSessionSaysSo()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
-			mHost.RunAction("NewAction");
-			TVGeneratePaymentSessionDetailFrame frame = form.VGeneratePaymentSessionDetailFrame1;
-			frame.NameEdit.Text = "Priority run";
-			frame.PageControl1.SelectedTab = frame.SelectAccountTabSheet;
-			TestHost.Pump();
-			TestHost.Click(frame.InvoicesWithPriorityVCheckBox);
-			mHost.RunAction("SaveAction");
+			PaymentRunTests.CreateSession(mHost, form, "Priority run", frame =>
+			{
+				PaymentRunTests.Open(frame.SelectAccountTabSheet);
+				TestHost.Click(frame.InvoicesWithPriorityVCheckBox);
+			});
 			mHost.RunAction("DetailAction");
 			TVGeneratePaymentDetailFrame detail = form.VGeneratePaymentDetailFrame1;
 			detail.PageControl1.SelectedTab = detail.OpenItemTabSheet;
@@ -135,8 +133,9 @@ namespace Tests.P003
 			TestHost.Pump();
 			TestHost.TypeText(allocation.OpenItemDetailPanel1.WithholdPaymentDateField, "31.12.2027");
 			mHost.RunAction("SaveAction");
-			TVPaymentBaseForm form = CreateSession<TVGeneratePaymentForm>("Withheld run", new DateTime(2027, 6, 30));
-			Assert.DoesNotContain(ObjectStore.GetAll<GeneratePaymentSession>(s => s.GetName() == "Withheld run").Single().GetGeneratePayments().SelectMany(p => p.GeneratePaymentOpenItems), o => o.ReferenceNumber == "ER-4002");
+			TVPaymentBaseForm form = mHost.OpenView<TVGeneratePaymentForm>();
+			GeneratePaymentSession session = PaymentRunTests.CreateSession(mHost, form, "Withheld run", frame => frame.BaseDatePaymentDateField.SetDate(new VDate(new DateTime(2027, 6, 30))));
+			Assert.DoesNotContain(session.GetGeneratePayments().SelectMany(p => p.GeneratePaymentOpenItems), o => o.ReferenceNumber == "ER-4002");
 			mHost.RunAction("DetailAction");
 			form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab = form.VGeneratePaymentDetailFrame1.PaymentsTabSheet;
 			TestHost.Pump();

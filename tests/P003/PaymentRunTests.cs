@@ -443,7 +443,7 @@ namespace Tests.P003
 			Assert.Empty(ObjectStore.GetAll<GeneratePaymentSession>());
 			mHost.SetAnswer(DialogResult.Yes);
 			Open(form.VGeneratePaymentSessionDetailFrame1.TabSheet1);
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Limited run B"; // keys typed after EditCell's Enter are swallowed (no key-up follows it)
+			TestHost.TypeText(form.VGeneratePaymentSessionDetailFrame1.NameEdit, "Limited run B");
 			mHost.RunAction("SaveAction");
 			GeneratePaymentSession session = Stored("Limited run B");
 			Assert.Empty(session.GetGeneratePayments());
@@ -510,7 +510,7 @@ namespace Tests.P003
 			mHost.RunAction("BackAction");
 			form.VGeneratePaymentSessionListFrame1.NewUsingPresetAction.DoExecute();
 			Open(form.VGeneratePaymentSessionDetailFrame1.TabSheet1);
-			form.VGeneratePaymentSessionDetailFrame1.NameEdit.Text = "Suppliers June"; // as above: no typing after EditCell
+			TestHost.TypeText(form.VGeneratePaymentSessionDetailFrame1.NameEdit, "Suppliers June");
 			mHost.RunAction("SaveAction");
 			Assert.Equal("1200", Stored("Suppliers June").GetPaymentSessionBankAccount().GetBankAccount().Code);
 			var reverse = mHost.OpenView<TVReverseFactoringForm>();
