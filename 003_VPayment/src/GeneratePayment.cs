@@ -103,10 +103,9 @@ namespace VPayment
             mParent.EnableSave();
         }
 
-        /// <summary>The open items are saved with the payments of the page (its Save), not each on its own: a row change asks nothing.</summary>
-        public override bool ShouldSave()
+        /// <summary>The open items are saved with the payments of the page (its Save), not each on its own.</summary>
+        public override void SaveImpl()
         {
-            return false;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

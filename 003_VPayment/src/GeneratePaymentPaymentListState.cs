@@ -894,12 +894,6 @@ namespace VPayment
 		{
 		}
 
-		/// <summary>The payments are saved with the page (its Save), not each on its own: a row change asks nothing.</summary>
-		public override bool ShouldSave()
-		{
-			return false;
-		}
-
 		#endregion
 
 		#region General

@@ -164,11 +164,13 @@ namespace VarCom10
 				mBos[mPos] = value;
 		}
 
+		/// <summary>The user selected a grid row: asks about unsaved changes (not in a list on the current state's
+		/// page: its rows belong to that state's record), then selects it.</summary>
 		public override bool GridSetSelected(int row)
 		{
 			if (row == mPos)
 				return true;
-			if (!CheckChanges())
+			if (IsCurrentState() && !CheckChanges())
 				return false;
 			return SetSelected(row);
 		}
