@@ -86,6 +86,26 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void AProposalOpenedOnItsOpenItemsSwitchesToItsPayments()
+		{
+			var form = mHost.OpenView<TVGeneratePaymentForm>();
+			CreateSession(mHost, form, "Run A");
+			mHost.RunAction("BackAction");
+			CreateSession(mHost, form, "Run B");
+			mHost.RunAction("DetailAction");
+			Open(form.VGeneratePaymentDetailFrame1.OpenItemTabSheet);
+			mHost.RunAction("BackAction");
+			mHost.RunAction("BackAction");
+			DataGridView list = form.VGeneratePaymentSessionListFrame1.Grid;
+			TestHost.ClickCell(list, 0, Enumerable.Range(0, list.RowCount).Single(r => Equals(list[0, r].FormattedValue, "Run A") || Equals(list[1, r].FormattedValue, "Run A")));
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("DetailAction");
+			Assert.Same(form.VGeneratePaymentDetailFrame1.OpenItemTabSheet, form.VGeneratePaymentDetailFrame1.PageControl1.SelectedTab);
+			Open(form.VGeneratePaymentDetailFrame1.PaymentsTabSheet);
+			Assert.Empty(mHost.GetMessages());
+		}
+
+		[Fact]
 		public void SavingAPaymentsSessionGeneratesTheProposal()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();

@@ -77,6 +77,14 @@ namespace VarCom10
 					}
 					mPos = SelectedBoAfterLoad() && mBos.Count > 0 ? Math.Max(0, Math.Min(oldPos, mBos.Count - 1)) : -1;
 					SelectGridRow();
+					// no object selected after loading: the grid shows no current row either
+					if (mPos < 0 && mGrid != null)
+					{
+						using (new Guard(mDocumentController))
+						{
+							mGrid.CurrentCell = null;
+						}
+					}
 				}
 			}
 			catch (VException e)
