@@ -484,7 +484,7 @@ namespace Tests.P001
 			SelectCompany("PL01");
 			Enter("2026-12-13", "R-16", "4210", "1200", "100");
 			Page().VTransactionDateFinancialYearPanel1.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID("CO-PL01")).Single());
-			Page().HasCorrectionDocumentVCheckBox.Checked = true;
+			TestHost.Click(Page().HasCorrectionDocumentVCheckBox);
 			WhenShown<TVSearchNLTransactionDialog>(dialog =>
 			{
 				ClickWhereShown(dialog.VTransactionSearchListFrame1.StartButton);
