@@ -199,12 +199,12 @@ namespace VPayment
             // Remembers the payment amount before an edit to discount percent, discount amount or
             // settlement amount; Grid_CellValueChanged subtracts it to get the change passed to
             // the parent. Without this the difference would be taken from a stale value of an
-            // earlier row.
-            if (e.ColumnIndex == 21 || e.ColumnIndex == 22 || e.ColumnIndex == 19 || e.ColumnIndex == 23)
+            // earlier row. A stopped item counts nothing in its payment, and the edit clears its stop.
+            if (e.ColumnIndex == 21 || e.ColumnIndex == 22 || e.ColumnIndex == 19 || e.ColumnIndex == 23 || e.ColumnIndex == 29)
             {
                 // Intialise the old amount of payment before the cell value is changed
                 oldAmountOfPayment = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).AmountOfPayment;
-                mOldAmountOfPayment = oldAmountOfPayment;
+                mOldAmountOfPayment = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).Stop ? 0.0M : oldAmountOfPayment;
             }
         }
 

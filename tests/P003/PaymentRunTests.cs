@@ -380,7 +380,7 @@ namespace Tests.P003
 			Assert.Empty(mHost.GetMessages());
 		}
 
-		/// <summary>Edits in the proposal's open items and payments: moving to another row asks nothing, the page's Save stores them.</summary>
+		/// <summary>Edits in the proposal's open items and payments: moving to another row asks nothing, the page's Save stores them; a stopped item whose amount is typed is paid again.</summary>
 		[Fact]
 		public void ProposalEditsAreSavedWithThePageAndARowChangeAsksNothing()
 		{
@@ -393,6 +393,9 @@ namespace Tests.P003
 			int row = Enumerable.Range(0, items.RowCount).Single(r => Equals(items[9, r].Value, "ER-4002"));
 			TestHost.EditCell(items, 0, row);
 			TestHost.ClickCell(items, 9, row == 0 ? 1 : 0);
+			row = Enumerable.Range(0, items.RowCount).Single(r => Equals(items[9, r].Value, "ER-4001"));
+			TestHost.EditCell(items, 0, row);
+			TestHost.EditCell(items, 23, row, "500");
 			Open(frame.PaymentsTabSheet);
 			DataGridView payments = frame.VGeneratePaymentPaymentListFrame1.Grid;
 			row = Enumerable.Range(0, payments.RowCount).Single(r => Equals(payments[2, r].Value, "L3003"));
@@ -402,8 +405,9 @@ namespace Tests.P003
 			Assert.Empty(mHost.GetMessages());
 			mHost.RunAction("SaveAction");
 			GeneratePayment payment = Stored("Edited run").GetGeneratePayments().Single();
-			Assert.Equal("L3000 1100.00", payment.PersonalAccountCode + " " + payment.Amount.ToString("0.00"));
+			Assert.Equal("L3000 400.00", payment.PersonalAccountCode + " " + payment.Amount.ToString("0.00"));
 			Assert.True(payment.GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4002").Stop);
+			Assert.False(payment.GeneratePaymentOpenItems.Single(o => o.ReferenceNumber == "ER-4001").Stop);
 		}
 
 		[Fact]
