@@ -143,6 +143,24 @@ namespace Tests.P011
 			Assert.Equal(24m, mFrame.Grid.GetCellValueAsFixed(13, 0).ToDecimal());
 		}
 
+		/// <summary>"No" on a row change drops the edit and leaves the clicked row current in grid and list: the
+		/// next edit of 1001 asks on leaving its row, and "Yes" stores 1001 (it stored an unchanged copy of 1002).</summary>
+		[Fact]
+		public void RowClickedAfterNoIsTheOneTheNextEditLeaves()
+		{
+			DialogResult answer = DialogResult.No;
+			TVMessageDialog.Responder = (text, buttons) => { mMessages.Add(text); return answer; };
+			int versions = EEAbsentTime.GetAllEEAbsentTimesHistory("PA-2").Count;
+			TestHost.EditCell(mFrame.Grid, 13, 0, "32");
+			TestHost.ClickCell(mFrame.Grid, 0, 1);
+			answer = DialogResult.Yes;
+			TestHost.EditCell(mFrame.Grid, 13, 0, "36");
+			TestHost.ClickCell(mFrame.Grid, 0, 1);
+			Assert.Equal(2, mMessages.Count);
+			Assert.Equal(36m, Stored("PE-1001").Single(a => a.GetRoot().GetObjectID() == "PA-1").GetHistory().GetNumberOfHours().ToDecimal());
+			Assert.Equal(versions, EEAbsentTime.GetAllEEAbsentTimesHistory("PA-2").Count);
+		}
+
 		[Fact]
 		public void KeepsTheShownAbsenceSelectedOnGoingBack()
 		{

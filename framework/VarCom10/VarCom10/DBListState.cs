@@ -180,7 +180,12 @@ namespace VarCom10
 				return true;
 			if (IsCurrentState() && !CheckChanges())
 				return false;
-			return SetSelected(row);
+			if (!SetSelected(row))
+				return false;
+			// "No" to the question loaded the list again, which put the grid back on the old row
+			if (mGrid != null && (mGrid.CurrentRow == null || mGrid.CurrentRow.Index != mPos))
+				SelectGridRow();
+			return true;
 		}
 
 		public virtual bool SetSelected(int row)

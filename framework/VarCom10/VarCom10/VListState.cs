@@ -311,7 +311,12 @@ namespace VarCom10
 				return true;
 			if (IsCurrentState() && !CheckChanges())
 				return false;
-			return SetSelected(row);
+			if (!SetSelected(row))
+				return false;
+			// "No" to the question loaded the list again, which put the grid back on the old row
+			if (mGrid != null && mGrid.GetSelectedRowIndex() != mPos)
+				SelectGridRow();
+			return true;
 		}
 
 		/// <summary>Makes the object of a row the selected one.</summary>
