@@ -187,7 +187,7 @@ namespace Tests.P015
 		}
 
 		[Fact]
-		public void ASupplierItemsForcedMarkWithholdDateAndPaymentDetailsAreShownAgain()
+		public void ASupplierItemsForcedMarkWithholdDateAndPaymentDetailsAreShownAgainWithoutADunningDate()
 		{
 			TVOpenItemDetailPanel page = OpenSupplierItemOptions();
 			TestHost.Click(page.ForcedCheckBox);
@@ -196,10 +196,11 @@ namespace Tests.P015
 			mHost.RunAction("SaveAction");
 			page = OpenSupplierItemOptions();
 			Assert.Equal("True 31.12.2027 Order 77", page.ForcedCheckBox.Checked + " " + page.WithholdPaymentDateField.Text + " " + page.DetailsForPaymentEdit.Text);
+			Assert.Equal("", page.LastDunningDateVDateField.Text);
 		}
 
 		[Fact]
-		public void ARemaindersForcedMarkAndWithholdDateGoToItsOpenItem()
+		public void ARemaindersForcedMarkWithholdDateAndPaymentDetailsGoToItsOpenItem()
 		{
 			TVForeignCurrencyOIListFrame items = OpenSupplierItems();
 			TestHost.EditCell(items.Grid, 16, 0);
@@ -210,10 +211,12 @@ namespace Tests.P015
 			TestHost.Pump();
 			TestHost.Click(page.ForcedCheckBox);
 			TestHost.TypeText(page.WithholdPaymentDateField, "30.06.2027");
+			TestHost.TypeText(page.TypeOfPayment1ComboBox, "T");
+			TestHost.TypeText(page.DetailsForPaymentEdit, "Disputed 50 Lyon");
 			mHost.RunAction("BackAction");
 			mHost.RunAction("SaveAction");
 			OpenItem created = OpenItem.GetOpenItems("PA-DE01-L2000").Single(o => (string)o.GetReferenceNumber() == "RST-3001");
-			Assert.Equal("True 2027-06-30", created.GetSupplierSpecificData().ForcedPayment + " " + created.GetWithholdToDate().ToIdl());
+			Assert.Equal("True 2027-06-30 Disputed 50 Lyon", created.GetSupplierSpecificData().ForcedPayment + " " + created.GetWithholdToDate().ToIdl() + " " + created.GetDetails());
 		}
 
 		[Fact]

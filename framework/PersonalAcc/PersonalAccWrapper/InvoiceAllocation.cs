@@ -440,6 +440,7 @@ namespace PersonalAccWrapper
 			{
 				openItem.SetSupplierSpecificData(entry.GetSupplierSpecificData());
 				openItem.SetWithholdToDate(entry.GetWithholdToDate());
+				openItem.SetDetails(entry.GetDetails());
 			}
 			ObjectStore.Commit(openItem);
 			remainder.SetOidCreatedOpenItem(openItem.GetStoreOid());

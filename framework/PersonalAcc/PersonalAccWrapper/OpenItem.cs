@@ -44,7 +44,7 @@ namespace PersonalAccWrapper
 		private string mOidBankAddress = "";
 		private string mOidDunningGrade = "";
 		private DunningStatusEnum mDunningStatus = DunningStatusEnum.NORMAL;
-		private VDate mLastDunningDate = new VDate();
+		private VDate mLastDunningDate = new VDate("");
 		private CurrentStatus mCurrentStatus;
 		private DeliveryAddress mDeliveryAddress;
 		private PersonalAccountAddress mOneOffAddress;
