@@ -405,16 +405,9 @@ namespace VInvoiceAllocation
             }
             else if (col == 13)
             {
-                ConversionRate rate;
-                using (VFixed one = new VFixed(1))
-                {
-                    // The rate starts as an inverse 1, then takes whatever GetRate finds for the
-                    // currency. Only the rate value is overwritten by the user's entry, so the
-                    // inverse flag comes from the maintainer.
-                    rate = new ConversionRate(one, true);
-                }
-
-                mParent.mCurrencyMaintainer.GetRate(openItem.GetOriginalCurrencyCode(), rate);
+                // The typed rate has the sense (inverse or not) of the item's rate that the cell
+                // shows; only the rate value is overwritten by the user's entry.
+                ConversionRate rate = openItem.GetConversionRate();
                 using (VFixed newRate = new VFixed(FixedHelper.GetDbFixed(value)))
                 {
                     // A zero rate is replaced by 1, so later conversions never divide by zero. The

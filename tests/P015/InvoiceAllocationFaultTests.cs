@@ -195,6 +195,20 @@ namespace Tests.P015
 		}
 
 		[Fact]
+		public void OkOnAForeignCurrencyReceiptSettlesItsForeignOpenAmount()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1002");
+			mHost.RunAction("NewAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			VStateGrid grid = Page().VForeignCurrencyOIListFrame1.Grid;
+			TestHost.ClickCell(grid, 16, RowOf(grid, "BK-0320"));
+			InvoiceAllocationDetailState detail = (InvoiceAllocationDetailState)mForm.GetDocumentController().GetCurrentState();
+			InvoiceAllocationOpenItem receipt = detail.GetForeignCurrencyOIListState().GetBoList().Single(i => (string)i.GetReferenceNumber() == "BK-0320");
+			Assert.Equal(-1000m, receipt.GetForeignSettlementAmount().ToDecimal());
+			Assert.True(receipt.IsOk());
+		}
+
+		[Fact]
 		public void RemovingTheRemainderMakesTheAllocationUnfinishedAgain()
 		{
 			OpenDetail<TVCustomerInvoiceAllocationForm>("K1001");

@@ -309,13 +309,19 @@ namespace Tests.P015
 			ForeignCurrencyOIListState items = Detail().GetForeignCurrencyOIListState();
 			int row = items.GetBoList().FindIndex(i => (string)i.GetReferenceNumber() == "AR-2101");
 			Assert.False(mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1.Grid.CanEditCell(13, row));
-			// a new allocation of no known type: the rate typed on the USD invoice applies to every USD item
+			// a new allocation of no known type on a view fresh from start: the rate typed on the settled USD invoice
+			// applies to every USD item in the sense of the rate the cell shows (base = foreign x rate): 1000 at 0.95 is 950
 			mHost.SetAnswer(DialogResult.No);
-			mHost.RunAction("BackAction");
+			mForm.Close();
+			TestHost.Pump();
+			Open<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K1002");
 			mHost.RunAction("NewAction");
-			Detail().LoadAllOP(false);
+			Assert.True(mForm.OldOpAction.DoExecute());
+			items = Detail().GetForeignCurrencyOIListState();
+			row = EditItem("AR-2101", 16);
 			EditItem("AR-2101", 13, "0.95");
 			Assert.All(items.GetBoList(), i => Assert.Equal(0.95m, i.GetConversionRate().GetRate().ToDecimal()));
+			Assert.Equal(950m, items.GetBoList()[row].GetBaseSettlementAmount().ToDecimal());
 		}
 
 		[Fact]

@@ -320,10 +320,10 @@ namespace PersonalAccWrapper
 				|| mOpenItemType == OpenItemTypeEnum.PERSONAL_ACCOUNT_PAYMENT_CREDIT_NOTE_OPEN_ITEM_TYPE;
 		}
 
-		/// <summary>The base amount an allocated payment returns: what is open of it.</summary>
+		/// <summary>The amount an allocated payment returns, in its original currency: what is open of it.</summary>
 		public VFixed GetReturnPaymentAmount()
 		{
-			return new VFixed(mBaseOpenAmount);
+			return new VFixed(mForeignOpenAmount);
 		}
 
 		// ---- rates and currency ----
