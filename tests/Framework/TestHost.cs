@@ -150,6 +150,7 @@ namespace Tests.Framework
 		/// <summary>Types a text into a field key by key as the user does, each key pressed and let go (the field may refuse a key).</summary>
 		public static void TypeText(Control field, string text)
 		{
+			Assert.True(field.Visible && field.Enabled, "the field can't be typed into");
 			field.Focus();
 			field.Text = "";
 			foreach (char c in text)
