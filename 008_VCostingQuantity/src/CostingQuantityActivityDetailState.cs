@@ -361,6 +361,8 @@ namespace VCostingQuantity
             // The transaction date can only be set on a new booking; existing bookings show it
             // read-only.
             this.mFrame.Date_VDateField.ReadOnly = !this.mBo.IsNew();
+            // The required cost centre and cost unit marks follow the booking just shown.
+            this.mFrame.SetRequiredQuantityValuation();
             // Called after FillData so plan variant visibility matches the area just loaded.
             this.AreaComboBoxChange();
             this.mDocumentController.UpdateActions();

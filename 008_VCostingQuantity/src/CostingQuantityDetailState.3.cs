@@ -496,6 +496,9 @@ namespace VCostingQuantity
             this.EnableSave();
             this.CalculateSumFooters();
             this.CalculateCUSumFooters();
+            // The last rows' colour follows the recounted remainder, so both grids are repainted.
+            mFrame.DistributionGrid.Invalidate();
+            mFrame.CUDistributionGrid.Invalidate();
 		}
 
 		/// <summary>

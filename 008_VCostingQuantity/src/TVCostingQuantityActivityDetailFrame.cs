@@ -13,7 +13,7 @@ namespace VCostingQuantity
   /// <summary>
   /// Editing panel for one quantity or activity posting. Edits only mark the record as saveable
   /// through the state set with SetState; which fields are required is recomputed when certain
-  /// fields are left or toggled.
+  /// fields are left or toggled, and when the state shows a booking.
   /// </summary>
   public class TVCostingQuantityActivityDetailFrame : ImageListUserControl
   {
@@ -152,7 +152,7 @@ namespace VCostingQuantity
     /// Recomputes which of sender cost centre, receiver cost centre and cost unit are required,
     /// based on whether each has text.
     /// </summary>
-    protected void SetRequiredQuantityValuation()
+    public void SetRequiredQuantityValuation()
     {
       bool b_Required = false;
       bool b_CostCentreFrom = !string.IsNullOrEmpty(this.CCFromVEditPanel.Text);

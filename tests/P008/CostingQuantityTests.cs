@@ -317,6 +317,14 @@ namespace Tests.P008
 			TestHost.Pump();
 			Assert.Same(mForm.mCostingQuantityActivityListState, mForm.GetDocumentController().GetCurrentState());
 			DBGridRows(3);
+			// R-2 (2000 to 2100, no cost unit) shown and only its quantity changed is saved (the marks follow its data)
+			TestHost.ClickCell(mForm.VCostingQuantityActivityListFrame1.Grid, 0, 1);
+			mHost.RunAction("DetailAction");
+			Assert.Equal("R-2", Booking().ReferenceNumberVEdit.Text);
+			TestHost.TypeText(Booking().Menge_VNumberField, "27");
+			mHost.RunAction("SaveAction");
+			Assert.Equal(27m, Activity.GetActivitiesForDistributionKey("KD-MCH-26A").Single(a => a.ReferenceNumber == "R-2").Quantity);
+			mHost.RunAction("BackAction");
 			// a new booking of 12 hours from 2000 to 2100 in March
 			mHost.RunAction("NewAction");
 			mHost.RunAction("DetailAction");
@@ -561,28 +569,34 @@ namespace Tests.P008
 		[Fact]
 		public void ColoursTheTargetByTheRemainder()
 		{
-			// 1320 + 1080 of the target 2400: nothing remains, the last row is lime
+			// 1320 + 1080 of the target 2400: nothing remains, the last row is lime; a target of 2500 leaves 100: yellow at once
 			Open("HRS");
 			Detail().PageControl1.SelectedTab = Detail().TabSheetDistribution;
 			TestHost.Pump();
 			Assert.Equal(0m, Detail().SumCCGrid.GetCellValueAsFixed(1, 1).ToDecimal());
-			AssertSumLime(Detail().DistributionGrid, Detail().DistributionGrid.GetRowCount() - 1);
+			AssertSumShows(Detail().DistributionGrid, Detail().DistributionGrid.GetRowCount() - 1, System.Drawing.Color.Lime);
+			TestHost.TypeText(Detail().DistributeValueNumberField, "2500");
+			TestHost.Click(Detail().CUDistributeValueNumberField);
+			AssertSumShows(Detail().DistributionGrid, Detail().DistributionGrid.GetRowCount() - 1, System.Drawing.Color.Yellow);
 			// K100's 1200 of the cost-unit target 1200: nothing remains either; a target of 1300 leaves 100
 			Detail().PageControl2.SelectedTab = Detail().TabSheetCostunits;
 			TestHost.Pump();
-			AssertSumLime(Detail().CUDistributionGrid, Detail().CUDistributionGrid.RowCount - 1);
+			AssertSumShows(Detail().CUDistributionGrid, Detail().CUDistributionGrid.RowCount - 1, System.Drawing.Color.Lime);
 			TestHost.TypeText(Detail().CUDistributeValueNumberField, "1300");
 			TestHost.Click(Detail().DistributeValueNumberField);
 			Assert.Equal(100m, Detail().SumCUGrid.GetCellValueAsFixed(1, 1).ToDecimal());
+			AssertSumShows(Detail().CUDistributionGrid, Detail().CUDistributionGrid.RowCount - 1, System.Drawing.Color.Yellow);
 		}
 
-		private static void AssertSumLime(DataGridView grid, int row)
+		/// <summary>The colour the screen shows in the sum cell of that row (what the grid last painted there).</summary>
+		private static void AssertSumShows(DataGridView grid, int row, System.Drawing.Color colour)
 		{
 			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, row, false);
-			using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+			using (var bitmap = new System.Drawing.Bitmap(1, 1))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
 			{
-				grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
-				Assert.Equal(System.Drawing.Color.Lime.ToArgb(), bitmap.GetPixel(cell.Left + 2, cell.Top + 2).ToArgb());
+				graphics.CopyFromScreen(grid.PointToScreen(new System.Drawing.Point(cell.Left + 2, cell.Top + 2)), System.Drawing.Point.Empty, bitmap.Size);
+				Assert.Equal(colour.ToArgb(), bitmap.GetPixel(0, 0).ToArgb());
 			}
 		}
 
