@@ -75,6 +75,16 @@ namespace Tests.P001
 			mForm.mNominalLedgerTransactionDetailState.EnableSave();
 		}
 
+		/// <summary>Saves a posting of 300 to 5000 against 360 from 2100, the difference taxed with S-IN.</summary>
+		private void SaveTaxedPosting(string date, string reference)
+		{
+			Enter(date, reference, "5000", "2100", "300", "360");
+			Page().TaxTypeComboBox.SelectedIndex = 1;
+			Leave(Page().TaxTypeComboBox);
+			EditCell(Page().NominalAccountSplitPanel1.Grid, TVNominalLedgerSplitPanel.COL_TAXCODE, 0, "S-IN");
+			mHost.RunAction("SaveAction");
+		}
+
 		private void SelectDocumentType(string code)
 		{
 			ComboBox combo = Page().VTaxRegisterAndDocumentTypePanel1.DocumentTypeComboBox;
@@ -340,11 +350,7 @@ namespace Tests.P001
 		[Fact]
 		public void TotalsAndPrintsTheBatchWithTaxLinesInTheBaseCurrency()
 		{
-			Enter("2026-12-14", "PUR-331", "5000", "2100", "300", "360");
-			Page().TaxTypeComboBox.SelectedIndex = 1;
-			Leave(Page().TaxTypeComboBox);
-			EditCell(Page().NominalAccountSplitPanel1.Grid, TVNominalLedgerSplitPanel.COL_TAXCODE, 0, "S-IN");
-			mHost.RunAction("SaveAction");
+			SaveTaxedPosting("2026-12-14", "PUR-331");
 			Enter("2026-12-14", "US-INV-9", "7500", "1200", "250");
 			Page().CurrencyComboBox.SelectedIndex = Page().CurrencyComboBox.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("USD"));
 			Leave(Page().CurrencyComboBox);
@@ -429,11 +435,7 @@ namespace Tests.P001
 		[Fact]
 		public void SwitchingCompanyAsksOnlyAboutAChangedPostingAndSavesItInItsOwn()
 		{
-			Enter("2026-12-12", "R-18", "5000", "2100", "300", "360");
-			Page().TaxTypeComboBox.SelectedIndex = 1;
-			Leave(Page().TaxTypeComboBox);
-			EditCell(Page().NominalAccountSplitPanel1.Grid, TVNominalLedgerSplitPanel.COL_TAXCODE, 0, "S-IN");
-			mHost.RunAction("SaveAction");
+			SaveTaxedPosting("2026-12-12", "R-18");
 			mHost.RunAction("BackAction");
 			mHost.RunAction("DetailAction");
 			SelectCompany("DE01");
