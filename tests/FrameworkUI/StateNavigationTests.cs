@@ -77,6 +77,39 @@ namespace Tests.FrameworkUI
 			Assert.False(mForm.GetDocumentController().IsSaveable());
 		}
 
+		/// <summary>
+		/// Closing the view from a child page (the protocol, entered from the changed detail without a question)
+		/// asks about the detail's change: Cancel stays on the page, Yes saves and closes.
+		/// </summary>
+		[Fact]
+		public void ClosingFromAChildPageAsksAboutTheParentsChange()
+		{
+			mForm.GetDocumentController().FirstItem();
+			mHost.RunAction("DetailAction");
+			string first = mForm.VNominalTransactionPresetDetailFrame1.CodeEdit.Text;
+			TestHost.TypeText(mForm.VNominalTransactionPresetDetailFrame1.DescriptionEdit, "Changed before the protocol");
+			mForm.WindowState = FormWindowState.Maximized;
+			TestHost.Pump();
+			Assert.True(mForm.ProtokollButton.Visible && mForm.ProtokollButton.Enabled);
+			mForm.ProtokollButton.PerformClick();
+			TestHost.Pump();
+			VState protocol = Current();
+			Assert.Empty(mQuestions);
+
+			mAnswer = DialogResult.Cancel;
+			mForm.Close();
+			TestHost.Pump();
+			Assert.False(mForm.IsDisposed);
+			Assert.Same(protocol, Current());
+			Assert.Equal(TVMessageDialog.SaveChangesText, mQuestions.Single());
+
+			mAnswer = DialogResult.Yes;
+			mForm.Close();
+			TestHost.Pump();
+			Assert.True(mForm.IsDisposed);
+			Assert.Equal("Changed before the protocol", StoredDescription(first));
+		}
+
 		[Fact]
 		public void UnsavedNewObjectIsDroppedWhenNotSaved()
 		{

@@ -241,10 +241,25 @@ namespace VarCom10
 				mState.LastItem();
 		}
 
-		/// <summary>Called when the view closes: false keeps it open (unsaved changes, the user cancelled).</summary>
+		/// <summary>
+		/// Called when the view closes: the current state is asked about its unsaved changes, and so is each
+		/// page it was entered from as a child page (its PREVIOUS_STATE and theirs), since SetState left those
+		/// without asking. False keeps it open (the user cancelled).
+		/// </summary>
 		public virtual bool OnClose()
 		{
-			return mState == null || mState.OnClose();
+			if (mState == null)
+				return true;
+			if (!mState.OnClose())
+				return false;
+			List<VState> asked = new List<VState> { mState };
+			for (VState parent = mState.GetState(StateNavigation.PREVIOUS_STATE); parent != null && !asked.Contains(parent); parent = parent.GetState(StateNavigation.PREVIOUS_STATE))
+			{
+				if (!parent.CheckChanges())
+					return false;
+				asked.Add(parent);
+			}
+			return true;
 		}
 
 		#endregion
