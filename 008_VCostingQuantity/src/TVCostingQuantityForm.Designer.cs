@@ -883,7 +883,7 @@ namespace VCostingQuantity
 		
 		private void YearViewAction_Execute(object sender, EventArgs e)
 		{
-			if (this.mCostingQuantityYearListState != null && this.mCostingQuantityDetailState != null && this.mCostingQuantityDetailState.IsCurrentState())
+			if (this.mCostingQuantityYearListState != null && this.mCostingQuantityDetailState != null && this.mCostingQuantityDetailState.IsCurrentState() && this.mCostingQuantityDetailState.CheckChanges())
 			{
 				this.mCostingQuantityController.SetState(this.mCostingQuantityYearListState);
 			}

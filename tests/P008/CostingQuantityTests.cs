@@ -535,9 +535,21 @@ namespace Tests.P008
 			var button = (ToolStripButton)mForm.ClientToolBar.Items["YearViewButton"];
 			Assert.True(button.Available && button.Enabled);
 			Assert.True(button.Image != null || button.DisplayStyle != ToolStripItemDisplayStyle.Image, "nothing to show");
+			// a changed target is asked about first: Cancel stays on the page with the change, Yes saves it
+			Detail().PageControl1.SelectedTab = Detail().TabSheetDistribution;
+			TestHost.Pump();
+			TestHost.TypeText(Detail().DistributeValueNumberField, "2500");
+			TestHost.Click(Detail().CUDistributeValueNumberField);
+			mHost.SetAnswer(DialogResult.Cancel);
+			button.PerformClick();
+			TestHost.Pump();
+			Assert.Same(mForm.mCostingQuantityDetailState, mForm.GetDocumentController().GetCurrentState());
+			Assert.True(mForm.GetDocumentController().IsSaveable());
+			mHost.SetAnswer(DialogResult.Yes);
 			button.PerformClick();
 			TestHost.Pump();
 			Assert.Same(mForm.mCostingQuantityYearListState, mForm.GetDocumentController().GetCurrentState());
+			Assert.Equal(2500m, ObjectStore.Get<DistributionKey>("KD-HRS-26A").CostCentreQuantitySum);
 			DataGridView grid = mForm.VCostingQuantityYearListFrame1.GridCC;
 			Assert.Equal(new[] { "", "2025", "2026" }, grid.Columns.Cast<DataGridViewColumn>().Skip(0).Select(c => c.HeaderText).Select((h, i) => i == 0 ? "" : h));
 			Assert.Equal("1000 Administration", grid[0, 0].Value);
