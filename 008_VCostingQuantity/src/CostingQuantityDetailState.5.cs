@@ -179,9 +179,6 @@ namespace VCostingQuantity
         // mSetDefault is set here and cleared by GetDates, and the protocol state reads it to
         // decide which date range to use.
         mSetDefault = true;
-        // The change flag is reset before navigating so that the state change is not blocked by a
-        // pending-changes prompt.
-        SetChanged (false);
         NextState (StateNavigation.PROTOCOL_STATE);
       }
     }
@@ -213,7 +210,6 @@ namespace VCostingQuantity
             mOidCU = mCurrentCUDistris[row].OidCostUnit;
         }
         mSetDefault = true;
-        SetChanged (false);
         NextState (StateNavigation.PROTOCOL_STATE);
       }
     }
@@ -245,7 +241,6 @@ namespace VCostingQuantity
             mOidCU = mCurrentCUDistris[row].OidCostUnit;
         }
         mSetDefault = true;
-        SetChanged (false);
         NextState (StateNavigation.PROTOCOL_STATE);
       }
     }
@@ -273,7 +268,6 @@ namespace VCostingQuantity
             mOidCC = mCurrentCCDistris[row].OidCostCentre;
         }
         mSetDefault = true;
-        SetChanged (false);
         NextState (StateNavigation.PROTOCOL_STATE);
       }
     }
@@ -301,7 +295,6 @@ namespace VCostingQuantity
             mOidCC = mCurrentCCDistris[row].OidCostCentre;
         }
         mSetDefault = true;
-        SetChanged (false);
         NextState (StateNavigation.PROTOCOL_STATE);
       }
     }
@@ -329,7 +322,6 @@ namespace VCostingQuantity
             mOidCC = mCurrentCCDistris[row].OidCostCentre;
         }
         mSetDefault = true;
-        SetChanged (false);
         NextState (StateNavigation.PROTOCOL_STATE);
       }
     }

@@ -354,6 +354,21 @@ namespace Tests.P008
 			mHost.RunAction("DeleteAction");
 			DBGridRows(3);
 			Assert.DoesNotContain(Activity.GetActivitiesForDistributionKey("KD-MCH-26A"), a => a.ReferenceNumber == "R-9");
+			// a changed target stays through the bookings of a period (a double-click on its cell of the reloaded page) and Back
+			mHost.RunAction("BackAction");
+			mHost.RunAction("ReloadAction");
+			Detail().PageControl1.SelectedTab = Detail().TabSheetDistribution;
+			TestHost.Pump();
+			TestHost.TypeText(Detail().DistributeValueNumberField, "500");
+			TestHost.Click(Detail().CUDistributeValueNumberField);
+			TestHost.ClickCell(Detail().DistributionGrid, 3, 0);
+			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Detail().DistributionGrid, new object[] { EventArgs.Empty });
+			TestHost.Pump();
+			Assert.Same(mForm.mCostingQuantityActivityListState, mForm.GetDocumentController().GetCurrentState());
+			DBGridRows(1);
+			mHost.RunAction("BackAction");
+			Assert.Equal("500", Detail().DistributeValueNumberField.Text);
+			Assert.True(mForm.GetDocumentController().IsSaveable());
 		}
 
 		/// <summary>Types into an edit panel and leaves it, as the user does.</summary>
