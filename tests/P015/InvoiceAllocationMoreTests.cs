@@ -207,6 +207,8 @@ namespace Tests.P015
 			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
 			TVRemainderOpenItemDetailPanel page = mForm.RemainderOpenItemDetailPanel_1;
 			TestHost.TypeText(page.ReferenceEdit, "RST-3001");
+			TestHost.TypeText(page.SequenceNumberEdit, "3001-R");
+			TestHost.TypeText(page.ProcessIdEdit, "P-77");
 			page.PageControl1.SelectedTab = page.TermsTabSheet;
 			TestHost.Pump();
 			TestHost.Click(page.ForcedCheckBox);
@@ -217,6 +219,9 @@ namespace Tests.P015
 			mHost.RunAction("SaveAction");
 			OpenItem created = OpenItem.GetOpenItems("PA-DE01-L2000").Single(o => (string)o.GetReferenceNumber() == "RST-3001");
 			Assert.Equal("True 2027-06-30 Disputed 50 Lyon", created.GetSupplierSpecificData().ForcedPayment + " " + created.GetWithholdToDate().ToIdl() + " " + created.GetDetails());
+			// the page's hidden tax date is the payment's (15.03.2026), as are its document date and year
+			Assert.Equal("2026-03-15 2026-03-15 3001-R P-77 2026", created.GetDocumentDate().ToIdl() + " " + created.GetTaxDate().ToIdl() + " " + created.GetSequenceNumber() + " "
+				+ created.GetProcessId() + " " + created.GetFinancialYearCode());
 		}
 
 		[Fact]

@@ -431,14 +431,25 @@ namespace PersonalAccWrapper
 			OpenItem openItem = OpenItem.Create(account, item.GetOpenItemType(), valueDate, item.GetOriginalCurrency().ObjectID, item.GetBaseCurrency().ObjectID,
 				item.GetConversionRate(), item.GetForeignOpenAmount().ToDecimal(), item.GetBaseOpenAmount().ToDecimal());
 			openItem.SetReferenceNumber(item.GetReferenceNumber());
+			openItem.SetSequenceNumber(item.GetSequenceNumber());
+			openItem.SetProcessId(item.GetProcessId());
 			openItem.SetNote(entry.GetOpenItemNote());
+			if (!item.GetDocumentDate().IsEmpty())
+				openItem.SetDocumentDate(item.GetDocumentDate());
+			openItem.SetTaxDate(item.GetTaxDate());
+			openItem.SetFinancialYear(FinancialYear.GetFinancialYears(new ObjectID(account.GetOidCompany())).Find(y => y.Contains(valueDate)));
 			if (!entry.GetDueDate().IsEmpty())
 				openItem.SetDueDate(entry.GetDueDate());
 			openItem.SetTermOfPayment(TermOfPayment.GetTermOfPayment(entry.GetOidTermOfPayment()));
 			openItem.SetPaymentType(entry.GetPaymentType());
-			if (entry.HasSupplierSpecificData())
+			openItem.SetBankAccount(entry.GetFirstOpenItem().BankAddress);
+			openItem.SetAnalysisCodes(entry.GetAnalysisCodes());
+			if (entry.HasOneOffAddress())
+				openItem.SetOneOffAddress(entry.GetOneOffAddress());
+			if (entry.HasSupplierSpecificData() || entry.HasCustomerSpecificData())
 			{
 				openItem.SetSupplierSpecificData(entry.GetSupplierSpecificData());
+				openItem.SetCustomerSpecificData(entry.HasCustomerSpecificData() ? entry.GetCustomerSpecificData() : null);
 				openItem.SetWithholdToDate(entry.GetWithholdToDate());
 				openItem.SetDetails(entry.GetDetails());
 			}

@@ -120,11 +120,13 @@ namespace PersonalAccWrapper
 		public VString GetNote() { return new VString(mNote); }
 		public void SetNote(VString value) { mNote = value ?? ""; }
 		public VDate GetDocumentDate() { return new VDate(mDocumentDate); }
+		public void SetDocumentDate(VDate value) { mDocumentDate = new VDate(value); }
 		public VDate GetDueDate() { return new VDate(mDueDate); }
 		public void SetDueDate(VDate value) { mDueDate = new VDate(value); }
 		public VDate GetValueDate() { return new VDate(mValueDate); }
 		public void SetValueDate(VDate value) { mValueDate = new VDate(value); }
 		public VDate GetTaxDate() { return new VDate(mTaxDate); }
+		public void SetTaxDate(VDate value) { mTaxDate = new VDate(value); }
 		public VDate GetTransactionDate() { return new VDate(mTransactionDate); }
 		public void SetTransactionDate(VDate value) { mTransactionDate = new VDate(value); }
 		public string GetOidCurrency() { return mOidCurrency; }
