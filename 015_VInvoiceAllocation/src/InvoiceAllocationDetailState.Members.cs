@@ -49,7 +49,8 @@ namespace VInvoiceAllocation
 
 		/// <summary>
 		/// Shows the allocation the data source selects: its payment/receipt, its allocated items and header.
-		/// Coming back from the adjustment, remainder or open-item page keeps the allocation being edited.
+		/// Coming back from the adjustment, remainder or open-item page keeps the allocation being edited, its header
+		/// as the user left it.
 		/// </summary>
 		public override void Initialize()
 		{
@@ -60,7 +61,6 @@ namespace VInvoiceAllocation
 				{
 					ForeignShow();
 					BaseShow();
-					FillData();
 					NotifyState(StateChangeIds.BALANCE_CHANGED);
 				}
 				mDocumentController.SetBoInterface(mBo);

@@ -225,5 +225,30 @@ namespace Tests.P015
 			Assert.True(items.RemoveRemainderOpenItemAction.DoExecute());
 			Assert.True(Page().UnfinishedCheckBox.Checked);
 		}
+
+		[Fact]
+		public void TheHeaderKeepsWhatTheUserHadOnItBackFromARemainder()
+		{
+			mForm = mHost.OpenView<TVSupplierInvoiceAllocationForm>("SUPPLIERCODE=L3002");
+			mHost.RunAction("NewAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			Page().PageControl1.SelectedTab = Page().TabSheet1;
+			TestHost.Pump();
+			TestHost.TypeText(Page().OpenItemDetailNoteMemo, "Rest stays open");
+			Page().PageControl1.SelectedTab = Page().ForeignCurrencyTabSheet;
+			TestHost.Pump();
+			TVForeignCurrencyOIListFrame items = Page().VForeignCurrencyOIListFrame1;
+			TestHost.EditCell(items.Grid, 16, RowOf(items.Grid, "ER-4201"));
+			Assert.False(Page().UnfinishedCheckBox.Checked);
+			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
+			TestHost.TypeText(mForm.RemainderOpenItemDetailPanel_1.ReferenceEdit, "RST-4201");
+			mHost.RunAction("BackAction");
+			Assert.Equal("False Rest stays open", Page().UnfinishedCheckBox.Checked + " " + Page().OpenItemDetailNoteMemo.Text);
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			TestHost.Click(mForm.VInvoiceAllocationListFrame1.AllCheckBox);
+			mHost.RunAction("ReloadAction");
+			Assert.False(List().GetBoList().Single(a => (string)a.GetAccountCode() == "L3002").GetInvoiceAllocationShort().IsUnfinished());
+		}
 	}
 }
