@@ -120,8 +120,8 @@ namespace Tests.Framework
 			Pump();
 		}
 
-		/// <summary>Scrolls to a grid cell and clicks it with the mouse (column -1: the row's header).</summary>
-		public static void ClickCell(DataGridView grid, int col, int row)
+		/// <summary>Scrolls to a grid cell and clicks it with the mouse (column -1: the row's header), twice for a double-click.</summary>
+		public static void ClickCell(DataGridView grid, int col, int row, bool doubleClick = false)
 		{
 			Assert.True(grid.Visible && grid.Enabled && (col < 0 ? grid.RowHeadersVisible : grid.Columns[col].Visible), "the grid doesn't show the cell");
 			grid.Focus();
@@ -133,6 +133,11 @@ namespace Tests.Framework
 			IntPtr point = (IntPtr)(((cell.Top + cell.Height / 2) << 16) | (cell.Left + cell.Width / 2));
 			Send(grid, 0x201, (IntPtr)1, point);
 			Send(grid, 0x202, IntPtr.Zero, point);
+			if (doubleClick)
+			{
+				Send(grid, 0x203, (IntPtr)1, point);
+				Send(grid, 0x202, IntPtr.Zero, point);
+			}
 			Pump();
 		}
 

@@ -361,9 +361,7 @@ namespace Tests.P008
 			TestHost.Pump();
 			TestHost.TypeText(Detail().DistributeValueNumberField, "500");
 			TestHost.Click(Detail().CUDistributeValueNumberField);
-			TestHost.ClickCell(Detail().DistributionGrid, 3, 0);
-			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Detail().DistributionGrid, new object[] { EventArgs.Empty });
-			TestHost.Pump();
+			TestHost.ClickCell(Detail().DistributionGrid, 3, 0, true);
 			Assert.Same(mForm.mCostingQuantityActivityListState, mForm.GetDocumentController().GetCurrentState());
 			DBGridRows(1);
 			mHost.RunAction("BackAction");
