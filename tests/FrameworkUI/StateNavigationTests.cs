@@ -79,7 +79,9 @@ namespace Tests.FrameworkUI
 
 		/// <summary>
 		/// Closing the view from a child page (the protocol, entered from the changed detail without a question)
-		/// asks about the detail's change: Cancel stays on the page, Yes saves and closes.
+		/// asks about the detail's change: Cancel stays on the page; Yes checks the detail as shown, so its empty
+		/// required code is refused and the view stays open. Back on the detail the change is still there, with
+		/// Save enabled; once the code is filled, Yes saves and closes.
 		/// </summary>
 		[Fact]
 		public void ClosingFromAChildPageAsksAboutTheParentsChange()
@@ -88,6 +90,7 @@ namespace Tests.FrameworkUI
 			mHost.RunAction("DetailAction");
 			string first = mForm.VNominalTransactionPresetDetailFrame1.CodeEdit.Text;
 			TestHost.TypeText(mForm.VNominalTransactionPresetDetailFrame1.DescriptionEdit, "Changed before the protocol");
+			TestHost.TypeText(mForm.VNominalTransactionPresetDetailFrame1.CodeEdit, "");
 			mForm.WindowState = FormWindowState.Maximized;
 			TestHost.Pump();
 			Assert.True(mForm.ProtokollButton.Visible && mForm.ProtokollButton.Enabled);
@@ -104,6 +107,19 @@ namespace Tests.FrameworkUI
 			Assert.Equal(TVMessageDialog.SaveChangesText, mQuestions.Single());
 
 			mAnswer = DialogResult.Yes;
+			mForm.Close();
+			TestHost.Pump();
+			Assert.False(mForm.IsDisposed);
+			Assert.Same(protocol, Current());
+			Assert.Equal(VDetailState<TransactionPreset, EmptyData>.RequiredFieldText, mQuestions.Last());
+
+			mHost.RunAction("BackAction");
+			Assert.Equal("Changed before the protocol", mForm.VNominalTransactionPresetDetailFrame1.DescriptionEdit.Text);
+			Assert.True(mForm.GetDocumentController().IsSaveable());
+			Assert.Equal(3, mQuestions.Count);
+			TestHost.TypeText(mForm.VNominalTransactionPresetDetailFrame1.CodeEdit, first);
+			mForm.ProtokollButton.PerformClick();
+			TestHost.Pump();
 			mForm.Close();
 			TestHost.Pump();
 			Assert.True(mForm.IsDisposed);

@@ -35,9 +35,26 @@ namespace VarCom10
 			return mNavigator ?? mDataSource as VState;
 		}
 
-		/// <summary>Takes the data source's selected object and shows it.</summary>
+		/// <summary>
+		/// Back from a child page (left without a question, see VDocumentController.SetState) the page keeps the
+		/// user's unsaved change of the same object: answers true when it does, with the status bar and the
+		/// actions brought up to date, so Initialize has nothing more to do.
+		/// </summary>
+		protected bool KeepChangeOnReturn()
+		{
+			if (!mChanged || mBo == null || mDataSource == null || !ReferenceEquals(mBo, mDataSource.GetSelected()))
+				return false;
+			if (ShouldSetBoInterface())
+				mDocumentController.SetBoInterface(mBo);
+			mDocumentController.UpdateActions();
+			return true;
+		}
+
+		/// <summary>Takes the data source's selected object and shows it (a page back from a child page keeps its change).</summary>
 		public override void Initialize()
 		{
+			if (KeepChangeOnReturn())
+				return;
 			mBo = mDataSource != null ? mDataSource.GetSelected() : default(T);
 			mData = mDataSource != null ? mDataSource.GetSelectedData() : default(D);
 			mChanged = false;

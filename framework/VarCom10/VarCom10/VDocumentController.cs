@@ -98,8 +98,8 @@ namespace VarCom10
 		/// <summary>
 		/// Makes a state current: the current one is asked about unsaved changes (it stays when the user
 		/// cancels) and left, the new one's page is shown and the state initialized. A child page (one that goes
-		/// back to the current state) works on the current record, so nothing is asked. Answers whether it
-		/// changed (the current state stays as it is).
+		/// back to the current state) works on the current record, so nothing is asked (the page keeps its change for
+		/// the way back, VDetailState.KeepChangeOnReturn). Answers whether it changed (the current state stays as it is).
 		/// </summary>
 		public virtual bool SetState(VState state)
 		{
@@ -244,7 +244,8 @@ namespace VarCom10
 		/// <summary>
 		/// Called when the view closes: the current state is asked about its unsaved changes, and so is each
 		/// page it was entered from as a child page (its PREVIOUS_STATE and theirs), since SetState left those
-		/// without asking. False keeps it open (the user cancelled).
+		/// without asking. Such a page is shown while it is asked, so a save checks it as the user sees it. False
+		/// keeps it open on the current page (the user cancelled or the save was refused).
 		/// </summary>
 		public virtual bool OnClose()
 		{
@@ -255,8 +256,13 @@ namespace VarCom10
 			List<VState> asked = new List<VState> { mState };
 			for (VState parent = mState.GetState(StateNavigation.PREVIOUS_STATE); parent != null && !asked.Contains(parent); parent = parent.GetState(StateNavigation.PREVIOUS_STATE))
 			{
+				if (parent.ShouldSave())
+					SetActivePageIndex(parent.GetPageIndex());
 				if (!parent.CheckChanges())
+				{
+					SetActivePageIndex(mState.GetPageIndex());
 					return false;
+				}
 				asked.Add(parent);
 			}
 			return true;
