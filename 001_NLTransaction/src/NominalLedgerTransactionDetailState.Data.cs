@@ -24,10 +24,13 @@ namespace NLTransaction
 
 		/// <summary>
 		/// Shows the posting the list has selected; with none, a new posting is created (its date and
-		/// financial year preset by CheckPreconditions, the page's values taken as its defaults).
+		/// financial year preset by CheckPreconditions, the page's values taken as its defaults). Back from the
+		/// allocation (a child page) the page keeps the user's unsaved change.
 		/// </summary>
 		public override void Initialize()
 		{
+			if (KeepChangeOnReturn())
+				return;
 			try
 			{
 				InitializeFrame();

@@ -377,6 +377,13 @@ namespace Tests.P001
 			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2025-03-01";
 			mForm.VTransactionSearchListFrame1.ToTranscationDateDateField.Text = "2025-03-01";
 			mHost.RunAction("ReloadAction");
+			// the posting's detail keeps an unsaved change through its allocation (a child page) and Back
+			mHost.RunAction("DetailAction");
+			TestHost.TypeText(mForm.NominalLedgerTransactionDetailFrame_1.ReferenceEdit, "REF-77");
+			Assert.True(mForm.NLAllocationAction.DoExecute());
+			mHost.RunAction("BackAction");
+			Assert.Equal("REF-77", mForm.NominalLedgerTransactionDetailFrame_1.ReferenceEdit.Text);
+			Assert.True(Controller().IsSaveable());
 			Assert.True(mForm.NLAllocationAction.DoExecute());
 			VNLAccountOpenItem.NLAllocationListState allocation = mForm.mNLAllocationFormHelper.GetAllocationListState();
 			Assert.Same(allocation, Controller().GetCurrentState());
