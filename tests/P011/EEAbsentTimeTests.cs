@@ -128,10 +128,29 @@ namespace Tests.P011
 			Assert.Equal(2, EEAbsentTime.GetAllEEAbsentTimesHistory("PA-1").Count);
 		}
 
+		/// <summary>Detail from a changed row asks as a row change does: Cancel stays on the list with the edit, No
+		/// shows the stored 40 and leaves nothing to save, Yes stores the 44 the page then shows.</summary>
 		[Fact]
 		public void EditsInTheDetailBrowsesAndGoesBack()
 		{
+			DialogResult answer = DialogResult.Cancel;
+			TVMessageDialog.Responder = (text, buttons) => { mMessages.Add(text); return answer; };
+			TestHost.EditCell(mFrame.Grid, 13, 0, "44");
 			mHost.RunAction("DetailAction");
+			Assert.Same(mList, mForm.GetDocumentController().GetCurrentState());
+			Assert.Equal(44m, mFrame.Grid.GetCellValueAsFixed(13, 0).ToDecimal());
+			answer = DialogResult.No;
+			mHost.RunAction("DetailAction");
+			Assert.Equal("40", mForm.VEEAbsentTimeDetailFrame1.NumberOfHoursVEdit.Text);
+			mHost.RunAction("BackAction");
+			Assert.False(mHost.RunAction("SaveAction"));
+			Assert.Single(EEAbsentTime.GetAllEEAbsentTimesHistory("PA-1"));
+			answer = DialogResult.Yes;
+			TestHost.EditCell(mFrame.Grid, 13, 0, "44");
+			mHost.RunAction("DetailAction");
+			Assert.Equal(3, mMessages.Count);
+			Assert.Equal("44", mForm.VEEAbsentTimeDetailFrame1.NumberOfHoursVEdit.Text);
+			Assert.Equal(44m, Stored("PE-1001").Single(a => a.GetRoot().GetObjectID() == "PA-1").GetHistory().GetNumberOfHours().ToDecimal());
 			Assert.Same(mForm.mEEAbsentTimeDetailState, mForm.GetDocumentController().GetCurrentState());
 			mForm.VEEAbsentTimeDetailFrame1.NumberOfHoursVEdit.Text = "24";
 			mHost.RunAction("SaveAction");
