@@ -217,6 +217,10 @@ namespace Tests.P012
 			list.SetSelected(0);
 			mForm.VEEDisabilityListFrame1.Grid.SetCellValue(6, 0, "SB-4242");
 			list.EnableSave();
+			// Detail from the changed row asks first; Cancel stays on the list with the edit
+			mAnswer = DialogResult.Cancel;
+			mHost.RunAction("DetailAction");
+			Assert.Same(list, Current());
 			mHost.RunAction("SaveAction");
 			EEDisability stored = Stored("PD-1").Single();
 			Assert.Equal("SB-4242", stored.GetHistory().GetIdCardNumber());

@@ -111,6 +111,15 @@ namespace PersonnelGui
 			mDocumentController.SetState(list);
 		}
 
+		/// <summary>Detail shows the record as stored: a changed row is asked about first, as on a row change (Yes
+		/// saves, No drops the edit, Cancel stays on the list).</summary>
+		public override void NextState(int navigation)
+		{
+			if (navigation == StateNavigation.NEXT_STATE && !CheckChanges())
+				return;
+			base.NextState(navigation);
+		}
+
 		/// <summary>The object of a row.</summary>
 		public T GetPos(int pos)
 		{
