@@ -59,7 +59,11 @@ namespace VInvoiceAllocation
 				FillCurrentStatus(mBo);
 				bool customer = account != null && account.IsCustomer();
 				if (customer)
+				{
 					mFrame.TypeOfPaymentComboBox.SelectedIndex = Math.Max(0, mPACustomerPaymentTypeStringList.GetIndex(mBo.GetPaymentType()));
+					mFrame.WithholdDirectDebitToDateDateField.SetDate(mBo.GetWithholdToDate());
+					mFrame.DetailForDirectDebitEdit.Text = (string)mBo.GetDetails();
+				}
 				else
 				{
 					mFrame.TypeOfPayment1ComboBox.SelectedIndex = Math.Max(0, mPASupplierPaymentTypeStringList.GetIndex(mBo.GetPaymentType()));
@@ -84,12 +88,14 @@ namespace VInvoiceAllocation
 			}
 		}
 
-		/// <summary>The customer's data: reminders are withheld until the date entered.</summary>
+		/// <summary>The customer's data: reminders are withheld until the date entered, direct debit withheld up to the date entered, the details for direct debit.</summary>
 		private void RetrieveCustomerSpecificData()
 		{
 			CustomerSpecificData data = mBo.HasCustomerSpecificData() ? mBo.GetCustomerSpecificData() : new CustomerSpecificData();
 			data.WithholdReminderToDate = mFrame.WithholdReminderToDateDateField.GetDate();
 			mBo.SetCustomerSpecificData(data);
+			mBo.SetWithholdToDate(mFrame.WithholdDirectDebitToDateDateField.GetVDate());
+			mBo.SetDetails(new VString(mFrame.DetailForDirectDebitEdit.Text));
 		}
 
 		/// <summary>The supplier's data: the forced-payment mark, payment withheld up to the date entered, the details for payment.</summary>

@@ -1417,6 +1417,8 @@ namespace VInvoiceAllocation
                 case NomledgerWrapper.OpenItemTypeEnum.eValue_IntraVatCreditNote:
                 case NomledgerWrapper.OpenItemTypeEnum.OpenItemTypeSuppInvoice:
                 case NomledgerWrapper.OpenItemTypeEnum.OpenItemTypeSuppCreditNote:
+                case NomledgerWrapper.OpenItemTypeEnum.RECEIVABLE_INVOICE:
+                case NomledgerWrapper.OpenItemTypeEnum.RECEIVABLE_CREDIT_NOTE:
                     isInvoice = true;
                     break;
                 default:

@@ -224,6 +224,46 @@ namespace Tests.P015
 				+ created.GetProcessId() + " " + created.GetFinancialYearCode());
 		}
 
+		/// <summary>Opens a new allocation of K2000 in the customer view with its open items loaded (Old Op).</summary>
+		private TVForeignCurrencyOIListFrame OpenK2000Items()
+		{
+			mForm = mHost.OpenView<TVCustomerInvoiceAllocationForm>("CUSTOMERCODE=K2000");
+			mHost.RunAction("NewAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			return mForm.InvoiceAllocationDetailFrame_0.VForeignCurrencyOIListFrame1;
+		}
+
+		[Fact]
+		public void ACustomerRemaindersOpenItemPageShowsAndKeepsWhatTheItemHolds()
+		{
+			TVForeignCurrencyOIListFrame items = OpenK2000Items();
+			TestHost.EditCell(items.Grid, 16, 1);
+			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
+			TVRemainderOpenItemDetailPanel remainder = mForm.RemainderOpenItemDetailPanel_1;
+			TestHost.TypeText(remainder.ReferenceEdit, "RST-5002");
+			remainder.PageControl1.SelectedTab = remainder.TermsTabSheet;
+			TestHost.Pump();
+			TestHost.TypeText(remainder.WithholdDirectDebitToDateDateField, "10.12.2026");
+			TestHost.TypeText(remainder.TypeOfPaymentComboBox, "P");
+			TestHost.TypeText(remainder.DetailForDirectDebitEdit, "DD mandate K5C-88");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("SaveAction");
+			// from the program's start again, the new item's page (its row's Detail) on the Options tab
+			mForm.Close();
+			ObjectStore.Reset();
+			items = OpenK2000Items();
+			TestHost.ClickCell(items.Grid, 0, 1);
+			Assert.True(items.DetailAction.DoExecute());
+			TVOpenItemDetailPanel page = mForm.OpenItemDetailPanel1;
+			page.PageControl1.SelectedTab = page.OptionsTabSheet;
+			TestHost.Pump();
+			Assert.Equal("RST-5002 10.12.2026 DD mandate K5C-88", page.ReferenceEdit.Text + " " + page.WithholdDirectDebitToDateDateField.Text + " " + page.DetailForDirectDebitEdit.Text);
+			TestHost.TypeText(page.DetailForDirectDebitEdit, "DD mandate K5C-89");
+			mHost.RunAction("SaveAction");
+			OpenItem saved = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5002");
+			Assert.Equal("2026-12-10 DD mandate K5C-89", saved.GetWithholdToDate().ToIdl() + " " + saved.GetDetails());
+		}
+
 		[Fact]
 		public void AddressOfAnItemIsShown()
 		{
