@@ -257,7 +257,8 @@ namespace Tests.P015
 			TVOpenItemDetailPanel page = mForm.OpenItemDetailPanel1;
 			page.PageControl1.SelectedTab = page.OptionsTabSheet;
 			TestHost.Pump();
-			Assert.Equal("RST-5002 10.12.2026 DD mandate K5C-88", page.ReferenceEdit.Text + " " + page.WithholdDirectDebitToDateDateField.Text + " " + page.DetailForDirectDebitEdit.Text);
+			Assert.Equal("RST-5002 Customer invoice 10.12.2026 DD mandate K5C-88", page.ReferenceEdit.Text + " " + page.TransactionTypeComboBox.Text + " "
+				+ page.WithholdDirectDebitToDateDateField.Text + " " + page.DetailForDirectDebitEdit.Text);
 			TestHost.TypeText(page.DetailForDirectDebitEdit, "DD mandate K5C-89");
 			mHost.RunAction("SaveAction");
 			OpenItem saved = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5002");

@@ -23,6 +23,8 @@ namespace VPersonalAccStringLists
 			Add("Credit open item", OpenItemTypeEnum.CREDIT_OPEN_ITEM);
 			Add("Supplier invoice", OpenItemTypeEnum.OpenItemTypeSuppInvoice);
 			Add("Supplier credit note", OpenItemTypeEnum.OpenItemTypeSuppCreditNote);
+			Add("Customer invoice", OpenItemTypeEnum.RECEIVABLE_INVOICE);
+			Add("Customer credit note", OpenItemTypeEnum.RECEIVABLE_CREDIT_NOTE);
 		}
 	}
 }
