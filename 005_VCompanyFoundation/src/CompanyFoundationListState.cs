@@ -117,6 +117,12 @@ namespace VCompanyFoundation
 			mGrid.SetCellValue(13, mPos, company.GetPCompanyRoot().GetIsSuperordinatedForConsolidation());
 		}
 
+		/// <summary>No cell of the lists takes input: nothing reads them back, the company is edited on its detail page.</summary>
+		public override bool GridIsCellEditable(int col, int row)
+		{
+			return false;
+		}
+
 		/// <summary>A new company: valid from the first of January of this year (the detail page fills it).</summary>
 		public override CCompanyFoundation CreateImpl()
 		{

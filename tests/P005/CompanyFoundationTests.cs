@@ -47,6 +47,16 @@ namespace Tests.P005
 			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
 		}
 
+		/// <summary>Clicks a list cell and presses F2 on it, as the user starts typing there: no editor opens, Save has nothing to run.</summary>
+		private void AssertTakesNoInput(DataGridView grid, int col, int row)
+		{
+			ClickCell(grid, col, row);
+			if (!grid.IsCurrentCellInEditMode)
+				PressKey(grid, System.Windows.Forms.Keys.F2);
+			Assert.False(grid.IsCurrentCellInEditMode, "the list cell takes input");
+			Assert.False(mHost.RunAction("SaveAction"));
+		}
+
 		[Fact]
 		public void ListsCompaniesByFilter()
 		{
@@ -68,7 +78,8 @@ namespace Tests.P005
 		[Fact]
 		public void ShowsCurrentValuesAndCompleteHistory()
 		{
-			mForm.mCompanyFoundationListState.SetSelected(1);
+			// the lists take no typing: nothing would store it (the company is edited on its detail page)
+			AssertTakesNoInput(mForm.VCompanyFoundationListFrame1.Grid, 8, 1);
 			mForm.VCompanyFoundationListFrame1.HistoryAction.DoExecute();
 			Assert.Same(mForm.mCompanyFoundationHistoryListState, Current());
 			Assert.Equal("Nordwind Logistik", mForm.mCompanyFoundationHistoryListState.GetBoList().Single().GetCompanyFoundation().GetFoundation().GetShortDescription());
@@ -78,6 +89,7 @@ namespace Tests.P005
 			Assert.Same(mForm.mCompanyFoundationEffectiveListState, Current());
 			Assert.Equal(new[] { "CF-2X", "CF-2A" }, mForm.mCompanyFoundationEffectiveListState.GetBoList().Select(c => c.GetStoreOid()));
 			Assert.Equal(new VDate(new DateTime(2024, 12, 1)), mForm.EVCompanyFoundationListFrame.Grid.GetCellValueAsVDate(2, 0));
+			AssertTakesNoInput(mForm.EVCompanyFoundationListFrame.Grid, 8, 0);
 		}
 
 		[Fact]
