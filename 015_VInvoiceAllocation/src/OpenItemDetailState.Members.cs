@@ -58,6 +58,9 @@ namespace VInvoiceAllocation
 				mFrame.LastDunningDateVDateField.SetDate(mBo.GetLastDunningDate());
 				FillCurrentStatus(mBo);
 				bool customer = account != null && account.IsCustomer();
+				// Only the item's own side is shown: the other side's block is stored nowhere for it.
+				mFrame.ReceivableSpecificPanel.Visible = customer;
+				mFrame.PayableSpecificPanel.Visible = !customer;
 				if (customer)
 				{
 					mFrame.TypeOfPaymentComboBox.SelectedIndex = Math.Max(0, mPACustomerPaymentTypeStringList.GetIndex(mBo.GetPaymentType()));

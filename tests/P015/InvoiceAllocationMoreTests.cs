@@ -259,6 +259,9 @@ namespace Tests.P015
 			TestHost.Pump();
 			Assert.Equal("RST-5002 Customer invoice 10.12.2026 DD mandate K5C-88", page.ReferenceEdit.Text + " " + page.TransactionTypeComboBox.Text + " "
 				+ page.WithholdDirectDebitToDateDateField.Text + " " + page.DetailForDirectDebitEdit.Text);
+			// a customer's item shows no supplier block (forced mark, withhold payment date, details for payment)
+			Assert.Equal("True False False False", page.DetailForDirectDebitEdit.Visible + " " + page.ForcedCheckBox.Visible + " "
+				+ page.WithholdPaymentDateField.Visible + " " + page.DetailsForPaymentEdit.Visible);
 			TestHost.TypeText(page.DetailForDirectDebitEdit, "DD mandate K5C-89");
 			mHost.RunAction("SaveAction");
 			OpenItem saved = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5002");
