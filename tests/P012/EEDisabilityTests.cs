@@ -221,6 +221,11 @@ namespace Tests.P012
 			mAnswer = DialogResult.Cancel;
 			mHost.RunAction("DetailAction");
 			Assert.Same(list, Current());
+			// so does a history list (the current values), which went there unasked
+			Assert.True(mForm.VEEDisabilityListFrame1.HistoryAction.Enabled);
+			mForm.VEEDisabilityListFrame1.HistoryAction.DoExecute();
+			Assert.Same(list, Current());
+			Assert.Equal("SB-4242", mForm.VEEDisabilityListFrame1.Grid.GetCellValueAsString(6, 0));
 			mHost.RunAction("SaveAction");
 			EEDisability stored = Stored("PD-1").Single();
 			Assert.Equal("SB-4242", stored.GetHistory().GetIdCardNumber());

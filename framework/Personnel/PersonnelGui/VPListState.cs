@@ -101,10 +101,12 @@ namespace PersonnelGui
 				ShowList(StateNavigation.EFFECTIVE_STATE, form.GetDestinationTimePoint());
 		}
 
+		/// <summary>Shows a history list of the selected record: a changed row is asked about first, as on a row change
+		/// (Yes saves, No drops the edit, Cancel stays on the list); the selection is checked after it, as No drops a new row.</summary>
 		private void ShowList(int navigation, VDate day)
 		{
 			VPListState<T> list = GetState(navigation) as VPListState<T>;
-			if (list == null || !IsValid())
+			if (list == null || !CheckChanges() || !IsValid())
 				return;
 			list.mEffectiveDate = day;
 			list.ClearBos();
