@@ -213,10 +213,8 @@ namespace Tests.P012
 			EEDisabilityListState list = mForm.mEEDisabilityListState;
 			Assert.True(list.GridIsCellEditable(6, 0));
 			Assert.False(list.GridIsCellEditable(7, 0));
-			list.SetSelected(1);
-			list.SetSelected(0);
-			mForm.VEEDisabilityListFrame1.Grid.SetCellValue(6, 0, "SB-4242");
-			list.EnableSave();
+			TestHost.EditCell(mForm.VEEDisabilityListFrame1.Grid, 6, 0, "SB-4242");
+			Assert.True(mHost.GetMainForm().GetSharedAction("SaveAction").Enabled);
 			// Detail from the changed row asks first; Cancel stays on the list with the edit
 			mAnswer = DialogResult.Cancel;
 			mHost.RunAction("DetailAction");
