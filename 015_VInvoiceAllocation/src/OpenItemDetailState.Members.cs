@@ -74,8 +74,7 @@ namespace VInvoiceAllocation
 					mFrame.WithholdPaymentDateField.SetDate(mBo.GetWithholdToDate());
 					mFrame.DetailsForPaymentEdit.Text = (string)mBo.GetDetails();
 				}
-				if (mBo.HasCustomerSpecificData() && mBo.GetCustomerSpecificData().WithholdReminderToDate != DateTime.MinValue)
-					mFrame.WithholdReminderToDateDateField.SetDate(mBo.GetCustomerSpecificData().WithholdReminderToDate);
+				mFrame.WithholdReminderToDateDateField.SetDate(mBo.HasCustomerSpecificData() ? mBo.GetCustomerSpecificData().WithholdReminderToDate : DateTime.MinValue);
 				if (mBo.HasOneOffAddress())
 					mFrame.VCustSuppAddressPanel1.SetPersonalAccountAddress(mBo.GetOneOffAddress());
 				else if (account != null)
@@ -84,8 +83,7 @@ namespace VInvoiceAllocation
 				mFrame.DeliveryAddressPanel.SetPostalAddress(delivery.PostalAddress);
 				mFrame.DeliveryEcTaxNumberEdit.Text = delivery.DeliveryEcTaxNumber;
 				mFrame.AnalysisFilterPanel1.SetAnalysisCodesStringList(mBo.GetAnalysisCodes());
-				if (mBo.HasBankAccount())
-					FillBankData(mBo.GetBankAccount());
+				FillBankData(mBo.GetBankAccount());
 				mCostunit = string.IsNullOrEmpty(mBo.GetCostUnitOid()) ? null : BasicCostingWrapper.CostUnitShort.GetCostUnitShort(mBo.GetCostUnitOid());
 				FillCostunit();
 			}

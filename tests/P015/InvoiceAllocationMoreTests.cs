@@ -263,9 +263,16 @@ namespace Tests.P015
 			Assert.Equal("True False False False", page.DetailForDirectDebitEdit.Visible + " " + page.ForcedCheckBox.Visible + " "
 				+ page.WithholdPaymentDateField.Visible + " " + page.DetailsForPaymentEdit.Visible);
 			TestHost.TypeText(page.DetailForDirectDebitEdit, "DD mandate K5C-89");
+			TestHost.TypeText(page.WithholdReminderToDateDateField, "20.12.2026");
 			mHost.RunAction("SaveAction");
 			OpenItem saved = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5002");
 			Assert.Equal("2026-12-10 DD mandate K5C-89", saved.GetWithholdToDate().ToIdl() + " " + saved.GetDetails());
+			// the next item's page shows its own reminder date (none), not the remainder's
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			TestHost.ClickCell(items.Grid, 0, 0);
+			Assert.True(items.DetailAction.DoExecute());
+			Assert.Equal("AR-5001 ", page.ReferenceEdit.Text + " " + page.WithholdReminderToDateDateField.Text);
 		}
 
 		[Fact]
