@@ -257,11 +257,12 @@ namespace Tests.P005
 		{
 			mHost.RunAction("DetailAction");
 			TVCompanyFoundationContactListFrame contacts = mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationContactListFrame1;
+			mForm.VCompanyFoundationDetailFrame1.PageControl1.SelectedIndex = 3;
+			Pump();
 			contacts.NewAction.DoExecute();
-			contacts.Grid.SetCellValue(0, 1, "Herr");
-			contacts.Grid.SetCellValue(1, 1, "Jan Ohm");
-			contacts.Grid.SetCellValue(9, 1, "Finanzbuchhaltung");
-			mForm.mCompanyFoundationContactListState.EnableSave();
+			EditCell(contacts.Grid, 0, 1, "Herr");
+			EditCell(contacts.Grid, 1, 1, "Jan Ohm");
+			EditCell(contacts.Grid, 9, 1, "Finanzbuchhaltung");
 			mHost.RunAction("SaveAction");
 			CompanyContact added = CCompanyFoundation.GetObjectFromObjectId("PC-1", VDate.MAXDATE, VDate.Today()).GetContacts().Last();
 			Assert.Equal("Jan Ohm", added.GetContact().GetContactPerson());
@@ -271,16 +272,13 @@ namespace Tests.P005
 		[Fact]
 		public void AssignsACompanyByItsKey()
 		{
-			mForm.mCompanyFoundationListState.SetSelected(1);
+			ClickCell(mForm.VCompanyFoundationListFrame1.Grid, 0, 1);
 			mHost.RunAction("DetailAction");
-			CompanyFoundationAttributiveCompanyListState list = mForm.mCompanyFoundationAttributiveCompanyListState;
+			mForm.VCompanyFoundationDetailFrame1.PageControl1.SelectedIndex = 4;
+			Pump();
 			mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.NewAction.DoExecute();
-			mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.Grid.EditorMode = false;
-			string key = "1000";
-			list.GridDetailInvoked(0, 0, ref key, false);
-			mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.Grid.SetCellValue(0, 0, key);
+			EditCell(mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.Grid, 0, 0, "1000");
 			Assert.Equal("Nordwind Handels GmbH", mForm.VCompanyFoundationDetailFrame1.VCompanyFoundationAttributiveCompanyListFrame1.Grid.GetCellValueAsString(2, 0));
-			list.EnableSave();
 			mHost.RunAction("SaveAction");
 			Assert.Equal("PC-1", CCompanyFoundation.GetObjectFromObjectId("PC-2", VDate.MAXDATE, VDate.Today()).GetAttributiveCompanys().Single().GetOidAttributiveCompany());
 		}
