@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseWrapper;
@@ -7,7 +8,8 @@ namespace VarCom10
 {
 	/// <summary>
 	/// A date field (dd.MM.yyyy; ddMMyyyy digits are taken too); a required one shows RequiredColor while
-	/// empty. IsChanged tells whether the user changed it since it was last set.
+	/// empty. IsChanged tells whether the user changed it since it was last set. It refuses to be left with text
+	/// that is no date (see OnValidating).
 	/// </summary>
 	public class TVDateField : TextBox
 	{
@@ -15,12 +17,23 @@ namespace VarCom10
 		private Color mRequiredColor = RequiredField.DefaultColor;
 		private bool mChanged;
 		private bool mSetting;
+		private string mSetText = "";
+
+		/// <summary>The message shown when the field is left with text that is no date ({0}: the text).</summary>
+		public const string NoDateText = "\"{0}\" is no date. Please enter a date as dd.mm.yyyy.";
+
+		/// <summary>The message shown when a field that must keep its date is left emptied.</summary>
+		public const string EmptyDateText = "Please enter a date.";
 
 		public TVDateField()
 		{
 			VEmptyDateAllowed = true;
 		}
 
+		/// <summary>
+		/// Whether the user may empty the field. Where it is false, a date the field was given (SetDate) may not be
+		/// emptied; a field given none (a new record) may still be passed by empty.
+		/// </summary>
 		public bool VEmptyDateAllowed { get; set; }
 
 		public bool Required
@@ -35,7 +48,7 @@ namespace VarCom10
 			set { mRequiredColor = value; ShowRequired(); }
 		}
 
-		/// <summary>The date shown (empty VDate when the field is empty or holds no date).</summary>
+		/// <summary>The date shown (empty VDate when the field is empty or, while the user is in it, holds no date).</summary>
 		public VDate GetVDate()
 		{
 			return VGrid.ValueToVDate(Text);
@@ -86,6 +99,7 @@ namespace VarCom10
 			{
 				Text = text;
 				mChanged = false;
+				mSetText = text;
 			}
 			finally
 			{
@@ -101,9 +115,53 @@ namespace VarCom10
 			base.OnTextChanged(e);
 		}
 
-		/// <summary>On leaving, a typed date is shown in the date format.</summary>
+		/// <summary>
+		/// Why the field may not be left: its text is no date, or it was emptied of the date it was given where
+		/// VEmptyDateAllowed is false; null when it may be left (a read-only or disabled one always may).
+		/// </summary>
+		private string GetRefusal()
+		{
+			string text = Text.Trim();
+			if (ReadOnly || !Enabled || (text.Length == 0 && (VEmptyDateAllowed || mSetText.Length == 0)))
+				return null;
+			if (text.Length == 0)
+				return EmptyDateText;
+			return GetVDate().IsEmpty() ? string.Format(NoDateText, text) : null;
+		}
+
+		/// <summary>
+		/// Where the field refuses to be left, shows again what it was last given (SetDate), dropping what the user
+		/// typed; answers whether it did.
+		/// </summary>
+		public bool DropRefusedText()
+		{
+			if (GetRefusal() == null)
+				return false;
+			SetText(mSetText);
+			return true;
+		}
+
+		/// <summary>
+		/// On entering, the form's Cancel button is made to cause no validation, so it still leaves a dialog while
+		/// the field refuses to be left.
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			Form form = FindForm();
+			Control cancel = form != null ? form.CancelButton as Control : null;
+			if (cancel != null)
+				cancel.CausesValidation = false;
+			base.OnEnter(e);
+		}
+
+		/// <summary>
+		/// On leaving, a typed date is shown in the date format. A field that refuses to be left (OnValidating)
+		/// raises no Leave, so no handler acts on its text.
+		/// </summary>
 		protected override void OnLeave(EventArgs e)
 		{
+			if (GetRefusal() != null)
+				return;
 			VDate date = GetVDate();
 			if (!date.IsEmpty())
 			{
@@ -116,6 +174,21 @@ namespace VarCom10
 				}
 			}
 			base.OnLeave(e);
+		}
+
+		/// <summary>
+		/// Left with text that is no date, or emptied where VEmptyDateAllowed is false, the field says so and the
+		/// user stays in it to mend it.
+		/// </summary>
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			string refusal = GetRefusal();
+			if (refusal != null)
+			{
+				TVMessageDialog.MessageDlg(refusal, MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+				e.Cancel = true;
+			}
+			base.OnValidating(e);
 		}
 
 		private void ShowRequired()

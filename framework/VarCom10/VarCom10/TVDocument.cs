@@ -136,12 +136,14 @@ namespace VarCom10
 		}
 
 		/// <summary>
-		/// Runs one of the main window's shared actions (by its ID) on the view's controller.
+		/// Runs one of the main window's shared actions (by its ID) on the view's controller. Its tool button takes
+		/// no focus, so the view's fields are validated first: a field that refuses to be left (TVDateField) says
+		/// so and the action doesn't run.
 		/// </summary>
 		public virtual void ExecuteSharedAction(string actionId)
 		{
 			VDocumentController controller = GetDocumentController();
-			if (controller == null)
+			if (controller == null || !ValidateChildren())
 				return;
 			switch (actionId)
 			{
@@ -180,6 +182,18 @@ namespace VarCom10
 					break;
 			}
 			UpdateVActions();
+		}
+
+		/// <summary>
+		/// The view can be closed while its focused field refuses to be left: the field says so (when the closing
+		/// validated it, it has), drops the refused text, and the view's own closing asks about its changes as before.
+		/// </summary>
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			TVDateField field = FocusedControl() as TVDateField;
+			if (field != null && (e.Cancel || !ValidateChildren()) && field.DropRefusedText())
+				e.Cancel = false;
+			base.OnFormClosing(e);
 		}
 
 		#region Enabling the shared actions
