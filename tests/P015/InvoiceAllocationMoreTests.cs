@@ -234,7 +234,7 @@ namespace Tests.P015
 		}
 
 		[Fact]
-		public void ACustomerRemaindersOpenItemPageShowsAndKeepsWhatTheItemHolds()
+		public void ACustomerItemsOpenItemPageShowsAndKeepsWhatTheItemHolds()
 		{
 			TVForeignCurrencyOIListFrame items = OpenK2000Items();
 			TestHost.EditCell(items.Grid, 16, 1);
@@ -263,6 +263,26 @@ namespace Tests.P015
 			mHost.RunAction("SaveAction");
 			OpenItem saved = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5002");
 			Assert.Equal("2026-12-10 DD mandate K5C-89", saved.GetWithholdToDate().ToIdl() + " " + saved.GetDetails());
+			// the seed's advance receipt invoice AZ-5003 shows its type; a seed invoice (AR-5001, of type INVOICE, that the
+			// page knows as eValue_Invoice) keeps its withhold-direct-debit date and details as well
+			mForm.Close();
+			items = OpenK2000Items();
+			TestHost.ClickCell(items.Grid, 0, Enumerable.Range(0, items.Grid.GetRowCount()).First(r => items.Grid.GetCellValueAsString(0, r) == "AZ-5003"));
+			Assert.True(items.DetailAction.DoExecute());
+			page = mForm.OpenItemDetailPanel1;
+			Assert.Equal("Advance receipt invoice", page.TransactionTypeComboBox.Text);
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			TestHost.ClickCell(items.Grid, 0, Enumerable.Range(0, items.Grid.GetRowCount()).First(r => items.Grid.GetCellValueAsString(0, r) == "AR-5001"));
+			Assert.True(items.DetailAction.DoExecute());
+			page.PageControl1.SelectedTab = page.OptionsTabSheet;
+			TestHost.Pump();
+			TestHost.TypeText(page.WithholdDirectDebitToDateDateField, "15.01.2027");
+			TestHost.TypeText(page.DetailForDirectDebitEdit, "Disputed, hold");
+			mHost.RunAction("SaveAction");
+			Assert.Equal("15.01.2027 Disputed, hold", page.WithholdDirectDebitToDateDateField.Text + " " + page.DetailForDirectDebitEdit.Text);
+			saved = ObjectStore.Get<OpenItem>("OI-K2000-1");
+			Assert.Equal("2027-01-15 Disputed, hold", saved.GetWithholdToDate().ToIdl() + " " + saved.GetDetails());
 		}
 
 		[Fact]

@@ -8,7 +8,15 @@ namespace NomledgerWrapper
 	public enum OpenItemTypeEnum
 	{
 		INVOICE,
+		/// <summary>
+		/// The customer invoice under the name that 015's open-item page uses: the same value. Each such second name
+		/// stands right after its first one, so the names stay in order of value and Mono's Enum.ToString, by which the
+		/// store writes an enum, answers INVOICE and CREDIT_NOTE as the seed and the stores hold them.
+		/// </summary>
+		eValue_Invoice = INVOICE,
 		CREDIT_NOTE,
+		/// <summary>The customer credit note under the name that 015's open-item page uses: the same value.</summary>
+		eValue_CreditNote = CREDIT_NOTE,
 		DEBET_OPEN_ITEM,
 		CREDIT_OPEN_ITEM,
 		OIT_DEBIT,
@@ -52,8 +60,6 @@ namespace NomledgerWrapper
 		INVOICE_TYPE_INVOICE_OUTGOING_DEDUCTIBLE_SALARY,
 		INVOICE_TYPE_MUNICIPAL_BUSINESS_TAX,
 		INVOICE_TYPE_TAX_ADVANCE,
-		eValue_Invoice,
-		eValue_CreditNote,
 		eValue_Payment,
 		eValue_Receipt,
 		eValue_IntraVatInvoice,

@@ -25,6 +25,9 @@ namespace VPersonalAccStringLists
 			Add("Supplier credit note", OpenItemTypeEnum.OpenItemTypeSuppCreditNote);
 			Add("Customer invoice", OpenItemTypeEnum.RECEIVABLE_INVOICE);
 			Add("Customer credit note", OpenItemTypeEnum.RECEIVABLE_CREDIT_NOTE);
+			Add("Advance receipt invoice", OpenItemTypeEnum.ADVANCE_RECEIPT_INVOICE);
+			Add("Outgoing invoice", OpenItemTypeEnum.INVOICE_TYPE_INVOICE_OUTGOING);
+			Add("Incoming invoice", OpenItemTypeEnum.INVOICE_TYPE_INVOICE_INCOMING);
 		}
 	}
 }
