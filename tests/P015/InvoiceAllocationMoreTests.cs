@@ -234,7 +234,7 @@ namespace Tests.P015
 		}
 
 		[Fact]
-		public void ACustomerRemaindersOpenItemPageShowsAndKeepsWhatTheItemHolds()
+		public void ACustomerItemsOpenItemPageShowsAndKeepsWhatTheItemHolds()
 		{
 			TVForeignCurrencyOIListFrame items = OpenK2000Items();
 			TestHost.EditCell(items.Grid, 16, 1);
@@ -267,12 +267,25 @@ namespace Tests.P015
 			mHost.RunAction("SaveAction");
 			OpenItem saved = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5002");
 			Assert.Equal("2026-12-10 DD mandate K5C-89", saved.GetWithholdToDate().ToIdl() + " " + saved.GetDetails());
-			// the next item's page shows its own reminder date (none), not the remainder's
+			// the next item's page shows its own reminder date (none), not the remainder's; a seed invoice (AR-5001, of
+			// type INVOICE, that the page knows as eValue_Invoice) keeps its withhold-direct-debit date and details
 			mHost.RunAction("BackAction");
 			Assert.True(mForm.OldOpAction.DoExecute());
 			TestHost.ClickCell(items.Grid, 0, 0);
 			Assert.True(items.DetailAction.DoExecute());
 			Assert.Equal("AR-5001 ", page.ReferenceEdit.Text + " " + page.WithholdReminderToDateDateField.Text);
+			TestHost.TypeText(page.WithholdDirectDebitToDateDateField, "15.01.2027");
+			TestHost.TypeText(page.DetailForDirectDebitEdit, "Disputed, hold");
+			mHost.RunAction("SaveAction");
+			Assert.Equal("15.01.2027 Disputed, hold", page.WithholdDirectDebitToDateDateField.Text + " " + page.DetailForDirectDebitEdit.Text);
+			saved = ObjectStore.Get<OpenItem>("OI-K2000-1");
+			Assert.Equal("2027-01-15 Disputed, hold", saved.GetWithholdToDate().ToIdl() + " " + saved.GetDetails());
+			// the seed's advance receipt invoice AZ-5003 shows its type
+			mHost.RunAction("BackAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			TestHost.ClickCell(items.Grid, 0, 2);
+			Assert.True(items.DetailAction.DoExecute());
+			Assert.Equal("AZ-5003 Advance receipt invoice", page.ReferenceEdit.Text + " " + page.TransactionTypeComboBox.Text);
 		}
 
 		[Fact]
