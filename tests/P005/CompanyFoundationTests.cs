@@ -325,5 +325,25 @@ namespace Tests.P005
 			mForm.EmployeeCheckUpAction.DoExecute();
 			Assert.Contains("Mitarbeiter geprüft", mHost.GetMessages().Last());
 		}
+
+		/// <summary>
+		/// A wrong date refuses a click into another date field once (Mono validates twice for one click), so the
+		/// first close of the view tells of the date, drops it and asks about the changes.
+		/// </summary>
+		[Fact]
+		public void ClosesWithAWrongDateThatRefusedAClickIntoAnotherDateField()
+		{
+			mHost.RunAction("DetailAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.PageControl1.SelectedIndex = 2;
+			Pump();
+			TypeText(frame.InsolventlyFromVDateField, "31.02.2027");
+			Click(frame.InsolventlyUntilVDateField);
+			mForm.Close();
+			Pump();
+			Assert.True(mForm.IsDisposed);
+			string refused = string.Format(TVDateField.NoDateText, "31.02.2027");
+			Assert.Equal(new[] { refused, refused, TVMessageDialog.SaveChangesText }, mHost.GetMessages());
+		}
 	}
 }

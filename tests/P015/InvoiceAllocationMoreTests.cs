@@ -307,12 +307,13 @@ namespace Tests.P015
 			TestHost.EditCell(items.Grid, 16, 1);
 			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
 			TVRemainderOpenItemDetailPanel remainder = mForm.RemainderOpenItemDetailPanel_1;
-			TestHost.TypeText(remainder.DocumentDateDateField, "");
-			Tab(remainder.DocumentDateDateField);
+			TestHost.TypeText(remainder.ValueDateDateField, "");
+			Tab(remainder.ValueDateDateField);
 			Assert.Equal(new[] { TVDateField.EmptyDateText }, mHost.GetMessages());
-			Assert.True(remainder.DocumentDateDateField.Focused);
-			TestHost.TypeText(remainder.DocumentDateDateField, "15.02.2026");
-			Tab(remainder.DocumentDateDateField);
+			Assert.True(remainder.ValueDateDateField.Focused);
+			TestHost.TypeText(remainder.ValueDateDateField, "15.02.2026");
+			Tab(remainder.ValueDateDateField);
+			Assert.Single(mHost.GetMessages());
 			TestHost.TypeText(remainder.ReferenceEdit, "RST-5005");
 			remainder.PageControl1.SelectedTab = remainder.TermsTabSheet;
 			TestHost.Pump();
@@ -350,6 +351,30 @@ namespace Tests.P015
 			Assert.Equal(new[] { string.Format(TVDateField.NoDateText, "30.02.2027"), TVMessageDialog.SaveChangesText }, mHost.GetMessages().Skip(2));
 			stored = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5005");
 			Assert.Equal("2027-02-28", stored.GetWithholdToDate().ToIdl());
+		}
+
+		/// <summary>
+		/// 007's cost-unit dialog, opened by "..." on a K2000 item's page, is left by its Cancel button (not the
+		/// form's own, but in a panel of its own) while its date field holds text that is no date, with no message.
+		/// </summary>
+		[Fact]
+		public void TheCostUnitDialogsCancelLeavesItWithTextThatIsNoDate()
+		{
+			TVForeignCurrencyOIListFrame items = OpenK2000Items();
+			TestHost.ClickCell(items.Grid, 0, 1);
+			Assert.True(items.DetailAction.DoExecute());
+			DialogResult result = DialogResult.None;
+			TestHost.WhenShown<CostingEditDialogs.TVTinyCUForm>(dialog =>
+			{
+				TestHost.Click(dialog.WithValidCheckBox);
+				TestHost.TypeText(dialog.ValidFromDateField, "31.02.2027");
+				TestHost.Click(dialog.Cancel_Button);
+				result = dialog.DialogResult;
+				dialog.DialogResult = DialogResult.Cancel;
+			});
+			mForm.OpenItemDetailPanel1.ConstructionProjectCostUnitVEditPanel.PerformButtonClick();
+			Assert.Equal(DialogResult.Cancel, result);
+			Assert.Empty(mHost.GetMessages());
 		}
 
 		[Fact]

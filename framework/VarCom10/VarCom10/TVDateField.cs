@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using BaseWrapper;
 
@@ -18,6 +19,14 @@ namespace VarCom10
 		private bool mChanged;
 		private bool mSetting;
 		private string mSetText = "";
+		private bool mRefused;
+
+		/// <summary>
+		/// Mono's ContainerControl, when a field refuses the focus to a control of another container, keeps the
+		/// refusing field as that container's active control, which the container doesn't hold: the focus coming to it
+		/// later fails ("Cannot activate invisible or disabled control"). After a refusal it is cleared (KeepFocus).
+		/// </summary>
+		private static readonly FieldInfo ActiveControlField = typeof(ContainerControl).GetField("active_control", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		/// <summary>The message shown when the field is left with text that is no date ({0}: the text).</summary>
 		public const string NoDateText = "\"{0}\" is no date. Please enter a date as dd.mm.yyyy.";
@@ -142,16 +151,30 @@ namespace VarCom10
 		}
 
 		/// <summary>
-		/// On entering, the form's Cancel button is made to cause no validation, so it still leaves a dialog while
-		/// the field refuses to be left.
+		/// On entering, the buttons that cancel the dialog (the form's Cancel button and any button whose DialogResult
+		/// is Cancel), with the panels that hold them apart from this field, are made to cause no validation, so they
+		/// still leave a dialog while the field refuses to be left.
 		/// </summary>
 		protected override void OnEnter(EventArgs e)
 		{
 			Form form = FindForm();
-			Control cancel = form != null ? form.CancelButton as Control : null;
-			if (cancel != null)
-				cancel.CausesValidation = false;
+			if (form != null)
+				ExemptCancelButtons(form, form);
 			base.OnEnter(e);
+		}
+
+		private void ExemptCancelButtons(Form form, Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				IButtonControl button = control as IButtonControl;
+				if (button != null && (button == form.CancelButton || button.DialogResult == DialogResult.Cancel))
+				{
+					for (Control holder = control; holder != form && !holder.Contains(this); holder = holder.Parent)
+						holder.CausesValidation = false;
+				}
+				ExemptCancelButtons(form, control);
+			}
 		}
 
 		/// <summary>
@@ -178,17 +201,49 @@ namespace VarCom10
 
 		/// <summary>
 		/// Left with text that is no date, or emptied where VEmptyDateAllowed is false, the field says so and the
-		/// user stays in it to mend it.
+		/// user stays in it to mend it. Mono validates twice for one click into a text box or Tab into a panel (the
+		/// focus, then the selection): the second time the field refuses without saying so again.
 		/// </summary>
 		protected override void OnValidating(CancelEventArgs e)
 		{
 			string refusal = GetRefusal();
 			if (refusal != null)
 			{
-				TVMessageDialog.MessageDlg(refusal, MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+				if (!mRefused)
+				{
+					mRefused = true;
+					TVMessageDialog.MessageDlg(refusal, MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+					BeginInvoke((MethodInvoker)KeepFocus);
+				}
 				e.Cancel = true;
 			}
 			base.OnValidating(e);
+		}
+
+		/// <summary>
+		/// After a refusal, when the focus change has ended, the field is its container's active control again and no
+		/// container keeps it as its active control without holding it, so the mended field is left as any other.
+		/// </summary>
+		private void KeepFocus()
+		{
+			mRefused = false;
+			Form form = FindForm();
+			if (IsDisposed || form == null || ActiveControlField == null)
+				return;
+			if (Focused)
+				Select();
+			ClearForeignActiveControls(form);
+		}
+
+		private static void ClearForeignActiveControls(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				ContainerControl container = control as ContainerControl;
+				if (container != null && container.ActiveControl != null && !container.Contains(container.ActiveControl))
+					ActiveControlField.SetValue(container, null);
+				ClearForeignActiveControls(control);
+			}
 		}
 
 		private void ShowRequired()
