@@ -233,7 +233,19 @@ namespace Tests.P001
 		[Fact]
 		public void SearchesPostingsByFilterAndReversesOne()
 		{
-			mForm.SearchAction.DoExecute();
+			// Extras > Search is refused while the document date holds no date (it says so once), and runs once mended
+			TestHost.TypeText(Page().DocumentDateField, "abc");
+			ToolStripMenuItem extras = (ToolStripMenuItem)mHost.GetMainForm().MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "E&xtras");
+			ToolStripItem search = extras.DropDownItems.Cast<ToolStripItem>().Single(i => i.Name == "Search1");
+			Assert.True(search.Available && search.Enabled);
+			search.PerformClick();
+			TestHost.Pump();
+			Assert.Equal(string.Format(TVDateField.NoDateText, "abc"), mMessages.Single());
+			Assert.Same(mForm.mNominalLedgerTransactionDetailState, Controller().GetCurrentState());
+			TestHost.TypeText(Page().DocumentDateField, "");
+			search.PerformClick();
+			TestHost.Pump();
+			Assert.Single(mMessages);
 			Assert.Same(Search(), Controller().GetCurrentState());
 			Assert.Empty(Search().GetBoList());
 			mForm.VTransactionSearchListFrame1.FromTransactionDateDateField.Text = "2026-02-01";

@@ -138,9 +138,44 @@ namespace Burkovsky.Controls
 			mClients.Remove(client);
 		}
 
+		/// <summary>
+		/// A bound component was clicked. A menu item or tool button takes no focus, so the fields of the form it
+		/// sits on are validated first, as TVDocument.ExecuteSharedAction does for the main window's shared
+		/// actions: while a field refuses to be left (TVDateField), it says so and the action doesn't run.
+		/// </summary>
 		internal void ClientClicked(object sender, EventArgs e)
 		{
+			Form form = mEnabled ? FindClientForm(sender) : null;
+			if (form != null && !form.ValidateChildren())
+				return;
 			DoExecute();
+		}
+
+		/// <summary>
+		/// The form whose fields a click on the component validates: the one it sits on (a menu or drop-down item's
+		/// through its owner items and tool strip, a context menu's through the control it was opened on); for an
+		/// item merged into the main window's menu, the active view. Null for the main window's own actions, which
+		/// validate the active view themselves, and for a button that causes no validation.
+		/// </summary>
+		private Form FindClientForm(object client)
+		{
+			Form owner = ActionList != null ? ActionList.FindForm() : null;
+			if (owner != null && owner.IsMdiContainer)
+				return null;
+			Control control = client as Control;
+			if (control != null && !control.CausesValidation)
+				return null;
+			ToolStripItem item = client as ToolStripItem;
+			while (item != null)
+			{
+				ToolStrip strip = item.Owner;
+				ToolStripDropDown dropDown = strip as ToolStripDropDown;
+				item = dropDown != null ? dropDown.OwnerItem : null;
+				if (item == null)
+					control = dropDown is ContextMenuStrip ? ((ContextMenuStrip)dropDown).SourceControl : strip;
+			}
+			Form form = control != null ? control.FindForm() : null;
+			return form != null && form.IsMdiContainer ? form.ActiveMdiChild : form;
 		}
 
 		private void Update()
