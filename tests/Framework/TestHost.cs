@@ -22,6 +22,7 @@ namespace Tests.Framework
 		private readonly TMainForm mMainForm;
 		private readonly List<string> mMessages = new List<string>();
 		private DialogResult mAnswer = DialogResult.Yes;
+		private bool mInABox;
 
 		public TestHost()
 		{
@@ -80,9 +81,30 @@ namespace Tests.Framework
 			mAnswer = answer;
 		}
 
+		/// <summary>The next message with only OK shows in a real message box, which takes the focus, and OK is clicked there.</summary>
+		public void ShowNextMessageInABox()
+		{
+			mInABox = true;
+		}
+
 		private DialogResult Respond(string text, MessageBoxButtons buttons)
 		{
 			mMessages.Add(text);
+			if (mInABox && buttons == MessageBoxButtons.OK)
+			{
+				mInABox = false;
+				var timer = new Timer { Interval = 50 };
+				timer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+					if (box == null)
+						return;
+					timer.Stop();
+					box.Controls.OfType<Button>().Single().PerformClick();
+				};
+				timer.Start();
+				MessageBox.Show(Application.OpenForms[0], text);
+			}
 			return buttons == MessageBoxButtons.OK ? DialogResult.OK : mAnswer;
 		}
 
@@ -149,6 +171,16 @@ namespace Tests.Framework
 			Send(control, 0x200, IntPtr.Zero, point);
 			Send(control, 0x201, (IntPtr)1, point);
 			Send(control, 0x202, IntPtr.Zero, point);
+			Pump();
+		}
+
+		/// <summary>Clicks the header of a tab page with the mouse.</summary>
+		public static void ClickTab(TabControl tabs, TabPage page)
+		{
+			System.Drawing.Rectangle tab = tabs.GetTabRect(tabs.TabPages.IndexOf(page));
+			IntPtr point = (IntPtr)(((tab.Top + tab.Height / 2) << 16) | (tab.Left + tab.Width / 2));
+			Send(tabs, 0x201, (IntPtr)1, point);
+			Send(tabs, 0x202, IntPtr.Zero, point);
 			Pump();
 		}
 

@@ -308,12 +308,16 @@ namespace Tests.P015
 			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
 			TVRemainderOpenItemDetailPanel remainder = mForm.RemainderOpenItemDetailPanel_1;
 			TestHost.TypeText(remainder.ValueDateDateField, "");
+			mHost.ShowNextMessageInABox();
 			Tab(remainder.ValueDateDateField);
 			Assert.Equal(new[] { TVDateField.EmptyDateText }, mHost.GetMessages());
-			Assert.True(remainder.ValueDateDateField.Focused);
+			// the message box took the focus; once answered, a click on another page of the view is refused too
+			TestHost.ClickTab(remainder.PageControl1, remainder.TermsTabSheet);
+			Assert.Equal(new[] { TVDateField.EmptyDateText, TVDateField.EmptyDateText }, mHost.GetMessages());
+			Assert.Same(remainder.DetailTabSheet, remainder.PageControl1.SelectedTab);
 			TestHost.TypeText(remainder.ValueDateDateField, "15.02.2026");
 			Tab(remainder.ValueDateDateField);
-			Assert.Single(mHost.GetMessages());
+			Assert.Equal(2, mHost.GetMessages().Count);
 			TestHost.TypeText(remainder.ReferenceEdit, "RST-5005");
 			remainder.PageControl1.SelectedTab = remainder.TermsTabSheet;
 			TestHost.Pump();
@@ -343,12 +347,16 @@ namespace Tests.P015
 			stored = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5005");
 			Assert.Equal("2027-02-28", stored.GetWithholdToDate().ToIdl());
 			Assert.Equal(2, mHost.GetMessages().Count);
-			// the view still closes with such a text: the field drops it and Yes to the question keeps the stored date
+			// the view still closes with such a text, also from behind another view (File > Exit): the field drops it
+			// and Yes to the question keeps the stored date
 			TestHost.TypeText(page.WithholdDirectDebitToDateDateField, "30.02.2027");
-			mForm.Close();
+			mHost.OpenView<TVSupplierInvoiceAllocationForm>();
+			Assert.Equal(new[] { string.Format(TVDateField.NoDateText, "30.02.2027") }, mHost.GetMessages().Skip(2));
+			ToolStripMenuItem file = (ToolStripMenuItem)mHost.GetMainForm().MainMenuStrip.Items[0];
+			file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "E&xit").PerformClick();
 			TestHost.Pump();
 			Assert.True(mForm.IsDisposed);
-			Assert.Equal(new[] { string.Format(TVDateField.NoDateText, "30.02.2027"), TVMessageDialog.SaveChangesText }, mHost.GetMessages().Skip(2));
+			Assert.Equal(new[] { TVDateField.NoDateText, TVDateField.NoDateText, TVMessageDialog.SaveChangesText }.Select(t => string.Format(t, "30.02.2027")), mHost.GetMessages().Skip(2));
 			stored = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5005");
 			Assert.Equal("2027-02-28", stored.GetWithholdToDate().ToIdl());
 		}

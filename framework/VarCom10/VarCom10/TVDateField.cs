@@ -221,8 +221,10 @@ namespace VarCom10
 		}
 
 		/// <summary>
-		/// After a refusal, when the focus change has ended, the field is its container's active control again and no
-		/// container keeps it as its active control without holding it, so the mended field is left as any other.
+		/// After a refusal, when the focus change has ended, the field is selected again (the message box took the focus),
+		/// or, where the user went to another view, once its view is shown again: the refusing field is where the user
+		/// is, so a click elsewhere in its view is refused too. No container keeps it as its active control without
+		/// holding it, so the mended field is left as any other.
 		/// </summary>
 		private void KeepFocus()
 		{
@@ -230,9 +232,18 @@ namespace VarCom10
 			Form form = FindForm();
 			if (IsDisposed || form == null || ActiveControlField == null)
 				return;
-			if (Focused)
+			if (form.MdiParent == null || form.MdiParent.ActiveMdiChild == form)
 				Select();
+			else
+				form.Activated += SelectWhenShown;
 			ClearForeignActiveControls(form);
+		}
+
+		private void SelectWhenShown(object sender, EventArgs e)
+		{
+			((Form)sender).Activated -= SelectWhenShown;
+			if (!IsDisposed && GetRefusal() != null)
+				BeginInvoke((MethodInvoker)KeepFocus);
 		}
 
 		private static void ClearForeignActiveControls(Control parent)

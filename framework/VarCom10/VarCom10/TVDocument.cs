@@ -185,15 +185,28 @@ namespace VarCom10
 		}
 
 		/// <summary>
-		/// The view can be closed while its focused field refuses to be left: the field says so (when the closing
-		/// validated it, it has), drops the refused text, and the view's own closing asks about its changes as before.
+		/// The view can be closed while a field of it refuses to be left, focused or not: the field says so (when the
+		/// closing validated it, it has), drops the refused text, and the view's own closing asks about its changes as
+		/// before, so Yes never stores the refused text.
 		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
-			TVDateField field = FocusedControl() as TVDateField;
-			if (field != null && (e.Cancel || !ValidateChildren()) && field.DropRefusedText())
+			if ((e.Cancel || !ValidateChildren()) && DropRefusedTexts(this))
 				e.Cancel = false;
 			base.OnFormClosing(e);
+		}
+
+		/// <summary>Each date field within the control that refuses to be left drops its text; answers whether one did.</summary>
+		private static bool DropRefusedTexts(Control parent)
+		{
+			bool dropped = false;
+			foreach (Control control in parent.Controls)
+			{
+				TVDateField field = control as TVDateField;
+				dropped |= field != null && field.DropRefusedText();
+				dropped |= DropRefusedTexts(control);
+			}
+			return dropped;
 		}
 
 		#region Enabling the shared actions
