@@ -69,6 +69,7 @@ namespace VEEAbsentTime
 		/// <summary>Saves every filled line as a new absence; the saved lines are removed, the first refusal is shown.</summary>
 		public void FastSave()
 		{
+			mFrame.Grid.EndEdit();
 			VException lFirstError = null;
 			var lSaved = new List<DataGridViewRow>();
 			foreach (DataGridViewRow lRow in mFrame.Grid.Rows)

@@ -237,6 +237,33 @@ namespace Tests.P011
 			Assert.False(mList.IsChanged());
 			Assert.Equal("Unbezahlte Freistellung", PersonnelWrapper.AbsentTime.GetFullObjectFromObjectId(
 				Stored("PE-1004").Single(a => !a.GetRoot().GetIsDeleted()).GetRoot().GetOidAbsentTime(), VDate.Today(), VDate.Today()).GetHistory().GetShortDescrition());
+			// a valid-until typed and not left counts when Save is pressed: it is stored, and judged against valid-from
+			mFrame.VPageControl1.SelectedTab = mFrame.FastEntryTabSheet;
+			DataGridView grid = mFrame.VEEAbsentTimeFastListFrame1.Grid;
+			TestHost.EditCell(grid, 0, 0, "1001");
+			TestHost.EditCell(grid, 1, 0, "K");
+			TestHost.EditCell(grid, 2, 0, "01.12.2026");
+			TypeWithoutLeaving(grid, 3, 0, "06.12.2026");
+			Assert.True(mHost.RunAction("SaveAction"));
+			Assert.Equal(new VDate(new DateTime(2026, 12, 6)), Stored("PE-1001").Single(a => a.GetValidFrom() == new VDate(new DateTime(2026, 12, 1))).GetValidUntil());
+			TestHost.EditCell(grid, 0, 0, "1001");
+			TestHost.EditCell(grid, 1, 0, "K");
+			TestHost.EditCell(grid, 2, 0, "10.12.2026");
+			TestHost.EditCell(grid, 3, 0, "09.12.2026");
+			TypeWithoutLeaving(grid, 3, 0, "11.12.2026");
+			Assert.True(mHost.RunAction("SaveAction"));
+			Assert.DoesNotContain(mMessages, m => m.Contains("lies before"));
+			Assert.Equal(new VDate(new DateTime(2026, 12, 11)), Stored("PE-1001").Single(a => a.GetValidFrom() == new VDate(new DateTime(2026, 12, 10))).GetValidUntil());
+		}
+
+		/// <summary>Edits a cell as <see cref="TestHost.EditCell(DataGridView, int, int, string)"/> does, but leaves it in edit.</summary>
+		private static void TypeWithoutLeaving(DataGridView grid, int col, int row, string text)
+		{
+			TestHost.ClickCell(grid, col, row);
+			if (!grid.IsCurrentCellInEditMode)
+				TestHost.PressKey(grid, Keys.F2);
+			grid.EditingControl.Text = text;
+			Assert.True(grid.IsCurrentCellInEditMode);
 		}
 
 		[Fact]
