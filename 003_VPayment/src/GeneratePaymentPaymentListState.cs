@@ -265,13 +265,18 @@ namespace VPayment
 				mGrid.InvalidateRow(e.RowIndex);
 		}
 
-		/// <summary>Amounts with two decimals; stopped payments greyed.</summary>
+		/// <summary>Amounts with two decimals; a date that isn't there (DateTime.MinValue: no SEPA mandate, no validity) empty; stopped payments greyed.</summary>
 		public void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
 			if (e.RowIndex < 0 || mBos == null || e.RowIndex >= mBos.Count)
 				return;
 			if (e.ColumnIndex == 15 || e.ColumnIndex == 18)
 				e.CellStyle.Format = "N2";
+			if (Equals(e.Value, DateTime.MinValue))
+			{
+				e.Value = "";
+				e.FormattingApplied = true;
+			}
 			if (mBos[e.RowIndex].Stop)
 				e.CellStyle.ForeColor = System.Drawing.SystemColors.GrayText;
 		}

@@ -169,6 +169,7 @@ namespace Tests.P003
 			Assert.Equal(entries, protocolled());
 		}
 
+		/// <summary>The released bills run's proposal is opened and left; on its Bill Payables page, L3000 (whose bank address has no SEPA mandate) shows empty Sepa Mandate Date, Sepa Last Usage and Valid Until cells, and its Due Date in the column's format.</summary>
 		[Fact]
 		public void AReleasedBillsProposalIsOpenedAndLeft()
 		{
@@ -177,6 +178,9 @@ namespace Tests.P003
 			Release(form);
 			mHost.RunAction("DetailAction");
 			Assert.Same(form.mGeneratePaymentDetailState, form.GetDocumentController().GetCurrentState());
+			Open(form.VGeneratePaymentDetailFrame1.PaymentsTabSheet);
+			DataGridView payments = form.VGeneratePaymentDetailFrame1.VGeneratePaymentPaymentListFrame1.Grid;
+			Assert.Equal("L3000 |  |  |  | 03/20/2026", string.Join(" | ", new[] { 2, 30, 31, 48, 34 }.Select(c => payments[c, 0].FormattedValue)));
 			mHost.RunAction("BackAction");
 			Assert.Same(form.mGeneratePaymentSessionDetailState, form.GetDocumentController().GetCurrentState());
 			Assert.Empty(mHost.GetMessages());
