@@ -93,16 +93,7 @@ namespace Tests.Framework
 			if (mInABox && buttons == MessageBoxButtons.OK)
 			{
 				mInABox = false;
-				var timer = new Timer { Interval = 50 };
-				timer.Tick += (sender, e) =>
-				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-					if (box == null)
-						return;
-					timer.Stop();
-					box.Controls.OfType<Button>().Single().PerformClick();
-				};
-				timer.Start();
+				WhenShown<Form>(box => box.Controls.OfType<Button>().Single().PerformClick(), f => f.GetType().Name == "MessageBoxForm");
 				MessageBox.Show(Application.OpenForms[0], text);
 			}
 			return buttons == MessageBoxButtons.OK ? DialogResult.OK : mAnswer;
@@ -221,10 +212,16 @@ namespace Tests.Framework
 		/// <summary>Answers the next modal form of that type once it shows.</summary>
 		public static void WhenShown<TForm>(Action<TForm> answer, string name = null) where TForm : Form
 		{
+			WhenShown(answer, f => name == null || f.Name == name);
+		}
+
+		/// <summary>Answers the next modal form of that type that the match takes once it shows.</summary>
+		private static void WhenShown<TForm>(Action<TForm> answer, Func<TForm, bool> match) where TForm : Form
+		{
 			var timer = new Timer { Interval = 50 };
 			timer.Tick += (sender, e) =>
 			{
-				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible && (name == null || f.Name == name));
+				TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible && match(f));
 				if (form == null)
 					return;
 				timer.Stop();

@@ -296,9 +296,10 @@ namespace Tests.P015
 		}
 
 		/// <summary>
-		/// 015's new remainder: its document date, emptied, is refused on Tab; the remainder's item page keeps its
-		/// stored withhold date when 31.02.2027 is typed and saved: the user is told and stays in the field, the
-		/// mended date is saved, and the view still closes.
+		/// 015's new remainder: its value date, emptied, is refused on Tab, and after the message box a click on another
+		/// page is refused too; the remainder's item page keeps its stored withhold date when 31.02.2027 is typed and
+		/// saved: the user is told and stays in the field, the mended date is saved, and the program still ends with
+		/// such a text in the view behind another (File > Exit) while the stored date is kept.
 		/// </summary>
 		[Fact]
 		public void TextThatIsNoDateIsRefusedAndTheStoredDateKept()
