@@ -98,6 +98,28 @@ namespace Enterprise
 				TVMessageDialog.ShowMessage("There is no view " + mStartView + " in this program.");
 		}
 
+		/// <summary>
+		/// This window's activation (WM_ACTIVATE) gives the focus back to the active view and, under Mono, validates its
+		/// field: a date field that refuses to be left says nothing then, the user hasn't done anything.
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg != 0x0006)
+			{
+				base.WndProc(ref m);
+				return;
+			}
+			TVDateField.RefuseQuietly = true;
+			try
+			{
+				base.WndProc(ref m);
+			}
+			finally
+			{
+				TVDateField.RefuseQuietly = false;
+			}
+		}
+
 		private void ViewMenuItemClick(object sender, EventArgs e)
 		{
 			ViewCatalog.OpenView((string)((ToolStripItem)sender).Tag);

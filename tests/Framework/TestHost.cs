@@ -191,6 +191,13 @@ namespace Tests.Framework
 			Pump();
 		}
 
+		/// <summary>Activates the main window as a window manager does when a message box closes (WM_ACTIVATE).</summary>
+		public void ActivateMainWindow()
+		{
+			Send(mMainForm, 0x0006, (IntPtr)1, IntPtr.Zero);
+			Pump();
+		}
+
 		/// <summary>Presses a key on the control that has the focus, as the user does.</summary>
 		public static void PressKey(Control control, Keys key)
 		{

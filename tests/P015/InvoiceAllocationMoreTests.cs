@@ -296,10 +296,11 @@ namespace Tests.P015
 		}
 
 		/// <summary>
-		/// 015's new remainder: its value date, emptied, is refused on Tab, and after the message box a click on another
-		/// page is refused too; the remainder's item page keeps its stored withhold date when 31.02.2027 is typed and
-		/// saved: the user is told and stays in the field, the mended date is saved, and the program still ends with
-		/// such a text in the view behind another (File > Exit) while the stored date is kept.
+		/// 015's new remainder: its value date, emptied, is refused on Tab, the main window's activation after the
+		/// message box says nothing, and a click on another page is refused too; the remainder's item page keeps its
+		/// stored withhold date when 31.02.2027 is typed and saved: the user is told and stays in the field, the mended
+		/// date is saved, and with such a text in the view behind another, File > Exit is kept from ending the program by
+		/// Cancel and then ends it, while the stored date is kept.
 		/// </summary>
 		[Fact]
 		public void TextThatIsNoDateIsRefusedAndTheStoredDateKept()
@@ -311,6 +312,9 @@ namespace Tests.P015
 			TestHost.TypeText(remainder.ValueDateDateField, "");
 			mHost.ShowNextMessageInABox();
 			Tab(remainder.ValueDateDateField);
+			Assert.Equal(new[] { TVDateField.EmptyDateText }, mHost.GetMessages());
+			// the main window getting the focus back says nothing
+			mHost.ActivateMainWindow();
 			Assert.Equal(new[] { TVDateField.EmptyDateText }, mHost.GetMessages());
 			// the message box took the focus; once answered, a click on another page of the view is refused too
 			TestHost.ClickTab(remainder.PageControl1, remainder.TermsTabSheet);
@@ -354,10 +358,18 @@ namespace Tests.P015
 			mHost.OpenView<TVSupplierInvoiceAllocationForm>();
 			Assert.Equal(new[] { string.Format(TVDateField.NoDateText, "30.02.2027") }, mHost.GetMessages().Skip(2));
 			ToolStripMenuItem file = (ToolStripMenuItem)mHost.GetMainForm().MainMenuStrip.Items[0];
-			file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "E&xit").PerformClick();
+			ToolStripItem exit = file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "E&xit");
+			// Cancel to the question keeps the program and both views open (the view opened after it doesn't undo it)
+			mHost.SetAnswer(DialogResult.Cancel);
+			exit.PerformClick();
+			TestHost.Pump();
+			Assert.False(mForm.IsDisposed || mHost.GetMainForm().IsDisposed);
+			Assert.Equal(new[] { TVDateField.NoDateText, TVDateField.NoDateText, TVMessageDialog.SaveChangesText }.Select(t => string.Format(t, "30.02.2027")), mHost.GetMessages().Skip(2));
+			mHost.SetAnswer(DialogResult.Yes);
+			exit.PerformClick();
 			TestHost.Pump();
 			Assert.True(mForm.IsDisposed);
-			Assert.Equal(new[] { TVDateField.NoDateText, TVDateField.NoDateText, TVMessageDialog.SaveChangesText }.Select(t => string.Format(t, "30.02.2027")), mHost.GetMessages().Skip(2));
+			Assert.Equal(TVMessageDialog.SaveChangesText, mHost.GetMessages().Last());
 			stored = OpenItem.GetOpenItems("PA-DE01-K2000").Single(o => (string)o.GetReferenceNumber() == "RST-5005");
 			Assert.Equal("2027-02-28", stored.GetWithholdToDate().ToIdl());
 		}

@@ -34,6 +34,13 @@ namespace VarCom10
 		/// <summary>The message shown when a field that must keep its date is left emptied.</summary>
 		public const string EmptyDateText = "Please enter a date.";
 
+		/// <summary>
+		/// While set, a field that refuses to be left says nothing: the main window sets it while it is activated (a
+		/// window manager gives it the focus back when a message box closes), which under Mono validates the active
+		/// view's field though the user doesn't leave it (Form.WmActivate).
+		/// </summary>
+		public static bool RefuseQuietly;
+
 		public TVDateField()
 		{
 			VEmptyDateAllowed = true;
@@ -200,9 +207,9 @@ namespace VarCom10
 		}
 
 		/// <summary>
-		/// Left with text that is no date, or emptied where VEmptyDateAllowed is false, the field says so and the
-		/// user stays in it to mend it. Mono validates twice for one click into a text box or Tab into a panel (the
-		/// focus, then the selection): the second time the field refuses without saying so again.
+		/// Left with text that is no date, or emptied where VEmptyDateAllowed is false, the field says so (unless
+		/// RefuseQuietly) and the user stays in it to mend it. Mono validates twice for one click into a text box or Tab
+		/// into a panel (the focus, then the selection): the second time the field refuses without saying so again.
 		/// </summary>
 		protected override void OnValidating(CancelEventArgs e)
 		{
@@ -212,7 +219,8 @@ namespace VarCom10
 				if (!mRefused)
 				{
 					mRefused = true;
-					TVMessageDialog.MessageDlg(refusal, MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
+					if (!RefuseQuietly)
+						TVMessageDialog.MessageDlg(refusal, MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
 					BeginInvoke((MethodInvoker)KeepFocus);
 				}
 				e.Cancel = true;

@@ -187,10 +187,13 @@ namespace VarCom10
 		/// <summary>
 		/// The view can be closed while a field of it refuses to be left, focused or not: the field says so (when the
 		/// closing validated it, it has), drops the refused text, and the view's own closing asks about its changes as
-		/// before, so Yes never stores the refused text.
+		/// before, so Yes never stores the refused text. Where the main window closes and a view before this one has
+		/// refused (Mono asks each view, handing it the refusal), this one isn't asked and keeps the refusal.
 		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
+			if (e.Cancel && e.CloseReason == CloseReason.MdiFormClosing)
+				return;
 			if ((e.Cancel || !ValidateChildren()) && DropRefusedTexts(this))
 				e.Cancel = false;
 			base.OnFormClosing(e);
