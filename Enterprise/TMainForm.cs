@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Burkovsky.Controls;
 using VarCom10;
@@ -24,6 +25,9 @@ namespace Enterprise
 		{
 			"Save", "New", "Delete", "Print", "Back", "Detail", "First", "Previous", "Next", "Last", "Reload"
 		};
+
+		/// <summary>Mono's activation of a form (Activated); absent elsewhere.</summary>
+		private static readonly PropertyInfo sIsActive = typeof(Form).GetProperty("IsActive", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		private readonly TTntActionList mActionList;
 		private readonly MenuStrip mMenu;
@@ -99,8 +103,11 @@ namespace Enterprise
 		}
 
 		/// <summary>
-		/// This window's activation (WM_ACTIVATE) gives the focus back to the active view and, under Mono, validates its
-		/// field: a date field that refuses to be left says nothing then, the user hasn't done anything.
+		/// This window's activation (WM_ACTIVATE), e.g. by a window manager when a message box closes, gives the focus
+		/// back to the control of the active view that has it. Mono's activation took it from that control and gave it
+		/// again, running its Leave, Validating and Enter handlers anew, which show their boxes again or move the focus
+		/// elsewhere: where the view still leads to that control, it only gets the focus back. Otherwise a date field
+		/// that refuses to be left says nothing then, the user hasn't done anything.
 		/// </summary>
 		protected override void WndProc(ref Message m)
 		{
@@ -109,10 +116,47 @@ namespace Enterprise
 				base.WndProc(ref m);
 				return;
 			}
+			Control focus = GetViewFocus();
+			if (m.WParam != IntPtr.Zero && focus != null && sIsActive != null)
+			{
+				sIsActive.SetValue(this, true, null);
+				focus.Focus();
+				return;
+			}
 			TVDateField.RefuseQuietly = true;
 			try
 			{
 				base.WndProc(ref m);
+			}
+			finally
+			{
+				TVDateField.RefuseQuietly = false;
+			}
+		}
+
+		/// <summary>The control that has the focus in the active view, where this window leads to it; else null.</summary>
+		private Control GetViewFocus()
+		{
+			Form view = ActiveMdiChild;
+			if (view == null || ActiveControl != view || !Enabled)
+				return null;
+			Control focus = view.ActiveControl;
+			while (focus is ContainerControl && ((ContainerControl)focus).ActiveControl != null)
+				focus = ((ContainerControl)focus).ActiveControl;
+			return focus != null && focus.CanFocus ? focus : null;
+		}
+
+		/// <summary>
+		/// Mono's close of this window validates its children once each view has been asked (Form.WmClose): a view left
+		/// unasked, because one before it refused the close, keeps its date field's refused text, and the field refuses
+		/// again without saying so, the close being refused already.
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			TVDateField.RefuseQuietly = true;
+			try
+			{
+				return base.ValidateChildren();
 			}
 			finally
 			{

@@ -24,6 +24,9 @@ namespace Tests.Framework
 		private DialogResult mAnswer = DialogResult.Yes;
 		private bool mInABox;
 
+		/// <summary>A real message box came while a mouse button was down: the button was let go on the box.</summary>
+		private static bool sBoxTookRelease;
+
 		public TestHost()
 		{
 			mDataFolder = Path.Combine(Path.GetTempPath(), "enterprise-test-" + Guid.NewGuid().ToString("N"));
@@ -93,6 +96,7 @@ namespace Tests.Framework
 			if (mInABox && buttons == MessageBoxButtons.OK)
 			{
 				mInABox = false;
+				sBoxTookRelease = true;
 				WhenShown<Form>(box => box.Controls.OfType<Button>().Single().PerformClick(), f => f.GetType().Name == "MessageBoxForm");
 				MessageBox.Show(Application.OpenForms[0], text);
 			}
@@ -154,15 +158,28 @@ namespace Tests.Framework
 			Pump();
 		}
 
-		/// <summary>Clicks a control with the mouse (a check box toggles), failing where the user can't reach it.</summary>
+		/// <summary>
+		/// Clicks a control with the mouse (a check box toggles), failing where the user can't reach it. A control that
+		/// holds the mouse gets the click, as the window system does, and a button let go on a message box that the
+		/// click brought isn't seen by the control.
+		/// </summary>
 		public static void Click(Control control)
 		{
 			Assert.True(control.Visible && control.Enabled, "the control can't be clicked");
-			IntPtr point = (IntPtr)(((control.Height / 2) << 16) | (control.Height / 2));
-			Send(control, 0x200, IntPtr.Zero, point);
-			Send(control, 0x201, (IntPtr)1, point);
-			Send(control, 0x202, IntPtr.Zero, point);
+			Control target = Application.OpenForms.Cast<Control>().Select(HoldingTheMouse).FirstOrDefault(c => c != null) ?? control;
+			System.Drawing.Point at = target.PointToClient(control.PointToScreen(new System.Drawing.Point(control.Height / 2, control.Height / 2)));
+			IntPtr point = (IntPtr)((at.Y << 16) | (at.X & 0xFFFF));
+			sBoxTookRelease = false;
+			Send(target, 0x200, IntPtr.Zero, point);
+			Send(target, 0x201, (IntPtr)1, point);
+			if (!sBoxTookRelease)
+				Send(target, 0x202, IntPtr.Zero, point);
 			Pump();
+		}
+
+		private static Control HoldingTheMouse(Control control)
+		{
+			return control.Capture ? control : control.Controls.Cast<Control>().Select(HoldingTheMouse).FirstOrDefault(c => c != null);
 		}
 
 		/// <summary>Clicks the header of a tab page with the mouse.</summary>
