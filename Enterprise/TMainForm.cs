@@ -137,12 +137,10 @@ namespace Enterprise
 		/// <summary>The control that has the focus in the active view, where this window leads to it; else null.</summary>
 		private Control GetViewFocus()
 		{
-			Form view = ActiveMdiChild;
+			TVDocument view = ActiveMdiChild as TVDocument;
 			if (view == null || ActiveControl != view || !Enabled)
 				return null;
-			Control focus = view.ActiveControl;
-			while (focus is ContainerControl && ((ContainerControl)focus).ActiveControl != null)
-				focus = ((ContainerControl)focus).ActiveControl;
+			Control focus = view.FocusedControl();
 			return focus != null && focus.CanFocus ? focus : null;
 		}
 

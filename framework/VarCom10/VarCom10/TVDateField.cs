@@ -35,9 +35,9 @@ namespace VarCom10
 		public const string EmptyDateText = "Please enter a date.";
 
 		/// <summary>
-		/// While set, a field that refuses to be left says nothing: the main window sets it while it is activated (a
-		/// window manager gives it the focus back when a message box closes), which under Mono validates the active
-		/// view's field though the user doesn't leave it (Form.WmActivate).
+		/// While set, a field that refuses to be left says nothing: the main window sets it where Mono validates the
+		/// views' fields though the user doesn't leave one: while it is activated the way it doesn't handle itself
+		/// (Form.WmActivate), and in its close once each view has been asked (Form.WmClose).
 		/// </summary>
 		public static bool RefuseQuietly;
 

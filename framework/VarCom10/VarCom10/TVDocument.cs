@@ -66,7 +66,7 @@ namespace VarCom10
 		}
 
 		/// <summary>The innermost focused control of the view.</summary>
-		private Control FocusedControl()
+		public Control FocusedControl()
 		{
 			Control focused = ActiveControl;
 			while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
