@@ -234,10 +234,10 @@ namespace NLTransaction
                         .GetTransaction(mOidTransaction.ToString())))
                     {
                         // A copy is added because lTransaction is disposed at the end of the using
-                        // block. mPos is set to 0 so the row selected, filled and navigated from
+                        // block. mPos is set to the last index so the row selected, filled and navigated from
                         // is the one just added.
                         mBos.Add(new NominalLedgerTransaction(lTransaction));
-                        mPos = 0;
+                        mPos = mBos.Count - 1;
 
                         FillData();
                         mDocumentController.NextPage();
