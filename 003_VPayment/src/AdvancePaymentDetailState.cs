@@ -317,6 +317,7 @@ namespace VPayment
                     else
                     {
                         int pos = mCountryShortStringList.GetIndexByOid(mBo.GetPersonalAccountOidCountry());
+                        mFrame.CountryComboBox.Items.Clear();
                         mFrame.CountryComboBox.Items.AddRange(this.mCountryShortStringList.Strings.ToArray());
                         mFrame.CountryComboBox.SelectedIndex = pos;
                     }
@@ -745,7 +746,7 @@ namespace VPayment
             using (bank)
             {
                 mFrame.SwiftVEdit.Text = bank.GetBic();
-                mFrame.BankNameEdit.Text = bank.GetCode().ToString();
+                mFrame.BankNameEdit.Text = bank.Name;
             }
         }
 

@@ -214,6 +214,20 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void ASortingCodeFillsTheBanksName()
+		{
+			CreateSession("Advance Bank");
+			AddPayment("4210", "80", "AV-3", "Hausverwaltung Nord", frame =>
+			{
+				TestHost.TypeText(frame.BankCodeNumberField1.EditControl, "37070060");
+				frame.BankAccountNumberEdit.Focus();
+				TestHost.Pump();
+			});
+			Assert.Equal("Deutsche Bank Koeln", mForm.VAdvancePaymentDetailFrame1.BankNameEdit.Text);
+			Assert.Equal("Deutsche Bank Koeln", (string)Stored("Advance Bank").GetAdvancePayments().Single().GetBankName());
+		}
+
+		[Fact]
 		public void APaymentOfNothingIsRefused()
 		{
 			CreateSession("Advance May");
