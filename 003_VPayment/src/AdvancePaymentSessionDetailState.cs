@@ -334,6 +334,11 @@ namespace VPayment
 			exception = null;
 			try
 			{
+				if (!this.mBo.HasPaymentsPosted())
+				{
+					TVMessageDialog.ShowMessage(this.mPrintErrorMessages.Strings[2]);
+					return;
+				}
 				PaymentSession paymentSession1 = new PaymentSession();
 				bool flag1 = false;
 				try

@@ -257,6 +257,11 @@ namespace Tests.P003
 			CreateSession("Advance July");
 			mHost.RunAction("BackAction");
 			CreateSession("Advance August");
+			mForm.CloseAction.DoExecute();
+			Assert.Equal(new[] { "You must post this session before you can close it!" }, mHost.GetMessages());
+			Assert.False(Stored("Advance August").HasIsDone());
+			Release();
+			mForm.PostPaymentsAction.DoExecute();
 			mHost.RunAction("BackAction");
 			mForm.CloseAction.DoExecute();
 			mHost.RunAction("ReloadAction");
