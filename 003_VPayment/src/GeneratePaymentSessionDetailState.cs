@@ -1376,7 +1376,10 @@ namespace VPayment
               int firstBillNo = -1;
               if (!newPayments.IsPrinted() && !newPayments.IsPosted() && !newPayments.IsBacsPrinted())
               {
-                this.mBillNoDlg.ShowDialog();
+                if (this.mBillNoDlg.ShowDialog() != DialogResult.OK)
+                {
+                  return;
+                }
                 firstBillNo = this.mBillNoDlg.GetFirstBillNo();
               }
               newPayments.PostBill(ref firstBillNo);
@@ -1590,7 +1593,10 @@ namespace VPayment
             int firstBillNo = -1;
             if (!paymentSession.IsPrinted() && !paymentSession.IsPosted() && !paymentSession.IsBacsPrinted())
             {
-              this.mBillNoDlg.ShowDialog();
+              if (this.mBillNoDlg.ShowDialog() != DialogResult.OK)
+              {
+                return;
+              }
               firstBillNo = this.mBillNoDlg.GetFirstBillNo();
             }
 

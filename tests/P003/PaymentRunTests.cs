@@ -384,6 +384,18 @@ namespace Tests.P003
 			Assert.Empty(mHost.GetMessages());
 		}
 
+		[Fact]
+		public void CancellingTheFirstBillNumberPostsNoBills()
+		{
+			var form = mHost.OpenView<TVBillPayableForm>();
+			CreateSession(mHost, form, "Bills April", frame => frame.TransactionDateDateField.SetDate(new VDate(new DateTime(2026, 4, 1))));
+			Release(form);
+			WhenShown<TVBillNoDlg>(dialog => dialog.DialogResult = DialogResult.Cancel);
+			form.PostBillPayableAction.DoExecute();
+			Assert.False(Stored("Bills April").GetPaymentsPosted().GetOK());
+			Assert.NotEqual(0m, ObjectStore.Get<OpenItem>("OI-L3000-2").GetForeignOpenAmount().ToDecimal());
+		}
+
 		/// <summary>Edits in the proposal's open items and payments: moving to another row asks nothing, the page's Save stores them; a stopped item whose amount is typed is paid again.</summary>
 		[Fact]
 		public void ProposalEditsAreSavedWithThePageAndARowChangeAsksNothing()
