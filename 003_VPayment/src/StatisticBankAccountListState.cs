@@ -145,10 +145,10 @@ namespace VPayment {
                         VFixed balanceCopy = new VFixed(balance);
                         base.mGrid.SetCellValue(9, base.mPos, new VFixed(balanceCopy - totalCopy));
                     }
-                    // Columns 10 and 11 are filled only when the basis uses both the maximum total
-                    // and the statistic deviation; otherwise they keep whatever they held.
+                    // Columns 10 and 11 are filled when the basis uses the maximum total or the
+                    // statistic deviation; otherwise they keep whatever they held.
                     if (this.mController.GetPaymentBaseFromType().UsesMaximumTotal()
-                        && this.mController.GetPaymentBaseFromType().UsesStatisticDeviation())
+                        || this.mController.GetPaymentBaseFromType().UsesStatisticDeviation())
                     {
                         if (sessionBankAccount.HasMaxTotalOfPayments())
                         {
