@@ -424,7 +424,7 @@ namespace VPayment
 				else
 				{
 					PageControl1.HidePage(this.StatisticDivTabSheet);
-					PageControl1.HidePage(this.StatisticTabSheet);
+					PageControl1.ShowPage(this.StatisticTabSheet);
 				}
 			}
 
