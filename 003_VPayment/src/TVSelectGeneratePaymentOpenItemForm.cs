@@ -194,6 +194,11 @@ namespace VPayment
 			int Index = OpenItemGrid.GetSelectedRowIndex();
 			GeneratePaymentOpenItem res;
 
+			if (Index >= 0)
+			{
+				Index = OpenItemGrid.CellToDataRowIndex(Index);
+			}
+
 			if (Index >= 0 && mOpenItems != null && Index < mOpenItems.Count)
 			{
 				res = mOpenItems[Index];
@@ -563,8 +568,9 @@ namespace VPayment
 					mCanStop = true;
 					UpdateButtons();
 				}
-				catch (BaseWrapper.VException)
+				catch (BaseWrapper.VException ex)
 				{
+					TVMessageForm.ShowException(ex);
 				}
 			}
 		}
@@ -812,8 +818,12 @@ namespace VPayment
 						Selectedaccount = mSearchPKDialog.GetSelectedAccount();
 						if (Selectedaccount != null)
 						{
-							// This stores the picker's own instance directly, not a copy.
-							mPersonalAccountShort = Selectedaccount;
+							// This stores a copy, so the form owns its instance and not the picker's.
+							if (mPersonalAccountShort != null)
+							{
+								mPersonalAccountShort.Dispose();
+							}
+							mPersonalAccountShort = new PersonalAccWrapper.PersonalAccountShort(Selectedaccount);
 						}
 					}
 				}
