@@ -345,6 +345,7 @@ namespace VAssetaccountingSetup {
                 }
                 mFinancialYear = new FAFinancialYear(financialYear);
                 mFinancialYearLoaded = true;
+                mOpenFinancialYearLoaded = false;
 
                 //recheck other objects
                 mAssetaccountingSetupLoaded = false;
