@@ -61,7 +61,8 @@ namespace VCompanyFoundation
 		public List<CompanyContact> GetmBos()
 		{
 			// Steps mPos over every row so RetrieveData writes each grid row back into its contact
-			// before the list is returned; mPos is left at mBos.Count afterwards.
+			// before the list is returned; mPos is set back to the selected row afterwards.
+			int selectedPos = mPos;
 			for (mPos = 0; mPos < mBos.Count; mPos++)
 			{
 				using (CompanyContact contact = new CompanyContact())
@@ -70,6 +71,7 @@ namespace VCompanyFoundation
 					contact.Assign((BWBoInterface)mBos[mPos]);
 				}
 			}
+			mPos = selectedPos;
 			return mBos;
 		}
 		

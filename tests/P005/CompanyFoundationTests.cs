@@ -270,6 +270,30 @@ namespace Tests.P005
 		}
 
 		[Fact]
+		public void DropsAContactAfterTheSaveWasRefused()
+		{
+			mHost.RunAction("NewAction");
+			TVCompanyFoundationDetailFrame frame = mForm.VCompanyFoundationDetailFrame1;
+			frame.PCompanyKeyVEditField.Text = "2000";
+			frame.FederalStateVComboBox.SelectedIndex = 0;
+			TVCompanyFoundationContactListFrame contacts = frame.VCompanyFoundationContactListFrame1;
+			frame.PageControl1.SelectedIndex = 3;
+			Pump();
+			contacts.NewAction.DoExecute();
+			EditCell(contacts.Grid, 0, 0, "Herr");
+			EditCell(contacts.Grid, 1, 0, "Jan Ohm");
+			EditCell(contacts.Grid, 9, 0, "Finanzbuchhaltung");
+			mHost.RunAction("SaveAction");
+			Assert.Contains("already used", mHost.GetMessages().Last());
+			// the contact is still the selected row: the user drops it and takes another key
+			contacts.DeleteAction.DoExecute();
+			frame.PCompanyKeyVEditField.Text = "3000";
+			mHost.RunAction("SaveAction");
+			PCompanyRoot root = ObjectStore.GetAll<PCompanyRoot>(r => r.GetPCompanyKey() == "3000").Single();
+			Assert.Empty(CCompanyFoundation.GetObjectFromObjectId(root.GetObjectID(), VDate.MAXDATE, VDate.Today()).GetContacts());
+		}
+
+		[Fact]
 		public void AssignsACompanyByItsKey()
 		{
 			ClickCell(mForm.VCompanyFoundationListFrame1.Grid, 0, 1);
