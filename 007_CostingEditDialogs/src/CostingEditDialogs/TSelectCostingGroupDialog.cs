@@ -362,6 +362,8 @@ namespace CostingEditDialogs
 
         private void GridGroup_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             var isGroup = mGrpGridFunctions.Items[e.RowIndex].IsGroup;
             if (e.ColumnIndex == 0)
             {
