@@ -149,7 +149,7 @@ namespace CostingEditDialogs
                 lFilter.OidAdvisor = "";
                 lFilter.OidUser = "";
                 lFilter.OnlyValid = IsWithValid;
-                lFilter.OnlyWithValues = false;
+                lFilter.OnlyWithValues = IsWithValues;
                 lFilter.WithAmount = IsWithAmount;
                 lFilter.WithAdvisor = IsWithLeader;
                 lFilter.WithAdmissibleCostTypes = IsWithAdmissibleCT;
