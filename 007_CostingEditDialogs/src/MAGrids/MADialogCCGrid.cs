@@ -69,8 +69,9 @@ namespace MAGrids
                             mGridView[2, k].Value = "";
                         else
                         {
-                            // A cost centre with no group in the default hierarchy leaves its
-                            // third cell at whatever value it held before.
+                            // A cost centre with no group in the default hierarchy gets an
+                            // empty third cell.
+                            mGridView[2, k].Value = "";
                             int gCount = cc.OidCostingGroups.Count;
                             CostingGroup loc;
                             for (int j = 0; j < gCount; ++j)
