@@ -95,6 +95,7 @@ namespace MAGrids
                             // Loads the full cost unit for each row to read its groups, so there
                             // is one fetch per row.
                             CostUnit loc1 = CostUnit.GetCostUnit(cu.ObjectID);
+                            mGridView[2, k].Value = "";
                             int gCount = loc1.OidCostingGroups.Count;
                             CostingGroup loc;
                             for (int j = 0; j < gCount; ++j)
