@@ -81,8 +81,11 @@ namespace MAGrids
                 mItems.Clear();
             if (mSelectedItems != null)
                 mSelectedItems.Clear();
-            // This requires ActivateTable to have run; mTable is null otherwise.
-            mTable.Rows.Clear();
+            // mTable exists only after ActivateTable has run; without it the grid rows are cleared directly.
+            if (mTable != null)
+                mTable.Rows.Clear();
+            else
+                mGridView.Rows.Clear();
         }
         /// <summary>
         /// implicit presupposes Items have been filled already
