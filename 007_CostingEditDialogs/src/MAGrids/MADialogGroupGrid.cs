@@ -117,10 +117,13 @@ namespace MAGrids
       public override void FillTableDataImpl()
       {
          mDataRow[0] = mTableBo.Code;
-         mDataRow[1] = mTableBo.Description.GetString();
+         int offset = mDataRow.Table.Columns.Count == 4 ? 1 : 0;
+         if (offset == 1)
+            mDataRow[1] = mTableBo.Depth;
+         mDataRow[1 + offset] = mTableBo.Description.GetString();
          BasicCostingWrapper.CostingHierarchy hierarchy;
          hierarchy = BasicCostingWrapper.CostingHierarchy.GetCostingHierarchy(mTableBo.OidHierarchy);
-         mDataRow[2] = hierarchy.Code;
+         mDataRow[2 + offset] = hierarchy.Code;
       }
 
       public override void BuildGrid()
