@@ -92,16 +92,20 @@ namespace MAGrids
             else // Loading with GridView
             {
                // Virtual-row path: only code, description and unit code are written, and the unit
-               // is looked up even when its oid is empty.
+               // code stays empty when the measure has no unit.
                int i = 0;
                mGridView.RowCount = mItems.Count;
                foreach (BasicCostingWrapper.CostingQuantityShort bo in mItems)
                {
                   mGridView[0, i].Value = bo.Code;
                   mGridView[1, i].Value = bo.Description.GetString();
+                  mGridView[2, i].Value = "";
 
-                  FrameworkWrapper.QuantityUnit unit = FrameworkWrapper.QuantityUnit.GetQuantityUnit(bo.OidQuantityUnit);
-                  mGridView[2, i].Value = unit.Code;
+                  if (!String.IsNullOrEmpty(bo.OidQuantityUnit))
+                  {
+                     FrameworkWrapper.QuantityUnit unit = FrameworkWrapper.QuantityUnit.GetQuantityUnit(bo.OidQuantityUnit);
+                     mGridView[2, i].Value = unit.Code;
+                  }
 
                   i++;
                }
