@@ -157,9 +157,13 @@ namespace VCostingHelper
 
 			int selected = mVGrid.GetSelectedRowIndex();
 
+			// A text that names no type (the empty entry) changes nothing.
+			if( mCTBTypeStringList.GetIndex( ws ) < 0 ) {
+				return;
+			}
 			// Text is mapped to the enum through its index in the translated string list.
 			CTBTypeEnum e = mCTBTypeStringList.GetEnum( mCTBTypeStringList.GetIndex( ws ) );
-			int lastRow = ( selected == mVGrid.GetRowCount() - 1 ) ? 1 : 0;
+			int lastRow = ( selected >= Items.Count ) ? 1 : 0;
 
 			// A new value is appended only when editing the last row and it is not already listed.
 			if( ( ExistsInItems( e ) == Module1.NOT_FOUND ) && !string.IsNullOrEmpty( ws ) && ( lastRow != 0 ) ) {
@@ -170,6 +174,9 @@ namespace VCostingHelper
 
 				// Otherwise the selected entry is replaced in place; the selected row must exist
 				// in Items.
+				if( selected >= Items.Count ) {
+					return;
+				}
 				CTBTypeEnum state = Items[selected];
 				String str = mCTBTypeStringList.GetString( state );
 
