@@ -204,6 +204,7 @@ namespace VCostingHelper
         public void Delete()
         {
             int row = this.mVGrid.GetSelectedRowIndex();
+            this.GetItems();
             this.mVGrid.RemoveRow(row);
             if (row >= this.Items.Count)
             {
