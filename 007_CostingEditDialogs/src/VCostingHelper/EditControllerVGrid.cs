@@ -206,6 +206,8 @@ namespace VCostingHelper
         public void Delete()
         {
             int row = this.mVGrid.GetSelectedRowIndex();
+            if (row < 0)
+                return;
             this.mVGrid.RemoveRow(row);
             if (row >= this.Items.Count)
             {
@@ -228,7 +230,7 @@ namespace VCostingHelper
         }
 
         /// <summary>
-        /// The selected row is kept across the rebuild and clamped to the row count. With no
+        /// The selected row is kept across the rebuild and clamped to the last row. With no
         /// selection (negative) nothing is reselected.
         /// </summary>
         public void BuildGrid()
@@ -237,7 +239,7 @@ namespace VCostingHelper
             int srow = this.mVGrid.GetSelectedRowIndex();
             if (srow >= this.mVGrid.GetRowCount())
             {
-                srow = this.mVGrid.GetRowCount();
+                srow = this.mVGrid.GetRowCount() - 1;
             }
             this.mVGrid.Empty();
             // The grid keeps one row after Empty, so rows are appended only from the second item
