@@ -159,14 +159,14 @@ namespace VCostingHelper
 
 			// Text is mapped to the enum through its index in the translated string list.
 			KtrStateEnum e = mKtrStateStringList.GetEnum( mKtrStateStringList.GetIndex( ws ) );
-			int lastRow = ( selected == mVGrid.GetRowCount() - 1 ) ? 1 : 0;
+			int lastRow = ( selected >= Items.Count ) ? 1 : 0;
 
 			// A new value is appended only when editing the last row and it is not already listed.
 			if( ( ExistsInItems( e ) == Module1.NOT_FOUND ) && !string.IsNullOrEmpty( ws ) && ( lastRow != 0 ) ) {
 				Items.Add( e );
 				BuildGrid();
 			}
-			else {
+			else if( lastRow == 0 ) {
 
 				// Otherwise the selected entry is replaced in place; the selected row must exist
 				// in Items.
