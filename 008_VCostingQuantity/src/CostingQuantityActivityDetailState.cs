@@ -229,9 +229,10 @@ namespace VCostingQuantity
             }
             this.mBo.SequenceNumber = this.mFrame.SequenceNoVEdit.Text;
             this.mBo.IsForValuation = this.mFrame.QuantityValuationVCheckBox.Checked;
-            // The Required flag is checked against the resolved object, not the text: text typed
-            // but never confirmed through the lookup leaves the object null and fails here.
-            if (this.mFrame.CCFromVEditPanel.Required && mCostCentreFrom == null)
+            // The Required flag is checked against the resolved object and the text: text typed
+            // but never confirmed through the lookup leaves the object null and fails here, and
+            // so does an empty panel.
+            if (this.mFrame.CCFromVEditPanel.Required && (mCostCentreFrom == null || string.IsNullOrEmpty(this.mFrame.CCFromVEditPanel.Text)))
             {
                 //throw exception depending on fields content
                 throw new BaseWrapper.VException("VCostingQuantity::CostingQuantityActivityDetailState::RetrieveData", QuantityValuationExceptionMessage(), 0xf2);
