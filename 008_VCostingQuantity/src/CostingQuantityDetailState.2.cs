@@ -285,7 +285,7 @@ namespace VCostingQuantity
 			CostingYear year = mCostingYears.GetObject(ref index);
 			comp = ((BWObjectStruct)mDocumentController.GetCurrentCompany()).ObjectID;
 			oq = ((BWObjectStruct)mShadowBo).ObjectID;
-			if(mFrame.VComboBoxPlanVariantsDK.SelectedIndex<0)
+			if(mFrame.VComboBoxPlanVariantsDK.SelectedIndex<0 && mFrame.VComboBoxPlanVariantsDK.Items.Count > 0)
 				mFrame.VComboBoxPlanVariantsDK.SelectedIndex = 0;
 			// The plan variant filters only for the Plan area type. For other types it stays
 			// empty.
@@ -598,6 +598,8 @@ namespace VCostingQuantity
 		public void FillRestOfCURow()
 		{
 			decimal valueToFill;
+			if(mFrame.CUDistributionGrid.CurrentCell == null)
+				return;
 			int rowIndex = mFrame.CUDistributionGrid.CurrentCell.RowIndex;
 			int colIndex = mFrame.CUDistributionGrid.CurrentCell.ColumnIndex;
 			int colCount = mFrame.CUDistributionGrid.Columns.Count; 
