@@ -322,7 +322,7 @@ namespace VCostingQuantity
 				return;
 			}
 
-			if(mOriginalValues.CostCentreDistributions != null && mOriginalValues.CostCentreDistributions.Count == 0)
+			if(mOriginalValues.CostCentreDistributions == null || mOriginalValues.CostCentreDistributions.Count == 0)
 			{
 				//Neue Distribution
 				return;
@@ -797,7 +797,7 @@ namespace VCostingQuantity
 			
 			    // The grid already holds one empty row, so rows are appended only for items after
 			    // the first.
-			    if(Counter > 0)
+			    if(Counter > from)
 			    {
                     bool append = (Counter == to - 1);
 			    	mFrame.DistributionGrid.AppendRow(append);
