@@ -407,7 +407,7 @@ namespace VCostingQuantity
 				if (mGridLoader.OutOfRange(from2))
 					continue;
 				
-                    if (from2 > 0)
+                    if (from2 > from)
 				{						
 					// Row 0 of a page reuses the row the emptied grid already holds, so only later
 					// rows are appended; the argument is true only for the last row of the page.
@@ -552,7 +552,7 @@ namespace VCostingQuantity
 				if (mGridLoader.OutOfRange(from2))
 					continue;
 				
-                    if (from2 > 0)
+                    if (from2 > from)
 				{						
 					// Same rule as the fixed grid: row 0 is reused and only later rows are
 					// appended.
