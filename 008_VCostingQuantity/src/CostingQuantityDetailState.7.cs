@@ -237,16 +237,15 @@ namespace VCostingQuantity
 
 
             }
-            // An empty quantity list shows 0, which also avoids dividing by zero.
-            if (mCurrentCUDistris[row].Quantities.Count > 0)
+            // A row with no shown quantities shows 0, which also avoids dividing by zero.
+            if (maxQuantities > 0)
             {
                 if (mFrame.AverageComboBox.SelectedIndex == 0)
                 {
-                    // Unlike UpdateCUDistribution, this divides by the count of stored quantities,
-                    // including ones that have no column. With four stored quantities summing to
-                    // 40 and three periods, only 10 values reach the columns but the average is
-                    // still 40 / 4 = 10. No rounding is applied here.
-                    decimal num2 = mCurrentCUDistris[row].Quantities.Count;
+                    // This divides by the count of quantities that reach a column, so stored
+                    // quantities without a period column are left out of both the sum and the
+                    // count. No rounding is applied here.
+                    decimal num2 = maxQuantities;
                     decimal value5 = sumQuantitiesBo / num2;
                     newRow[1] = value5;
                 }
@@ -303,11 +302,11 @@ namespace VCostingQuantity
 
             }
 
-            if (mCurrentCUDistris[row].QuantitiesFix.Count > 0)
+            if (maxQuantities > 0)
             {
                 if (mFrame.AverageComboBox.SelectedIndex == 0)
                 {
-                    decimal num2 = mCurrentCUDistris[row].QuantitiesFix.Count;
+                    decimal num2 = maxQuantities;
                     decimal value5 = sumQuantitiesBo / num2;
                     newRow[1] = value5;
                 }
@@ -365,12 +364,12 @@ namespace VCostingQuantity
                 sumQuantitiesBo = sumQuantitiesBo + quantityBo;
 
             }
-            // An empty list shows 0, which avoids dividing by zero in the average branch.
-            if (mCurrentCUDistris[row].QuantitiesVar.Count > 0)
+            // A row with no shown quantities shows 0, which avoids dividing by zero in the average branch.
+            if (maxQuantities > 0)
             {
                 if (mFrame.AverageComboBox.SelectedIndex == 0)
                 {
-                    decimal num2 = mCurrentCUDistris[row].QuantitiesVar.Count;
+                    decimal num2 = maxQuantities;
                     decimal value5 = sumQuantitiesBo / num2;
                     newRow[1] = value5;
                 }
