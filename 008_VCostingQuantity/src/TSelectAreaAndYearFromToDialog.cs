@@ -101,9 +101,9 @@ namespace VCostingQuantity
             var currentYear = new CostingYear(CostingYear.GetCurrentCostingYear(A_0.ObjectID));
 
             VComboBoxYearFrom.VItems = mYears;
-            VComboBoxYearFrom.SelectedIndex = 0;
+            VComboBoxYearFrom.SelectedIndex = mYears.Count > 0 ? 0 : -1;
             VComboBoxYearTo.VItems = mYears;
-            VComboBoxYearTo.SelectedIndex = 0;
+            VComboBoxYearTo.SelectedIndex = mYears.Count > 0 ? 0 : -1;
             
             // With at least two years, "from" gets the second-to-last year and "to" gets the last.
             // With 5 years, that is indices 3 and 4. With one year, both stay at index 0.
@@ -122,8 +122,11 @@ namespace VCostingQuantity
 			}
 
 			//TvdId: 94489 PlanVariantsFrom/To ComboBoxes are only visible if fromAreaIndex/toAreaIndex are 1 (PlanVariant)
-			VComboBoxYearFromChange(this, new EventArgs());
-			VComboBoxYearToChange(this, new EventArgs());
+			if (mYears.Count > 0)
+			{
+				VComboBoxYearFromChange(this, new EventArgs());
+				VComboBoxYearToChange(this, new EventArgs());
+			}
 			AreaToVComboBoxChange(this, new EventArgs());
 			VComboBoxAreasChange(this, new EventArgs());
 		}
