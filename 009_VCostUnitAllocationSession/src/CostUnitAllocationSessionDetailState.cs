@@ -299,11 +299,13 @@ namespace VCostUnitAllocationSession
 			}
 			data.ListCode = code;
 
-			// Creator and creation date are overwritten on every retrieve, not only for new
-			// sessions.
-			mBo.Creator = Priravio.Instance().GetUserID().ToString();
-			DateTime createDate = DateTime.Now;
-			mBo.CreationDate = createDate;
+			// Creator and creation date are set only for new sessions.
+			if (mBo.IsNew())
+			{
+				mBo.Creator = Priravio.Instance().GetUserID().ToString();
+				DateTime createDate = DateTime.Now;
+				mBo.CreationDate = createDate;
+			}
 
 			data.IsWithBooking = mFrame.isWithBookingVCheckBox.Checked;
 			mBo.CostUnitAllocationSessionDataObject = data;

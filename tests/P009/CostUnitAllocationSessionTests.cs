@@ -198,6 +198,7 @@ namespace Tests.P009
 			frame.ReferenceNoVEdit.Text = "K-0399";
 			mHost.RunAction("SaveAction");
 			Assert.Equal("K-0399", Stored("KU-2").CostUnitAllocationSessionDataObject.ReferenceNumber);
+			Assert.Equal("mueller", Stored("KU-2").Creator);
 			Assert.True(mForm.BookingActionUnit.DoExecute());
 			TestHost.Pump();
 			// only the proportional 2000 of sales moves, half to K100 and half to K300
