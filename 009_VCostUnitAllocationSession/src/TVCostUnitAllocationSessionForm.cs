@@ -234,7 +234,7 @@ namespace VCostUnitAllocationSession
                 // Clearing the filter and creating from a template are offered only while the list
                 // is the current state.
                 ClearFilterActionUnit.Enabled = (mCostUnitAllocationSessionListState != null) && mCostUnitAllocationSessionListState.IsCurrentState();
-                NewTemplateAction.Enabled = (mCostUnitAllocationSessionListState != null) && mCostUnitAllocationSessionListState.IsCurrentState();
+                NewTemplateAction.Enabled = IsNewCopyEnabled();
 			}
 		}
         #endregion
