@@ -456,6 +456,10 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 		else
 		{
 			int i = mFrame.SelectionVGrid.CellToDataRowIndex(mFrame.SelectionVGrid.CurrentRow.Index);
+			if (i < 1)
+			{
+				return;
+			}
 			if (mSelectFormulas.Count > 1)
 			{
 				NetHelpers.SwapList<FormulaList>(ref mSelectFormulas, i, i - 1);
@@ -472,8 +476,11 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 		else
 		{
 			int i = mFrame.SelectionVGrid.CellToDataRowIndex(mFrame.SelectionVGrid.CurrentRow.Index);
-			// No bound check on the last row, so pressing Down there swaps with index plus one
-			// past the list.
+			// The last row cannot move further down.
+			if (i >= mSelectFormulas.Count - 1)
+			{
+				return;
+			}
 			NetHelpers.SwapList<FormulaList>(ref mSelectFormulas, i, i + 1);
 			mFrame.SelectionVGrid.SelectRow(mFrame.SelectionVGrid.CurrentRow.Index + 1);
 			AktGridSelect(mFrame.SelectionVGrid.CurrentRow.Index);
