@@ -109,14 +109,14 @@ namespace VFormulaSession {
 
 		public override void UpdateActions()
 		{
-			// With no valid selection every action is off, even New, because IsCreateable is only
-			// checked when a valid session is selected.
+			// With no valid selection every action except New is off; New still follows
+			// IsCreateable.
 			if (!IsValid())
 			{
 				mFrame.BookActionF.Enabled = false;
                 mFrame.ReBookActionF.Enabled = false;
                 mFrame.CloseActionF.Enabled = false;
-				mFrame.NewAction.Enabled = false;
+				mFrame.NewAction.Enabled = IsCreateable();
 				mFrame.DeleteAction.Enabled = false;
                 mFrame.DetailAction.Enabled = false;
 			}
@@ -604,7 +604,7 @@ namespace VFormulaSession {
 			{
 				for (var idx = 0; idx < mBos.Count; idx++)
 				{
-					mPos =idx;
+					mPos = mFrame.Grid.CellToDataRowIndex(idx);
 
 					if (mFrame.Grid.IsSelected(0, idx))
 					{
