@@ -554,7 +554,7 @@ namespace VInvoiceAllocation
 										// is larger than the gain/loss already on the item.
 										using(diffOld = new VFixed(item.GetGainLossAmount().abs()))
 										{
-											using(diffNew = new VFixed((baseSettAmount - baseOpenAmount).abs()))
+											using(diffNew = new VFixed((baseSettAmount + baseOpenAmount).abs()))
 											{
 												if(diffNew > diffOld)
 													item.SetBaseSettlementAmount(baseOpenAmount, foreignOpenAmount, fullSettled);
