@@ -764,7 +764,9 @@ namespace VInvoiceAllocation
                 // EnableView can switch the combo box back on, so the status is checked again here
                 // to keep a status that is not changeable read-only, the same rule
                 // FillCurrentStatus applies when it fills the list.
-                if(!mOpenItemStatusChangeableTypeStringList.Contains(mOpenItemStatusTypeStringList.GetEnum(openItemStatusIndex)))
+                if(((this.mBo != null) 
+                            && (this.mBo.HasCurrentStatus() == true) 
+                            && !mOpenItemStatusChangeableTypeStringList.Contains(new CurrentStatus(this.mBo.GetCurrentStatus()).OpenItemStatusType)))
                 {
                     mFrame.OpenItemStatusVComboBox.Enabled = false;
                 }
