@@ -185,8 +185,8 @@ namespace VInvoiceAllocation {
                             mFrame.JournalNumberEdit.Text = LBo.GetJournalNumber().ToString();
                             // Nominal adjustments post onto general ledger accounts, so only the
                             // source personal account is shown (in panel 2, captioned "Account")
-                            // and panel 1 is cleared; otherwise panel 1 shows the source and panel
-                            // 2 the destination.
+                            // and panel 1 is cleared; otherwise panel 2 shows the source and panel
+                            // 1 the destination.
                             if (IsNominalAdjustmentLedgerType()) {
                                 mSplitState.SetFinancialYear(LBo.GetFinancialYear());
                                 mSplitState.SetEntries(mBo.GetEntries());
@@ -196,8 +196,8 @@ namespace VInvoiceAllocation {
                                 ((System.Windows.Forms.Label)mFrame.VPersonalAccountBalancePanel_2.CodeLabel).Text = mAccountNames.Strings[0];
                             }
                             else {
-                                mFrame.VPersonalAccountBalancePanel_1.SetPersonalAccount(new PersonalAccWrapper.PersonalAccountShort(mBo.GetPersonalAccountFrom()));
-                                mFrame.VPersonalAccountBalancePanel_2.SetPersonalAccount(new PersonalAccWrapper.PersonalAccountShort(mBo.GetPersonalAccountTo()));
+                                mFrame.VPersonalAccountBalancePanel_2.SetPersonalAccount(new PersonalAccWrapper.PersonalAccountShort(mBo.GetPersonalAccountFrom()));
+                                mFrame.VPersonalAccountBalancePanel_1.SetPersonalAccount(new PersonalAccWrapper.PersonalAccountShort(mBo.GetPersonalAccountTo()));
                                 ((System.Windows.Forms.Label)mFrame.VPersonalAccountBalancePanel_2.CodeLabel).Text = mAccountNames.Strings[1];
                                 ((System.Windows.Forms.Label)mFrame.VPersonalAccountBalancePanel_1.CodeLabel).Text = mAccountNames.Strings[2];
                             }
