@@ -1499,18 +1499,9 @@
         {
           using (BaseWrapper.VDate taxDate = new BaseWrapper.VDate(mFrame.TaxDateField.GetVDate()))
           {
+            string selectedTaxCode = " ";
             if (mTaxCodeStringList != null)
             {
-              ((IDisposable)mTaxCodeStringList).Dispose();
-            }
-
-            mTaxCodeStringList = new InvoiceTaxCodeWithAccountStringList(IsInvoiceReceivable(), taxDate, mStateHelper.GetCompanyShort().ObjectID, mStateHelper.GetFinanceSetup().GetLedger().GetObjectID(), true);
-            mTaxCodeStringList.SetWithECPurchase(IsWithEcPurchase(account));
-            mTaxCodeStringList.SetWithECSale(IsWithEcSale(enableEcTax));
-            mTaxCodeStringList.SetWithManual(false);
-            using (new Guard(mDocumentController))
-            {
-              string selectedTaxCode = " ";
               if (updateTaxCodeComboBoxIndex)
               {
                 int selectedIndex = mFrame.TaxCodeComboBox.SelectedIndex;
@@ -1520,6 +1511,15 @@
                 }
               }
 
+              ((IDisposable)mTaxCodeStringList).Dispose();
+            }
+
+            mTaxCodeStringList = new InvoiceTaxCodeWithAccountStringList(IsInvoiceReceivable(), taxDate, mStateHelper.GetCompanyShort().ObjectID, mStateHelper.GetFinanceSetup().GetLedger().GetObjectID(), true);
+            mTaxCodeStringList.SetWithECPurchase(IsWithEcPurchase(account));
+            mTaxCodeStringList.SetWithECSale(IsWithEcSale(enableEcTax));
+            mTaxCodeStringList.SetWithManual(false);
+            using (new Guard(mDocumentController))
+            {
               mFrame.TaxCodeComboBox.VItems = mTaxCodeStringList;
               if (updateTaxCodeComboBoxIndex == false)
               {
@@ -1826,6 +1826,7 @@
             bankAddress.SepaMandateDate = (System.DateTime) mFrame.SepaMandateDateField.GetVDate().ToDateTime();
             bankAddress.BasicDirectDebit = mFrame.BasicDirectDebitCheckBox.Checked;
             bankAddress.OneOffDirectDebit = mFrame.OneOffDirectDebitCheckBox.Checked;
+            bankAddress.CreditorIdentifier = mFrame.SEPACreditorIdentifierEdit.Text;
             if (string.IsNullOrEmpty(bank.SortingCode) && string.IsNullOrEmpty(bank.Name))
             {
               openItemData.BankAddress = null;
@@ -1875,6 +1876,7 @@
             }
             else
             {
+              openItemData.BankAddress = null;
               supplierData.EsrPayment = null;
             }
           }

@@ -250,5 +250,32 @@ namespace Tests.P015
 			mHost.RunAction("ReloadAction");
 			Assert.False(List().GetBoList().Single(a => (string)a.GetAccountCode() == "L3002").GetInvoiceAllocationShort().IsUnfinished());
 		}
+
+		[Fact]
+		public void ARemaindersBankChosenAndThenEmptiedIsNotKept()
+		{
+			mForm = mHost.OpenView<TVSupplierInvoiceAllocationForm>("SUPPLIERCODE=L3002");
+			mHost.RunAction("NewAction");
+			Assert.True(mForm.OldOpAction.DoExecute());
+			TVForeignCurrencyOIListFrame items = Page().VForeignCurrencyOIListFrame1;
+			TestHost.EditCell(items.Grid, 16, RowOf(items.Grid, "ER-4201"));
+			Assert.True(items.AddRemainderOpenItemAction.DoExecute());
+			TVRemainderOpenItemDetailPanel remainder = mForm.RemainderOpenItemDetailPanel_1;
+			TestHost.TypeText(remainder.ReferenceEdit, "RST-4201");
+			TestHost.ClickTab(remainder.PageControl1, remainder.TermsTabSheet);
+			TestHost.TypeText(remainder.TypeOfPayment1ComboBox, "T");
+			remainder.Bank1ComboBox.Focus();
+			TestHost.PressKey(remainder.Bank1ComboBox, Keys.Down);
+			Assert.Equal("UBS Basel", remainder.BanknameEdit.Text);
+			mHost.RunAction("BackAction");
+			TestHost.ClickCell(items.Grid, 0, items.Grid.GetRowCount() - 1);
+			Assert.True(items.DetailAction.DoExecute());
+			TestHost.ClickTab(remainder.PageControl1, remainder.TermsTabSheet);
+			remainder.Bank1ComboBox.Focus();
+			TestHost.PressKey(remainder.Bank1ComboBox, Keys.Up);
+			mHost.RunAction("BackAction");
+			mHost.RunAction("SaveAction");
+			Assert.False(OpenItem.GetOpenItems("PA-DE01-L3002").Single(o => (string)o.GetReferenceNumber() == "RST-4201").HasBankAccount());
+		}
 	}
 }
