@@ -401,6 +401,7 @@ namespace VInvoiceAllocation
 			this.DetailEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.DetailEdit.Size = new System.Drawing.Size(528, 21);
 			this.DetailEdit.TabIndex = 6;
+			this.DetailEdit.TextChanged += new System.EventHandler(this.Change);
 			// 
 			// AmountNumberField
 			// 

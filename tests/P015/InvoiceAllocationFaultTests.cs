@@ -252,6 +252,26 @@ namespace Tests.P015
 		}
 
 		[Fact]
+		public void AWriteOffsDetailTextAloneIsSaved()
+		{
+			OpenWriteOff();
+			TVInvoiceAllocationAdjustmentDetailPanel page = mForm.InvoiceAllocationAdjustmentDetailFrame_0;
+			TestHost.EditCell(page.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_ACCOUNT, 1, "4930 Office supplies");
+			TestHost.EditCell(page.NominalAccountSplitPanel1.Grid, Nomledger.TVNominalLedgerSplitPanel.COL_CREDIT, 1, "50");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("SaveAction");
+			TestHost.ClickTab(Page().PageControl1, Page().AdjustmentsTabSheet);
+			TestHost.ClickCell(Page().VAdjustmentsListFrame1.Grid, 0, 0, true);
+			Type(page.DetailEdit, "Small difference", page.ReferenceEdit);
+			mHost.RunAction("BackAction");
+			mHost.RunAction("SaveAction");
+			mHost.RunAction("BackAction");
+			mHost.RunAction("ReloadAction");
+			InvoiceAllocation saved = List().GetBoList().Single(a => (string)a.GetAccountCode() == "L2000");
+			Assert.Equal("Small difference", (string)saved.GetAdjustment().GetNominalTransactionBase().GetNote());
+		}
+
+		[Fact]
 		public void ARemaindersBankChosenAndThenEmptiedIsNotKept()
 		{
 			mForm = mHost.OpenView<TVSupplierInvoiceAllocationForm>("SUPPLIERCODE=L3002");
