@@ -947,7 +947,10 @@ namespace VStatementOfEarningsReportPre
       // Selecting fires before the switch, so ActivePage is still the page being left; the flag is
       // set true when leaving the print tab. PageControl1Change then overwrites it once the new
       // page is active.
-      mState.SetTabChanged(this.PageControl1.ActivePage == this.ReportPrintTabSheet);
+      if (mState != null)
+      {
+        mState.SetTabChanged(this.PageControl1.ActivePage == this.ReportPrintTabSheet);
+      }
     }
 
     private void PReportFilterPanel1Enter(object sender, System.EventArgs e)
