@@ -1410,10 +1410,14 @@ namespace VPayment
       {
         try
         {
+          if (!this.mBo.HasPaymentsPosted())
+          {
+            TVMessageDialog.ShowMessage(this.mPrintErrorMessages.Strings[2]);
+            return;
+          }
           using (payments               = new PaymentSession(mBo))
           {
-            // Closing is not checked against the posted state here. Any refusal comes back as a
-            // VException and is shown by GeneralExceptionHandler.
+            // Any refusal comes back as a VException and is shown by GeneralExceptionHandler.
             payments.SetSessionDone     ();
 
             Reload();

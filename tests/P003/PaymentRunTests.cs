@@ -289,6 +289,9 @@ namespace Tests.P003
 			Assert.Contains("pain.001.001.03", xml);
 			Assert.Contains("<IBAN>DE75200505501245126199</IBAN>", xml);
 			Assert.Contains("<InstdAmt Ccy=\"EUR\">1400.00</InstdAmt>", xml);
+			form.CloseAction.DoExecute();
+			Assert.Equal(new[] { "You must post this session before you can close it!" }, mHost.GetMessages());
+			mHost.GetMessages().Clear();
 			form.PostPaymentsAction.DoExecute();
 			Assert.True(Stored("Run April").GetPaymentsPosted().GetOK());
 			Assert.Equal(0m, ObjectStore.Get<OpenItem>("OI-L3000-1").GetForeignOpenAmount().ToDecimal());
