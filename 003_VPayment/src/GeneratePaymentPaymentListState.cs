@@ -696,7 +696,7 @@ namespace VPayment
 						mBos[e.RowIndex].BOChanged = true;
 						mBos[e.RowIndex].BankSortingCode = selectedBank.GetBankCodeNumber();
 						mBos[e.RowIndex].Swift = selectedBank.GetBic();
-						mBos[e.RowIndex].BankName = selectedBank.GetCode();
+						mBos[e.RowIndex].BankName = selectedBank.Name;
 					}
 					else
 					{
