@@ -259,11 +259,13 @@ namespace VCostingAllocationSession
 			mBo.CostAllocationSessionData.OidCompany = mController.GetCurrentCompany().ObjectID;
 			int index = mFrame.YearsVComboBox.SelectedIndex;
 			mBo.CostAllocationSessionData.OidCostingYear = mCostingYears.GetObject(ref  index).ObjectID;
-			// Creator and creation date are overwritten on every save with a change, not only when
-			// the run is created.
-			mBo.Creator = Priravio.Instance().GetUserID().op_Implicit();
-			DateTime DT = DateTime.Now;
-			mBo.CreationDate = DT;
+			// Creator and creation date are set only when the run is created.
+			if (IsNew())
+			{
+				mBo.Creator = Priravio.Instance().GetUserID().op_Implicit();
+				DateTime DT = DateTime.Now;
+				mBo.CreationDate = DT;
+			}
 
 			mBo.IsWithBooking = mFrame.isWithBookingVCheckBox.Checked;
 

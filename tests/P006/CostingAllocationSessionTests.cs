@@ -215,6 +215,7 @@ namespace Tests.P006
 			frame.NotesVMemo.Text = "checked";
 			mHost.RunAction("SaveAction");
 			Assert.Equal("checked", Stored("UL-2026-03").CostAllocationSessionData.Note);
+			Assert.Equal("mueller", Stored("UL-2026-03").Creator);
 			mHost.RunAction("BackAction");
 			Assert.Same(List(), Controller().GetCurrentState());
 		}
