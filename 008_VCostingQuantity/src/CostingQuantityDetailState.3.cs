@@ -819,14 +819,14 @@ namespace VCostingQuantity
                     decimal val = mCurrentCCDistris[(int)Counter].Quantities[periodCount];
 				    decValue = decValue + val;
 				}
-                // The average divides by the number of stored quantities. For example, 10, 20 and
-                // 30 give 20, and the sum would be 60. An empty list shows 0 rather than dividing
+                // The average divides by the number of quantities shown. For example, 10, 20 and
+                // 30 give 20, and the sum would be 60. A row with none shows 0 rather than dividing
                 // by zero.
-                if (mCurrentCCDistris[(int)Counter].Quantities.Count > 0)
+                if (periodLimit > 0)
                 {
 				    if (mFrame.AverageComboBox.SelectedIndex == 0)
 				    {
-                        decimal count = mCurrentCCDistris[(int)Counter].Quantities.Count;
+                        decimal count = periodLimit;
 					    decimal sum = decValue / count;
                         mFrame.DistributionGrid.SetCellValue(1, (int)(Counter - from), sum);
 				    }

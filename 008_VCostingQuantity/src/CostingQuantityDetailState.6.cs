@@ -431,16 +431,16 @@ namespace VCostingQuantity
 					db += mCurrentCCDistris[(int)from2].QuantitiesFix[j];
 				}
 
-                    // An empty quantity list gets 0 in column 1, so the average never divides by
-                    // zero.
-                    if (mCurrentCCDistris[(int)from2].QuantitiesFix.Count > 0)
+                    // A row with no shown quantities gets 0 in column 1, so the average never divides
+                    // by zero.
+                    if (periodCount > 0)
 				{
 					if (mFrame.AverageComboBox.SelectedIndex == 0)
 					{
-						// The average divides by the number of stored quantities, not by the
-						// number of periods shown, so quantities beyond the last period still
-						// count. Example: 12 quantities summing to 1200 give 100.
-						dbs = mCurrentCCDistris[(int)from2].QuantitiesFix.Count;
+						// The average divides by the number of quantities shown, so quantities
+						// beyond the last period are left out of both the sum and the count.
+						// Example: 12 quantities summing to 1200 give 100.
+						dbs = periodCount;
 						db = (db / dbs);
 						mFrame.DistributionGridFix.SetCellValue(1, (int)(from2 - from), db);
 					}
@@ -563,7 +563,7 @@ namespace VCostingQuantity
 				mFrame.DistributionGridVar.SetCellValue(0, (int)(from2 - from), s);
 				mFrame.DistributionGridVar.SetCellValue(2, (int)(from2 - from), mCurrentCCDistris[(int)from2].IsActivityUnit);
 				db = 0;
-				// Only quantities that have a matching period column are shown; extra ones still
+				// Only quantities that have a matching period column are shown, and only they
 				// count in the average below.
 				periodCount = Math.Min(mPeriodsVar.Count, mCurrentCCDistris[(int)from2].QuantitiesVar.Count);
 				for (j = 0;j < periodCount;j++)
@@ -573,13 +573,12 @@ namespace VCostingQuantity
 					db += mCurrentCCDistris[(int)from2].QuantitiesVar[j];
 				}
 
-                    if (mCurrentCCDistris[(int)from2].QuantitiesVar.Count > 0)
+                    if (periodCount > 0)
 				{
 					if (mFrame.AverageComboBox.SelectedIndex == 0)
 					{
-						// The divisor is the number of stored variable quantities, not the number
-						// of periods.
-						dbs = mCurrentCCDistris[(int)from2].QuantitiesVar.Count;
+						// The divisor is the number of variable quantities shown.
+						dbs = periodCount;
 						db = (db / dbs);
 						mFrame.DistributionGridVar.SetCellValue(1, (int)(from2 - from), db);
 					}
