@@ -155,9 +155,8 @@ namespace VCostingQuantity
       }
       mOidCU = "";
       mOidCC = "";
-      // Grid cell column indexes are zero-based while the period offset below assumes one-based,
-      // so 1 is added first; the first three columns are descriptive, so column index 3 becomes 4
-      // here, then 1 after subtracting 3, selecting mCUPeriods[1].
+      // The cost unit grid has two descriptive columns (label and total), so its periods start at
+      // column 2; 1 is added so that the offset of 3 below maps column 2 to mCUPeriods[0].
       int column = mFrame.CUDistributionGrid.CurrentCell.ColumnIndex + 1;
       int row = 0;
       if (mFrame.CUDistributionGrid.CurrentRow != null)
