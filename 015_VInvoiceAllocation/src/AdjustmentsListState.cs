@@ -179,8 +179,8 @@ public partial class AdjustmentsListState : VListState<PersonalAccountAdjustment
 				nomLedgerTransaction=personalAccAdjustment.GetNominalTransactionBase();
 				Format=VFormatType.MONEY;
 				// Money columns use the foreign currency's decimal places when a rate exists,
-				// otherwise the base currency's. The value is negated, and any negative result is
-				// clamped to 0, so this branch never yields a positive count.
+				// otherwise the base currency's. DecimalPlaces is the power of ten of the smallest
+				// unit (-2 for cents), so it is negated; a positive power gives 0 places.
 				if(nomLedgerTransaction.HasForeignCurrencyRate()){
 					decimalPlaces=-nomLedgerTransaction.GetForeignCurrencyRate().GetCurrency().DecimalPlaces;
 				}
