@@ -308,14 +308,16 @@ namespace VCompanyFoundation
 					((IDisposable)guard).Dispose();
 				}
 			}
-			// RetrieveData works on mPos, so it is stepped over every row; afterwards mPos equals
-			// mBos.Count and no longer points at a row.
+			// RetrieveData works on mPos, so it is stepped over every row; afterwards mPos is set
+			// back to the selected row.
+			int selectedPos = mPos;
 			mPos = 0;
 			while (mPos < mBos.Count)
 			{
 				RetrieveData();
 				mPos++;
 			}
+			mPos = selectedPos;
 			return mBos;
 		}
 

@@ -55,12 +55,14 @@ namespace PComponents
 			List<Note> result = new List<Note>();
 			if (mBos == null)
 				return result;
+			int selectedPos = mPos;
 			for (mPos = 0; mPos < mBos.Count; mPos++)
 			{
 				RetrieveData();
 				if (mBos[mPos].GetText().Trim().Length > 0)
 					result.Add(mBos[mPos]);
 			}
+			mPos = selectedPos;
 			return result;
 		}
 
