@@ -208,6 +208,7 @@ namespace VCostingHelper
             int row = this.mVGrid.GetSelectedRowIndex();
             if (row < 0)
                 return;
+            this.GetItems();
             this.mVGrid.RemoveRow(row);
             if (row >= this.Items.Count)
             {
