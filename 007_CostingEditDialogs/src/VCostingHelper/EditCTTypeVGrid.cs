@@ -195,6 +195,9 @@ namespace VCostingHelper
 		{
 			int n;
 			n = mVGrid.GetSelectedRowIndex();
+			if( n < 0 ) {
+				return;
+			}
 			mVGrid.RemoveRow( n );
 
 			if( n >= Items.Count ) {

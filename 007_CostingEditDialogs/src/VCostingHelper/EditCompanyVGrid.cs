@@ -204,6 +204,8 @@ namespace VCostingHelper
         public void Delete()
         {
             int row = this.mVGrid.GetSelectedRowIndex();
+            if (row < 0)
+                return;
             this.GetItems();
             this.mVGrid.RemoveRow(row);
             if (row >= this.Items.Count)

@@ -144,6 +144,9 @@ namespace VCostingHelper
 		{
 			int n;
 			n = mVGrid.GetSelectedRowIndex();
+			if( n < 0 ) {
+				return;
+			}
 			mVGrid.RemoveRow( n );
 
 			// A selected row past the end of Items has no backing entry, so only the grid is

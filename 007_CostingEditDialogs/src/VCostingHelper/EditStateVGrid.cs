@@ -188,6 +188,9 @@ namespace VCostingHelper
 		{
 			int n;
 			n = mVGrid.GetSelectedRowIndex();
+			if( n < 0 ) {
+				return;
+			}
 			mVGrid.RemoveRow( n );
 
 			if( n >= Items.Count ) {
