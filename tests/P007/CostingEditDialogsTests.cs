@@ -473,6 +473,87 @@ namespace Tests.P007
 		}
 
 		[Fact]
+		public void CostTypeTypeListReplacesTheLastTypeAndIgnoresAnEmptyPickOnTheNewRow()
+		{
+			var grid = new VGrid();
+			grid.Columns.Add("code", "code");
+			grid.Columns.Add("type", "type");
+			var helper = new EditCTTypeVGrid(grid, new TVTranslator(), new TTntStringList());
+			helper.SetItems(new List<CTBTypeEnum> { CTBTypeEnum.ctbtUse });
+			grid.SelectRow(0);
+			helper.AddItem("Statistical");
+			Assert.Equal(new List<CTBTypeEnum> { CTBTypeEnum.ctbtStatistic }, helper.GetItems());
+			helper.Add();
+			grid.SelectRow(1);
+			helper.AddItem("");
+			Assert.Equal(new List<CTBTypeEnum> { CTBTypeEnum.ctbtStatistic }, helper.GetItems());
+		}
+
+		[Fact]
+		public void StateListReplacesTheLastStateAndIgnoresAnEmptyPickOnTheNewRow()
+		{
+			var grid = new VGrid();
+			grid.Columns.Add("code", "code");
+			grid.Columns.Add("state", "state");
+			var helper = new EditStateVGrid(grid, new TVTranslator(), new TTntStringList());
+			helper.SetItems(new List<KtrStateEnum> { KtrStateEnum.Planned, KtrStateEnum.Open });
+			grid.SelectRow(1);
+			helper.AddItem("Finished");
+			Assert.Equal(new List<KtrStateEnum> { KtrStateEnum.Planned, KtrStateEnum.Finished }, helper.GetItems());
+			helper.Add();
+			grid.SelectRow(2);
+			helper.AddItem("");
+			Assert.Equal(new List<KtrStateEnum> { KtrStateEnum.Planned, KtrStateEnum.Finished }, helper.GetItems());
+		}
+
+		[Fact]
+		public void GroupGridWithADepthColumnShowsTheGroupsPicked()
+		{
+			var grid = new VWE.Framework.Base.Controls.DBGrid { AllowUserToAddRows = false, BindingContext = new BindingContext() };
+			grid.Columns.Add("code", "code");
+			grid.Columns.Add(new VWE.Framework.Base.Controls.DBGridViewNumericColumn { Name = "depth" });
+			grid.Columns.Add("description", "description");
+			grid.Columns.Add("hierarchy", "hierarchy");
+			var functions = new MADialogGroupGrid(grid, mCompany);
+			functions.ActivateTable();
+			grid.SetDataSource(ref functions.mTable, functions.GetColumnNames().ToArray());
+			functions.RemoveDoubleItems(false, new List<CostingGroup> { CostingGroup.GetCostingGroup("KG-ADM") });
+			Assert.Equal(new object[] { "ADM", (decimal)CostingGroup.GetCostingGroup("KG-ADM").Depth, "Administration", "KST-STD" }, functions.mTable.Rows[0].ItemArray);
+		}
+
+		[Fact]
+		public void CostCentreGridRebuiltForOtherItemsShowsOnlyTheirGroups()
+		{
+			var grid = new DataGridView();
+			grid.AllowUserToAddRows = false;
+			grid.Columns.Add("code", "code");
+			grid.Columns.Add("description", "description");
+			grid.Columns.Add("group", "group");
+			var functions = new MADialogCCGrid(grid, mCompany);
+			functions.Items = new List<CostCentreBase> { CostCentreBase.GetCostCentreBase("KS-1000") };
+			functions.BuildGrid();
+			Assert.Equal("ADM", grid[2, 0].Value);
+			functions.Items = new List<CostCentreBase> { CostCentreBase.GetCostCentreBase("KS-3000") };
+			functions.BuildGrid();
+			Assert.Equal("", grid[2, 0].Value);
+			functions.Empty();
+			Assert.Equal(0, grid.Rows.Count);
+		}
+
+		[Fact]
+		public void ManagerListDeleteWithNoRowSelectedKeepsTheList()
+		{
+			var grid = new VGrid();
+			grid.Columns.Add("code", "code");
+			grid.Columns.Add("manager", "manager");
+			var helper = new EditControllerVGrid(grid, mCompany.ObjectID, new TTntStringList(), false);
+			helper.SetItems(new List<string> { "weber" });
+			grid.CurrentCell = null;
+			helper.Delete();
+			Assert.Equal(new List<string> { "weber" }, helper.GetItems());
+		}
+
+		[Fact]
 		public void DialogOptionsAreKeptPerUserAndDialog()
 		{
 			var ccForm = new TVTinyCCForm();
