@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.FrameworkUI
 {
-	/// <summary>Every drop-down shows its item texts (issue 18, item 4).</summary>
+	/// <summary>Every drop-down shows its item texts.</summary>
 	public class ComboBoxTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();

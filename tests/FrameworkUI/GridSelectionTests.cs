@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.FrameworkUI
 {
-	/// <summary>The row the user sees highlighted is the one an action takes (issue 18, item 3).</summary>
+	/// <summary>The row the user sees highlighted is the one an action takes.</summary>
 	public class GridSelectionTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();

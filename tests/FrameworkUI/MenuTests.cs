@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.FrameworkUI
 {
-	/// <summary>A menu entry of the main window is enabled as its action is (issue 18, item 5).</summary>
+	/// <summary>A menu entry of the main window is enabled as its action is.</summary>
 	public class MenuTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();

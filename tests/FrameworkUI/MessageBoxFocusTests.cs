@@ -13,7 +13,7 @@ namespace Tests.FrameworkUI
 {
 	/// <summary>
 	/// After a message box the focus is where the user or the code put it, with the main window activated again as a
-	/// window manager does once the box closes (issue 52).
+	/// window manager does once the box closes.
 	/// </summary>
 	public class MessageBoxFocusTests : IDisposable
 	{

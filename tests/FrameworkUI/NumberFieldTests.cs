@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.FrameworkUI
 {
-	/// <summary>A number field that is not IntegerOnly takes and keeps decimals (issue 18, item 6).</summary>
+	/// <summary>A number field that is not IntegerOnly takes and keeps decimals.</summary>
 	public class NumberFieldTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.FrameworkUI
 {
-	/// <summary>The save question comes only where the record was changed (issue 18, item 2).</summary>
+	/// <summary>The save question comes only where the record was changed.</summary>
 	public class SaveQuestionTests : IDisposable
 	{
 		private readonly TestHost mHost = new TestHost();
