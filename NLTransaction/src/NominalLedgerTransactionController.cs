@@ -362,10 +362,10 @@ namespace NLTransaction
                 }
 
                 // Exactly one loop action ends up checked, so the menu always mirrors mLoop.
-                mForm.InvoiceLoopDocumentTypeAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.DOCUMENT_TYPE ? true : false;
-                mForm.InvoiceLoopTransactionDateAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.TRANSACTION_DATE ? true : false;
-                mForm.InvoiceLoopDocumentDateAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.DOCUMENT_DATE ? true : false;
-                mForm.InvoiceLoopReferenceNumberAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.REFERENCE_NUMBER ? true : false;
+                mForm.InvoiceLoopDocumentTypeAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.DOCUMENT_TYPE;
+                mForm.InvoiceLoopTransactionDateAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.TRANSACTION_DATE;
+                mForm.InvoiceLoopDocumentDateAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.DOCUMENT_DATE;
+                mForm.InvoiceLoopReferenceNumberAction.Checked = mLoop == TransactionBaseControllerInterface.Loop.REFERENCE_NUMBER;
             }
             catch (VException e)
             {

@@ -471,9 +471,8 @@ namespace NLTransaction
 
 		public override bool IsCompanySelectable()
 		{
-			// Parsed as (!mIsRecurring && IsSearchActionEnabled()) ? true : false, so a company
-			// can be selected only for a non-recurring screen that has a search state.
-			return !mIsRecurring && IsSearchActionEnabled() ? true : false;
+			// A company can be selected only for a non-recurring screen that has a search state.
+			return !mIsRecurring && IsSearchActionEnabled();
 		}
 
 		public override void CompanySelectionChanged(int index)
@@ -551,14 +550,14 @@ namespace NLTransaction
 		#region Overrides from VarCom10.VState
 		public bool IsBatchListEnabled()
 		{
-			return GetState(StateNavigation.BATCHLIST_STATE) != null ? true : false;
+			return GetState(StateNavigation.BATCHLIST_STATE) != null;
 		}
 
 		public override bool IsCreateable()
 		{
 			// Creation is allowed only when the screen is not recurring, a search state exists,
 			// the view has not been disabled by a failed Create and the base class allows it.
-			return mIsRecurring == false && (IsSearchActionEnabled() && !mViewDisabled && base.IsCreateable()) ? true : false;
+			return mIsRecurring == false && (IsSearchActionEnabled() && !mViewDisabled && base.IsCreateable());
 		}
 
 		public override void NextState(int stateId)
@@ -1013,7 +1012,7 @@ namespace NLTransaction
 			NominalLedgerTransactionDetailState cState = this;
 
 			// Auto-create applies only to a new transaction on a screen where Create is allowed.
-			return mBo != null && mBo.IsNew() && cState.IsCreateable() ? true : false;
+			return mBo != null && mBo.IsNew() && cState.IsCreateable();
 		}
 
 		public override void EnableView(bool enabled)
@@ -1133,7 +1132,7 @@ namespace NLTransaction
 
 		private bool IsSearchActionEnabled()
 		{
-			return GetState(StateNavigation.SEARCH_STATE) != null ? true : false;
+			return GetState(StateNavigation.SEARCH_STATE) != null;
 		}
 
 		private void AskAndSave()

@@ -595,7 +595,7 @@ namespace VPayment
             }
             else
             {
-                result = ((GetState(stateId) != null) ? true : false);
+                result = (GetState(stateId) != null);
             }
             return result;
         }

@@ -1190,7 +1190,7 @@ namespace VPayment
                             }
                         }
                     }
-                    if ( showWarningMessage == true )
+                    if ( showWarningMessage )
                     {
                         if ( TVMessageDialog.MessageDlg(mMessages.Strings[0],
                                 MessageBoxIcon.Question, MessageBoxButtons.YesNo,

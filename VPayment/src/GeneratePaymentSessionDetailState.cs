@@ -170,7 +170,7 @@ namespace VPayment
                                                        || mController.GetPaymentBaseFromType().UsesReceivableBills();
         ((Control)mFrame.BillsPanel).Visible            = mController.GetPaymentBaseFromType().UsesReverseBills();
         ((Control)mFrame.RemittancePanel).Visible        = mController.GetPaymentBaseFromType().UsesRemittanceAdvice();
-        mFrame.ShiftAmountForChequeVPanel.Visible = (!mIsVelvitra && mController.GetPaymentBaseFromType().UsesShiftAmountForCheque()) ? true : false;
+        mFrame.ShiftAmountForChequeVPanel.Visible = (!mIsVelvitra && mController.GetPaymentBaseFromType().UsesShiftAmountForCheque());
         ((Control)mFrame.ShippingPanel).Visible         = mController.GetPaymentBaseFromType().UsesShippingType();
         ((Control)mFrame.CorrespondenceTextPanel).Visible = mController.GetPaymentBaseFromType().UsesCorrespondenceTextForAdvice();
         
@@ -1196,7 +1196,7 @@ namespace VPayment
     public override void EnableSave()
     {
       base.EnableSave();
-      mFrame.FreeForPaymentOKCheckBox.Enabled = (mFrame.FreeForPaymentOKCheckBox.Enabled && mFrame.FreeForPaymentOKCheckBox.Checked) ? true : false;
+      mFrame.FreeForPaymentOKCheckBox.Enabled = (mFrame.FreeForPaymentOKCheckBox.Enabled && mFrame.FreeForPaymentOKCheckBox.Checked);
     }
 
     /// <summary>
@@ -1810,7 +1810,7 @@ namespace VPayment
       // Moving forward from a session that has not been saved yet counts as creating new payments.
       // For that case _ShouldSave gets true, so the session is saved (which generates them). Every
       // other navigation saves only what was changed.
-      bool NewPayments = (stateId == StateNavigation.NEXT_STATE && mBo.IsNew()) ? true : false;
+      bool NewPayments = (stateId == StateNavigation.NEXT_STATE && mBo.IsNew());
 
       if (GetState(stateId) == null)
       {
@@ -2149,8 +2149,8 @@ namespace VPayment
 
         ProposalOptions                   = this.GetProposalPrintOptionsDlg();
 
-        ((Control)ProposalOptions.ConstructionWithHoldingTaxLabel).Visible    = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction) ? true : false;
-        ((Control)ProposalOptions.ConstructionWithHoldingTaxCheckBox).Visible = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction) ? true : false;
+        ((Control)ProposalOptions.ConstructionWithHoldingTaxLabel).Visible    = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction);
+        ((Control)ProposalOptions.ConstructionWithHoldingTaxCheckBox).Visible = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction);
         ProposalOptions.ConstructionWithHoldingTaxCheckBox.Checked            = false;
 
         if (!mController.GetPaymentBaseFromType().UsesBankAccounts())       

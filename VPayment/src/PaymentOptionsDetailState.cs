@@ -208,7 +208,7 @@ namespace VPayment
 		{
 			// A ticked "as per open item" takes the following lines from the open items, so their
 			// choice is disabled.
-			mFrame.Line2nVComboBox.Enabled = mFrame.AsPerOpenItemVCheckBox.Checked ? false : true;
+			mFrame.Line2nVComboBox.Enabled = !mFrame.AsPerOpenItemVCheckBox.Checked;
 		}
 
 		private TVPaymentOptionsDetailFrame mFrame = null;

@@ -165,21 +165,21 @@ namespace VPayment
                 SetDetail(mAdvancePaymentController.IsStateEnabled(VarCom10.StateNavigation.NEXT_STATE));
                 // Next and Last share one condition, as do Previous and First below; keep each
                 // pair in step if one condition changes.
-                SetNext(!mAdvancePaymentController.IsLastItem() ? true : false);
-                SetPrevious(!mAdvancePaymentController.IsFirstItem() ? true : false);
-                SetLast(!mAdvancePaymentController.IsLastItem() ? true : false);
-                SetFirst(!mAdvancePaymentController.IsFirstItem() ? true : false);
+                SetNext(!mAdvancePaymentController.IsLastItem());
+                SetPrevious(!mAdvancePaymentController.IsFirstItem());
+                SetLast(!mAdvancePaymentController.IsLastItem());
+                SetFirst(!mAdvancePaymentController.IsFirstItem());
                 SetSave(mAdvancePaymentController.IsSaveable());
                 SetDelete(mAdvancePaymentController.IsDeleteable());
                 StopAction.Enabled = mAdvancePaymentController.IsStopActionEnabled();
                 // New is offered only while no fetch is running, so StopAction.Enabled must be set
                 // before this line reads it.
-                SetNew((mAdvancePaymentController.IsCreateable() && !StopAction.Enabled) ? true : false);
+                SetNew(mAdvancePaymentController.IsCreateable() && !StopAction.Enabled);
                 SetReload(mAdvancePaymentController.IsReloadable());
                 // Cheque printing is blocked while the session detail state reports a print stop
                 // action as enabled. BACS report printing and the cheque part of the margins
                 // action below follow the same rule.
-                ChequeAction.Enabled = (mAdvancePaymentSessionListState.IsChequeActionEnabled()) && !mAdvancePaymentSessionDetailState.IsPrintStopActionEnabled() ? true : false;
+                ChequeAction.Enabled = (mAdvancePaymentSessionListState.IsChequeActionEnabled()) && !mAdvancePaymentSessionDetailState.IsPrintStopActionEnabled();
                 PostPaymentsAction.Enabled = mAdvancePaymentSessionListState.IsPostPaymentActionEnabled();
                 CloseAction.Enabled = mAdvancePaymentSessionListState.IsCloseActionEnabled();
                 BacsAction.Enabled = mAdvancePaymentSessionListState.IsBacsActionEnabled();
@@ -194,7 +194,7 @@ namespace VPayment
                 // Margins can be edited whenever cheque printing would be enabled or the
                 // settlement advice can be printed. Because of this, the action stays usable
                 // during a running print when settlement advice is available.
-                ReportMarginsAction.Enabled = (mAdvancePaymentSessionListState.IsChequeActionEnabled() && !mAdvancePaymentSessionDetailState.IsPrintStopActionEnabled()) || (mAdvancePaymentSessionListState.IsBACSAdvicePrintActionEnabled()) ? true : false;
+                ReportMarginsAction.Enabled = (mAdvancePaymentSessionListState.IsChequeActionEnabled() && !mAdvancePaymentSessionDetailState.IsPrintStopActionEnabled()) || (mAdvancePaymentSessionListState.IsBACSAdvicePrintActionEnabled());
             }
         }
 
@@ -242,7 +242,7 @@ namespace VPayment
 			// Cancels the close whenever the controller's OnClose returns false, so the controller
 			// decides whether the form may shut. This dereferences the controller without a null
 			// check, so it relies on Initialize having run before any close request.
-			e.Cancel = mAdvancePaymentController.OnClose() == false ? true : false;
+			e.Cancel = mAdvancePaymentController.OnClose() == false;
 		}
 
         private void StopActionExecute(object Sender, EventArgs e)

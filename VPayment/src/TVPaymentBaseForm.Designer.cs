@@ -1329,7 +1329,7 @@ namespace VPayment
 		
 		private void FormCloseQuery(object Sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			e.Cancel = (this.mGeneratePaymentController.OnClose()) ? false : true;
+			e.Cancel = !this.mGeneratePaymentController.OnClose();
 		}
 		
 		private void PaymentOptionsActionExecute(object Sender, EventArgs e)

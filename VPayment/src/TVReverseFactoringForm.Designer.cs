@@ -28,7 +28,7 @@ namespace VPayment
 
 			else
 			{
-				if (VarCom10.NetHelpers.Designing() == true)
+				if (VarCom10.NetHelpers.Designing())
 				{
 				}
 

@@ -154,7 +154,7 @@ namespace VPayment
 			// The temporary empty account is disposed once the form holds its own instance.
 			EmptyAccount.Dispose();
 
-			if (multiselect == true)
+			if (multiselect)
 			{
 				OpenItemGrid.MultiSelect = true;
 				OpenItemGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -234,7 +234,7 @@ namespace VPayment
 			{
 				for (i = 0; i < Count; i++)
 				{
-					if (this.OpenItemGrid.Rows[i].Selected == true)
+					if (this.OpenItemGrid.Rows[i].Selected)
 					{
 						// Grid rows are mapped back to their data row through CellToDataRowIndex,
 						// because display order can differ from mOpenItems order.
@@ -483,7 +483,7 @@ namespace VPayment
 					// row of each batch is appended as selected.
 					if (mOpenItems.Count > 0)
 					{
-						bool Selected = i == length - 1 ? true : false;
+						bool Selected = i == length - 1;
 						OpenItemGrid.AppendRow(Selected);
 					}
 
@@ -497,7 +497,7 @@ namespace VPayment
 				// single batch delivers more than one item. Search resets it.
 				if (mMoreThanOne == false)
 				{
-					mMoreThanOne = length > 1 ? true : false;
+					mMoreThanOne = length > 1;
 				}
 			}
 
@@ -581,7 +581,7 @@ namespace VPayment
 		/// </summary>
 		private void WaitForOne()
 		{
-			while (mMoreThanOne == false && mCallbackRunning == true)
+			while (mMoreThanOne == false && mCallbackRunning)
 			{
 				Application.DoEvents();
 			}
@@ -614,7 +614,7 @@ namespace VPayment
 			StopButton.Enabled = mCanStop;
 
 			// OK needs a finished search with at least one item.
-			OkButton.Enabled = (mCanStop == false && mOpenItems != null && mOpenItems.Count > 0) ? true : false;
+			OkButton.Enabled = (mCanStop == false && mOpenItems != null && mOpenItems.Count > 0);
 			Cancel_Button.Enabled = !mCanStop;
 		}
 
@@ -1750,7 +1750,7 @@ namespace VPayment
 
 			this.PageControl1.ActivePage = this.BaseTabSheet;
 			
-			if (this.PersonalAccountPanel.Visible == true)
+			if (this.PersonalAccountPanel.Visible)
 			{
 				this.PersonalAccountEditPanel.Focus();	
 			}
@@ -1794,7 +1794,7 @@ namespace VPayment
 		{
 			// The lookup runs only when the text changed, so leaving the field untouched does not
 			// reopen the dialog.
-			if (PersonalAccountEditPanel.IsChanged() == true)
+			if (PersonalAccountEditPanel.IsChanged())
 			{
 				SearchPK(false);
 			}
@@ -1834,7 +1834,7 @@ namespace VPayment
 			// This pumps messages until Finished clears mCanStop. PollData and Finished reach the
 			// form through Invoke while it loops. Ignored items are removed only after the full
 			// result has arrived. If Search threw before setting mCanStop, the loop is skipped.
-			while (mCanStop == true)
+			while (mCanStop)
 			{
 				Application.DoEvents();
 			}
