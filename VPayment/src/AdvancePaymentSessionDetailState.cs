@@ -135,7 +135,7 @@ namespace VPayment
 					}
 					else
 					{
-						this.mFrame.VBankAccountBalancePanel.SetBankAccount(null as BankAccountShort);
+						this.mFrame.VBankAccountBalancePanel.SetBankAccount(null);
 					}
 					this.mFrame.NoteMemo.Text = this.mBo.GetNote().ToString();
 					this.mFrame.GenerateSEPAVCheckBox.Checked = this.mBo.GetGenerateSEPA();
@@ -319,7 +319,7 @@ namespace VPayment
 
 		public virtual DialogResult SelectBankAccount(TVSelectBankAccountShortForm selectBankAccount, string code, bool showForced)
 		{
-			CompanyShort currentCompany = null as CompanyShort;
+			CompanyShort currentCompany = null;
 			currentCompany = this.mDocumentController.GetCurrentCompany();
 			// The code is trimmed before the lookup, and only plain bank accounts of the current
 			// company are offered.
@@ -328,7 +328,7 @@ namespace VPayment
 
 		public void ClosePaymentsession()
 		{
-			PaymentSession paymentSession = null as PaymentSession;
+			PaymentSession paymentSession = null;
 
 			VException exception;
 			exception = null;
@@ -419,7 +419,7 @@ namespace VPayment
 					paymentSession = paymentSession1;
 					paymentSessions.Add(paymentSession);
 					fileExports = PaymentFileExport.ExportPayments(paymentSessions);
-					settings = null as List<Setting>;
+					settings = null;
 					settings = Setting.GetSettings(Priravio.Instance().GetUserID().ToString(), string.Concat("BankAccountSettings", this.mBo.GetPaymentSessionBankAccount().GetBankAccount().ObjectID));
 					// Export settings are looked up first by the bank account's object ID. Only if
 					// that gives nothing does the lookup fall back to the account code, so for
@@ -551,12 +551,12 @@ namespace VPayment
 			{
 				return;
 			}
-			Workflow freeForPaymentWorkflow = null as Workflow;
-			Workflow bacsWorkflow = null as Workflow;
-			Workflow isDoneWorkflow = null as Workflow;
-			Workflow remittanceAdviceWorkflow = null as Workflow;
-			Workflow paymentsPostedWorkflow = null as Workflow;
-			Workflow chequesWorkflow = null as Workflow;
+			Workflow freeForPaymentWorkflow = null;
+			Workflow bacsWorkflow = null;
+			Workflow isDoneWorkflow = null;
+			Workflow remittanceAdviceWorkflow = null;
+			Workflow paymentsPostedWorkflow = null;
+			Workflow chequesWorkflow = null;
 			VDate vDate1 = null;
 			VString vString = null;
 			VDate vDate2 = null;
@@ -1084,7 +1084,7 @@ namespace VPayment
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public bool IsPrintBACSSettlementAdviceActionEnabled()
 		{
-			List<PaymentSession> paymentSessions = null as List<PaymentSession>;
+			List<PaymentSession> paymentSessions = null;
 			VException exception;
 			exception = null;
 			try
