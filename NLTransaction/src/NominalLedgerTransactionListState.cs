@@ -196,7 +196,7 @@ namespace NLTransaction
 		}
 		public override bool IsPrintable()
 		{
-			return IsValid() && !((NominalLedgerTransaction)GetSelected()).IsNew();
+			return IsValid() && !GetSelected().IsNew();
 		}
 		public void SetOidTransaction(ObjectID oidTransaction)
 		{

@@ -912,37 +912,35 @@ namespace NLTransaction
 
         private void ReverseActionExecute(object Sender, System.EventArgs e)
         {
-            // The state is cast to a different base type in each handler, so the object passed to
-            // SetState must derive from every one of them or the action throws at run time.
-            if (mState != null) ((TransactionListStateBase<NomledgerWrapper.NominalLedgerTransaction, NomledgerWrapper.TransactionWithBatchTotals, NomledgerWrapper.NominalLedgerTransactionCallback, TVNLTransactionSearchListFrame>)this.mState).Cancel();
+            if (mState != null) this.mState.Cancel();
         }
 
         private void DetailActionExecute(object Sender, System.EventArgs e)
         {
             // Detail moves the state to its next state rather than opening a form here.
-            if (mState != null) ((CallbackListStateBase<NomledgerWrapper.NominalLedgerTransaction, NomledgerWrapper.NominalLedgerTransactionCallback, NomledgerComponents.SumTotals>)this.mState).NextState(StateNavigation.NEXT_STATE);
+            if (mState != null) this.mState.NextState(StateNavigation.NEXT_STATE);
         }
 
         private void DeleteActionExecute(object Sender, System.EventArgs e)
         {
-            if (mState != null) ((VBaseListStateImpl)this.mState).Delete();
+            if (mState != null) this.mState.Delete();
         }
 
         private void NewActionExecute(object Sender, System.EventArgs e)
         {
-            if (mState != null) ((VBaseListStateImpl)this.mState).Create();
+            if (mState != null) this.mState.Create();
         }
 
         private void StopButtonClick(object Sender, System.EventArgs e)
         {
             // Stop only halts the running callback; rows already loaded stay in the grid.
-            if (mState != null) ((CallbackListStateBase<NomledgerWrapper.NominalLedgerTransaction, NomledgerWrapper.NominalLedgerTransactionCallback, NomledgerComponents.SumTotals>)this.mState).StopCallback();
+            if (mState != null) this.mState.StopCallback();
         }
 
         private void StartButtonClick(object Sender, System.EventArgs e)
         {
             // Start reloads from the beginning rather than resuming after Stop.
-            if (mState != null) ((CallbackListStateBase<NomledgerWrapper.NominalLedgerTransaction, NomledgerWrapper.NominalLedgerTransactionCallback, NomledgerComponents.SumTotals>)this.mState).Reload();
+            if (mState != null) this.mState.Reload();
         }
 
         private void DescriptionEdit_TextChanged(object sender, EventArgs e)

@@ -192,11 +192,11 @@ namespace NLTransaction
 			mNominalLedgerTransactionDetailState = new NominalLedgerTransactionDetailState(NominalLedgerTransactionDetailFrame_0, mNominalLedgerTransactionController, mNominalLedgerTransactionListState);
 			mNominalLedgerTransactionSearchListState = new NominalLedgerTransactionSearchListState(VTransactionSearchListFrame1, mNominalLedgerTransactionController);
 			mNominalLedgerTransactionSearchDetailState = new NominalLedgerTransactionDetailState(NominalLedgerTransactionDetailFrame_1, mNominalLedgerTransactionController, mNominalLedgerTransactionSearchListState);
-			((VarCom10.VDocumentController)mNominalLedgerTransactionController).AddState(mNominalLedgerTransactionListState);
-			((VarCom10.VDocumentController)mNominalLedgerTransactionController).AddState(mNominalLedgerTransactionDetailState);
-			((VarCom10.VDocumentController)mNominalLedgerTransactionController).AddState(mNominalLedgerTransactionBatchListState);
-			((VarCom10.VDocumentController)mNominalLedgerTransactionController).AddState(mNominalLedgerTransactionSearchListState);
-			((VarCom10.VDocumentController)mNominalLedgerTransactionController).AddState(mNominalLedgerTransactionSearchDetailState);
+			mNominalLedgerTransactionController.AddState(mNominalLedgerTransactionListState);
+			mNominalLedgerTransactionController.AddState(mNominalLedgerTransactionDetailState);
+			mNominalLedgerTransactionController.AddState(mNominalLedgerTransactionBatchListState);
+			mNominalLedgerTransactionController.AddState(mNominalLedgerTransactionSearchListState);
+			mNominalLedgerTransactionController.AddState(mNominalLedgerTransactionSearchDetailState);
 			// SetNavigator chains detail to list and list to batch list. Previous, next and search
 			// links are registered separately below, and a state without a link reports that
 			// direction as disabled in UpdateVActions.
@@ -233,7 +233,7 @@ namespace NLTransaction
 			mNLAllocationFormHelper.AddAllocationListStateTo(mNominalLedgerTransactionDetailState);
 			mNLAllocationFormHelper.AddAllocationListStateTo(mNominalLedgerTransactionSearchListState);
 			mNLAllocationFormHelper.AddAllocationListStateTo(mNominalLedgerTransactionSearchDetailState);
-			((VarCom10.VDocumentController)mNominalLedgerTransactionController).InitCompanyComboBox(FirmaComboBox);
+			mNominalLedgerTransactionController.InitCompanyComboBox(FirmaComboBox);
 			mNominalLedgerTransactionController.LoopInitialize();
 			// A non-empty ObjectID means the window was opened for one specific posting. The list
 			// is then loaded for that posting and its batch before the detail page becomes
@@ -263,7 +263,7 @@ namespace NLTransaction
 						GetDocumentController().ShowException(e);
 					}
 				}
-				((VarCom10.VDocumentController)mNominalLedgerTransactionController).SetState(mNominalLedgerTransactionDetailState);
+				mNominalLedgerTransactionController.SetState(mNominalLedgerTransactionDetailState);
 				// In "show" mode the search detail page loses its way back to the search list, and
 				// the controller is told to only display. The open-batch reminder is skipped in
 				// this mode.
@@ -307,17 +307,17 @@ namespace NLTransaction
 				FirmaComboBox.Visible = mNominalLedgerTransactionController.IsCompanySelectionEnabled();
 				ToolButton2.Visible = mNominalLedgerTransactionController.IsCompanySelectionEnabled();
 				FirmaComboBox.Enabled = mNominalLedgerTransactionController.IsCompanySelectable();
-				SetReload(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsReloadable());
-				SetBack(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsStateEnabled(StateNavigation.PREVIOUS_STATE));
-				SetDetail(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsStateEnabled(StateNavigation.NEXT_STATE));
-				SetNext(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsLastItem() == false);
-				SetPrevious(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsFirstItem() == false);
-				SetLast(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsLastItem() == false);
-				SetFirst(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsFirstItem() == false);
-				SetSave(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsSaveable());
-				SetNew(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsCreateable());
+				SetReload(mNominalLedgerTransactionController.IsReloadable());
+				SetBack(mNominalLedgerTransactionController.IsStateEnabled(StateNavigation.PREVIOUS_STATE));
+				SetDetail(mNominalLedgerTransactionController.IsStateEnabled(StateNavigation.NEXT_STATE));
+				SetNext(mNominalLedgerTransactionController.IsLastItem() == false);
+				SetPrevious(mNominalLedgerTransactionController.IsFirstItem() == false);
+				SetLast(mNominalLedgerTransactionController.IsLastItem() == false);
+				SetFirst(mNominalLedgerTransactionController.IsFirstItem() == false);
+				SetSave(mNominalLedgerTransactionController.IsSaveable());
+				SetNew(mNominalLedgerTransactionController.IsCreateable());
 				SetDelete(mNominalLedgerTransactionController.IsDeleteable());
-				SetPrint(((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsPrintable());
+				SetPrint(mNominalLedgerTransactionController.IsPrintable());
 				// The checked print action decides which entry the split button triggers on a
 				// plain click. The constructor checks posting documents by default.
 				if (NetHelpers.HasAction(PrintButton))
@@ -339,7 +339,7 @@ namespace NLTransaction
 				ActionCallArchive.Enabled = IsArchiveEnabled();
 				ActionCallNativeArchive.Enabled = IsArchiveEnabled();
 				SearchAction.Enabled = mNominalLedgerTransactionController.IsSearchActionEnabled();
-				SaveUnfinishedAction.Enabled = ((VarCom10.VDocumentController)mNominalLedgerTransactionController).IsSaveable() && mNominalLedgerTransactionDetailState.IsCurrentState();
+				SaveUnfinishedAction.Enabled = mNominalLedgerTransactionController.IsSaveable() && mNominalLedgerTransactionDetailState.IsCurrentState();
 				StopAction.Enabled = mNominalLedgerTransactionController.IsStopActionEnabled();
 				// Closing without closing the batch is only possible when a batch is selected and
 				// that batch is still open.

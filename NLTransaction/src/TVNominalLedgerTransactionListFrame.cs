@@ -387,7 +387,7 @@ public partial class TVNominalLedgerTransactionListFrame : ImageListUserControl,
 			this.ListTranslator.MinimumSize = new System.Drawing.Size(26, 26);
 			this.ListTranslator.Module = "NominalLedgertransaction";
 			this.ListTranslator.Name = "ListTranslator";
-			this.ListTranslator.ParentControl = (TVNominalLedgerTransactionListFrame)this;
+			this.ListTranslator.ParentControl = this;
 			this.ListTranslator.Size = new System.Drawing.Size(26, 26);
 			this.ListTranslator.TabIndex = 3;
 

@@ -199,7 +199,7 @@ namespace VNominalTransactionPreset
                 mSplitState.SetPercentage(loc_NewIndex == 1);
 
                 loc_NewIndex = mTransactionPresetTypeStringList.GetIndex(mBo.GetTransactionPresetType());
-                mFrame.DocumentTypeComboBox.SelectedIndex = (int)(loc_NewIndex);
+                mFrame.DocumentTypeComboBox.SelectedIndex = loc_NewIndex;
                 // The split grid behaves differently for nominal-ledger presets than for the other
                 // document types.
                 mSplitState.SetIsNLPreset(mBo.GetTransactionPresetType() == TransactionPresetTypeEnum.Tpt_NL);
