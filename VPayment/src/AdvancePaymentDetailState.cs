@@ -91,7 +91,7 @@ namespace VPayment
                 {
                     this.mCountryShortStringList = new CountryShortStringList();
                     string strName = "CountryShortStringList";
-                    mDocumentController.AddStringList(ref strName, (VarCom10.TTntStringList)this.mCountryShortStringList);
+                    mDocumentController.AddStringList(ref strName, this.mCountryShortStringList);
                 }
                 mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
                 mFrame.BankCodeNumberField1.SetDocumentController(mDocumentController);

@@ -142,7 +142,7 @@ namespace VPayment
 					mGrid.SetCellValue(0, this.mPos, "");
 				}
 				mGrid.SetCellValue(4, this.mPos, VarCom10.FixedHelper.GetViewFixed(FixedHelper.Format(lAdvancePayment.GetAmount(), lAdvancePayment.GetCurrencyDecimalPlaces())));
-				mGrid.SetCellValue(3, this.mPos, (string)lAdvancePayment.GetCurrencyCode());
+				mGrid.SetCellValue(3, this.mPos, lAdvancePayment.GetCurrencyCode());
 				// The advice type is mapped to its display string through the controller's list,
 				// so that list must contain every advice type.
 				mGrid.SetCellValue(6, this.mPos, this.mController.GetTypeOfAdviceStringList().Strings[this.mController.GetTypeOfAdviceStringList().GetIndex(lAdvancePayment.GetTypeOfAdvice())]);
@@ -255,7 +255,7 @@ namespace VPayment
 		{
 			this.mParent.Save();
 			// After saving, this state takes the parent's changed flag so both agree.
-			this.SetChanged(((VarCom10.VState)this.mParent).IsChanged());
+			this.SetChanged(this.mParent.IsChanged());
 		}
 		public override void NotSaved()
 		{

@@ -1256,13 +1256,13 @@ namespace VPayment
 			{
 				return;
 			}
-			name = ((Control)((TVCheckBox)Sender)).Name;
-			str = ((Control)this.mFrame.FreeForPaymentOKCheckBox).Name;
+			name = ((TVCheckBox)Sender).Name;
+			str = this.mFrame.FreeForPaymentOKCheckBox.Name;
 			// Only the free-for-payment and remittance-advice boxes stamp the current user and
 			// today's date; other boxes are ignored.
 			if (string.Compare(name, str) != 0)
 			{
-				if (string.Compare(name, ((Control)this.mFrame.RemittanceAdviceOKCheckBox).Name) != 0)
+				if (string.Compare(name, this.mFrame.RemittanceAdviceOKCheckBox.Name) != 0)
 				{
 					return;
 				}

@@ -144,7 +144,7 @@ namespace VPayment
             else if (e.ColumnIndex == 17 || e.ColumnIndex == 18 || e.ColumnIndex == 19 || e.ColumnIndex == 22 || e.ColumnIndex == 23 || e.ColumnIndex == 29)
             {
                 int num;
-                num = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).CurrencyDecimalPlaces;
+                num = mBos[e.RowIndex].CurrencyDecimalPlaces;
                 // A negative decimal-place count is used by its magnitude, so -3 formats as "N3";
                 // zero stays "N0".
                 if (num <= 0)
@@ -162,7 +162,7 @@ namespace VPayment
             // and split-payment columns uncoloured so they keep their own styling.
             if (e.ColumnIndex != 19 && e.ColumnIndex != 21 && e.ColumnIndex != 22 && e.ColumnIndex != 0 && e.ColumnIndex != 28 && e.ColumnIndex != 29)
             {
-                if (mParent.GetCurrentPaymentIdentNumber() == ((GeneratePaymentOpenItem)mBos[e.RowIndex]).IdentNumber)
+                if (mParent.GetCurrentPaymentIdentNumber() == mBos[e.RowIndex].IdentNumber)
                 {
                     rowColor = SystemColors.Info;
                     e.CellStyle.BackColor = rowColor;
@@ -174,15 +174,15 @@ namespace VPayment
         {
             // Column 0 is the stop flag and column 28 the split-payment flag; save is enabled
             // before the flag is applied.
-            if (((DataGridViewCellEventArgs)e).ColumnIndex == 0)
+            if (e.ColumnIndex == 0)
             {
                 EnableSave();
-                SetStop(((DataGridViewCellEventArgs)e).RowIndex, (bool)e.NewState, false);
+                SetStop(e.RowIndex, e.NewState, false);
             }
-            else if (((DataGridViewCellEventArgs)e).ColumnIndex == 28)
+            else if (e.ColumnIndex == 28)
             {
                 EnableSave();
-                SetSplitPayment(((DataGridViewCellEventArgs)e).RowIndex, (bool)e.NewState, false);
+                SetSplitPayment(e.RowIndex, e.NewState, false);
             }
         }
 
@@ -203,8 +203,8 @@ namespace VPayment
             if (e.ColumnIndex == 21 || e.ColumnIndex == 22 || e.ColumnIndex == 19 || e.ColumnIndex == 23 || e.ColumnIndex == 29)
             {
                 // Intialise the old amount of payment before the cell value is changed
-                oldAmountOfPayment = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).AmountOfPayment;
-                mOldAmountOfPayment = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).Stop ? 0.0M : oldAmountOfPayment;
+                oldAmountOfPayment = mBos[e.RowIndex].AmountOfPayment;
+                mOldAmountOfPayment = mBos[e.RowIndex].Stop ? 0.0M : oldAmountOfPayment;
             }
         }
 
@@ -225,32 +225,32 @@ namespace VPayment
             if (e.ColumnIndex == 21)
             {
                 changedOK = true;
-                settlementAmount = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SettlementAmount;
-                discountAmount = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).DiscountAmount;
+                settlementAmount = mBos[e.RowIndex].SettlementAmount;
+                discountAmount = mBos[e.RowIndex].DiscountAmount;
                 amountOfPayment = settlementAmount - discountAmount;
-                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SetAmountOfPayment(amountOfPayment, mParent.GetBo(), true);
+                mBos[e.RowIndex].SetAmountOfPayment(amountOfPayment, mParent.GetBo(), true);
             }
             else if (e.ColumnIndex == 22)
             {
                 // Discount amount changed: the payment is the settlement less the typed discount.
                 changedOK = true;
-                settlementAmount = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SettlementAmount - ((GeneratePaymentOpenItem)mBos[e.RowIndex]).DiscountAmount;
-                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SetAmountOfPayment(settlementAmount, mParent.GetBo(), true);
+                settlementAmount = mBos[e.RowIndex].SettlementAmount - mBos[e.RowIndex].DiscountAmount;
+                mBos[e.RowIndex].SetAmountOfPayment(settlementAmount, mParent.GetBo(), true);
             }
             else if (e.ColumnIndex == 23)
             {
                 // Amount of payment typed: it is taken as it is (rounded to the currency).
                 changedOK = true;
-                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SetAmountOfPayment(((GeneratePaymentOpenItem)mBos[e.RowIndex]).AmountOfPayment, mParent.GetBo(), true);
+                mBos[e.RowIndex].SetAmountOfPayment(mBos[e.RowIndex].AmountOfPayment, mParent.GetBo(), true);
             }
             else if (e.ColumnIndex == 19)
             {
                 // Settlement amount changed: the payment is recomputed the same way as for a
                 // discount percent change.
                 changedOK = true;
-                discountAmount = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).DiscountAmount;
-                settlementAmount = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SettlementAmount - discountAmount;
-                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).SetAmountOfPayment(settlementAmount, mParent.GetBo(), true);
+                discountAmount = mBos[e.RowIndex].DiscountAmount;
+                settlementAmount = mBos[e.RowIndex].SettlementAmount - discountAmount;
+                mBos[e.RowIndex].SetAmountOfPayment(settlementAmount, mParent.GetBo(), true);
             }
             else if (e.ColumnIndex == 29)
             {
@@ -262,13 +262,13 @@ namespace VPayment
             if (changedOK)
             {
                 // Value has changed
-                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).BOChanged = true;
-                ((GeneratePaymentOpenItem)mBos[e.RowIndex]).Stop = false;
+                mBos[e.RowIndex].BOChanged = true;
+                mBos[e.RowIndex].Stop = false;
                 // Passes only the difference to the parent, e.g. old 980.00 and new 950.00 gives
                 // -30.00, so the parent can adjust the payment total without summing every item
                 // again.
-                oldNewDifferenceAmount = ((GeneratePaymentOpenItem)mBos[e.RowIndex]).AmountOfPayment - mOldAmountOfPayment;
-                mParent.OpenItemChanged(((GeneratePaymentOpenItem)mBos[e.RowIndex]).IdentNumber, oldNewDifferenceAmount);
+                oldNewDifferenceAmount = mBos[e.RowIndex].AmountOfPayment - mOldAmountOfPayment;
+                mParent.OpenItemChanged(mBos[e.RowIndex].IdentNumber, oldNewDifferenceAmount);
                 // Repaints the row so recalculated amounts and the cleared stop flag appear at
                 // once.
                 mGrid.InvalidateRow(e.RowIndex);
@@ -286,7 +286,7 @@ namespace VPayment
             }
             if (e.RowIndex < mBos.Count)
             {
-                openItem = (GeneratePaymentOpenItem)mBos[e.RowIndex];
+                openItem = mBos[e.RowIndex];
                 if (e.ColumnIndex == 24)
                 {
                     // Column 24 has no bound property and is filled here with the readable text of
@@ -319,7 +319,7 @@ namespace VPayment
             int result = 0;
             // Returns 0 when there is no current cell or no rows, so callers must treat 0 as no
             // selection.
-            if (((DataGridView)mGrid).CurrentCell != null && mBos != null && mBos.Count > 0)
+            if (mGrid.CurrentCell != null && mBos != null && mBos.Count > 0)
             {
                 result = GetSelected().IdentNumber;
             }
@@ -329,9 +329,9 @@ namespace VPayment
         public int GetCurrentColumn()
         {
             int result = 0;
-            if (((DataGridView)mGrid).CurrentCell != null && mBos != null && mBos.Count > 0)
+            if (mGrid.CurrentCell != null && mBos != null && mBos.Count > 0)
             {
-                result = ((DataGridView)mGrid).CurrentCell.ColumnIndex;
+                result = mGrid.CurrentCell.ColumnIndex;
             }
             return result;
         }
@@ -366,7 +366,7 @@ namespace VPayment
         {
             String oid = null;
 
-            if (((DataGridView)mGrid).CurrentCell != null && mBos != null && mBos.Count > 0)
+            if (mGrid.CurrentCell != null && mBos != null && mBos.Count > 0)
             {
                 oid = GetSelected().OidPersonalAccount;
 
@@ -528,7 +528,7 @@ namespace VPayment
                 // list.
                 if (e.ColumnIndex == 13)
                 {
-                    error = (GeneratePaymentErrorlist)mBos[e.RowIndex];
+                    error = mBos[e.RowIndex];
                     e.Value = mGeneratePaymentErrormessageStrings.GetString(error.Message);
                 }
             }
@@ -553,7 +553,7 @@ namespace VPayment
         {
             String oid = null;
 
-            if (((DataGridView)mGrid).CurrentCell != null && mBos != null && mBos.Count > 0)
+            if (mGrid.CurrentCell != null && mBos != null && mBos.Count > 0)
             {
                 oid = GetSelected().OidPersonalAccount;
 

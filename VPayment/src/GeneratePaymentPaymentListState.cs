@@ -396,29 +396,29 @@ namespace VPayment
 			var usesESRNumberCH = jurisdiction.UsesESR;
 
 			var usesSplitPayment = mController.GetPaymentBaseFromType().UsesSplitPayments(mDocumentController.GetCurrentCompany());
-			( ( DataGridView ) mGrid ).Columns[49].Visible = usesSplitPayment;
-			( ( DataGridView ) mGrid ).Columns[50].Visible = usesSplitPayment;
-			( ( DataGridView ) mGrid ).Columns[51].Visible = usesSplitPayment;
+			mGrid.Columns[49].Visible = usesSplitPayment;
+			mGrid.Columns[50].Visible = usesSplitPayment;
+			mGrid.Columns[51].Visible = usesSplitPayment;
 
 			//Jurisdiction LV
 			if ( usesPostAccountNumber )
 			{
 				if ( !mController.GetPaymentBaseFromType().UsesPostChequeAccount() && jurisdiction.UsesPostChequeAccountNumberForCustomer == false )
 				{
-					( ( DataGridView ) mGrid ).Columns[21].Visible = false;
+					mGrid.Columns[21].Visible = false;
 				}
 			}
 			else
 			{
-				( ( DataGridView ) mGrid ).Columns[21].Visible = false;
+				mGrid.Columns[21].Visible = false;
 			}
 			//LV End
 
 			//Jurisdiction DE
 			if ( !mController.GetPaymentBaseFromType().UsesSwiftAndIban() )
 			{
-				( ( DataGridView ) mGrid ).Columns[25].Visible = false;
-				( ( DataGridView ) mGrid ).Columns[24].Visible = false;
+				mGrid.Columns[25].Visible = false;
+				mGrid.Columns[24].Visible = false;
 			}
 
 			//Jurisdiction CH
@@ -426,12 +426,12 @@ namespace VPayment
 			{
 				if ( !mController.GetPaymentBaseFromType().UsesMemberNumber() )
 				{
-					( ( DataGridView ) mGrid ).Columns[27].Visible = false;
+					mGrid.Columns[27].Visible = false;
 				}
 			}
 			else
 			{
-				( ( DataGridView ) mGrid ).Columns[27].Visible = false;
+				mGrid.Columns[27].Visible = false;
 			}
 
 			//Jurisdiction CH
@@ -439,12 +439,12 @@ namespace VPayment
 			{
 				if ( !mController.GetPaymentBaseFromType().UsesEsrNumber() )
 				{
-					( ( DataGridView )mGrid ).Columns[28].Visible = false;
+					mGrid.Columns[28].Visible = false;
 				}
 			}
 			else
 			{
-				( ( DataGridView )mGrid ).Columns[28].Visible = false;
+				mGrid.Columns[28].Visible = false;
 			}
 
 			base.Load();

@@ -90,7 +90,7 @@ namespace VPayment
         mDirectDebitMethod        = new TTntStringList();
         this.mDirectDebitMethod.Add("Riba Cash");
         this.mDirectDebitMethod.Add("Riba Anticipated");
-        ((ComboBox)mFrame.DirectDebitMethodVComboBox).Items.AddRange(this.mDirectDebitMethod.Strings.ToArray());
+        mFrame.DirectDebitMethodVComboBox.Items.AddRange(this.mDirectDebitMethod.Strings.ToArray());
         // Index 0 is the cash method and index 1 the anticipated one. FillData and RetrieveData
         // rely on this order.
         mFrame.DirectDebitMethodVComboBox.SelectedIndex = 0;
@@ -152,29 +152,29 @@ namespace VPayment
         this.GetTranslator().Register(mChangeStatusStrings, "ChangeStatusStrings");
         
         mDefaultSendTypeEnumStringList = new DefaultSendTypeEnumStringList();
-        ((ComboBox)mFrame.DefaultSendTypeComboBox).Items.AddRange(mDefaultSendTypeEnumStringList.Strings.ToArray());
+        mFrame.DefaultSendTypeComboBox.Items.AddRange(mDefaultSendTypeEnumStringList.Strings.ToArray());
         this.GetTranslator().Register(mDefaultSendTypeEnumStringList, "DefaultSendTypeEnumStringList");
 
         mRoundPaymentAmountStringList = new RoundPaymentAmountStringList();
-        ((ComboBox)mFrame.RoundPaymentAmountComboBox).Items.AddRange(mRoundPaymentAmountStringList.Strings.ToArray());
+        mFrame.RoundPaymentAmountComboBox.Items.AddRange(mRoundPaymentAmountStringList.Strings.ToArray());
         this.GetTranslator().Register(mRoundPaymentAmountStringList, "RoundPaymentAmountStringList");
 
         mSplitPaymentTypeStringList = new SplitPaymentTypeStringList();
-        ((ComboBox)mFrame.SplitPaymentTypeComboBox).Items.AddRange(mSplitPaymentTypeStringList.Strings.ToArray());
+        mFrame.SplitPaymentTypeComboBox.Items.AddRange(mSplitPaymentTypeStringList.Strings.ToArray());
         this.GetTranslator().Register(mSplitPaymentTypeStringList, "SplitPaymentTypeStringList");
 
         // Make corresponding panel visible
         
-        ((Control)mFrame.ChequesPanel).Visible          = mController.GetPaymentBaseFromType().UsesCheques() 
+        mFrame.ChequesPanel.Visible          = mController.GetPaymentBaseFromType().UsesCheques() 
                                                        || mController.GetPaymentBaseFromType().UsesPayableBills()
                                                        || mController.GetPaymentBaseFromType().UsesReceivableBills();
-        ((Control)mFrame.BillsPanel).Visible            = mController.GetPaymentBaseFromType().UsesReverseBills();
-        ((Control)mFrame.RemittancePanel).Visible        = mController.GetPaymentBaseFromType().UsesRemittanceAdvice();
+        mFrame.BillsPanel.Visible            = mController.GetPaymentBaseFromType().UsesReverseBills();
+        mFrame.RemittancePanel.Visible        = mController.GetPaymentBaseFromType().UsesRemittanceAdvice();
         mFrame.ShiftAmountForChequeVPanel.Visible = (!mIsVelvitra && mController.GetPaymentBaseFromType().UsesShiftAmountForCheque());
-        ((Control)mFrame.ShippingPanel).Visible         = mController.GetPaymentBaseFromType().UsesShippingType();
-        ((Control)mFrame.CorrespondenceTextPanel).Visible = mController.GetPaymentBaseFromType().UsesCorrespondenceTextForAdvice();
+        mFrame.ShippingPanel.Visible         = mController.GetPaymentBaseFromType().UsesShippingType();
+        mFrame.CorrespondenceTextPanel.Visible = mController.GetPaymentBaseFromType().UsesCorrespondenceTextForAdvice();
         
-        ((Control)mFrame.ProcessingModeVPanel).Visible  = mController.GetPaymentBaseFromType().UsesProcessingMode();
+        mFrame.ProcessingModeVPanel.Visible  = mController.GetPaymentBaseFromType().UsesProcessingMode();
         if ( mController.GetPaymentBaseFromType().UsesProcessingMode() )
         {
           mOpenItemStatusAccountTypeStringList = new OpenItemStatusAccountTypeStringList();
@@ -185,16 +185,16 @@ namespace VPayment
           // new session is 1, and FillData overwrites it from the business object.
           mFrame.ProcessingModeVComboBox.SelectedIndex = 1;
         }
-        ((Control)mFrame.UseOpenItemStatusPanel).Visible    = mController.GetPaymentBaseFromType().UsesOpenItemStatus();
-        ((Control)mFrame.PanelDownPayment).Visible          = mController.GetPaymentBaseFromType().UsesDownPayment();
-        ((Control)mFrame.PanelCheckBalance).Visible         = mController.GetPaymentBaseFromType().UsesCheckBalance();
-        ((Control)mFrame.OverdueAndPriorityInvoicesPanel).Visible   = mController.GetPaymentBaseFromType().UsesInvoiceCheckboxes();
-        ((Control)mFrame.InvoiceDicountPanel).Visible               = mController.GetPaymentBaseFromType().UsesInvoiceCheckboxes();
-        ((Control)mFrame.CreditNotesDueImmediatelyPanel).Visible    = mController.GetPaymentBaseFromType().UsesCreditNotesDueImmediately();
-        ((Control)mFrame.IgnorePaymentsPanel).Visible               = mController.GetPaymentBaseFromType().UsesIgnorePayments();
-        ((Control)mFrame.IssueDateReverseBillPanel).Visible         = mController.GetPaymentBaseFromType().UsesIssueDateReverseBill();
-        ((Control)mFrame.BaseDateDiscountPanel).Visible             = mController.GetPaymentBaseFromType().UsesBaseDateDiscount();
-        ((Control)mFrame.SplitEcTransferVPanel).Visible             = mController.GetPaymentBaseFromType().UsesSplitEcTransfer();
+        mFrame.UseOpenItemStatusPanel.Visible    = mController.GetPaymentBaseFromType().UsesOpenItemStatus();
+        mFrame.PanelDownPayment.Visible          = mController.GetPaymentBaseFromType().UsesDownPayment();
+        mFrame.PanelCheckBalance.Visible         = mController.GetPaymentBaseFromType().UsesCheckBalance();
+        mFrame.OverdueAndPriorityInvoicesPanel.Visible   = mController.GetPaymentBaseFromType().UsesInvoiceCheckboxes();
+        mFrame.InvoiceDicountPanel.Visible               = mController.GetPaymentBaseFromType().UsesInvoiceCheckboxes();
+        mFrame.CreditNotesDueImmediatelyPanel.Visible    = mController.GetPaymentBaseFromType().UsesCreditNotesDueImmediately();
+        mFrame.IgnorePaymentsPanel.Visible               = mController.GetPaymentBaseFromType().UsesIgnorePayments();
+        mFrame.IssueDateReverseBillPanel.Visible         = mController.GetPaymentBaseFromType().UsesIssueDateReverseBill();
+        mFrame.BaseDateDiscountPanel.Visible             = mController.GetPaymentBaseFromType().UsesBaseDateDiscount();
+        mFrame.SplitEcTransferVPanel.Visible             = mController.GetPaymentBaseFromType().UsesSplitEcTransfer();
 
         mGeneratePaymentErrorListState = new GeneratePaymentErrorListState(this.mFrame.VGeneratePaymentErrorListFrame1, mController, false);
         mFrame.VGeneratePaymentErrorListFrame1.SetState(this.mGeneratePaymentErrorListState);
@@ -233,8 +233,8 @@ namespace VPayment
         this.mFrame.VPaymentSessionBankAccountListFrame1.SetState(this.mPaymentSessionBankAccountListState);
         this.mController.AddState(this.mPaymentSessionBankAccountListState);
 
-        ((Control)mFrame.ExecuteDateVPanel).Visible = this.mController.GetPaymentBaseFromType().UsesExecuteDate();
-        ((Control)mFrame.ExecuteDateForDiscountVPanel).Visible = false;
+        mFrame.ExecuteDateVPanel.Visible = this.mController.GetPaymentBaseFromType().UsesExecuteDate();
+        mFrame.ExecuteDateForDiscountVPanel.Visible = false;
       }
       catch (Exception)
       {
@@ -276,7 +276,7 @@ namespace VPayment
           }
           else
           {
-            ((TextBox)mFrame.MaximumAmountInvoiceNumberField).Text = "";
+            mFrame.MaximumAmountInvoiceNumberField.Text = "";
           }
     
           if (this.mBo.HasMinimumAmountPayment())
@@ -285,7 +285,7 @@ namespace VPayment
           }
           else
           {
-            ((TextBox)mFrame.MinimumAmountPaymentNumberField).Text = "";
+            mFrame.MinimumAmountPaymentNumberField.Text = "";
           }
     
           if (this.mBo.HasMaximumAmountPayment())
@@ -294,7 +294,7 @@ namespace VPayment
           }
           else
           {
-            ((TextBox)mFrame.MaximumAmountPaymentNumberField).Text = "";
+            mFrame.MaximumAmountPaymentNumberField.Text = "";
           }
 
           if (this.mController.GetPaymentBaseFromType().UsesShiftAmountForCheque())
@@ -305,7 +305,7 @@ namespace VPayment
             }
             else
             {
-              ((TextBox)mFrame.ShiftAmountForChequeVNumberField).Text = "";
+              mFrame.ShiftAmountForChequeVNumberField.Text = "";
             }
           }
     
@@ -315,7 +315,7 @@ namespace VPayment
           }
           else
           {
-            ((TextBox)mFrame.MinimumAmountInvoiceNumberField).Text = "";
+            mFrame.MinimumAmountInvoiceNumberField.Text = "";
           }
 
           if (this.mController.GetPaymentBaseFromType().UsesBankAccounts())
@@ -326,18 +326,18 @@ namespace VPayment
           // This is called before the selections are loaded so that the panels get the current
           // corporate account state. It is called again once the stored choice has been set.
           this.AssociationCheckBoxClick();
-          mFrame.PaymentPerOpenItemVCheckBox.Checked    = (bool)this.mBo.GetPaymentPerOpenItem();
-          mFrame.WithSubAccountsCheckBox.Checked        = (bool)this.mBo.GetWithSubAccounts();
-          mFrame.SplitEcTransferVCheckBox.Checked       = (bool)this.mBo.GetSplitEcTransfer();
+          mFrame.PaymentPerOpenItemVCheckBox.Checked    = this.mBo.GetPaymentPerOpenItem();
+          mFrame.WithSubAccountsCheckBox.Checked        = this.mBo.GetWithSubAccounts();
+          mFrame.SplitEcTransferVCheckBox.Checked       = this.mBo.GetSplitEcTransfer();
           // SEPA options show as ticked only while the SEPA panel is visible for this company.
           // Initialize sets that visibility before it calls FillData.
-          mFrame.GenerateSEPACheckBox.Checked           = (bool)this.mBo.GetGenerateSEPA() && mSEPAPanelVisible;
-          mFrame.ConsiderSepaAreaCheckBox.Checked        = (bool)this.mBo.GetConsiderSepaArea() && mSEPAPanelVisible;
-          mFrame.IgnoreCorpAccCheckBox.Checked           = (bool)this.mBo.GetIgnoreCorpAcc();
+          mFrame.GenerateSEPACheckBox.Checked           = this.mBo.GetGenerateSEPA() && mSEPAPanelVisible;
+          mFrame.ConsiderSepaAreaCheckBox.Checked        = this.mBo.GetConsiderSepaArea() && mSEPAPanelVisible;
+          mFrame.IgnoreCorpAccCheckBox.Checked           = this.mBo.GetIgnoreCorpAcc();
            
           if (this.mController.GetPaymentBaseFromType().UsesDirectDebitAnticipated(this.mController.GetStateHelper().GetCompanyShort()))
           {
-            if ((bool)mBo.GetIsDirectDebitAnticipated())
+            if (mBo.GetIsDirectDebitAnticipated())
             {
               mFrame.DirectDebitMethodVComboBox.SelectedIndex = 1;
             }
@@ -353,7 +353,7 @@ namespace VPayment
           
           mFrame.UsedOpenItemStatusVCheckBox.Checked    = mBo.GetUsedOpenItemStatus();
           mFrame.VCheckBoxCheckBalance.Checked          = mBo.IsCheckBalance();
-          mFrame.VCheckBoxDownPayment.Checked           = (bool)!this.mBo.GetAllInvoices();
+          mFrame.VCheckBoxDownPayment.Checked           = !this.mBo.GetAllInvoices();
           this.GetOpenItemSelectionPanel().SetOnlyDownpaymentRequest(mFrame.VCheckBoxDownPayment.Checked);
           this.EnableDownPaymentCheckBox();
           // For a new session, the down-payment rule is applied, and the open item status default
@@ -411,7 +411,7 @@ namespace VPayment
           }
           else
           {
-            ((TVEditPanel)mFrame.AdvisorField1).Text = "";
+            mFrame.AdvisorField1.Text = "";
           }
     
           mFrame.AdvisorFonEdit.Text               = this.mBo.GetPhoneAdvisor().ToString();
@@ -456,14 +456,14 @@ namespace VPayment
 
           if (mBo.HasBacs())
           {
-            ((TextBox)mFrame.BacsIdentPanel).Text              = mBo.GetBacs().GetIdent().ToString();
+            mFrame.BacsIdentPanel.Text              = mBo.GetBacs().GetIdent().ToString();
             mFrame.BacsDatePanel.Text               = DateHelper.GetViewDate(mBo.GetBacs().GetDate());
             mFrame.BacsOKCheckBox.Checked           = mBo.GetBacs().GetOK();
     
           }
           else
           {
-            ((TextBox)mFrame.BacsIdentPanel).Text              = "";
+            mFrame.BacsIdentPanel.Text              = "";
             mFrame.BacsDatePanel.Text               = "";
             mFrame.BacsOKCheckBox.Checked           = false;
           }
@@ -484,56 +484,56 @@ namespace VPayment
 
           if (mBo.HasCheques())
           {
-            ((TextBox)mFrame.ChequesIdentPanel).Text              = mBo.GetCheques().GetIdent().ToString();
+            mFrame.ChequesIdentPanel.Text              = mBo.GetCheques().GetIdent().ToString();
             mFrame.ChequesDatePanel.Text               = DateHelper.GetViewDate(mBo.GetCheques().GetDate());
             mFrame.ChequesOKCheckBox.Checked           = mBo.GetCheques().GetOK();
     
           }
           else
           {
-            ((TextBox)mFrame.ChequesIdentPanel).Text              = "";
+            mFrame.ChequesIdentPanel.Text              = "";
             mFrame.ChequesDatePanel.Text               = "";
             mFrame.ChequesOKCheckBox.Checked           = false;
           }
 
           if (mBo.HasBills())
           {
-            ((TextBox)mFrame.BillsIdentPanel).Text              = mBo.GetBills().GetIdent().ToString();
+            mFrame.BillsIdentPanel.Text              = mBo.GetBills().GetIdent().ToString();
             mFrame.BillsDatePanel.Text               = DateHelper.GetViewDate(mBo.GetBills().GetDate());
             mFrame.BillsOKCheckBox.Checked           = mBo.GetBills().GetOK();
     
           }
           else
           {
-            ((TextBox)mFrame.BillsIdentPanel).Text              = "";
+            mFrame.BillsIdentPanel.Text              = "";
             mFrame.BillsDatePanel.Text               = "";
             mFrame.BillsOKCheckBox.Checked           = false;
           }
 
           if (mBo.HasPaymentsPosted())
           {
-            ((TextBox)mFrame.PaymentsPostedIdentPanel).Text              = mBo.GetPaymentsPosted().GetIdent().ToString();
+            mFrame.PaymentsPostedIdentPanel.Text              = mBo.GetPaymentsPosted().GetIdent().ToString();
             mFrame.PaymentsPostedDatePanel.Text               = DateHelper.GetViewDate(mBo.GetPaymentsPosted().GetDate());
             mFrame.PaymentsPostedOKCheckBox.Checked           = mBo.GetPaymentsPosted().GetOK();
     
           }
           else
           {
-            ((TextBox)mFrame.PaymentsPostedIdentPanel).Text              = "";
+            mFrame.PaymentsPostedIdentPanel.Text              = "";
             mFrame.PaymentsPostedDatePanel.Text               = "";
             mFrame.PaymentsPostedOKCheckBox.Checked           = false;
           }
 
           if (mBo.HasIsDone())
           {
-            ((TextBox)mFrame.IsDoneIdentPanel).Text              = mBo.GetIsDone().GetIdent().ToString();
+            mFrame.IsDoneIdentPanel.Text              = mBo.GetIsDone().GetIdent().ToString();
             mFrame.IsDoneDatePanel.Text               = DateHelper.GetViewDate(mBo.GetIsDone().GetDate());
             mFrame.IsDoneOKCheckBox.Checked           = mBo.GetIsDone().GetOK();
     
           }
           else
           {
-            ((TextBox)mFrame.IsDoneIdentPanel).Text              = "";
+            mFrame.IsDoneIdentPanel.Text              = "";
             mFrame.IsDoneDatePanel.Text               = "";
             mFrame.IsDoneOKCheckBox.Checked           = false;
           }
@@ -989,23 +989,23 @@ namespace VPayment
       FrameworkWrapper.AdvisorFilter advisorFilter = new FrameworkWrapper.AdvisorFilter();
       advisorFilter.Company = this.mController.GetStateHelper().GetCompanyShort();
       this.mFrame.AdvisorField1.SetFilter(advisorFilter);
-      ((Control)mFrame.DirectDebitMethodVPanel).Visible = this.mController.GetPaymentBaseFromType().UsesDirectDebitAnticipated(this.mController.GetStateHelper().GetCompanyShort());
+      mFrame.DirectDebitMethodVPanel.Visible = this.mController.GetPaymentBaseFromType().UsesDirectDebitAnticipated(this.mController.GetStateHelper().GetCompanyShort());
 
       // The SEPA options are shown only when the payment type uses SEPA and the company's country
       // is a SEPA country.
       if (this.mController.GetPaymentBaseFromType().UsesSEPA() 
        && this.mController.GetCurrentCompany().PostalAddress.Country.IsSEPACountry)
       {
-        mSEPAPanelVisible = ((Control)mFrame.SEPAPanel).Visible = true;
-        ((Control)mFrame.ConsiderSepaAreaPanel).Visible = true;
+        mSEPAPanelVisible = mFrame.SEPAPanel.Visible = true;
+        mFrame.ConsiderSepaAreaPanel.Visible = true;
       }
       else
       {
-        mSEPAPanelVisible = ((Control)mFrame.SEPAPanel).Visible = false;
-        ((Control)mFrame.ConsiderSepaAreaPanel).Visible = false;
+        mSEPAPanelVisible = mFrame.SEPAPanel.Visible = false;
+        mFrame.ConsiderSepaAreaPanel.Visible = false;
       }
 
-      ((Control)mFrame.RoundPaymentAmountPanel).Visible = this.mController.GetPaymentBaseFromType().UsesRoundPaymentAmount();
+      mFrame.RoundPaymentAmountPanel.Visible = this.mController.GetPaymentBaseFromType().UsesRoundPaymentAmount();
 
       mDocumentController.SetBoInterface(this.mBo);
       FillData();
@@ -1138,7 +1138,7 @@ namespace VPayment
         {
           // Ticking stamps the current user and today's date for display. RetrieveData still
           // stores an empty ident and an empty date, so the display stamp is not what gets saved.
-          if (((CheckBox)(TVCheckBox)Sender).Checked)
+          if (((TVCheckBox)Sender).Checked)
           {
             mFrame.FreeForPaymentIdentPanel.Text         = Priravio.Instance().GetUserID().ToString();
             mFrame.FreeForPaymentDatePanel.Text          = DateHelper.GetViewDate(new VDate());
@@ -2149,14 +2149,14 @@ namespace VPayment
 
         ProposalOptions                   = this.GetProposalPrintOptionsDlg();
 
-        ((Control)ProposalOptions.ConstructionWithHoldingTaxLabel).Visible    = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction);
-        ((Control)ProposalOptions.ConstructionWithHoldingTaxCheckBox).Visible = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction);
+        ProposalOptions.ConstructionWithHoldingTaxLabel.Visible    = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction);
+        ProposalOptions.ConstructionWithHoldingTaxCheckBox.Visible = (BaseWrapper.JurisdictionEnum.OUTLAND == mDocumentController.GetCurrentCompany().Jurisdiction);
         ProposalOptions.ConstructionWithHoldingTaxCheckBox.Checked            = false;
 
         if (!mController.GetPaymentBaseFromType().UsesBankAccounts())       
         {
-          ((Control)ProposalOptions.PagebreakBankaccountLabel).Visible      = false;
-          ((Control)ProposalOptions.PagebreakBankaccountCheckBox).Visible   = false;
+          ProposalOptions.PagebreakBankaccountLabel.Visible      = false;
+          ProposalOptions.PagebreakBankaccountCheckBox.Visible   = false;
           ProposalOptions.PagebreakBankaccountCheckBox.Checked              = false;
         }
 
@@ -2218,17 +2218,17 @@ namespace VPayment
       this.GetOpenItemSelectionPanel().SetCorporateAccounts(mFrame.AssociationVCheckBox.Checked);
 
       this.mGeneratePaymentErrorListState.SetIsAssociation(mFrame.AssociationVCheckBox.Checked);
-      ((Control)mFrame.IgnoreCorpAccCheckBox).Enabled = (!mFrame.AssociationVCheckBox.Checked);
+      mFrame.IgnoreCorpAccCheckBox.Enabled = (!mFrame.AssociationVCheckBox.Checked);
       
       if (mFrame.AssociationVCheckBox.Checked)
       {
-        ((Control)mFrame.VCheckBoxCheckBalance).Enabled = false;
+        mFrame.VCheckBoxCheckBalance.Enabled = false;
         mFrame.VCheckBoxCheckBalance.Checked = false;
         mFrame.IgnoreCorpAccCheckBox.Checked            = false;
       }
       else
       {
-        ((Control)mFrame.VCheckBoxCheckBalance).Enabled = (this.mBo != null && this.mBo.IsNew());
+        mFrame.VCheckBoxCheckBalance.Enabled = (this.mBo != null && this.mBo.IsNew());
       }
 
       this.UpdateAssociationWithSubAccountsView();
@@ -2242,9 +2242,9 @@ namespace VPayment
     { 
       bool Print = mFrame.PrintAllCheckBox.Checked;
 
-      ((Control)mFrame.EmailCheckBox).Enabled    = (!Print);
-      ((Control)mFrame.FaxCheckBox).Enabled      = (!Print);
-      ((Control)mFrame.LetterCheckBox).Enabled   = (!Print);
+      mFrame.EmailCheckBox.Enabled    = (!Print);
+      mFrame.FaxCheckBox.Enabled      = (!Print);
+      mFrame.LetterCheckBox.Enabled   = (!Print);
 
       if(Print)
       {
@@ -2290,7 +2290,7 @@ namespace VPayment
     /// </summary>
     public void LetterCheckBoxClick()
     {
-      ((Control)mFrame.DefaultSendTypeComboBox).Enabled = !(!mFrame.EmailCheckBox.Checked 
+      mFrame.DefaultSendTypeComboBox.Enabled = !(!mFrame.EmailCheckBox.Checked 
                                                            && !mFrame.FaxCheckBox.Checked 
                                                            && (mFrame.PrintAllCheckBox.Checked
                                                                || mFrame.EmailCheckBox.Checked 

@@ -102,7 +102,7 @@ namespace VPayment
             mAdvancePaymentSessionDetailState = new AdvancePaymentSessionDetailState(VAdvancePaymentSessionDetailFrame1, mAdvancePaymentController, mAdvancePaymentSessionListState);
             // The payment detail state navigates through the payment list owned by the session
             // detail state, not through the session list.
-            mAdvancePaymentDetailState = new AdvancePaymentDetailState(VAdvancePaymentDetailFrame1, (AdvancePaymentController)mAdvancePaymentController, mAdvancePaymentSessionDetailState.GetAdvancePaymentListState(), mAdvancePaymentSessionDetailState);
+            mAdvancePaymentDetailState = new AdvancePaymentDetailState(VAdvancePaymentDetailFrame1, mAdvancePaymentController, mAdvancePaymentSessionDetailState.GetAdvancePaymentListState(), mAdvancePaymentSessionDetailState);
             // The controller needs the payment detail state directly, and only once that state
             // exists.
             mAdvancePaymentController.SetAdvancePaymentDetailState(mAdvancePaymentDetailState);

@@ -121,13 +121,13 @@ namespace VPayment
     private void DeleteActionExecute(object Sender, EventArgs e)
     {
       if (mState != null)
-        ((VState)mState).GetController().Delete();
+        mState.GetController().Delete();
     }
 
     private void NewActionExecute(object Sender, EventArgs e)
     {
       if (mState != null)
-        ((VState)mState).GetController().Create();
+        mState.GetController().Create();
     }
 
     private void Grid_CellIsEditable(object sender, DataGridViewCellCancelEventArgs e)

@@ -476,7 +476,7 @@ namespace VPayment
 			{
 				for (i = 0; i < length; i++)
 				{
-					OpenItem = (GeneratePaymentOpenItem)mCallback.PopFront();
+					OpenItem = mCallback.PopFront();
 
 					// The grid is built with one empty row (RowsCount = 1). So the first item
 					// fills that existing row, and only later items append a row. Only the last
@@ -517,8 +517,8 @@ namespace VPayment
 			OpenItemGrid.SetCellValue(3, row, OpenItem.PersonalAccountControlAccountShortName);
 			OpenItemGrid.SetCellValue(4, row, OpenItem.ReferenceNumber);
 			OpenItemGrid.SetCellValue(5, row, OpenItem.SequenceNumber);
-			OpenItemGrid.SetCellValue(6, row, (ValueType)OpenItem.DocumentDate);
-			OpenItemGrid.SetCellValue(7, row, (ValueType)OpenItem.DueDate);
+			OpenItemGrid.SetCellValue(6, row, OpenItem.DocumentDate);
+			OpenItemGrid.SetCellValue(7, row, OpenItem.DueDate);
 			
 			decimal amt = OpenItem.OriginalAmount;
 			
