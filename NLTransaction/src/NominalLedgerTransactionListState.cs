@@ -36,7 +36,7 @@ namespace NLTransaction
 		{
 			NominalLedgerTransaction nominalLedgerTransaction = null;
 			NominalTransactionBase nominalTransactionBase = null;
-			VString mCode = null;
+			VString contraCode = null;
 			FinancialYear financialYear = null;
 			if (!IsValid())
 			{
@@ -48,18 +48,18 @@ namespace NLTransaction
 				nominalLedgerTransaction = new NominalLedgerTransaction(GetSelected());
 				nominalTransactionBase = new NominalTransactionBase(nominalLedgerTransaction.GetNominalTransactionBase());
 				mGrid.SetCellValue(0, mPos, nominalLedgerTransaction.GetFirstAccountCode());
-				mCode = new VString(nominalLedgerTransaction.GetContraAccountCode());
+				contraCode = new VString(nominalLedgerTransaction.GetContraAccountCode());
 				// The contra code "DIVERSE" is shown as the first entry of mStringList instead of
 				// the raw code.
-				VString text3 = new VString("DIVERSE");
+				VString diverseCode = new VString("DIVERSE");
 				bool isDiverse;
 				try
 				{
-					isDiverse = mCode.IsEqual(text3);
+					isDiverse = contraCode.IsEqual(diverseCode);
 				}
 				finally
 				{
-					((IDisposable)text3)?.Dispose();
+					((IDisposable)diverseCode)?.Dispose();
 				}
 				if (isDiverse)
 				{
@@ -67,7 +67,7 @@ namespace NLTransaction
 				}
 				else
 				{
-					mGrid.SetCellValue(15, mPos, mCode);
+					mGrid.SetCellValue(15, mPos, contraCode);
 				}
 				mGrid.SetCellValue(1, mPos, nominalTransactionBase.GetReferenceNumber());
 				mGrid.SetCellValue(2, mPos, nominalTransactionBase.GetSequenceNumber());
@@ -126,7 +126,7 @@ namespace NLTransaction
 			finally
 			{
 				((IDisposable)financialYear)?.Dispose();
-				((IDisposable)mCode)?.Dispose();
+				((IDisposable)contraCode)?.Dispose();
 				((IDisposable)nominalTransactionBase)?.Dispose();
 				((IDisposable)nominalLedgerTransaction)?.Dispose();
 				((IDisposable)at)?.Dispose();

@@ -980,13 +980,13 @@ namespace NLTransaction
             var state = new NominalLedgerTransactionDetailViewState(this, controller, dataSource);
             return state;
         }
-        private void SlaveObjectDetailsReceiveMessage(int param0, object param1)
+        private void SlaveObjectDetailsReceiveMessage(int message, object data)
         {
             if (this.mState != null)
             {
                 // Only message 103 is acted on; every other message number from the detail
                 // component is ignored.
-                if (param0 == 103)
+                if (message == 103)
                 {
                     this.mState.DisableSearchDetailView();
                 }

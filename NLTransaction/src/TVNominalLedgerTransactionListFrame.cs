@@ -104,7 +104,7 @@ public partial class TVNominalLedgerTransactionListFrame : ImageListUserControl,
 		/// Releases the container that owns the popup menu and action list; components is null if
 		/// InitializeComponent failed before creating it.
 		/// </summary>
-		void Depose_components()
+		void DisposeComponents()
 		{
 		if (components != null)
 			{
@@ -591,7 +591,7 @@ public partial class TVNominalLedgerTransactionListFrame : ImageListUserControl,
 			// container throws.
 			try
 				{
-					Depose_components();
+					DisposeComponents();
 				}
 			finally
 				{			
