@@ -48,8 +48,7 @@ namespace NLTransaction
         /// @return True if it is enabled, else false 
         public override bool IsCompanySelectionEnabled()
         {
-            bool enabled = true;
-            return enabled;
+            return true;
         }
 
         /// <summary>
@@ -62,8 +61,7 @@ namespace NLTransaction
         {
             // Read-only mode overrides the base rule, so company selection is blocked while only
             // showing.
-            bool result = base.IsCompanySelectable() && !mOnlyShow;
-            return result;
+            return base.IsCompanySelectable() && !mOnlyShow;
         }
 
         /// <summary>
@@ -75,8 +73,7 @@ namespace NLTransaction
         public override bool IsDeleteable()
         {
             // Deletion is never allowed in read-only mode, whatever the base class allows.
-            bool result = base.IsDeleteable() && !mOnlyShow;
-            return result;
+            return base.IsDeleteable() && !mOnlyShow;
         }
 
         /// <summary>
@@ -124,8 +121,7 @@ namespace NLTransaction
         /// </summary>
         public override bool IsSearchActionEnabled()
         {
-            bool enabled = (mState != null && mState.GetState(StateNavigation.SEARCH_STATE) != null);
-            return enabled;
+            return (mState != null && mState.GetState(StateNavigation.SEARCH_STATE) != null);
         }
 
 
@@ -215,8 +211,7 @@ namespace NLTransaction
             TransactionInterface state = mState as TransactionInterface;
             // False when the state is not a TransactionInterface or the view is read-only.
             // Otherwise the state decides.
-            bool result = state != null && !mOnlyShow ? state.IsCancellable() : false;
-            return result;
+            return state != null && !mOnlyShow ? state.IsCancellable() : false;
         }
 
         /// <summary>
@@ -290,8 +285,7 @@ namespace NLTransaction
         /// </summary>
         public ImageList GetImageList()
         {
-            ImageList list = mForm.BaseImageListSmall;
-            return list;
+            return mForm.BaseImageListSmall;
         }
         /// <summary>
         /// @short	Get object details
@@ -299,8 +293,7 @@ namespace NLTransaction
         /// </summary>
         public TVObjectDetails GetObjectDetails()
         {
-            TVObjectDetails details = mForm.ChartOfAccountsObjectDetails;
-            return details;
+            return mForm.ChartOfAccountsObjectDetails;
         }
 
 

@@ -43,8 +43,7 @@ public  class NominalTransactionPresetListState : VListState<TransactionPreset, 
 
     public override TVTranslator GetTranslator()
     {
-        TVTranslator temp_var = this.mFrame.Translator;
-        return temp_var;
+        return this.mFrame.Translator;
     }
 
     public override void Initialize()
@@ -103,8 +102,7 @@ public  class NominalTransactionPresetListState : VListState<TransactionPreset, 
 
     public override string GetId()
     {
-        string temp_var = STATE_ID;
-        return temp_var;
+        return STATE_ID;
     }
 
     public override List<TransactionPreset> GetBos()
@@ -130,8 +128,7 @@ public  class NominalTransactionPresetListState : VListState<TransactionPreset, 
 
     public override bool IsCompanySelectable()
     {
-        bool temp_var = true;
-        return temp_var;
+        return true;
     }
 
     public override void CompanySelectionChanged(int index)
@@ -148,8 +145,7 @@ public  class NominalTransactionPresetListState : VListState<TransactionPreset, 
 
     public override bool IsCreateable()
     {
-        bool temp_var = !this.mPreconditionsFailed;
-        return temp_var;
+        return !this.mPreconditionsFailed;
     }
 
     public override void Create()
@@ -182,8 +178,7 @@ public  class NominalTransactionPresetListState : VListState<TransactionPreset, 
     /// </summary>
     public override bool GridIsCellEditable(int col, int row)
     {
-        bool temp_var = false;
-        return temp_var;
+        return false;
     }
 
     public override VCellFormatter GridGetCellFormatter(int col, int row)

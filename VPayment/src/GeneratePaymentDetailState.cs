@@ -495,8 +495,7 @@ namespace VPayment
 
         public virtual VDocumentController GetDocumentController()
         {
-            VDocumentController dartus = mDocumentController;
-            return dartus;
+            return mDocumentController;
         }
 
         public virtual FinancialYear GetFinancialYear()

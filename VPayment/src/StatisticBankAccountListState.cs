@@ -22,8 +22,7 @@ namespace VPayment {
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool GridIsCellEditable(int column, int row) {
-            bool flag2 = false;
-            return flag2;
+            return false;
         }
 
         public StatisticBankAccountListState(TVStatisticBankAccountListFrame frame, GeneratePaymentController controller, GeneratePaymentDetailState parent) : 
@@ -224,8 +223,7 @@ namespace VPayment {
 
         public override string GetId()
         {
-            string str2 = STATE_ID;
-            return str2;
+            return STATE_ID;
         }
 
         public override List<PaymentSessionBankAccount> GetBos()

@@ -43,8 +43,7 @@ namespace VPayment
 		/// </summary>
 		public virtual int GetPaymentBaseFromType()
 		{
-			int b = 4;
-			return b;
+			return 4;
 		}
 
 		/// <summary> 

@@ -42,8 +42,7 @@ namespace VPayment
 		/// </summary>
 		public virtual int GetPaymentBaseFromType()
 		{
-			int b = 5;
-			return b;
+			return 5;
 		}
 
 		/// <summary> 

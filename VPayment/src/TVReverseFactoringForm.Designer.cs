@@ -44,8 +44,7 @@ namespace VPayment
 
 		public virtual int GetPaymentBaseFromType()
 		{
-			int tResult = 6;
-			return tResult;
+			return 6;
 		}
 
 		protected override void Dispose(bool disposing)
