@@ -59,7 +59,7 @@ namespace NLTransaction
 				}
 				finally
 				{
-					((IDisposable)diverseCode)?.Dispose();
+					diverseCode?.Dispose();
 				}
 				if (isDiverse)
 				{
@@ -125,11 +125,11 @@ namespace NLTransaction
 			}
 			finally
 			{
-				((IDisposable)financialYear)?.Dispose();
-				((IDisposable)contraCode)?.Dispose();
-				((IDisposable)nominalTransactionBase)?.Dispose();
-				((IDisposable)nominalLedgerTransaction)?.Dispose();
-				((IDisposable)at)?.Dispose();
+				financialYear?.Dispose();
+				contraCode?.Dispose();
+				nominalTransactionBase?.Dispose();
+				nominalLedgerTransaction?.Dispose();
+				at?.Dispose();
 			}
 		}
 		public override void UpdateActions()
@@ -240,7 +240,7 @@ namespace NLTransaction
 				}
 				finally
 				{
-					((IDisposable)nominalLedgerTransaction)?.Dispose();
+					nominalLedgerTransaction?.Dispose();
 				}
 			}
 			return result;

@@ -130,24 +130,24 @@ namespace VPayment
                         mGeneratePaymentOpenItemListState.Dispose();
                     if (mGeneratePaymentErrorListState != null)
                         mGeneratePaymentErrorListState.Dispose();
-                    if (mStatisticBalanceBefore as IDisposable != null)
-                        ((IDisposable)mStatisticBalanceBefore).Dispose();
-                    if (mStatisticTotalOf as IDisposable != null)
-                        ((IDisposable)mStatisticTotalOf).Dispose();
-                    if (mStatisticNewBalance as IDisposable != null)
-                        ((IDisposable)mStatisticNewBalance).Dispose();
-                    if (mStatisticMaximumTotal as IDisposable != null)
-                        ((IDisposable)mStatisticMaximumTotal).Dispose();
-                    if (mStatisticDeviation as IDisposable != null)
-                        ((IDisposable)mStatisticDeviation).Dispose();
-                    if (mPaymentsOrCollections as IDisposable != null)
-                        ((IDisposable)mPaymentsOrCollections).Dispose();
+                    if (mStatisticBalanceBefore != null)
+                        mStatisticBalanceBefore.Dispose();
+                    if (mStatisticTotalOf != null)
+                        mStatisticTotalOf.Dispose();
+                    if (mStatisticNewBalance != null)
+                        mStatisticNewBalance.Dispose();
+                    if (mStatisticMaximumTotal != null)
+                        mStatisticMaximumTotal.Dispose();
+                    if (mStatisticDeviation != null)
+                        mStatisticDeviation.Dispose();
+                    if (mPaymentsOrCollections != null)
+                        mPaymentsOrCollections.Dispose();
                     if (mStatisticBankAccountListState != null)
                         mStatisticBankAccountListState.Dispose();
                     if (mPostedDialog != null)
                         mPostedDialog.Dispose();
-                    if (mReassignBankAccountsMessage as IDisposable != null)
-                        ((IDisposable)mReassignBankAccountsMessage).Dispose();
+                    if (mReassignBankAccountsMessage != null)
+                        mReassignBankAccountsMessage.Dispose();
                 }
                 finally
                 {
@@ -186,8 +186,8 @@ namespace VPayment
             {
 				using (VDateTime lastChangedDateCopy = (mBoCopy != null) ? new VDateTime(mBoCopy.GetLastChangedDate()) : null, lastChangedDate = new VDateTime(mDataSource.GetSelected().GetLastChangedDate()))
 				{
-				    if (mPayments as IDisposable != null)
-				        ((IDisposable)mPayments).Dispose();
+				    if (mPayments != null)
+				        mPayments.Dispose();
 				    // Done because the open item information resides in mPayments. Dropping it
 				    // forces FillData to rebuild payments and open items together.
 				    mPayments = null; //Done because information for "OpenItems" resides in it.

@@ -168,12 +168,12 @@ namespace VPayment {
                 }
                 finally
                 {
-                    ((IDisposable)balance).Dispose();
+                    balance.Dispose();
                 }
             }
             finally
             {
-                ((IDisposable)paymentTotal).Dispose();
+                paymentTotal.Dispose();
             }
         }
 
@@ -214,10 +214,10 @@ namespace VPayment {
                 {
                     if (!flag2)
                     {
-                        ((IDisposable)guard).Dispose();
+                        guard.Dispose();
                     }
                 }
-                ((IDisposable)guard).Dispose();
+                guard.Dispose();
             }
         }
 
