@@ -118,8 +118,7 @@ namespace VPayment
         /// </summary>
         public override bool IsCompanySelectionEnabled()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
 
@@ -154,32 +153,27 @@ namespace VPayment
         /// </summary>
         public bool IsGeneratePaymentSessionListEnabled()
         {
-            bool enabled = false;
-            return enabled;
+            return false;
         }
 
         public PATypeShortStringList GetPersonalAccountTypeShortStringList()
         {
-            PATypeShortStringList result = mPersonalAccountTypeShortStrings;
-            return result;
+            return mPersonalAccountTypeShortStrings;
         }
 
         public TTntStringList GetWorkflowFreeForStringList()
         {
-            TTntStringList result = mWorkflowFreeFor;
-            return result;
+            return mWorkflowFreeFor;
         }
 
         public TTntStringList GetWorkflowPostedStringList()
         {
-            TTntStringList result = mWorkflowPosted;
-            return result;
+            return mWorkflowPosted;
         }
 
         public TTntStringList GetWorkflowPrintedStringList()
         {
-            TTntStringList result = mWorkflowPrinted;
-            return result;
+            return mWorkflowPrinted;
         }
 
         public override void Print()
@@ -277,8 +271,7 @@ namespace VPayment
 
         public VAccountingStateHelper GetStateHelper()
         {
-            VAccountingStateHelper result = mStateHelper;
-            return result;
+            return mStateHelper;
         }
 
         public void SetPaymentBaseFromType(PaymentBaseFromType paymentBaseFromType)
@@ -288,8 +281,7 @@ namespace VPayment
 
         public PaymentBaseFromType GetPaymentBaseFromType()
         {
-            PaymentBaseFromType result = mPaymentBaseFromType;
-            return result;
+            return mPaymentBaseFromType;
         }
 
         /// <summary>
@@ -404,8 +396,7 @@ namespace VPayment
         /// </summary>
         public bool IsDuplicate()
         {
-            bool result = mIsDuplicate;
-            return result;
+            return mIsDuplicate;
         }
 
         public void SetIsDuplicate(bool isDuplicate)
@@ -419,8 +410,7 @@ namespace VPayment
         /// </summary>
         public bool GetAskForReassignBankAccounts()
         {
-            bool result = mAskForReassignBankAccounts;
-            return result;
+            return mAskForReassignBankAccounts;
         }
 
         public void SetAskForReassignBankAccounts(bool askForReassignBankAccounts)
