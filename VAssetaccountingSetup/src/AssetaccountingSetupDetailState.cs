@@ -109,7 +109,7 @@ namespace VAssetaccountingSetup
         /// The frame is detached from this state first, so frame events raised during the disposal
         /// below no longer reach members that are being released.
         /// </summary>
-        private void dx()
+        private void CleanUp()
         {
             mFrame.SetState(null);
 
@@ -1373,9 +1373,9 @@ namespace VAssetaccountingSetup
         }
         #region IDisposable Support
         /// <summary>
-        /// Managed cleanup runs in dx, and the base is disposed even if dx throws.
+        /// Managed cleanup runs in CleanUp, and the base is disposed even if CleanUp throws.
         /// </summary>
-        protected override void Dispose (bool disposing) { if (disposing) { try { dx(); } finally { base.Dispose(true); } } else { base.Dispose(false); } }
+        protected override void Dispose (bool disposing) { if (disposing) { try { CleanUp(); } finally { base.Dispose(true); } } else { base.Dispose(false); } }
         #endregion
     }
 }

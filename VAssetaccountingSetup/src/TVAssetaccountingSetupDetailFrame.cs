@@ -246,7 +246,7 @@ namespace VAssetaccountingSetup
         /// list. Those were created with this.components as owner, so they are disposed here rather
         /// than through the control tree.
         /// </summary>
-        private void dv()
+        private void DisposeComponents()
         {
             if (this.components != null)
             {
@@ -1751,7 +1751,7 @@ namespace VAssetaccountingSetup
             {
                 try
                 {
-                    this.dv();
+                    this.DisposeComponents();
                 }
                 finally
                 {

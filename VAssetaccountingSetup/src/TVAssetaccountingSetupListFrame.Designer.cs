@@ -41,7 +41,7 @@ namespace VAssetaccountingSetup
 			this.mState = state;
 		}
 		
-		private  void  du ()
+		private  void  DisposeComponents ()
 		{
 			if ( this.components != null )
 			{
@@ -326,7 +326,7 @@ namespace VAssetaccountingSetup
 			{
 				try
 				{
-					this.du();
+					this.DisposeComponents();
 				}
 				finally
 				{

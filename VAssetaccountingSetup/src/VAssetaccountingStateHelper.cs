@@ -171,7 +171,7 @@ namespace VAssetaccountingSetup {
         /// Releases every owned object. Objects returned by the getters belong to this helper and
         /// must not be used after Dispose.
         /// </summary>
-        private void dz(){
+        private void CleanUp(){
             System.IDisposable fDispTempSp150=mJurisdiction as System.IDisposable;
             if (fDispTempSp150!=null) fDispTempSp150.Dispose();
             System.IDisposable fDispTempSp151=mAssetaccountingSetup as System.IDisposable;
@@ -1119,7 +1119,7 @@ namespace VAssetaccountingSetup {
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool aDisposing) {
             if (aDisposing) {
-                this.dz();
+                this.CleanUp();
             }
         }
 

@@ -35,7 +35,7 @@ namespace VCompanyFoundation
 			mContacts = new List<CompanyContact>();
 		}
 		
-		private void ed()
+		private void ReleaseMembers()
 		{
 			mFrame.SetState(null);
 			mGrid.SetState((VBaseListState)null);
@@ -245,7 +245,7 @@ namespace VCompanyFoundation
 				{
 					// Detaches the frame and grid from this state before the base class releases
 					// it.
-					ed();
+					ReleaseMembers();
 				}
 				finally
 				{

@@ -113,7 +113,7 @@ namespace VEEDisability
                 // The base is disposed in finally so it is released even if local cleanup throws.
                 try
                 {
-                    dt();
+                    ReleaseMembers();
                 }
                 finally
                 {
@@ -124,7 +124,7 @@ namespace VEEDisability
                 base.Dispose(false);
         }
 
-        private void dt()
+        private void ReleaseMembers()
         {
             IDisposable disposable = mStringList as IDisposable;
             if (disposable != null)

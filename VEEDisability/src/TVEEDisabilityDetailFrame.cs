@@ -136,7 +136,7 @@ namespace VEEDisability
                 {
                     // Runs inside try so that base.Dispose(true) still runs if releasing the
                     // components throws.
-                    this.mydispose();
+                    this.DisposeComponents();
                 }
                 finally
                 {
@@ -164,7 +164,7 @@ namespace VEEDisability
             this.mState = state;
         }
 
-        private void mydispose()
+        private void DisposeComponents()
         {
             if (this.components != null)
             {

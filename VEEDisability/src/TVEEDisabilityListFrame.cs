@@ -100,7 +100,7 @@ namespace VEEDisability
 		//	<summary>
 		//	Clean up any resources being used
 		//	</summary>
-		private void dw()
+		private void DisposeComponents()
 		{
 			// Unhooks the handler first, so that no message can reach this frame while its
 			// components are being disposed.
@@ -877,7 +877,7 @@ namespace VEEDisability
         {
           // The finally block makes base.Dispose(true) run even if unhooking the event or
           // disposing the components throws.
-          dw();
+          DisposeComponents();
         }
         finally
         {

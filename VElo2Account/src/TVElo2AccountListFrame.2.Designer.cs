@@ -54,7 +54,7 @@ namespace VElo2Account
         public TVTranslator VTranslator1;
 		protected Elo2AccountListState mState;
 		private IContainer components;
-        private void dx()
+        private void DisposeComponents()
         {
             if (components != null)
             {
@@ -502,7 +502,7 @@ namespace VElo2Account
             {
                 try
                 {
-                    dx();
+                    DisposeComponents();
                 }
                 finally
                 {

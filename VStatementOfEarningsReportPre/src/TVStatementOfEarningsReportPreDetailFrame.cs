@@ -84,7 +84,7 @@ namespace VStatementOfEarningsReportPre
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>
-    private void dv()
+    private void DisposeComponents()
     {
       if( components != null )
       components.Dispose();
@@ -998,7 +998,7 @@ namespace VStatementOfEarningsReportPre
       {
         try
         {
-          dv();
+          DisposeComponents();
         }
         finally
         {
