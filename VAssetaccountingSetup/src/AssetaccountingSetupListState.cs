@@ -252,9 +252,9 @@ namespace VAssetaccountingSetup
         /// base dispose still runs.
         /// </summary>
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -1740,14 +1740,14 @@ namespace VAssetaccountingSetup
         }
 
         /// <summary>
-        /// A_0 is the usual disposing flag. When it is true, owned components are released and base
+        /// When disposing is true, owned components are released and base
         /// disposal still runs, even if that release throws. When it is false, only the base
         /// finalizer path runs.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

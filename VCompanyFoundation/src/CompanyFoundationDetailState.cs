@@ -143,11 +143,11 @@ namespace VCompanyFoundation
 		/// Each disposal sits in its own finally block, so a throw from one Dispose never stops the
 		/// remaining ones. The string lists and the frame link are released first, then the base
 		/// state, then the entry objects in reverse order of declaration, ending with
-		/// mPCompanyRoot. When A_0 is false, only the base runs and no managed member is touched.
+		/// mPCompanyRoot. When disposing is false, only the base runs and no managed member is touched.
 		/// </summary>
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -765,17 +765,17 @@ namespace VCompanyFoundation
 		/// <summary>
 		/// Only stores the list type. Nothing in this state reads it afterwards.
 		/// </summary>
-		public void SetListType(PersonnelGui.StateType A_0)
+		public void SetListType(PersonnelGui.StateType listType)
 		{
-			mListType = A_0;
+			mListType = listType;
 		}
 
 		#region VLitt_Manual_SearchWorkingTime
 		// $$rnfg$$ VLitt_Manual_SearchWorkingTime 37.21
-		public void SearchWorkingTime(bool A_0, string A_1, string A_2)
+		public void SearchWorkingTime(bool mustShow, string key, string longDescription)
 		{
 			// This check avoids reopening the dialog when focus leaves the panel without any edit.
-			if (mWorkingTimeVEditPanelText == mFrame.WorkingTimeVEditPanel.Text && !A_0) 
+			if (mWorkingTimeVEditPanelText == mFrame.WorkingTimeVEditPanel.Text && !mustShow) 
 			{
 				return;
 
@@ -783,7 +783,7 @@ namespace VCompanyFoundation
 					
 			// The search is run for the valid-from date currently in the frame, passed as both
 			// date arguments, with 0 as the fourth argument.
-			mController.GetWorkingTimeSearchForm().ShowWorkingTimes(A_0, A_1, A_2, 0, new VDate(mFrame.ValidFromVDateField.GetVDate()), new VDate(mFrame.ValidFromVDateField.GetVDate()));
+			mController.GetWorkingTimeSearchForm().ShowWorkingTimes(mustShow, key, longDescription, 0, new VDate(mFrame.ValidFromVDateField.GetVDate()), new VDate(mFrame.ValidFromVDateField.GetVDate()));
 
 			if (mController.GetWorkingTimeSearchForm().DialogResult == System.Windows.Forms.DialogResult.OK)
 			{

@@ -804,7 +804,7 @@ namespace VDataExportNL
 			if (mState != null) mState.FinancialYearEditBoChange();
 		}
 		
-		private void PathEditPanelButtonClick(Object A_0)
+		private void PathEditPanelButtonClick(Object Sender)
 		{
 			if (mState != null) mState.PathEditPanelButtonClick();
 		}

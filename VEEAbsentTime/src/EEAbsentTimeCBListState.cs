@@ -140,9 +140,9 @@ namespace VEEAbsentTime
       }
     }
 
-    protected override System.Collections.Generic.List<EEAbsentTime> GetEmployeeCopyData(String A_0, DateTime A_1)
+    protected override System.Collections.Generic.List<EEAbsentTime> GetEmployeeCopyData(String oidReferenceEmployee, DateTime day)
     {
-     return EEAbsentTime.GetAbsentTimesForEmployeeCopy(A_0, A_1);
+     return EEAbsentTime.GetAbsentTimesForEmployeeCopy(oidReferenceEmployee, day);
     }
 
     /// <summary>

@@ -972,11 +972,11 @@ namespace VEEAbsentTime
 
     #region Event Handler
 
-    private void VObjectDetails1ReceiveMessage(int param0, object param1)
+    private void VObjectDetails1ReceiveMessage(int message, object data)
     {
       if (mState != null)
       {
-        mState.SetFromEntry((PersonnelBosEEWrapper.PWorkflow) param1);
+        mState.SetFromEntry((PersonnelBosEEWrapper.PWorkflow) data);
       }
     }
 

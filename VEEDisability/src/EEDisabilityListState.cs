@@ -635,11 +635,11 @@ namespace VEEDisability
         } // setFromEntry
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Managed members are only released on an explicit Dispose. The nested finally blocks
             // make sure base.Dispose and the release of mVDate run even if an earlier step throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

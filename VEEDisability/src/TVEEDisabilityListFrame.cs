@@ -808,15 +808,15 @@ namespace VEEDisability
 		
 		#endregion
 
-		private void VObjectDetails1ReceiveMessage(int param0, object param1)
+		private void VObjectDetails1ReceiveMessage(int message, object data)
 		{
 			// A message that arrives before SetState is dropped.
 			if (mState != null)
 			{
 				// Both controller values are set before SetFromEntry, so the state sees them when
-				// it switches. A param1 that is not a PWorkflow throws InvalidCastException here.
+				// it switches. A data object that is not a PWorkflow throws InvalidCastException here.
 				mState.mController.IsFromEntry = true;
-				mState.mController.Workflow = (PersonnelBosEEWrapper.PWorkflow) param1;
+				mState.mController.Workflow = (PersonnelBosEEWrapper.PWorkflow) data;
 				mState.SetFromEntry();
 			}
 		}
@@ -869,9 +869,9 @@ namespace VEEDisability
 		}
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

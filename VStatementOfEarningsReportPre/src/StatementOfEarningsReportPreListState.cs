@@ -259,9 +259,9 @@ namespace VStatementOfEarningsReportPre
         }
 
         #endregion
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Base disposal runs even if releasing resources throws.
                 try
@@ -275,7 +275,7 @@ namespace VStatementOfEarningsReportPre
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
 

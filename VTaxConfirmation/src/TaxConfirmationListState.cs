@@ -1174,8 +1174,8 @@ namespace VTaxConfirmation {
         /// base still runs if that throws.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose(bool A_0) {
-            if (A_0) {
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
                 try {
                     this.DisposeResources();
                 }
