@@ -1126,10 +1126,10 @@ namespace VAssetaccountingSetup
             string name1 = null;
             string name2 = null;
 
-            decimal toNumber = mFrame.StartNumberNumberField.GetDecimal();
-            decimal startNumber = mFrame.ToNumberNumberField.GetDecimal();
+            decimal startNumber = mFrame.StartNumberNumberField.GetDecimal();
+            decimal toNumber = mFrame.ToNumberNumberField.GetDecimal();
 
-            if (startNumber > INT_NULL && startNumber <= toNumber)
+            if (toNumber > INT_NULL && toNumber <= startNumber)
             {
                 message = null;
                 name1 = null;

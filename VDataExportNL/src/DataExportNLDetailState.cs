@@ -348,9 +348,9 @@ namespace VDataExportNL
 		public override void CheckValues()
 		{
 			string text;
-			NomledgerWrapper.FinancialPeriod financialPeriod;
-			NomledgerWrapper.FinancialPeriod financialPeriod2 = null;
-			financialPeriod = null;
+			NomledgerWrapper.FinancialPeriod toPeriod;
+			NomledgerWrapper.FinancialPeriod fromPeriod = null;
+			toPeriod = null;
 			text = null;
 			if (String.IsNullOrEmpty(this.mFrame.NameEdit.Text))
 			{
@@ -370,10 +370,10 @@ namespace VDataExportNL
 			if (this.mFrame.genFromPeriodComboBox.SelectedIndex != -1 && this.mFrame.genToPeriodComboBox.SelectedIndex != -1)
 			{
 				int selectedIndex = this.mFrame.genFromPeriodComboBox.SelectedIndex;
-				financialPeriod2 = this.mFinancialPeriodStringList.GetObject(ref selectedIndex);
+				fromPeriod = this.mFinancialPeriodStringList.GetObject(ref selectedIndex);
 				int selectedIndex2 = this.mFrame.genToPeriodComboBox.SelectedIndex;
-				financialPeriod = this.mFinancialPeriodStringList.GetObject(ref selectedIndex2);
-				if (financialPeriod2.GetStartDate().op_GreaterThan(financialPeriod.GetStartDate()))
+				toPeriod = this.mFinancialPeriodStringList.GetObject(ref selectedIndex2);
+				if (fromPeriod.GetStartDate().op_GreaterThan(toPeriod.GetStartDate()))
 				{
 					this.mFrame.genToPeriodComboBox.Focus();
 					throw new BaseWrapper.VException("Priravio", this.mStringList.Strings[2], 0);

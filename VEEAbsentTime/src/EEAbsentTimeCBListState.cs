@@ -776,7 +776,7 @@ namespace VEEAbsentTime
       VDate lSvValidFrom = null, lSvValidUntil = null;
       EEAbsentTimeRoot lRoot = null;
       EEAbsentTime lAbsentTime;
-      Boolean lIsFirst;
+      Boolean lHasPredecessor;
       Boolean lUseJournalizedUntil;
       Boolean lUseEndOfMonth;
       EEAbsentTimeTP lHistory = null;
@@ -787,16 +787,16 @@ namespace VEEAbsentTime
         lHistory = new EEAbsentTimeTP(lAbsentTime.GetHistory());
         using (lHistory)
         {
-          // lIsFirst is true when a previous row exists (mPos > 0). Only then can a value be
+          // lHasPredecessor is true when a previous row exists (mPos > 0). Only then can a value be
           // copied from row mPos - 1. On the first row the defaults from the prefill form are
           // always used.
-          lIsFirst = this.mPos > 0;
+          lHasPredecessor = this.mPos > 0;
 
           // In entry mode the employee and dates are not prefilled. Only the absence type, hours
           // and half day are.
           if (mController.IsFromEntry == false)
           {
-            if (lIsFirst && mController.GetPreValuesForm().TransferPnr())
+            if (lHasPredecessor && mController.GetPreValuesForm().TransferPnr())
             {
               this.mGrid.SetCellValue(0, this.mPos, this.mGrid.GetCellValueAsInt(0, this.mPos - 1));
               this.mGrid.SetCellValue(1, this.mPos, this.mGrid.GetCellValueAsString(1, this.mPos - 1));
@@ -813,7 +813,7 @@ namespace VEEAbsentTime
               }
             }
 
-            if (lIsFirst && mController.GetPreValuesForm().TransferValidFrom())
+            if (lHasPredecessor && mController.GetPreValuesForm().TransferValidFrom())
             {
               this.mGrid.SetCellValue(4, this.mPos, this.mGrid.GetCellValueAsVDate(4, this.mPos - 1));
             }
@@ -841,7 +841,7 @@ namespace VEEAbsentTime
             lAbsentTime.SetInternalValidFrom(this.mGrid.GetCellValueAsVDate(4, this.mPos));
             lAbsentTime.SetValidFrom(this.mGrid.GetCellValueAsVDate(4, this.mPos));
 
-            if (lIsFirst && mController.GetPreValuesForm().TransferValidUntil())
+            if (lHasPredecessor && mController.GetPreValuesForm().TransferValidUntil())
             {
               this.mGrid.SetCellValue(5, this.mPos, this.mGrid.GetCellValueAsVDate(5, this.mPos - 1));
             }
@@ -883,7 +883,7 @@ namespace VEEAbsentTime
             lAbsentTime.SetValidUntil(this.mGrid.GetCellValueAsVDate(5, this.mPos));
           }
 
-          if (lIsFirst && mController.GetPreValuesForm().TransferAbsentTime())
+          if (lHasPredecessor && mController.GetPreValuesForm().TransferAbsentTime())
           {
             this.mGrid.SetCellValue(24, this.mPos, this.mGrid.GetCellValueAsString(24, this.mPos - 1));
             this.mGrid.SetCellValue(6, this.mPos, this.mGrid.GetCellValueAsString(6, this.mPos - 1));
@@ -896,7 +896,7 @@ namespace VEEAbsentTime
             lRoot.SetOidAbsentTime(mController.GetPreValuesForm().GetOidAbsentTime());
           }
 
-          if (lIsFirst && mController.GetPreValuesForm().TransferNumberOfHours())
+          if (lHasPredecessor && mController.GetPreValuesForm().TransferNumberOfHours())
           {
             this.mGrid.SetCellValue(13, this.mPos, this.mGrid.GetCellValueAsFixed(13, this.mPos - 1));
           }
@@ -907,7 +907,7 @@ namespace VEEAbsentTime
           }
           lHistory.SetNumberOfHours(this.mGrid.GetCellValueAsFixed(13, this.mPos));
 
-          if (lIsFirst && mController.GetPreValuesForm().TransferNumberOfHoursWorking())
+          if (lHasPredecessor && mController.GetPreValuesForm().TransferNumberOfHoursWorking())
           {
             this.mGrid.SetCellValue(14, this.mPos, this.mGrid.GetCellValueAsFixed(14, this.mPos - 1));
           }
@@ -918,7 +918,7 @@ namespace VEEAbsentTime
           }
           lHistory.SetNumberOfWorkingHours(this.mGrid.GetCellValueAsFixed(14, this.mPos));
 
-          if (lIsFirst && mController.GetPreValuesForm().TransferHalfLeaveDay())
+          if (lHasPredecessor && mController.GetPreValuesForm().TransferHalfLeaveDay())
           {
             this.mGrid.SetCellValue(12, this.mPos, this.mGrid.GetCellValueAsBool(12, this.mPos - 1));
           }

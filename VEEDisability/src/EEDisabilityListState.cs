@@ -135,7 +135,7 @@ namespace VEEDisability
         public override void FillData()
         {
             // Instanzen zuruecksetzen.
-            EEDisability vOid = null;
+            EEDisability vDisability = null;
             mGrid.EditorMode = false;
 
             // ungueltig?
@@ -146,8 +146,8 @@ namespace VEEDisability
 
             using (Guard guard = new Guard(mDocumentController))
             {
-                vOid = this.GetSelected();
-                mRoot = new DisabilityRoot(vOid.GetRoot());
+                vDisability = this.GetSelected();
+                mRoot = new DisabilityRoot(vDisability.GetRoot());
 
                 // Runs inside the Guard so the root, history and employee header are read as one
                 // unit; the selected record must be non-null here, which IsValid above is relied
@@ -155,30 +155,30 @@ namespace VEEDisability
                 mFrame.PTopPanel1.SetEmployeeDetails(mRoot.GetEmployeeShort());
 
 
-                mHistory = new DisabilityTP(vOid.GetHistory());
+                mHistory = new DisabilityTP(vDisability.GetHistory());
 
                 // gueltig_ab
-                if (vOid.IsNew())
+                if (vDisability.IsNew())
                 {
                     mGrid.SetCellValue(4, mPos, new VDate());
                     mGrid.SetCellValue(2, mPos, new VDate());
                 }
                 else
                 {
-                    mGrid.SetCellValue(4, mPos, vOid.GetInternalValidFrom());
-                    mGrid.SetCellValue(2, mPos, vOid.GetEffectiveFrom());
+                    mGrid.SetCellValue(4, mPos, vDisability.GetInternalValidFrom());
+                    mGrid.SetCellValue(2, mPos, vDisability.GetEffectiveFrom());
                 }
 
 
-                mGrid.SetCellValue(5, mPos, vOid.GetValidUntil());
+                mGrid.SetCellValue(5, mPos, vDisability.GetValidUntil());
 
                 VDate vEffectiveUntil = null;
-                vOid.GetEffectiveUntil(ref vEffectiveUntil);
+                vDisability.GetEffectiveUntil(ref vEffectiveUntil);
                 mGrid.SetCellValue(3, mPos, vEffectiveUntil);
 
                 // Personnel number and name are only shown for stored records; a new row leaves
                 // columns 0 and 1 as they are.
-                if (!vOid.IsNew())
+                if (!vDisability.IsNew())
                 {
                     mGrid.SetCellValue(0, mPos, mRoot.GetEmployeeShort().GetPersonnelNumber());
                     mGrid.SetCellValue(1, mPos, mRoot.GetEmployeeShort().GetSurname() + ", " + mRoot.GetEmployeeShort().GetFirstname());
@@ -205,7 +205,7 @@ namespace VEEDisability
         /// </summary>
         public override void RetrieveData()
         {
-            EEDisability vOid = null;
+            EEDisability vDisability = null;
             // The in-place editor is closed first so a pending cell edit reaches the grid before
             // the cells are read below.
             this.mGrid.HideInplaceEdit();
@@ -218,15 +218,15 @@ namespace VEEDisability
             }
 
 
-            vOid = this.GetSelected();
+            vDisability = this.GetSelected();
             // The controller's date is taken from the valid-from cell before the history is
             // fetched, so the history object below matches the date the user entered.
             mController.SetmVDate(new VDate(mGrid.GetCellValueAsVDate(4, mPos)));
-            vOid.SetValidFrom(mGrid.GetCellValueAsVDate(4, mPos));
+            vDisability.SetValidFrom(mGrid.GetCellValueAsVDate(4, mPos));
             // The history is read again after SetValidFrom, because the valid-from date can change
             // which history state applies; the root is read from the same row, not the row filled last.
-            mHistory = new DisabilityTP(vOid.GetHistory());
-            mRoot = new DisabilityRoot(vOid.GetRoot());
+            mHistory = new DisabilityTP(vDisability.GetHistory());
+            mRoot = new DisabilityRoot(vDisability.GetRoot());
 
             mRoot.SetReferenceNoProof(mGrid.GetCellValueAsString(7, mPos));
             mHistory.SetIdCardNumber(mGrid.GetCellValueAsString(6, mPos));
@@ -235,10 +235,10 @@ namespace VEEDisability
 
             // Root and history are written back into the record last, after all cell values were
             // copied into them.
-            vOid.SetRoot(mRoot);
-            vOid.SetHistory(mHistory);
+            vDisability.SetRoot(mRoot);
+            vDisability.SetHistory(mHistory);
 
-            mController.SetOid(vOid.GetObjectID());
+            mController.SetOid(vDisability.GetObjectID());
         } // RetrieveData
 
         public override bool GridIsCellEditable(int column, int row)

@@ -459,46 +459,46 @@ namespace VStatementOfEarningsReportPre
 
 		public void CallArchive()
 		{
-			string text = null;
-			string text1 = null;
-			string text2 = null;
-			string text3 = null;
-			string text4 = null;
+			string reportKind = null;
+			string companyCode = null;
+			string year = null;
+			string viewDate = null;
+			string personnelNumber = null;
             List<ReportSecondFilter> list = null;
 
 			try
 			{
 				// Archiving is keyed by this report code, the company code, the year and the view
 				// date of the valid date. Today's date is used when the valid date is empty.
-				text = "SOEPR";
-				text1 = null;
-				text1 = mController.GetCompanyCode();
-				text2 = null;
-				text3 = null;
+				reportKind = "SOEPR";
+				companyCode = null;
+				companyCode = mController.GetCompanyCode();
+				year = null;
+				viewDate = null;
 				if (mFrame.ForValidDateVDateField.Text.Length == 0)
 				{
 					using (VDate vDate = new VDate())
 					{
-						text2 = vDate.GetYear().ToString();						
+						year = vDate.GetYear().ToString();						
 					}
 					using (VDate vDate1 = new VDate())
 					{
-						text3 = PHelper.GetViewDateD(vDate1);
+						viewDate = PHelper.GetViewDateD(vDate1);
 					}
 				}
 				else
 				{
-					text2 = mFrame.ForValidDateVDateField.GetVDate().GetYear().ToString();
-					text3 = PHelper.GetViewDateD(mFrame.ForValidDateVDateField.GetVDate());
+					year = mFrame.ForValidDateVDateField.GetVDate().GetYear().ToString();
+					viewDate = PHelper.GetViewDateD(mFrame.ForValidDateVDateField.GetVDate());
 				}
 
 				// "^" is passed as the personnel number for the first tab, where one archive call
 				// covers the whole filter. The second tab makes one call per selected employee
 				// instead. The third tab archives nothing, matching IsArchiveEnabled.
-				text4 = "^";
+				personnelNumber = "^";
 				if (mFrame.PReportFilterPanel1.PageControl1.ActivePage == mFrame.PReportFilterPanel1.TabSheet1)
 				{
-					Jump.ArchivePayroll(text, text1, text2, text3, text4);
+					Jump.ArchivePayroll(reportKind, companyCode, year, viewDate, personnelNumber);
 				}
 
 				if (mFrame.PReportFilterPanel1.PageControl1.ActivePage == mFrame.PReportFilterPanel1.TabSheet2)
@@ -507,9 +507,9 @@ namespace VStatementOfEarningsReportPre
 
 					for (int i = 0; i < list.Count; i++)
 					{
-						text4 = list[i].GetPersonnelnumber().ToString();
+						personnelNumber = list[i].GetPersonnelnumber().ToString();
 
-					    Jump.ArchivePayroll(text, text1, text2, text3, text4);
+					    Jump.ArchivePayroll(reportKind, companyCode, year, viewDate, personnelNumber);
 					}
 
                     // The list from the second filter is released here once every employee has
