@@ -325,7 +325,7 @@ namespace VAssetaccountingSetup
                 for (int i = 0; i < mSelectedAdditionAccounts.Count; ++i)
                 {
                     if (i > 0)
-                        mFrame.AcquisitionAccountsGrid.AppendRow(i == mSelectedAdditionAccounts.Count - 1 ? true : false);
+                        mFrame.AcquisitionAccountsGrid.AppendRow(i == mSelectedAdditionAccounts.Count - 1);
 
                     ShowAccount(mFrame.AcquisitionAccountsGrid, mSelectedAdditionAccounts[i], i);
                 }
@@ -344,7 +344,7 @@ namespace VAssetaccountingSetup
                 for (int i = 0; i < mSelectedDisposalAccounts.Count; ++i)
                 {
                     if (i > 0)
-                        mFrame.DisposalAccountsGrid.AppendRow(i == mSelectedDisposalAccounts.Count - 1 ? true : false);
+                        mFrame.DisposalAccountsGrid.AppendRow(i == mSelectedDisposalAccounts.Count - 1);
 
                     ShowAccount(mFrame.DisposalAccountsGrid, mSelectedDisposalAccounts[i], i);
                 }
@@ -830,7 +830,7 @@ namespace VAssetaccountingSetup
         /// </summary>
         public void AccountsActionsUpdate(object Sender, ACCOUNT_TYPE accountType)
         {
-            isAcquisitionType = accountType == ACCOUNT_TYPE.enAcquisitionAccount ? true : false;
+            isAcquisitionType = accountType == ACCOUNT_TYPE.enAcquisitionAccount;
 
             VGrid grid = null;
 
@@ -843,12 +843,12 @@ namespace VAssetaccountingSetup
                 return;
 
             // Accounts can only be picked from a chosen ledger.
-            mFrame.AddAccountAction.Enabled = mLedger != null ? true : false;
+            mFrame.AddAccountAction.Enabled = mLedger != null;
 
             if (grid.Name == mFrame.AcquisitionAccountsGrid.Name)
-                mFrame.RemoveAccountAction.Enabled = mSelectedAdditionAccounts.Count > 0 ? true : false;
+                mFrame.RemoveAccountAction.Enabled = mSelectedAdditionAccounts.Count > 0;
             else
-                mFrame.RemoveAccountAction.Enabled = mSelectedDisposalAccounts.Count > 0 ? true : false;
+                mFrame.RemoveAccountAction.Enabled = mSelectedDisposalAccounts.Count > 0;
         }
 
         public void SearchAssetTransferAccount(bool mustShow)
@@ -948,9 +948,9 @@ namespace VAssetaccountingSetup
         public void CurrenciesActionsUpdate()
         {
             // At most 4 secondary currencies can be added.
-            mFrame.AddCurrencyAction.Enabled = mSelectedCurrencies.Count < 4 ? true : false;
+            mFrame.AddCurrencyAction.Enabled = mSelectedCurrencies.Count < 4;
 
-            mFrame.RemoveCurrencyAction.Enabled = mSelectedCurrencies.Count > 0 && mFrame.OtherCurrenciesListBox.SelectedIndex != -1 ? true : false;
+            mFrame.RemoveCurrencyAction.Enabled = mSelectedCurrencies.Count > 0 && mFrame.OtherCurrenciesListBox.SelectedIndex != -1;
         }
 
         public void SelectLedger(bool mustShow)
@@ -1022,7 +1022,7 @@ namespace VAssetaccountingSetup
                 mFrame.LeadingZerosCheckBox.Checked = false;
             }
 
-            mFrame.ResetLastNumberAction.Enabled = mFrame.AllocationComboBox.SelectedIndex == mOverallNumberAllocationEnumStringList.GetIndex(AssetAccountingWrapper.OverallNumberAllocationEnum.AUTOMATIC) && !mBo.IsNew() ? true : false;
+            mFrame.ResetLastNumberAction.Enabled = mFrame.AllocationComboBox.SelectedIndex == mOverallNumberAllocationEnumStringList.GetIndex(AssetAccountingWrapper.OverallNumberAllocationEnum.AUTOMATIC) && !mBo.IsNew();
         }
 
         public void PrefixEditExit()

@@ -322,7 +322,7 @@ namespace VAssetaccountingSetup
 
 		protected override  void  Dispose (  bool disposing ) 
 		{
-			if ( disposing == true )
+			if ( disposing )
 			{
 				try
 				{

@@ -462,12 +462,12 @@ namespace VAssetaccountingSetup {
 
                         // Breaking here leaves k pointing at the year that holds the open period,
                         // which is read after the loops.
-                        if ((fnd == true)) {
+                        if (fnd) {
                             break;
                         }
                         l--;
                     }//while l
-                    if ((fnd == true)) {
+                    if (fnd) {
                         break;
                     }
                     VarCom10.NetHelpers.delVec( ref perds );
@@ -494,7 +494,7 @@ namespace VAssetaccountingSetup {
 
         [return: MarshalAs(UnmanagedType.U1)]public bool IsFinancialYearOpen()
         {        
-            return (this.GetFinancialYearShort().IsYearClosed != true);
+            return (!this.GetFinancialYearShort().IsYearClosed);
         }
 
 

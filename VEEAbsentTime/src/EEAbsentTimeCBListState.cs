@@ -825,7 +825,7 @@ namespace VEEAbsentTime
                 // When no default valid-from is given and the employee is journalized, valid-from
                 // starts the day after journalized-until. For example journalized until 31.03
                 // gives 01.04.
-                lUseJournalizedUntil = (lSvValidFrom.IsEmpty() == true) && (!lRoot.GetEmployeeShort().GetJournalizedUntil().IsEmpty());
+                lUseJournalizedUntil = lSvValidFrom.IsEmpty() && (!lRoot.GetEmployeeShort().GetJournalizedUntil().IsEmpty());
               }
 
               if (lUseJournalizedUntil)
@@ -936,7 +936,7 @@ namespace VEEAbsentTime
           {
             return;
           }
-          else if (mController.GetPreValuesForm().PreValues() == true)
+          else if (mController.GetPreValuesForm().PreValues())
           {
             this.SetChanged(true);
             return;

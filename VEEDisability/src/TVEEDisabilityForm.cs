@@ -206,10 +206,10 @@ namespace VEEDisability
                 this.SetDetail(this.mEEDisabilityController.IsStateEnabled(StateNavigation.NEXT_STATE));
                 // Down and Last are both off on the last item, and Up and First on the first. With
                 // one item, all four are off.
-                this.SetNext(this.mEEDisabilityController.IsLastItem() ? false : true);
-                this.SetPrevious(this.mEEDisabilityController.IsFirstItem() ? false : true);
-                this.SetLast(this.mEEDisabilityController.IsLastItem() ? false : true);
-                this.SetFirst(this.mEEDisabilityController.IsFirstItem() ? false : true);
+                this.SetNext(!this.mEEDisabilityController.IsLastItem());
+                this.SetPrevious(!this.mEEDisabilityController.IsFirstItem());
+                this.SetLast(!this.mEEDisabilityController.IsLastItem());
+                this.SetFirst(!this.mEEDisabilityController.IsFirstItem());
                 this.SetSave(this.mEEDisabilityController.IsSaveable());
                 this.SetNew(this.mEEDisabilityController.IsCreateable());
                 this.SetDelete(this.mEEDisabilityController.IsDeleteable());

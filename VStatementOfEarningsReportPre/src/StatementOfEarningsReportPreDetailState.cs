@@ -148,7 +148,7 @@ namespace VStatementOfEarningsReportPre
 			{
 				// A new Bo shows the current user. An existing one shows the last changer and the
 				// date of the change.
-				if(mBo.IsNew() == true)
+				if(mBo.IsNew())
 				{
 					mFrame.PageControl1.ActivePageIndex = 0;
 					mFrame.CreatedByVEdit.Text = Priravio.Instance().GetUserID().ToString();
@@ -276,7 +276,7 @@ namespace VStatementOfEarningsReportPre
 			// The flags are checked in this order: email wins over self-service, and printing
 			// applies only when neither is set. Print, Archive, SendEMails and SendToMaSelfService
 			// each set both flags before output starts.
-			if (mSendEMail == true)
+			if (mSendEMail)
 			{
 				if (mFrame.PReportFilterPanel1.PageControl1.ActivePage == mFrame.PReportFilterPanel1.TabSheet1)
 				{
@@ -291,7 +291,7 @@ namespace VStatementOfEarningsReportPre
 					return MailThirdFilter();
 				}
 			}
-			else if (mSendToMaSelfService == true)
+			else if (mSendToMaSelfService)
 			{
 				if (mFrame.PReportFilterPanel1.PageControl1.ActivePage == mFrame.PReportFilterPanel1.TabSheet1)
 				{
@@ -335,7 +335,7 @@ namespace VStatementOfEarningsReportPre
 			}
 
 			// No new print is allowed while a running print can still be stopped.
-			if (IsPrintStopActionEnabled() == true)
+			if (IsPrintStopActionEnabled())
 			{
 				return false;
 			}

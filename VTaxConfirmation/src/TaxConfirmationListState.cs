@@ -748,9 +748,8 @@ namespace VTaxConfirmation {
         public bool IsPostable() {
             bool retValue = default;
             int tempBoolConv = 0;
-            if (((this.mPostableLines 
-                        || this.IsSaveable()) 
-                        == true)) {
+            if ((this.mPostableLines 
+                        || this.IsSaveable())) {
                 tempBoolConv = 1;
             }
             retValue = (tempBoolConv != 0);
@@ -826,7 +825,7 @@ namespace VTaxConfirmation {
             }
             else if (((this.IsTaxCodeAlreadyPresent(str) 
                         == false) 
-                        && (this.IsTaxCodeConfirmed(str) == true))) {
+                        && this.IsTaxCodeConfirmed(str))) {
                 comboBoxHelpList.AddObject(str, str);
                 this.mFrame.TaxCodeComboBox1.Items.Add(str);
                 mFrame.TaxCodeComboBox1.SelectedIndex = 0;
