@@ -47,7 +47,7 @@ namespace VCompanyFoundation
 			// Detaching the state from frame and grid stops them calling back into a disposed
 			// state.
 			mFrame.SetState(null);
-			mGrid.SetState((VBaseListState) null);
+			mGrid.SetState(null);
 		}
 
         public override void Initialize()
@@ -112,12 +112,12 @@ namespace VCompanyFoundation
 						}
 						finally
 						{
-							((IDisposable)foundationFromBO).Dispose();
+							foundationFromBO.Dispose();
 						}
 					}
 					finally
 					{
-						((IDisposable)cCompanyFoundation).Dispose();
+						cCompanyFoundation.Dispose();
 					}
 				}
 				catch (VException vException)
@@ -127,7 +127,7 @@ namespace VCompanyFoundation
 			}
 			finally
 			{
-				((IDisposable)guard).Dispose();
+				guard.Dispose();
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace VCompanyFoundation
 						}
 				     }
 					finally {
-						((IDisposable)guard).Dispose();
+						guard.Dispose();
 					}
 				}		
 		}
@@ -294,7 +294,7 @@ namespace VCompanyFoundation
 			// A new row left with an empty key is dropped before collecting, so it is never
 			// resolved by RetrieveData; grid and list rows are removed at the same index to keep
 			// them aligned.
-			if((IsValid()) && ((AttributiveCompany)GetSelected()).IsNew() && string.IsNullOrEmpty(mGrid.GetCellValueAsString(0, mPos)))
+			if((IsValid()) && GetSelected().IsNew() && string.IsNullOrEmpty(mGrid.GetCellValueAsString(0, mPos)))
 			{
 				Guard guard = null;
 				try
@@ -305,7 +305,7 @@ namespace VCompanyFoundation
 				}
 				finally
 				{
-					((IDisposable)guard).Dispose();
+					guard.Dispose();
 				}
 			}
 			// RetrieveData works on mPos, so it is stepped over every row; afterwards mPos is set

@@ -38,7 +38,7 @@ namespace VCompanyFoundation
 		private void ReleaseMembers()
 		{
 			mFrame.SetState(null);
-			mGrid.SetState((VBaseListState)null);
+			mGrid.SetState(null);
 		}
 		
 	
@@ -78,7 +78,7 @@ namespace VCompanyFoundation
 		public override void Initialize()
 		{
 			mFrame.SetState(this);
-			mGrid.SetState((VBaseListState)this);
+			mGrid.SetState(this);
 			Load();
 			this.mController.UpdateActions();
 			// With no valid selection mPos is set to -1 so later fills and retrievals return

@@ -164,7 +164,7 @@ namespace VCompanyFoundation
             }
             finally
             {
-                ((IDisposable)sortiExl).Dispose();
+                sortiExl.Dispose();
             }
         }
 

@@ -637,7 +637,7 @@ namespace VCompanyFoundation
 			if (mFrame.CurrencyVComboBox.SelectedIndex >= 0)
 			{
 			    int l_selected = mFrame.CurrencyVComboBox.SelectedIndex;
-				mFoundation.SetOidCurrency(((VNewObjectStringList<VCurrency>)mController.GetCurrencyStringList(false)).GetObject(ref l_selected).ObjectID);
+				mFoundation.SetOidCurrency(mController.GetCurrencyStringList(false).GetObject(ref l_selected).ObjectID);
 			}
 			
 			mFoundation.SetTypeOfEmployer(mController.GetTypeOfEmployerEnumStringList().GetEnum(mFrame.TypeOfEmployerVComboBox.SelectedIndex));
@@ -649,7 +649,7 @@ namespace VCompanyFoundation
 			if (mFrame.AlternativeCurrencyVComboBox.SelectedIndex > 0)
 			{
                 int l_selected = mFrame.AlternativeCurrencyVComboBox.SelectedIndex;
-                mCompanyFoundation.SetOidAlternativeCurrency(((VNewObjectStringList<VCurrency>)mController.GetCurrencyStringList(true)).GetObject(ref l_selected).ObjectID);
+                mCompanyFoundation.SetOidAlternativeCurrency(mController.GetCurrencyStringList(true).GetObject(ref l_selected).ObjectID);
 			}
 			else
 			{
@@ -991,7 +991,7 @@ namespace VCompanyFoundation
 			{
 			}
 
-			((IDisposable)l_mail).Dispose();
+			l_mail.Dispose();
 		}
 		// $$rnfg$$
 		#endregion VLitt_Manual_DisplayEmailInBrowser

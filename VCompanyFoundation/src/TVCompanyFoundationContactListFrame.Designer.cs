@@ -383,7 +383,7 @@ namespace VCompanyFoundation
 		
 		public void SetState(CompanyFoundationContactListState state)
         {
-			mState = (CompanyFoundationContactListState)state;
+			mState = state;
 		}
 
 		#endregion State Initialization

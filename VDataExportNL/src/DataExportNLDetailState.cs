@@ -136,10 +136,10 @@ namespace VDataExportNL
 			{
 				if (!flag)
 				{
-					((IDisposable) guard).Dispose();
+					guard.Dispose();
 				}
 			}
-			((IDisposable) guard).Dispose();
+			guard.Dispose();
 		}
 
 		public override void RetrieveData()
@@ -211,7 +211,7 @@ namespace VDataExportNL
 				}
 				finally
 				{
-					((IDisposable) guard).Dispose();
+					guard.Dispose();
 				}
 			}
 			this.mDocumentController.SetBoInterface(this.mBo);
@@ -300,7 +300,7 @@ namespace VDataExportNL
 			}
 			finally
 			{
-				((IDisposable) vWaitCursor).Dispose();
+				vWaitCursor.Dispose();
 			}
 		}
 

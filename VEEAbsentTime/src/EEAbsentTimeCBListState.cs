@@ -283,7 +283,7 @@ namespace VEEAbsentTime
       }
       finally
       {
-        ((IDisposable)guard).Dispose();
+        guard.Dispose();
       }
     }
 
@@ -491,7 +491,7 @@ namespace VEEAbsentTime
     #region Filter
     public override TVTranslator GetTranslator()
     {
-      return (TVTranslator)(this.mFrame.VTranslator1);
+      return this.mFrame.VTranslator1;
     }
 
     public List<EEAbsentTimeFilter> GetFilter()

@@ -109,10 +109,10 @@ namespace VEEDisability
         {
             this.mFrame.SetState(null);
             this.mGrid.SetState(null);
-            ((IDisposable)(this.mStringList as IDisposable))?.Dispose();
+            this.mStringList?.Dispose();
             NetHelpers.delVec<EEDisability>(ref this.mEEDisabilitys);
-            ((IDisposable)this.mOfficeStringListForFilter)?.Dispose();
-            ((IDisposable)this.mPersonGroupStringListForFilter)?.Dispose();
+            this.mOfficeStringListForFilter?.Dispose();
+            this.mPersonGroupStringListForFilter?.Dispose();
         }
 
 

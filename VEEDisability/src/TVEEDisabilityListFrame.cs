@@ -107,7 +107,7 @@ namespace VEEDisability
 			VObjectDetails1.OnReceiveMessage -= new MasterMessageEvent(VObjectDetails1ReceiveMessage);
 			if (components != null)
 			{
-				(components as IDisposable).Dispose(); 
+				components.Dispose();
 			}
 		}
 		

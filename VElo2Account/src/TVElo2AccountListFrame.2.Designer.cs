@@ -58,7 +58,7 @@ namespace VElo2Account
         {
             if (components != null)
             {
-                IDisposable x = (IDisposable) components;
+                IDisposable x = components;
                 if (x != null) x.Dispose();
             }
         }

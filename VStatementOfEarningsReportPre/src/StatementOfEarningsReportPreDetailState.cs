@@ -591,7 +591,7 @@ namespace VStatementOfEarningsReportPre
 				// throws.
 				using(firstFilter)
 				{
-					return StatementOfEarnings.PrintPreStatementOfEarningsFirst(firstFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+					return StatementOfEarnings.PrintPreStatementOfEarningsFirst(firstFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 				}
 			}
 			catch (VException vExc)
@@ -615,7 +615,7 @@ namespace VStatementOfEarningsReportPre
 
 			try
 			{
-				return StatementOfEarnings.PrintPreStatementOfEarningsSecond(mFrame.PReportFilterPanel1.GetSecondFilter(), mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+				return StatementOfEarnings.PrintPreStatementOfEarningsSecond(mFrame.PReportFilterPanel1.GetSecondFilter(), mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 			}
 			catch (VException vExc)
 			{
@@ -633,7 +633,7 @@ namespace VStatementOfEarningsReportPre
 				
 				using(thirdFilter)
 				{	
-					return StatementOfEarnings.PrintPreStatementOfEarningsThird(thirdFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+					return StatementOfEarnings.PrintPreStatementOfEarningsThird(thirdFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 				}
 			}
 			catch (VException vExc)
@@ -652,7 +652,7 @@ namespace VStatementOfEarningsReportPre
 
 				using(firstFilter)
 				{
-					return StatementOfEarnings.MailPreStatementOfEarningsFirst(firstFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+					return StatementOfEarnings.MailPreStatementOfEarningsFirst(firstFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 				}
 			}
 			catch (VException vExc)
@@ -674,7 +674,7 @@ namespace VStatementOfEarningsReportPre
 
 			try
 			{
-				return StatementOfEarnings.MailPreStatementOfEarningsSecond(mFrame.PReportFilterPanel1.GetSecondFilter(), mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+				return StatementOfEarnings.MailPreStatementOfEarningsSecond(mFrame.PReportFilterPanel1.GetSecondFilter(), mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 			}
 			catch (VException vExc)
 			{
@@ -692,7 +692,7 @@ namespace VStatementOfEarningsReportPre
 				
 				using(thirdFilter)
 				{	
-					return StatementOfEarnings.MailPreStatementOfEarningsThird(thirdFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+					return StatementOfEarnings.MailPreStatementOfEarningsThird(thirdFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 				}
 			}
 			catch (VException vExc)
@@ -711,7 +711,7 @@ namespace VStatementOfEarningsReportPre
 
 				using(firstFilter)
 				{
-					return StatementOfEarnings.WinPreStatementOfEarningsFirst(firstFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+					return StatementOfEarnings.WinPreStatementOfEarningsFirst(firstFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 				}
 			}
 			catch (VException vExc)
@@ -733,7 +733,7 @@ namespace VStatementOfEarningsReportPre
 
 			try
 			{
-				return StatementOfEarnings.WinPreStatementOfEarningsSecond(mFrame.PReportFilterPanel1.GetSecondFilter(), mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+				return StatementOfEarnings.WinPreStatementOfEarningsSecond(mFrame.PReportFilterPanel1.GetSecondFilter(), mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 			}
 			catch (VException vExc)
 			{
@@ -751,7 +751,7 @@ namespace VStatementOfEarningsReportPre
 				
 				using(thirdFilter)
 				{	
-					return StatementOfEarnings.WinPreStatementOfEarningsThird(thirdFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), ((StatementOfEarningsReportPre) mBo).GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
+					return StatementOfEarnings.WinPreStatementOfEarningsThird(thirdFilter, mFrame.PReportSortPanel1.GetSelectedSorts(), mFrame.ForEffectiveDateVDateField.GetVDate(), mFrame.ForValidDateVDateField.GetVDate(), mBo.GetObjectID(), mFrame.PasswordVEdit.Text, mPrintHelper.GetReportExportFormat());
 				}
 			}
 			catch (VException vExc)

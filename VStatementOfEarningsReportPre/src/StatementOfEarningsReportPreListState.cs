@@ -27,7 +27,7 @@ namespace VStatementOfEarningsReportPre
         {
             // The state links are cleared before the string list is disposed.
             mFrame.SetState(null);
-            mGrid.SetState((VBaseListState)null);
+            mGrid.SetState(null);
             IDisposable lDisposable = mStringList as IDisposable;
             if (lDisposable != null)
             {
