@@ -284,8 +284,7 @@ namespace VAssetaccountingSetup
 
                 mFrame.InventoryCheckBox.Checked = mBo.ScannerInventory;
 
-                decimal company = mBo.InventoryCompany;
-                mFrame.InventoryCompanyNumberField.SetDecimal(company);
+                mFrame.InventoryCompanyNumberField.SetDecimal(mBo.InventoryCompany);
 
                 mFrame.AnalysisCodeSplitCheckBox.Checked = mBo.AnalysisCodeSplit;
 
@@ -371,17 +370,10 @@ namespace VAssetaccountingSetup
                     mFrame.PrefixEdit.Text = number.Prefix;
                     mFrame.DigitsNumberField.SetInt(number.NumOfDigits);
                     mFrame.LeadingZerosCheckBox.Checked = number.LeadingZeros;
-                    
-                    decimal number2;
-
-                    number2 = number.StartNumber;
-                    mFrame.StartNumberNumberField.SetDecimal(number2);
-                    number2 = number.ToNumber;
-                    mFrame.ToNumberNumberField.SetDecimal(number2);
-                    number2 = number.Increment;
-                    mFrame.IncrementNumberField.SetDecimal(number2);
-                    number2 = number.LastNumber;
-                    mFrame.LastNumberNumberField.SetDecimal(number2);
+                    mFrame.StartNumberNumberField.SetDecimal(number.StartNumber);
+                    mFrame.ToNumberNumberField.SetDecimal(number.ToNumber);
+                    mFrame.IncrementNumberField.SetDecimal(number.Increment);
+                    mFrame.LastNumberNumberField.SetDecimal(number.LastNumber);
                 }
 
                 // These handlers are replayed to bring the enabled state of the controls in line
@@ -413,7 +405,6 @@ namespace VAssetaccountingSetup
             mShadowBo.Note = mFrame.NoteMemo.Text;
 
             int i, j;
-            decimal number2, number3, number4, number5, company;
 
             int index = mFrame.BaseCurrencyComboBox.SelectedIndex;
             // GetObject takes the index by ref, so a local copy of the selected index is passed.
@@ -447,8 +438,7 @@ namespace VAssetaccountingSetup
 
             mShadowBo.ScannerInventory = mFrame.InventoryCheckBox.Checked;
 
-            company = mFrame.InventoryCompanyNumberField.GetDecimal();
-            mShadowBo.InventoryCompany = company;
+            mShadowBo.InventoryCompany = mFrame.InventoryCompanyNumberField.GetDecimal();
 
             mShadowBo.AnalysisCodeSplit = mFrame.AnalysisCodeSplitCheckBox.Checked;
 
@@ -522,17 +512,13 @@ namespace VAssetaccountingSetup
                 number.NumOfDigits = (short)mFrame.DigitsNumberField.GetInt();
                 number.LeadingZeros = mFrame.LeadingZerosCheckBox.Checked;
 
-                number2 = mFrame.StartNumberNumberField.GetDecimal();
-                number.StartNumber = number2;
+                number.StartNumber = mFrame.StartNumberNumberField.GetDecimal();
 
-                number5 = mFrame.ToNumberNumberField.GetDecimal();
-                number.ToNumber = number5;
+                number.ToNumber = mFrame.ToNumberNumberField.GetDecimal();
 
-                number4 = mFrame.IncrementNumberField.GetDecimal();
-                number.Increment = number4;
+                number.Increment = mFrame.IncrementNumberField.GetDecimal();
 
-                number3 = mFrame.LastNumberNumberField.GetDecimal();
-                number.LastNumber = number3;
+                number.LastNumber = mFrame.LastNumberNumberField.GetDecimal();
 
                 mShadowBo.AutomaticNumber = number;
             }

@@ -172,8 +172,7 @@ namespace VAssetaccountingSetup
         public override bool GridIsCellEditable(int col, int row)
         {
             // Every cell is read-only; edits go through the detail state.
-            bool lbedit = false;
-            return lbedit;
+            return false;
         }
         public override void Create()
         {
@@ -203,8 +202,7 @@ namespace VAssetaccountingSetup
         {
             // Reloads only when the helper accepts a different company, so selecting the same
             // company again keeps the loaded list.
-            bool lbreloadRequired = CheckCompany();
-            if (lbreloadRequired)
+            if (CheckCompany())
             {
                 this.Reload();
             }

@@ -376,8 +376,7 @@ namespace VAssetaccountingSetup {
             return mFinancialYear;
         }
         public FAFinancialYearShort GetFinancialYearShort(){
-            FAFinancialYearShort r = GetFinancialYear().FAFinancialYearShort;
-                        return r;
+            return GetFinancialYear().FAFinancialYearShort;
         }
 
         /// <summary>
@@ -757,8 +756,7 @@ namespace VAssetaccountingSetup {
         /// An empty new depreciation area forces the fallback to the company's jurisdiction.
         /// </summary>
         public BaseWrapper.Jurisdiction GetJurisdiction(){
-            DepreciationAreaShort loVoid = new DepreciationAreaShort();
-                        return this.GetJurisdiction(loVoid);
+            return this.GetJurisdiction(new DepreciationAreaShort());
         }
 
         /// <summary>

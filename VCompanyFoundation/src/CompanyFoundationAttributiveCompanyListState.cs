@@ -255,8 +255,7 @@ namespace VCompanyFoundation
 
         public override Boolean IsCompanySelectable()
         {
-			Boolean v = false;
-			return v;
+			return false;
         }
 
 		public override Boolean IsCreateable()

@@ -148,8 +148,7 @@ namespace VCompanyFoundation
 		
 		public override string GetId()
 		{
-			string id = STATE_ID;
-			return id;
+			return STATE_ID;
 		}
 		
 		public override bool GridIsCellEditable(int column, int row)
@@ -179,35 +178,28 @@ namespace VCompanyFoundation
 		
 		public override bool IsCompanySelectable()
 		{
-			bool selectable = false;
-			
-			return selectable;
+			return false;
 		}
 		
 		public override bool IsCreateable()
 		{
-			bool createable = false;
-			
-			return createable;
+			return false;
 		}
 		
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator translator = mFrame.VTranslator1;
-			return translator;
+			return mFrame.VTranslator1;
 		}
 		
 		public override List<CompanyContact> GetBos()
 		{
-			List<CompanyContact> contacts = mContacts;
-			return contacts;
+			return mContacts;
 		}
 
 		public override bool GridSetSelected(int pos)
 		{
 			this.mPos = pos;
-			bool selected = true;
-			return selected;
+			return true;
 		}
 		
 		public override void Delete()
@@ -223,8 +215,7 @@ namespace VCompanyFoundation
 		
 		public override bool FillAfterCreate()
 		{
-			bool fill = true;
-			return fill;
+			return true;
 		}
 		
 		public void SetGridEditable(bool v)

@@ -159,8 +159,7 @@ namespace VCompanyFoundation
             try
             {
                 sortiExl.SetSortierungElements(null);
-                Sortierung sortiExq = new Sortierung(sortiExl);
-                sortiEx = sortiExq;
+                sortiEx = new Sortierung(sortiExl);
             }
             finally
             {
@@ -215,8 +214,7 @@ namespace VCompanyFoundation
             {
                 toDate?.Dispose();
             }
-            RegionStringList v = mRegionStringList;
-            return v;
+            return mRegionStringList;
         }
 
         /// <summary>
@@ -257,8 +255,7 @@ namespace VCompanyFoundation
             {
                 toDate?.Dispose();
             }
-            FederalStateStringList v = mFederalStateStringList;
-            return v;
+            return mFederalStateStringList;
         }
 
         /// <summary>
@@ -268,58 +265,42 @@ namespace VCompanyFoundation
         /// </summary>
         public FinancialAccountingProgramEnumStringList GetFinancialAccountingProgramEnumStringList()
         {
-
-            FinancialAccountingProgramEnumStringList v = mFinancialAccountingProgramEnumStringList;
-            return v;
+            return mFinancialAccountingProgramEnumStringList;
         }
 
         public CostingProgramEnumStringList GetCostingProgramEnumStringList()
         {
-
-            CostingProgramEnumStringList v = mCostingProgramEnumStringList;
-            return v;
+            return mCostingProgramEnumStringList;
         }
 
         public SpecificEnumStringList GetSpecificEnumStringList()
         {
-
-            SpecificEnumStringList v = mSpecificEnumStringList;
-            return v;
+            return mSpecificEnumStringList;
         }
 
         public TypeOfEmployerEnumStringList GetTypeOfEmployerEnumStringList()
         {
-
-            TypeOfEmployerEnumStringList v = mTypeOfEmployerEnumStringList;
-            return v;
+            return mTypeOfEmployerEnumStringList;
         }
 
         public LegalFormEnumStringList GetLegalFormEnumStringList()
         {
-
-            LegalFormEnumStringList v = mLegalFormEnumStringList;
-            return v;
+            return mLegalFormEnumStringList;
         }
 
         public TypeOfContactEnumStringList GetTypeOfContactEnumStringList()
         {
-
-            TypeOfContactEnumStringList v = mTypeOfContactEnumStringList;
-            return v;
+            return mTypeOfContactEnumStringList;
         }
 
         public GlobalFormOfAddressEnumStringList GetFormOfAddressEnumStringList()
         {
-
-            GlobalFormOfAddressEnumStringList v = mFormOfAddressEnumStringList;
-            return v;
+            return mFormOfAddressEnumStringList;
         }
 
         public TypeOfBusinessEnumStringList GetTypeOfBusinessEnumStringList()
         {
-
-            TypeOfBusinessEnumStringList v = mTypeOfBusinessEnumStringList;
-            return v;
+            return mTypeOfBusinessEnumStringList;
         }
 
         /// <summary>
@@ -343,44 +324,32 @@ namespace VCompanyFoundation
 
         public TVStateSearchForm GetStateSearchForm()
         {
-
-            TVStateSearchForm v = mTVStateSearchForm;
-            return v;
+            return mTVStateSearchForm;
         }
 
         public TVWorkingTimeSearchForm GetWorkingTimeSearchForm()
         {
-
-            TVWorkingTimeSearchForm v = mTVWorkingTimeSearchForm;
-            return v;
+            return mTVWorkingTimeSearchForm;
         }
 
         public TVERAModelSearchForm GetERAModelSearchForm()
         {
-
-            TVERAModelSearchForm v = mTVERAModelSearchForm;
-            return v;
+            return mTVERAModelSearchForm;
         }
 
         public TVCompanyFoundationSearchForm GetCompanyFoundationSearchForm()
         {
-
-            TVCompanyFoundationSearchForm v = mVCompanyFoundationSearchForm;
-            return v;
+            return mVCompanyFoundationSearchForm;
         }
 
         public StatusByInsolvencyEnumStringList GetStatusByInsolvencyEnumStringList()
         {
-
-            StatusByInsolvencyEnumStringList v = mStatusByInsolvencyEnumStringList;
-            return v;
+            return mStatusByInsolvencyEnumStringList;
         }
 
         public EconomicSectorStringList GetEconomicSectorStringList()
         {
-
-            EconomicSectorStringList v = mEconomicSectorStringList;
-            return v;
+            return mEconomicSectorStringList;
         }
         /// <summary>
         /// The cast is valid only because the state id has just been checked. Any other state, or

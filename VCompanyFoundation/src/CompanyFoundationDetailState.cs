@@ -757,8 +757,7 @@ namespace VCompanyFoundation
 
 		public override string GetId()
 		{
-			string l_Result = STATE_ID;
-			return l_Result;
+			return STATE_ID;
 		}
 #endregion VLitt_CodeGenerator_Start
 

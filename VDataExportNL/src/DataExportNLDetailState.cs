@@ -73,8 +73,7 @@ namespace VDataExportNL
 		
 		public override VarCom10.TVTranslator GetTranslator()
 		{
-			VarCom10.TVTranslator tVTranslator = this.mFrame.DetailTranslator;
-			return tVTranslator;
+			return this.mFrame.DetailTranslator;
 		}
 		
 		public override void FillData()
@@ -221,8 +220,7 @@ namespace VDataExportNL
 		
 		public override string GetId()
 		{
-			string sTATE_ID = DataExportNLDetailState.STATE_ID;
-			return sTATE_ID;
+			return DataExportNLDetailState.STATE_ID;
 		}
 
 		public override bool IsReloadable()
@@ -272,8 +270,7 @@ namespace VDataExportNL
 
 		public override bool IsPrintable()
 		{
-			bool flag = true;
-			return flag;
+			return true;
 		}
 		
 		public override void Save()
@@ -487,16 +484,14 @@ namespace VDataExportNL
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsExportActionInProgress()
 		{
-			bool flag = this.mExportActionInProgress;
-			return flag;
+			return this.mExportActionInProgress;
 		}
 		
 		public override BaseWrapper.VPrintCallback GetPrintCallback()
 		{
 			DateTime now = DateTime.Now;
 			this.mPrintCallback = this.mBo.Export(this.mAccountingStateHelper.GetCompanyShort().ObjectID, BaseWrapper.LocaleManager.Instance().GetCurrentLanguage().ObjectID, now.ToLongTimeString());
-			BaseWrapper.VPrintCallback result = this.mPrintCallback;
-			return result;
+			return this.mPrintCallback;
 		}
 		
 		/// <summary>
@@ -592,8 +587,7 @@ namespace VDataExportNL
 			// "AB 1" on 2024-03-05 it gives "JPK_AB_1__20240305.xaf" once spaces are replaced.
 			text = str + "_" + text + "_" + date + ".xaf";
 			text = text.Replace(" ", "_");
-			string result =Path.Combine(this.mFrame.genPathEditPanel.Text, text);
-			return result;
+			return Path.Combine(this.mFrame.genPathEditPanel.Text, text);
 		}
 		
 		private void populateValiationMessages()

@@ -305,8 +305,7 @@ namespace VEEAbsentTime
       lAbsentTime = GetSelected();
       // The controller keeps its own copy of the valid-from date, so later changes to the grid
       // value don't reach it.
-      var lDate = new VDate(mGrid.GetCellValueAsVDate(4, this.mPos));
-      mController.SetmVDate(lDate);
+      mController.SetmVDate(new VDate(mGrid.GetCellValueAsVDate(4, this.mPos)));
 
       lAbsentTime.SetValidFrom(mGrid.GetCellValueAsVDate(4, this.mPos));
       lAbsentTime.SetValidUntil(mGrid.GetCellValueAsVDate(5, this.mPos));
@@ -362,8 +361,7 @@ namespace VEEAbsentTime
       // The controller gets the object id, the until date, the absence-type oid and the personnel
       // number of the row just saved back. SetmPos later uses the oid to find the row again.
       mController.SetOid(lAbsentTime.GetRoot().GetObjectID());
-      var lVDate = new VDate(mGrid.GetCellValueAsVDate(5, this.mPos));
-      mController.SetUntilVDate(lVDate);
+      mController.SetUntilVDate(new VDate(mGrid.GetCellValueAsVDate(5, this.mPos)));
       
       mController.SetOidAbsentTime(this.mGrid.GetCellValueAsString(24, mPos));
       mController.SetPersonnelnumber(lAbsentTime.GetRoot().GetEmployeeShort().GetPersonnelNumber());

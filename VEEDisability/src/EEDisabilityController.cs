@@ -59,14 +59,12 @@ namespace VEEDisability
 		/// </summary>
 		public static void GetSortierung(ref Sortierung aSortierung)
 		{
-			Sortierung lSortierung_2 = null;
 			// The temporary is disposed at the end of the using block, so the caller receives the
 			// copy made from it, never the temporary itself.
 			using (Sortierung lSortierung = new Sortierung())
 			{
 				lSortierung.SetSortierungElements(new List<SortierungElement>());
-				lSortierung_2 = new Sortierung(lSortierung);
-				aSortierung = lSortierung_2;
+				aSortierung = new Sortierung(lSortierung);
 			}
 			return;
 		}

@@ -296,9 +296,7 @@ namespace VEEDisability
          */
         public override TVTranslator GetTranslator()
         {
-            TVTranslator t = this.mFrame.VTranslator1;
-            return t;
-                
+            return this.mFrame.VTranslator1;
         }
 
 

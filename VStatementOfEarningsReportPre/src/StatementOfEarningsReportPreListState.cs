@@ -109,8 +109,7 @@ namespace VStatementOfEarningsReportPre
 
         public override string GetId()
         {
-            string result = STATE_ID;
-            return result;
+            return STATE_ID;
         }
 
         public override List<StatementOfEarningsReportPre> GetBos()
@@ -146,28 +145,24 @@ namespace VStatementOfEarningsReportPre
 
         public override bool GridIsCellEditable(int column, int row)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public override VCellFormatter GridGetCellFormatter(int col, int row)
         {
-            VCellFormatter result = null;
-            return result;
+            return null;
         }
 
         #endregion
 
         public override bool IsCompanySelectable()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator result = mFrame.VTranslator1;
-            return result;
+            return mFrame.VTranslator1;
         }
 
         public override void Create()
@@ -247,8 +242,7 @@ namespace VStatementOfEarningsReportPre
         public bool IsSaved()
         {
             // Saved means a valid selection that is not new and has no pending changes.
-            bool result = IsValid() && GetSelected().IsNew() == false && !mDocumentController.IsSaveable();
-            return result;
+            return IsValid() && GetSelected().IsNew() == false && !mDocumentController.IsSaveable();
         }
 
         public override void UpdateActions()

@@ -961,8 +961,7 @@ namespace VStatementOfEarningsReportPre
 	    //:EVTFORMCLOSEQUERY
 	    private void FormCloseQuery(object Sender, FormClosingEventArgs e)
 	    {
-		    var tmpCanClose = this.mStatementOfEarningsReportPreController.OnClose();
-		    e.Cancel = !tmpCanClose;
+		    e.Cancel = !this.mStatementOfEarningsReportPreController.OnClose();
 	    }
 
 	    #region Aktionen
