@@ -762,7 +762,7 @@ namespace VCompanyFoundation
 #endregion VLitt_CodeGenerator_Start
 
 		/// <summary>
-		/// Only stores the list type. Nothing in this state reads it afterwards.
+		/// Stores the list type; Initialize lets the fields be edited only for the standard list.
 		/// </summary>
 		public void SetListType(PersonnelGui.StateType listType)
 		{

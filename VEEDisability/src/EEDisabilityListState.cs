@@ -60,7 +60,7 @@ namespace VEEDisability
         /// </summary>
         private string mOidAbsentTime;
         /// <summary>
-        /// Zuletzt ausgewaehlte Kostenstelle (oid).
+        /// Zuletzt ausgewaehlter Kostentraeger (oid).
         /// </summary>
         private string mOidCostUnit;
         /// <summary>
