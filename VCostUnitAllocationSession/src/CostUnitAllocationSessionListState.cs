@@ -586,9 +586,9 @@ namespace VCostUnitAllocationSession
         public void RepeatActionState()
         {
             int aRow, aPos;
-            CostUnitAllocationSession aBouaFrom = null;
+            CostUnitAllocationSession aSession = null;
             VWaitCursor aWaitCursor = null;
-            aBouaFrom = null;
+            aSession = null;
             BaseWrapper.VException aVException = null;
             CostUnitAllocationSessionData aBo = null;
             aVException = null;
@@ -623,33 +623,33 @@ namespace VCostUnitAllocationSession
                             SetAskSave(false);
                             try
                             {
-                                aBouaFrom = GetSelected();
+                                aSession = GetSelected();
                                 // The data object is captured before Delete and ClearBo so it can
                                 // be put back on the cleared business object and saved again as a
                                 // new run.
-                                aBo = aBouaFrom.CostUnitAllocationSessionDataObject;
+                                aBo = aSession.CostUnitAllocationSessionDataObject;
                                 // A booked run is reset to OPENED, saved, and booked again. An
                                 // unbooked run is only recreated from its data.
-                                if (aBouaFrom.Allocated)
+                                if (aSession.Allocated)
                                 {
-                                    aBouaFrom.Delete();
-                                    aBouaFrom.ClearBo();
-                                    aBouaFrom.Allocated = false;
-                                    aBouaFrom.State = CostUnitAllocationStateEnum.Open;
-                                    aBouaFrom.CreateCallback = false;
-                                    aBouaFrom.CostUnitAllocationSessionDataObject = aBo;
+                                    aSession.Delete();
+                                    aSession.ClearBo();
+                                    aSession.Allocated = false;
+                                    aSession.State = CostUnitAllocationStateEnum.Open;
+                                    aSession.CreateCallback = false;
+                                    aSession.CostUnitAllocationSessionDataObject = aBo;
                                     SetChanged(true);
                                     DoSave();
-                                    aBouaFrom.Execute();
+                                    aSession.Execute();
                                     // FillData reloads mBos during the loop, so the next selected
                                     // row is mapped against the refreshed list.
                                     FillData();
                                 }
                                 else
                                 {
-                                    aBouaFrom.Delete();
-                                    aBouaFrom.ClearBo();
-                                    aBouaFrom.CreateCallback = false;
+                                    aSession.Delete();
+                                    aSession.ClearBo();
+                                    aSession.CreateCallback = false;
                                     SetChanged(true);
                                     DoSave();
                                     FillData();

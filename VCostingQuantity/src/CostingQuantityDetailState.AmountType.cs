@@ -30,7 +30,7 @@ namespace VCostingQuantity
             int zero = 0;
             int ACol;
             int ARow;
-            List<decimal> lgeldarcs = null;
+            List<decimal> originalQuantities = null;
 
             e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             if (e.ColumnIndex >= 1)
@@ -113,10 +113,10 @@ namespace VCostingQuantity
                 else if (mOriginalValues.CostUnitDistributions.Count != 0 && ARow < mOriginalValues.CostUnitDistributions.Count)
                 {
                     decimal changedValue = MAStringHelper.ToDecimal(mFrame.CUDistributionGrid[ACol, ARow].Value.ToString());
-                    lgeldarcs = mOriginalValues.CostUnitDistributions[ARow].Quantities;
-                    if (lgeldarcs.Count != 0 && lgeldarcs.Count > ACol - 2)
+                    originalQuantities = mOriginalValues.CostUnitDistributions[ARow].Quantities;
+                    if (originalQuantities.Count != 0 && originalQuantities.Count > ACol - 2)
                     {
-                        decimal originalValue = lgeldarcs[ACol - 2];
+                        decimal originalValue = originalQuantities[ACol - 2];
                         if (changedValue != originalValue)
                         {
                             Color red = Color.Red;

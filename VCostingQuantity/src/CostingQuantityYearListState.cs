@@ -384,7 +384,7 @@ namespace VCostingQuantity
 		}
 		public void SetYears()
 		{
-			int olignum;
+			int yearFromIndex;
 			CostingYear CostYear = null;
 			mFromYears = new CostingYearStringList(mController.GetCurrentCompany());
 			mToYears = new CostingYearStringList(mController.GetCurrentCompany());
@@ -398,11 +398,11 @@ namespace VCostingQuantity
 			// start is clamped to index 0 when fewer years precede it.
 			CostYear = new CostingYear(CostingYear.GetCurrentCostingYear(mController.GetCurrentCompany().ObjectID));
 			this.mFrame.YearToVComboBox.SelectedIndex = this.mToYears.GetIndex(CostYear);
-			olignum = this.mFrame.YearToVComboBox.SelectedIndex - 2;
-			if (olignum < 0) {
-				olignum = 0;
+			yearFromIndex = this.mFrame.YearToVComboBox.SelectedIndex - 2;
+			if (yearFromIndex < 0) {
+				yearFromIndex = 0;
 			}
-			this.mFrame.YearFromVComboBox.SelectedIndex = olignum;
+			this.mFrame.YearFromVComboBox.SelectedIndex = yearFromIndex;
 
 			CostingYear year = new CostingYear();
 			mPlanVariants = new PlanVariantStringList(mController.GetCurrentCompany(), year);

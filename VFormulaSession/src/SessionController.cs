@@ -201,13 +201,13 @@ namespace VFormulaSession
 		{
 			BaseWrapper.CompanyShort currComp = null;
 			string cname = null;
-			string cyearste = null;
+			string oidCostingYear = null;
 			BasicCostingWrapper.CostingSetup setup = null;
 
 			currComp = GetCurrentCompany();
 			cname = currComp.ObjectID;
-			cyearste = cyear.ObjectID;
-			setup = new BasicCostingWrapper.CostingSetup(BasicCostingWrapper.CostingSetup.GetCostingSetup(cname, cyearste));
+			oidCostingYear = cyear.ObjectID;
+			setup = new BasicCostingWrapper.CostingSetup(BasicCostingWrapper.CostingSetup.GetCostingSetup(cname, oidCostingYear));
 			this.mDirectCosting = setup.IsDirectCostingEnabled;
 			Boolean ret1 = this.mDirectCosting;
 			return ret1;

@@ -320,8 +320,8 @@ namespace VFormulaSession
 			Boolean temp32;
 			String ccOid;
 			Int32 reihe;
-			Int32 makespan;
-			Int32 conscientiousness;
+			Int32 fromCCInRange;
+			Int32 fromCUInRange;
 			String maxi;
 			String toCompare;
 			String toCompare2;
@@ -385,13 +385,13 @@ namespace VFormulaSession
 				toCompare4 = ExtractCode(this.GetCCCode(bo.OidCostCentreOn));
 				if ((String.CompareOrdinal(toCompare4, this.mController.FromCC) >= 0 && String.CompareOrdinal(toCompare4, this.mController.FromCC2) <= 0))
 				{
-					makespan = 1;
+					fromCCInRange = 1;
 				}
 				else
 				{
-					makespan = 0;
+					fromCCInRange = 0;
 				}
-				returnBoolean &= makespan != 0;
+				returnBoolean &= fromCCInRange != 0;
 			}
 			if (!String.IsNullOrEmpty(this.mController.FromCU) && String.IsNullOrEmpty(this.mController.FromCU2)) {
 
@@ -401,12 +401,12 @@ namespace VFormulaSession
 			if ((!String.IsNullOrEmpty(this.mController.FromCU) && !String.IsNullOrEmpty(this.mController.FromCU2))) {
 				toCompare = ExtractCode(this.GetCUCode(bo.OidCostUnitOn));
 				if (((String.CompareOrdinal(toCompare, this.mController.FromCU) >= 0) && (String.CompareOrdinal(toCompare, this.mController.FromCU2) <= 0))) {
-					conscientiousness = 1;
+					fromCUInRange = 1;
 				}
 				else {
-					conscientiousness = 0;
+					fromCUInRange = 0;
 				}
-				returnBoolean &= conscientiousness != 0;
+				returnBoolean &= fromCUInRange != 0;
 			}
 
 			return returnBoolean;

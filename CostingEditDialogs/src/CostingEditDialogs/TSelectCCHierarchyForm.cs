@@ -57,9 +57,9 @@ namespace CostingEditDialogs
 				return true;
 			}
 
-			foreach (System.Windows.Forms.TreeNode twCnode in treeNode.Nodes)
+			foreach (System.Windows.Forms.TreeNode childNode in treeNode.Nodes)
 			{
-				if (CheckRecursive(twCnode))
+				if (CheckRecursive(childNode))
 				{
 					return true;
 				}
@@ -100,9 +100,9 @@ namespace CostingEditDialogs
                 }
             }
 
-            foreach (System.Windows.Forms.TreeNode twCnode in treeNode.Nodes)
+            foreach (System.Windows.Forms.TreeNode childNode in treeNode.Nodes)
             {
-                mResSetAddRecursive(twCnode);
+                mResSetAddRecursive(childNode);
             }
         }
 
