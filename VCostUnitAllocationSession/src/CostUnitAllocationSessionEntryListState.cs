@@ -47,7 +47,7 @@ namespace VCostUnitAllocationSession
         try
         {
           // Shut down here your owner nonresource things finally do the
-          // Shutdown of the pofot parent class
+          // Shutdown of the parent class
           ShutDown();
         }
         finally
