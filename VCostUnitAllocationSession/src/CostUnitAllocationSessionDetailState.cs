@@ -168,7 +168,7 @@ namespace VCostUnitAllocationSession
 					// The loop selects the first period whose interval contains the transaction
 					// date and stops there; if none matches, the selection made by ReadPeriods
 					// stays.
-					bool found = (i != mPeriods.Count) ? true : false;
+					bool found = (i != mPeriods.Count);
 					using (VDate t = new VDate(data.TransactionDate))
 					{
 						while (found)
@@ -181,7 +181,7 @@ namespace VCostUnitAllocationSession
 								PeriodChanged();
 							}
 							++i;
-							found = ((found) && (i != mPeriods.Count)) ? true : false;
+							found = ((found) && (i != mPeriods.Count));
 						}
 					}
 				}
@@ -391,7 +391,7 @@ namespace VCostUnitAllocationSession
 			// Posting is allowed only for a saved session that is not yet allocated.
 			bool handled=(mBo != null && !mBo.IsNew())? true: false;
 			if (handled)
-				handled = (handled && (!mBo.Allocated)) ? true : false;
+				handled = (handled && (!mBo.Allocated));
 			return handled;
 		}
 
@@ -454,7 +454,7 @@ namespace VCostUnitAllocationSession
 
 		public void AreaTypeChanged()
 		{
-			mFrame.VComboBoxPlanVariant.Enabled = mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan ? true : false;
+			mFrame.VComboBoxPlanVariant.Enabled = mAreaTypes.GetEnum(mFrame.AreasVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan;
 		}
 
 		/// <summary>

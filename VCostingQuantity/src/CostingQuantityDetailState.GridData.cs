@@ -416,7 +416,7 @@ namespace VCostingQuantity
             // When the cost centre grid has two leading columns, the data grid has one column more
             // than the footer. The footer then skips data column mStartCCPeriods by reading column
             // j + 1.
-            extraPeriod = mStartCCPeriods == 2 && extraPeriodVar != 0 ? true : false;
+            extraPeriod = mStartCCPeriods == 2 && extraPeriodVar != 0;
 
             grid.Empty();
 

@@ -370,7 +370,7 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 		mPlanVariants = new PlanVariantStringList(mController.GetCurrentCompany(), costingYear);
 		mFrame.PlanVariantsVComboBox.Items.Clear();
 		mFrame.PlanVariantsVComboBox.Items.AddRange(mPlanVariants.Strings.ToArray());
-		mFrame.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan ? true : false);
+		mFrame.PlanVariantsVComboBox.Visible = (mAreaTypes.GetEnum(mFrame.AreasComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan);
 		mFrame.PlanVariantsVLabel.Visible = mFrame.PlanVariantsVComboBox.Visible;
 	}
 	/// <summary>
@@ -435,7 +435,7 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 			{
 				if (i > 0)
 				{
-					mFrame.VariantVGrid.AppendRow((i == mFormulas.Count - 1 ? true : false));
+					mFrame.VariantVGrid.AppendRow(i == mFormulas.Count - 1);
 				}
 				formL = mFormulas[i];
 				mFrame.VariantVGrid.SetCellValue(0, i, formL.Code);
@@ -562,7 +562,7 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 				// on; the flag marks the last append.
 				if (n > 0)
 				{
-					mFrame.SelectionVGrid.AppendRow((n == mSelectFormulas.Count - 1 ? true : false));
+					mFrame.SelectionVGrid.AppendRow(n == mSelectFormulas.Count - 1);
 				}
 				mFrame.SelectionVGrid.SetCellValue(0, n, mSelectFormulas[n].Code);
 				mFrame.SelectionVGrid.SetCellValue(1, n, mSelectFormulas[n].Description);
@@ -593,7 +593,7 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 			{
 				if (n > 0)
 				{
-					mFrame.VariantVGrid.AppendRow((n == mFormulas.Count - 1 ? true : false));
+					mFrame.VariantVGrid.AppendRow(n == mFormulas.Count - 1);
 				}
 				mFrame.VariantVGrid.SetCellValue(0, n, mFormulas[n].Code);
 				mFrame.VariantVGrid.SetCellValue(1, n, mFormulas[n].Description);
@@ -653,7 +653,7 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 	}
 	public bool NoSelectedDatas()
 	{
-		return (mSelectFormulas == null || mSelectFormulas.Count < 1 ? true : false);
+		return (mSelectFormulas == null || mSelectFormulas.Count < 1);
 	}
 	/// <summary>
 	/// A single chosen formula wins over the ordered set: it gives one order at position 0.
@@ -752,10 +752,10 @@ public partial class SessionDetailState : VNewDetailState<FormulaSession, EmptyD
 		{
 			return false;
 		}
-		temp = (mBo == null || mBo.IsNew() ? false : true);
+		temp = !(mBo == null || mBo.IsNew());
 		if (temp)
 		{
-			temp = (mBo.IsAllocated ? false : true);
+			temp = !mBo.IsAllocated;
 		}
 		return temp;
 	}

@@ -63,7 +63,7 @@ namespace CostingEditDialogs
                 GuiHelper.TranslateComponent(this);
                 // mCostingGroup is always null at this point, so OK starts disabled until a group
                 // row is clicked.
-                OkButton.Enabled = (mCostingGroup != null ? true : false);
+                OkButton.Enabled = (mCostingGroup != null);
             }
             catch
             {

@@ -1366,8 +1366,8 @@ namespace CostingEditDialogs
             {
                 ItemsGrid.Focus();
             }
-            OkButton.Enabled = (!mCanStop && mBos != null && mBos.Count > 0 ? true : false);
-            Cancel_Button.Enabled = (!mCanStop ? true : false);
+            OkButton.Enabled = (!mCanStop && mBos != null && mBos.Count > 0);
+            Cancel_Button.Enabled = !mCanStop;
         }
 
         private CostUnitShort GetCUPos(int pos)

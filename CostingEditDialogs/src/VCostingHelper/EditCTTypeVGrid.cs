@@ -238,7 +238,7 @@ namespace VCostingHelper
 
 			for( i = 0; i < Items.Count; i++ ) {
 				if( i > 0 ) {
-					mVGrid.AppendRow( ( i == Items.Count - 1 ) ? true : false );
+					mVGrid.AppendRow( i == Items.Count - 1 );
 				}
 				mVGrid.SetCellValue( Module1.DESC_COL, i, mCTBTypeStringList.GetString( Items[i] ) );
 			}
@@ -252,7 +252,7 @@ namespace VCostingHelper
 
 		public bool IsEmpty()
 		{
-			return Items.Count == 0 ? true : false;
+			return Items.Count == 0;
 		}
 
 

@@ -85,7 +85,7 @@ namespace VCostingHelper
                 codcompany = CompanyShort.GetConsolidatedCompaniesOfCompany( this.mOidCompany );
                 // The grid is active only when the company has consolidated companies. If loading
                 // throws, mActive keeps its previous value.
-                this.mActive = (codcompany.Count == 0) ? false : true;
+                this.mActive = codcompany.Count != 0;
                 for (int i = 0; i < codcompany.Count; i++)
                 {
                     this.mCompanyCodeStringList.Add(codcompany[i].Code);

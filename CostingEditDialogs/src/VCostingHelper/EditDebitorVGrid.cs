@@ -188,7 +188,7 @@ namespace VCostingHelper
 				// The grid keeps one row even when empty, so rows are appended only from the
 				// second item on.
 				if( i > 0 ) {
-					mVGrid.AppendRow( ( i == Items.Count - 1 ) ? true : false );
+					mVGrid.AppendRow( i == Items.Count - 1 );
 				}
 				mVGrid.SetCellValue( Module1.CODE_COL, i, Items[i].Code );
 				mVGrid.SetCellValue( Module1.DESC_COL, i, Items[i].Description );
@@ -203,7 +203,7 @@ namespace VCostingHelper
 
 		public bool IsEmpty()
 		{
-			return Items.Count == 0 ? true : false;
+			return Items.Count == 0;
 		}
 
 
