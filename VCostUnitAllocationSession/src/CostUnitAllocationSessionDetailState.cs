@@ -263,7 +263,7 @@ namespace VCostUnitAllocationSession
 			// The session's start is the first day of the "from" period; the end comes from the
 			// "to" period. Example: from period 3 and to period 5 give PeriodFrom = start of
 			// period 3 and PeriodTo = end of period 5.
-			DateTime dt = (DateTime)PeriodInterval.GetDateFrom().ToDateTime();
+			DateTime dt = PeriodInterval.GetDateFrom().ToDateTime();
 			data.PeriodFrom = dt;
 			Interval PeriodInterval2 = null;
 			GetPeriodInterval(ref PeriodInterval2, true);
@@ -277,12 +277,12 @@ namespace VCostUnitAllocationSession
 			{
 				PeriodInterval2.Dispose();
 			}
-			data.PeriodTo = (DateTime)PeriodInterval.GetDateTo().ToDateTime();
+			data.PeriodTo = PeriodInterval.GetDateTo().ToDateTime();
 			int yearind = mFrame.YearsVComboBox.SelectedIndex;
 			CostingYear year = mCostingYears.GetObject(ref yearind);
 			CostingSetup Setup=CostingSetup.GetCostingSetup(mController.GetCurrentCompany().ObjectID, year.ObjectID);
 			data.PeriodType=Setup.PeriodDistributionType;
-			data.TransactionDate = (DateTime)mFrame.BelegVDateField.GetDate();
+			data.TransactionDate = mFrame.BelegVDateField.GetDate();
 			data.ReferenceNumber = mFrame.ReferenceNoVEdit.Text;
 			data.Description = mFrame.DescriptionVEdit.Text;
 			data.Note = mFrame.NotesVMemo.Text;

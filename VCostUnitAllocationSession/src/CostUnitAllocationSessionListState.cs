@@ -195,7 +195,7 @@ namespace VCostUnitAllocationSession
                             ++aRow;
                     }
                     mIsRemoteControl = true;
-                    NextState((int) StateNavigation.NEXT_STATE);
+                    NextState(StateNavigation.NEXT_STATE);
                 }
             }
         }
@@ -322,7 +322,7 @@ namespace VCostUnitAllocationSession
         {
             mCopiesFromNewBo = false;
             base.Create();
-            mDocumentController.SetState(GetState((int) StateNavigation.NEXT_STATE));
+            mDocumentController.SetState(GetState(StateNavigation.NEXT_STATE));
         }
 
         public void FillFromPeriodsComboBox()

@@ -288,10 +288,10 @@ namespace VCostingQuantity
             decimal number = this.mFrame.AlternateCostRateNumberField.GetDecimal();
             this.mBo.AlternateCostRate = number;
             this.mBo.CostRateNumber = this.mFrame.CostRateNumberField.GetInt();
-            // Both dates are cast from the date fields directly, so an empty date field is not
-            // caught here.
-            this.mBo.TransactionDate = (DateTime)this.mFrame.Date_VDateField.GetVDate().ToDateTime();
-            this.mBo.DocumentDate = (DateTime)this.mFrame.DocumentDateField.GetVDate().ToDateTime();
+            // Both dates are taken from the date fields directly, so an empty date field is not
+            // caught here (it gives DateTime.MinValue).
+            this.mBo.TransactionDate = this.mFrame.Date_VDateField.GetVDate().ToDateTime();
+            this.mBo.DocumentDate = this.mFrame.DocumentDateField.GetVDate().ToDateTime();
             this.mBo.Description = this.mFrame.DescriptionVEdit.Text;
             this.mBo.InternalOrder = this.mFrame.InternalOrderVEdit.Text;
             this.mBo.OrderNumber = this.mFrame.OrderNoVEdit.Text;

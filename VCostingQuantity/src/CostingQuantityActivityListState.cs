@@ -371,10 +371,10 @@ namespace VCostingQuantity
             ret = new CostActivityFilter();
 
             ret.OidDistributionKey = mController.GetOidCurrentDistributionKey();
-            // The cast assumes both date fields hold a date; ClearFilter empties their text, so
+            // An empty date field gives DateTime.MinValue; ClearFilter empties their text, so
             // they need to be set again before the next load.
-            ret.TransactionDateFrom = (DateTime)mFrame.TransactionFromDateField.GetDate();
-            ret.TransactionDateTo = (DateTime)mFrame.TransactionToDateField.GetDate();
+            ret.TransactionDateFrom = mFrame.TransactionFromDateField.GetDate();
+            ret.TransactionDateTo = mFrame.TransactionToDateField.GetDate();
 
 
 

@@ -370,7 +370,7 @@ namespace VCostingQuantity
 			{
 				mPeriodsFix = Period.GetStandardPeriods(from3, to2, pType);
 			}
-			size = (int)mFrame.DistributionGridFix.GetColumnCount();
+			size = mFrame.DistributionGridFix.GetColumnCount();
 			// The grid needs one name column, one total or average column, one activity-unit
 			// column and one column per period, so the column count is adjusted to exactly periods
 			// + 3.
@@ -523,7 +523,7 @@ namespace VCostingQuantity
 			{
 				mPeriodsVar = Period.GetStandardPeriods(from3, to2, pType);
 			}
-			size = (int)mFrame.DistributionGridVar.GetColumnCount();
+			size = mFrame.DistributionGridVar.GetColumnCount();
 			if (size > mPeriodsVar.Count + 3)
 			{
 				for (i = size - (mPeriodsVar.Count + 3);i > 0;i--)

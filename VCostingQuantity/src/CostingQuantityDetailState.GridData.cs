@@ -433,7 +433,7 @@ namespace VCostingQuantity
             grid.RowCount = 2;
 
             // The total in column 1 is the basis for the difference below.
-            sumValues = (decimal)gridview.GetColSumForDecimalCol(1);
+            sumValues = gridview.GetColSumForDecimalCol(1);
 
             grid[1, 0].Value = sumValues;
 

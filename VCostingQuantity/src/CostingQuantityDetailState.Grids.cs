@@ -516,7 +516,7 @@ namespace VCostingQuantity
             VException exception = null;
             try
             {
-                mFrame.DistributeValueNumberField.DecimalPlaces = (int)mBaseQuantityUnits.GetObjectByOid(quantityUnit).DecimalPlaces;				
+                mFrame.DistributeValueNumberField.DecimalPlaces = mBaseQuantityUnits.GetObjectByOid(quantityUnit).DecimalPlaces;				
             }
             catch (VException e)
             {

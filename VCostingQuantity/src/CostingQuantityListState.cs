@@ -161,7 +161,7 @@ namespace VCostingQuantity
 					oidQuantityUnit = costingQuantity.CostingQuantityShort.OidQuantityUnit;
 					quantityUnit = mQuantityUnitList.GetObjectByOid(oidQuantityUnit);
 					mGrid.SetCellValue(4, mPos, quantityUnit.Code);
-					mGrid.SetCellValue(5, mPos, (int)quantityUnit.DecimalPlaces);
+					mGrid.SetCellValue(5, mPos, quantityUnit.DecimalPlaces);
 					DateTime validFrom = costingQuantity.CostingQuantityShort.ValidFrom;
 					mGrid.SetCellValue(6, mPos, validFrom);
 					DateTime validTo = costingQuantity.CostingQuantityShort.ValidTo;
@@ -227,7 +227,7 @@ namespace VCostingQuantity
 			GetSelected().CostingQuantityShort.Description = localizedString;
 			BasicCostingWrapper.CostingQuantityTypeEnum quantityType = mTypes.GetEnum(mGrid.GetCellValueAsString(3, mPos));
 			GetSelected().CostingQuantityShort.Type = quantityType;
-			GetSelected().CostingQuantityShort.ValidFrom = (DateTime)mGrid.GetCellValueAsVDate(6, mPos).ToDateTime();
+			GetSelected().CostingQuantityShort.ValidFrom = mGrid.GetCellValueAsVDate(6, mPos).ToDateTime();
 		}
 		
 		public override void Delete()

@@ -107,7 +107,7 @@ namespace VCostingQuantity
             
             // With at least two years, "from" gets the second-to-last year and "to" gets the last.
             // With 5 years, that is indices 3 and 4. With one year, both stay at index 0.
-            var indexCurrentYear = (int)(mYears.Count - 1);
+            var indexCurrentYear = mYears.Count - 1;
 
 			//TvdId: 94489 Beim ersten Aufruf sind die Comboboxen nicht vorbelegt!
 			if (indexCurrentYear >= 1)
@@ -159,7 +159,7 @@ namespace VCostingQuantity
 			string rr;
 			int index = VComboBoxYearFrom.SelectedIndex;
             var year = mYears.GetObject(ref index);
-            rr = (string)year.ObjectID;
+            rr = year.ObjectID;
 			return rr;
 		}
 
@@ -169,7 +169,7 @@ namespace VCostingQuantity
 			string rr;
 			int index = VComboBoxYearTo.SelectedIndex;
             var year = mYears.GetObject(ref index);
-			rr = (string)year.ObjectID;
+			rr = year.ObjectID;
 			return rr;
 		}
 

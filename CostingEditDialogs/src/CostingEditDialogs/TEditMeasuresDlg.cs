@@ -172,7 +172,7 @@ namespace CostingEditDialogs
             ComboBoxPlanVariants.Visible = UsingPlanVariants;
         }
         public BasicCostingWrapper.CostingAreaTypeEnum GetSelectedArea() {
-            return mAreas.GetEnum((int)VComboBoxAreas.SelectedIndex);
+            return mAreas.GetEnum(VComboBoxAreas.SelectedIndex);
         }
         public BasicCostingWrapper.CostingYear GetSelectedYear() {
             int index = ComboBoxYears.SelectedIndex;

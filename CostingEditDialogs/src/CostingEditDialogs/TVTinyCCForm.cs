@@ -562,8 +562,8 @@ namespace CostingEditDialogs
 
         public DateTime ValidDate
         {
-            // The cast throws if the date field holds no date.
-            get { return (DateTime)ValidFromDateField.GetDate(); }
+            // An empty date field gives DateTime.MinValue.
+            get { return ValidFromDateField.GetDate(); }
             set { ValidFromDateField.SetDate(value); }
         }
 

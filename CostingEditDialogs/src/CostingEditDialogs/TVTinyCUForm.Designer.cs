@@ -1668,7 +1668,7 @@ namespace CostingEditDialogs
         }
         public DateTime ClosingDate
         {
-            get { return (DateTime)ClosingDateField.GetDate(); }
+            get { return ClosingDateField.GetDate(); }
             set { ClosingDateField.SetDate(value); }
         }
         public string Description
@@ -1698,12 +1698,12 @@ namespace CostingEditDialogs
         }
         public DateTime ValidFrom
         {
-            get { return (DateTime)ValidFromDateField.GetDate(); }
+            get { return ValidFromDateField.GetDate(); }
             set { ValidFromDateField.SetDate(value); }
         }
         public DateTime ValidTo
         {
-            get { return (DateTime)ValidToDateField.GetDate(); }
+            get { return ValidToDateField.GetDate(); }
             set { ValidToDateField.SetDate(value); }
         }
         public KtrStateEnum State
