@@ -109,7 +109,7 @@ namespace VCostingQuantity
             // With 5 years, that is indices 3 and 4. With one year, both stay at index 0.
             var indexCurrentYear = mYears.Count - 1;
 
-			//TvdId: 94489 Beim ersten Aufruf sind die Comboboxen nicht vorbelegt!
+			//Beim ersten Aufruf sind die Comboboxen nicht vorbelegt!
 			if (indexCurrentYear >= 1)
 			{
 				VComboBoxYearFrom.SelectedIndex = indexCurrentYear - 1;
@@ -121,7 +121,7 @@ namespace VCostingQuantity
 				OkButton.Enabled = false;
 			}
 
-			//TvdId: 94489 PlanVariantsFrom/To ComboBoxes are only visible if fromAreaIndex/toAreaIndex are 1 (PlanVariant)
+			//PlanVariantsFrom/To ComboBoxes are only visible if fromAreaIndex/toAreaIndex are 1 (PlanVariant)
 			if (mYears.Count > 0)
 			{
 				VComboBoxYearFromChange(this, new EventArgs());
@@ -604,7 +604,7 @@ namespace VCostingQuantity
 
 		private void AreaToVComboBoxChange(object Sender, EventArgs e)
 		{
-			//TvdId: 94489 PlanVariantsToVComboBox is only visible if toAreaIndex is 1 (PlanVariant)
+			//PlanVariantsToVComboBox is only visible if toAreaIndex is 1 (PlanVariant)
 			PlanVariantsToVComboBox.Visible = (mAreasTo.GetEnum(AreaToVComboBox.SelectedIndex) == CostingAreaTypeEnum.Plan);
 		}
 
@@ -641,7 +641,7 @@ namespace VCostingQuantity
 
 		private void VComboBoxAreasChange(object Sender, EventArgs e)
 		{
-			//TvdId: 94489 PlanVariantsFromVComboBox is only visible if fromAreaIndex is 1 (PlanVariant)
+			//PlanVariantsFromVComboBox is only visible if fromAreaIndex is 1 (PlanVariant)
 			PlanVariantsFromVComboBox.Visible = (mAreas.GetEnum(VComboBoxAreas.SelectedIndex) == CostingAreaTypeEnum.Plan);
 		}
 
