@@ -238,7 +238,7 @@ namespace VCostUnitAllocationSession
 		public override void RetrieveData()
 		{
 			// Nothing is copied back from the controls unless the user changed something.
-			if (!(mChanged == true))
+			if (!mChanged)
 				return;
 
 			CostUnitAllocationSessionData data = null;
@@ -657,7 +657,7 @@ namespace VCostUnitAllocationSession
 					int fromIndex = mFrame.PeriodFromVComboBox.SelectedIndex;
 					interval.Assign(mPeriods.GetObject(ref fromIndex).GetInterval());
 				}
-				else if (To == true)
+				else if (To)
 				{
 					int toIndex = mFrame.ComboBoxToPeriod.SelectedIndex;
 					interval.Assign(mPeriods.GetObject(ref toIndex).GetInterval());

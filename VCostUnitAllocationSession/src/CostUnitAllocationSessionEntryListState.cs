@@ -177,7 +177,7 @@ namespace VCostUnitAllocationSession
       }
 
       // A new sum has no stored entries, so no callback is requested for it.
-      return (parent == null || parent.IsNew()) == true ? null : parent.GetCostUnitAllocationEntries();
+      return (parent == null || parent.IsNew()) ? null : parent.GetCostUnitAllocationEntries();
     }
 
     public override void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)

@@ -119,7 +119,7 @@ namespace VCostUnitAllocationSession
       tempCAS = mController.GetCASession();
       // A missing or new session has no stored sums, so no callback is returned and the list stays
       // empty.
-      return (tempCAS == null || tempCAS.IsNew()) == true ? null : tempCAS.GetCostUnitAllocationSums();
+      return (tempCAS == null || tempCAS.IsNew()) ? null : tempCAS.GetCostUnitAllocationSums();
     }
 
     public override void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)

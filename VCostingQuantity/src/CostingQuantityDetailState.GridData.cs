@@ -534,7 +534,7 @@ namespace VCostingQuantity
 
             bool amount = b;
 
-            if (amount == true)
+            if (amount)
                 mFrame.PageControl1.ShowPage(mFrame.TabSheetErmittlung);
             else
                 mFrame.PageControl1.HidePage(mFrame.TabSheetErmittlung);

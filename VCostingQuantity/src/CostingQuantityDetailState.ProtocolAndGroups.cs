@@ -25,7 +25,7 @@ namespace VCostingQuantity
       // A field the user has emptied counts as a deliberate clear, so the selection dialog is not
       // opened.
       if ((String.IsNullOrEmpty(mFrame.CUGroupVEditPanel.Text)
-           && mFrame.CUGroupVEditPanel.IsChanged()) == true)
+           && mFrame.CUGroupVEditPanel.IsChanged()))
       {
         return;
       }
@@ -53,7 +53,7 @@ namespace VCostingQuantity
       }
 
       if (mSelectCTDlg.GetSingleSelection (ref oid, ref allCostCentres,
-          company, HierarchyTypeEnum.CostUnit, true) == true)
+          company, HierarchyTypeEnum.CostUnit, true))
       {
         result = DialogResult.OK;
       }
@@ -93,7 +93,7 @@ namespace VCostingQuantity
 
       // Same rules as SelectCostUnitFrom, applied to the cost centre group field.
       if ((String.IsNullOrEmpty(mFrame.CCGroupVEditPanel.Text)
-           && mFrame.CCGroupVEditPanel.IsChanged()) == true)
+           && mFrame.CCGroupVEditPanel.IsChanged()))
       {
         return;
       }
@@ -118,7 +118,7 @@ namespace VCostingQuantity
       }
 
       if (mSelectCTDlg.GetSingleSelection (ref oid, ref allCostCentres,
-          company, HierarchyTypeEnum.CostCentre, true) == true)
+          company, HierarchyTypeEnum.CostCentre, true))
       {
         result = DialogResult.OK;
       }
@@ -352,7 +352,7 @@ namespace VCostingQuantity
       {
         return hasActivities;
       }
-      if (mBo.IsNew() == true)
+      if (mBo.IsNew())
       {
         return hasActivities;
       }
@@ -370,7 +370,7 @@ namespace VCostingQuantity
         mFrame.TypeComboBox.SelectedIndex ==
         mTypesNotEmpty.GetIndex (CostingQuantityTypeEnum.cTFixVar);
 
-      if (showFixVar == true)
+      if (showFixVar)
       {
         mFrame.VPageControl2.ShowPage(mFrame.TntTabSheetCCFix);
         mFrame.VPageControl2.ShowPage(mFrame.TntTabSheetCCVar);
@@ -506,7 +506,7 @@ namespace VCostingQuantity
         bool containsCheckBoxValues = mFrame.VCheckBoxAlleKOA.Checked ||
           mFrame.VCheckBoxAlleKST.Checked || mFrame.VCheckBoxAlleKTR.Checked;
 
-        if (containsEntries == true || containsCheckBoxValues == true)
+        if (containsEntries || containsCheckBoxValues)
         {
           if (MessageBox.Show(mMessageText.Strings[4],
               "", MessageBoxButtons.YesNo,
@@ -556,7 +556,7 @@ namespace VCostingQuantity
         bool containsEntries = mAmountCostCentreBases.Count > 0;
         bool containsCheckBoxValues = mFrame.VCheckBoxAlleKST.Checked;
 
-        if (containsEntries == true || containsCheckBoxValues == true)
+        if (containsEntries || containsCheckBoxValues)
         {
           if (MessageBox.Show(mMessageText.Strings[6],
               "", MessageBoxButtons.YesNo,
@@ -585,7 +585,7 @@ namespace VCostingQuantity
         bool containsEntries = mAmountCostTypeBases.Count > 0;
         bool containsCheckBoxValues = mFrame.VCheckBoxAlleKOA.Checked;
 
-        if (containsEntries == true || containsCheckBoxValues == true)
+        if (containsEntries || containsCheckBoxValues)
         {
           if (MessageBox.Show(mMessageText.Strings[5],
               "", MessageBoxButtons.YesNo,
@@ -616,7 +616,7 @@ namespace VCostingQuantity
         bool containsEntries = mAmountCostUnitShorts.Count > 0;
         bool containsCheckBoxValues = mFrame.VCheckBoxAlleKTR.Checked;
 
-        if (containsEntries == true || containsCheckBoxValues == true)
+        if (containsEntries || containsCheckBoxValues)
         {
           if (MessageBox.Show(mMessageText.Strings[7],
               "", MessageBoxButtons.YesNo,
@@ -645,12 +645,12 @@ namespace VCostingQuantity
       bool containsCheckBoxValues = mFrame.VCheckBoxAlleKOA.Checked ||
         mFrame.VCheckBoxAlleKST.Checked || mFrame.VCheckBoxAlleKTR.Checked;
 
-      if (containsEntries == true || containsCheckBoxValues == true)
+      if (containsEntries || containsCheckBoxValues)
       {
         bool anyGroupSelected = mCostTypeGroup != null ||
           mCostCentreGroup != null || mCostUnitGroup != null;
         // With no group selected nothing is cleared, even when entries exist.
-        if (anyGroupSelected == true &&
+        if (anyGroupSelected &&
             MessageBox.Show(mMessageText.Strings[3],
                             "", MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question) == DialogResult.Yes)
@@ -667,7 +667,7 @@ namespace VCostingQuantity
         mAmountCostUnitShorts.Count > 0;
       bool containsCheckBoxValues = mFrame.VCheckBoxAlleKTR.Checked;
 
-      if (containsEntries == true || containsCheckBoxValues == true)
+      if (containsEntries || containsCheckBoxValues)
       {
         if (mCostUnitGroup != null && MessageBox.Show(mMessageText.Strings[10],
             "", MessageBoxButtons.YesNo,
@@ -705,7 +705,7 @@ namespace VCostingQuantity
       bool containsEntries = mAmountCostCentreBases.Count > 0;
       bool containsCheckBoxValues = mFrame.VCheckBoxAlleKST.Checked;
 
-      if (containsEntries == true || containsCheckBoxValues == true)
+      if (containsEntries || containsCheckBoxValues)
       {
         if (mCostCentreGroup != null && MessageBox.Show(mMessageText.Strings[9],
             "", MessageBoxButtons.YesNo,
@@ -739,7 +739,7 @@ namespace VCostingQuantity
       bool containsEntries = mAmountCostTypeBases.Count > 0;
       bool containsCheckBoxValues = mFrame.VCheckBoxAlleKOA.Checked;
 
-      if (containsEntries == true || containsCheckBoxValues == true)
+      if (containsEntries || containsCheckBoxValues)
       {
         if (mCostTypeGroup != null && MessageBox.Show(mMessageText.Strings[8],
             "", MessageBoxButtons.YesNo,

@@ -657,7 +657,7 @@ namespace VCostingQuantity
 				// The first plan variant is selected when the years were just reloaded or when
 				// nothing was selected yet, and only if at least one exists.
 				if (mPlanVariants.Count > 0)
-					if ((set == true) || (mFrame.VComboBoxPlanVariantsDK.SelectedIndex == -1))
+					if (set || (mFrame.VComboBoxPlanVariantsDK.SelectedIndex == -1))
 						mFrame.VComboBoxPlanVariantsDK.SelectedIndex = 0;
 			}
 		}

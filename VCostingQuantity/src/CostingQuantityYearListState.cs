@@ -257,7 +257,7 @@ namespace VCostingQuantity
 				QuantityAnalysisRow row = null;
 				QuantityAnalysisColumn column = null;
 				int j = e.ColumnIndex - 1;
-				if (isCC == true) {
+				if (isCC) {
 					row = rowsCC[e.RowIndex];
 					column = row.Columns[j];
 					mController.isCostUnit = false;

@@ -1036,7 +1036,7 @@ namespace VFormulaSession
 		{
 			if (mState != null)
 			{
-				if (mState.IsNew() == true)
+				if (mState.IsNew())
 				{
 					// Remove is offered only for a new session and only while something is
 					// selected.

@@ -45,7 +45,7 @@ namespace CostingEditDialogs
             {
                 InitializeComponent();
                 // In the designer no grid setup or data access is done.
-                if (DesignMode == true)
+                if (DesignMode)
                     return;
                 if (NetHelpers.Designing())
                     return;
@@ -367,14 +367,14 @@ namespace CostingEditDialogs
             var isGroup = mGrpGridFunctions.Items[e.RowIndex].IsGroup;
             if (e.ColumnIndex == 0)
             {
-                if (isGroup == true)
+                if (isGroup)
                 {
                     // Expanding or collapsing happens only for a click in the first column on a
                     // group row; a click elsewhere on the row only selects it.
                     mGrpGridFunctions.ToggleCurrentListEntry();
                 }
             }
-            if (isGroup == true)
+            if (isGroup)
             {
                 // The selection is kept from the last group row clicked and is not cleared by
                 // clicking a non-group row.
