@@ -120,8 +120,7 @@ namespace VCostUnitAllocationSession
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator translator=mFrame.DetailTranslator;
-			return translator;
+			return mFrame.DetailTranslator;
 		}
 
 		public override void TranslationStarted()
@@ -361,8 +360,7 @@ namespace VCostUnitAllocationSession
 
 		public override string GetId()
 		{
-			string s = STATE_ID;
-			return s;
+			return STATE_ID;
 		}
 
 		public void YearChanged()
@@ -422,8 +420,7 @@ namespace VCostUnitAllocationSession
 
 		public CostUnitAllocationSession GetCASession()
 		{
-			CostUnitAllocationSession CASession = mBo;
-			return CASession;
+			return mBo;
 		}
 
 		public CostUnitAllocationSum GetSum()

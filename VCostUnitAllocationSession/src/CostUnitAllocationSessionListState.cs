@@ -237,8 +237,7 @@ namespace VCostUnitAllocationSession
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool GridIsCellEditable(int col, int row)
         {
-            var aRC = false;
-            return aRC;
+            return false;
         }
 
         public override void CompanySelectionChanged(int iIndex)
@@ -314,8 +313,7 @@ namespace VCostUnitAllocationSession
 
         public override bool IsCompanySelectable()
         {
-            var aRC = true;
-            return aRC;
+            return true;
         }
 
         public override void Create()
@@ -569,8 +567,7 @@ namespace VCostUnitAllocationSession
         [return: MarshalAs(UnmanagedType.U1)]
         public bool IsNewCopyable()
         {
-            var aRC = false;
-            return aRC;
+            return false;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -675,8 +672,7 @@ namespace VCostUnitAllocationSession
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool IsReloadable()
         {
-            var aRC = true;
-            return aRC;
+            return true;
         }
 
         public void CloseActionState()
@@ -959,8 +955,7 @@ namespace VCostUnitAllocationSession
             if (!mCostingYearPeriodList.ContainsKey((iYear).ObjectID))
                 mCostingYearPeriodList.Add((iYear).ObjectID,
                     new CostingYearPeriodStringList(iYear, false, true));
-            CostingYearPeriodStringList aRC = mCostingYearPeriodList[(iYear).ObjectID];
-            return aRC;
+            return mCostingYearPeriodList[(iYear).ObjectID];
         }
 
         [HandleProcessCorruptedStateExceptions]

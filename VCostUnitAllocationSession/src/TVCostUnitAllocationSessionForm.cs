@@ -125,8 +125,7 @@ namespace VCostUnitAllocationSession
                 mCostUnitAllocationSessionListState.SetRemoteFilter(sSelectFilter, sManuellFilter, sFilter1, sFilter2, sFilter3, sFilter4, sFilter5, sFilter6);
             }
 
-            object[] result = null;
-            return result;
+            return null;
 		}
 		
 		/// <summary>

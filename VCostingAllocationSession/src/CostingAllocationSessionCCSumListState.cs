@@ -272,8 +272,7 @@ namespace VCostingAllocationSession
 		}
 		public VStateGrid GetGrid()
 		{
-			VStateGrid ret = mGrid;
-			return ret;
+			return mGrid;
 		}
 
 	}

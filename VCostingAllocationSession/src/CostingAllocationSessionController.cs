@@ -38,8 +38,7 @@ namespace VCostingAllocationSession
 		
 		public override bool IsCompanySelectionEnabled()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		
 		/// <summary>
@@ -114,8 +113,7 @@ namespace VCostingAllocationSession
 		{
 			get
 			{
-				string result = mFromCC;
-				return result;
+				return mFromCC;
 			}
 			
 			set
@@ -134,8 +132,7 @@ namespace VCostingAllocationSession
 		{
 			get
 			{
-				string result = mFromCU;
-				return result;
+				return mFromCU;
 			}
 			
 			set
@@ -150,8 +147,7 @@ namespace VCostingAllocationSession
 		{
 			get
 			{
-				string result = mToCC;
-				return result;
+				return mToCC;
 			}
 			
 			set
@@ -169,8 +165,7 @@ namespace VCostingAllocationSession
 		{
 			get
 			{
-				string result = mToCU;
-				return result;
+				return mToCU;
 			}
 			
 			set

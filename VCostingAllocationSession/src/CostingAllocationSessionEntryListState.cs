@@ -196,14 +196,12 @@ namespace VCostingAllocationSession
 		
 		public override bool GridIsCellEditable(int col, int row)
 		{
-			bool b = false;
-			return b;
+			return false;
 		}
 		
 		public override bool IsCompanySelectable()
 		{
-			bool b = false;
-			return b;
+			return false;
 		}
 		
 		public override void  Finished()

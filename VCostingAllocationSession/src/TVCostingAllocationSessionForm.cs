@@ -815,8 +815,7 @@ namespace VCostingAllocationSession {
                 mCostingAllocationSessionListState.SetRemoteFilter(para0, para1, para2, para3, para4);
             }
 
-            object[] value = null;
-            return value;
+            return null;
         }
 
         public override VarCom10.VDocumentController GetDocumentController() {

@@ -78,8 +78,7 @@ namespace VCostingQuantity
 
         public override VarCom10.TVTranslator GetTranslator()
 		{
-			VarCom10.TVTranslator tVTranslator = this.mFrame.DetailTranslator;
-			return tVTranslator;
+			return this.mFrame.DetailTranslator;
 		}
 
         public override void FillData()
@@ -397,8 +396,7 @@ namespace VCostingQuantity
 
         public override string GetId()
         {
-            string sTATE_ID = STATE_ID;
-            return sTATE_ID;
+            return STATE_ID;
         }
 
         public void SelectCostUnitFrom(bool showForced)

@@ -51,8 +51,7 @@ namespace VCostingQuantity
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator ret = mFrame.ListTranslator;
-            return ret;
+            return mFrame.ListTranslator;
         }
 
         /// <summary>
@@ -221,8 +220,7 @@ namespace VCostingQuantity
 
 
 
-            SortableBindingList<Activity> blRet = SetmBos();
-            return blRet;
+            return SetmBos();
 
 
         }

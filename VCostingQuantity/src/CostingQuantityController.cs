@@ -48,8 +48,7 @@ namespace VCostingQuantity
 
 		public override bool IsCompanySelectionEnabled()
 		{
-			bool lResult = true;
-			return lResult;
+			return true;
 		}
 
 		public void ShowActivities()
@@ -101,8 +100,7 @@ namespace VCostingQuantity
 		{
 			get
 			{
-				bool lResult = mIsEdit;
-				return lResult;
+				return mIsEdit;
 			}
 			set { mIsEdit = value; }
 		}
@@ -111,8 +109,7 @@ namespace VCostingQuantity
 		{
 			get
 			{
-				bool lResult = mHasDeleted;
-				return lResult;
+				return mHasDeleted;
 			}
 			set { mHasDeleted = value; }
 		}

@@ -796,14 +796,12 @@ namespace VCostingQuantity
         /// </summary>
         public int GetCurrentCUDistrisSize()
         {
-          int count = mCurrentCUDistris.Count;
-          return count;
+          return mCurrentCUDistris.Count;
         }
 
         public int GetCurrentCCDistrisSize()
         {
-          int count = mCurrentCCDistris.Count;
-          return count;
+          return mCurrentCCDistris.Count;
         }
       
       /// <summary>

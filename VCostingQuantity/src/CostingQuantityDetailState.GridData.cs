@@ -802,8 +802,7 @@ namespace VCostingQuantity
         #region GetOidCostingCompany
         private String GetOidCostingCompany()
         {
-            string value4 = mDocumentController.GetCurrentCompany().ObjectID;
-            return value4;
+            return mDocumentController.GetCurrentCompany().ObjectID;
         }
         #endregion
 
@@ -834,8 +833,7 @@ namespace VCostingQuantity
         #region GetLanguage
         Language GetLanguage()
         {
-            Language value4 = LocaleManager.Instance().GetCurrentLanguage();
-            return value4;
+            return LocaleManager.Instance().GetCurrentLanguage();
         }
         #endregion
 

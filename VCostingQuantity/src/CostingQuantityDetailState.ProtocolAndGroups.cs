@@ -481,14 +481,12 @@ namespace VCostingQuantity
 
     public DateTime GetDateFromForActivityListState()
     {
-      DateTime date = mDateFrom;
-      return date;
+      return mDateFrom;
     }
 
     public DateTime GetDateToForActivityListState()
     {
-      DateTime date = mDateTo;
-      return date;
+      return mDateTo;
     }
 
     public void ClearAllAmountGrids()

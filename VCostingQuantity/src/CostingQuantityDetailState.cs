@@ -322,8 +322,7 @@ namespace VCostingQuantity
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator result = mFrame.DetailTranslator;
-			return result;
+			return mFrame.DetailTranslator;
 		}
 
 		// AfterSaveImpl ---------------------------------------------------------------
@@ -526,24 +525,21 @@ namespace VCostingQuantity
 
 		public override string GetId() 
 		{
-		  string result = STATE_ID; 
-		  return result; 
+		  return STATE_ID;
 		}
 
 		// GetCurrentBo ----------------------------------------------------------------
 
 		public CostingQuantity GetCurrentBo()
 		{
-			CostingQuantity result = mBo;
-			return result;
+			return mBo;
 		}
 
 		// GetShadowBo -----------------------------------------------------------------
 
 		public CostingQuantity GetShadowBo()
 		{
-			CostingQuantity result = mShadowBo;
-			return result;
+			return mShadowBo;
 		}
 
 		#endregion

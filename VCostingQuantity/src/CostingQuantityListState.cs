@@ -310,8 +310,7 @@ namespace VCostingQuantity
 			catch (VException ex)
 			{
 				GeneralExceptionHandler(ex);
-				List<BasicCostingWrapper.CostingQuantity> result = new List<BasicCostingWrapper.CostingQuantity>();
-				return result;
+				return new List<BasicCostingWrapper.CostingQuantity>();
 			}
 			mGrid.HideColumn(22);
 			mGrid.HideColumn(8);
@@ -394,8 +393,7 @@ namespace VCostingQuantity
 								catch (VException ex2)
 								{
 									GeneralExceptionHandler(ex2);
-									List<BasicCostingWrapper.CostingQuantity> result = new List<BasicCostingWrapper.CostingQuantity>();
-									return result;
+									return new List<BasicCostingWrapper.CostingQuantity>();
 								}
 								return result2;
 							}
@@ -407,8 +405,7 @@ namespace VCostingQuantity
 							catch (VException ex3)
 							{
 								GeneralExceptionHandler(ex3);
-								List<BasicCostingWrapper.CostingQuantity> result = new List<BasicCostingWrapper.CostingQuantity>();
-								return result;
+								return new List<BasicCostingWrapper.CostingQuantity>();
 							}
 							result2 = new List<BasicCostingWrapper.CostingQuantity>();
 							int num2 = 0;
@@ -466,8 +463,7 @@ namespace VCostingQuantity
 					catch (VException ex5)
 					{
 						GeneralExceptionHandler(ex5);
-						List<BasicCostingWrapper.CostingQuantity> result = new List<BasicCostingWrapper.CostingQuantity>();
-						return result;
+						return new List<BasicCostingWrapper.CostingQuantity>();
 					}
 					result2 = new List<BasicCostingWrapper.CostingQuantity>();
 					int num3 = 0;

@@ -209,20 +209,17 @@ namespace VCostingQuantity
 
 		public override bool IsCompanySelectable()
 		{
-			bool ret = false;
-			return ret;
+			return false;
 		}
 
 		public override bool IsCreateable()
 		{
-			bool ret = false;
-			return ret;
+			return false;
 		}
 
 		public override bool IsDeleteable()
 		{
-			bool ret = false;
-			return ret;
+			return false;
 		}
 
 		public override void TranslationStarted()

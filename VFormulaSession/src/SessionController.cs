@@ -58,8 +58,7 @@ namespace VFormulaSession
 		}
 		public override Boolean IsCompanySelectionEnabled()
 		{
-			Boolean ret = true;
-			return ret;
+			return true;
 		}
 		/// <summary>
 		/// Returns the stored list, or a new empty list when none was set, so callers never receive
@@ -69,8 +68,7 @@ namespace VFormulaSession
 		{
 			if (this.mResultList != null)
 			{
-				BasicCostingWrapper.FormulaSessionResultList ret1 = this.mResultList;
-				return ret1;
+				return this.mResultList;
 			}
 			else
 			{
@@ -98,8 +96,7 @@ namespace VFormulaSession
 		{
 			if (this.mSumList != null)
 			{
-				BasicCostingWrapper.FormulaSessionSum ret1 = this.mSumList;
-				return ret1;
+				return this.mSumList;
 			}
 			else
 			{
@@ -110,8 +107,7 @@ namespace VFormulaSession
 		{
 			if (this.mSession != null)
 			{
-				BasicCostingWrapper.FormulaSession ret1 = this.mSession;
-				return ret1;
+				return this.mSession;
 			}
 			else
 			{
@@ -127,8 +123,7 @@ namespace VFormulaSession
 		{
 			if (this.mSessionTemplate != null)
 			{
-				BasicCostingWrapper.FormulaSession ret1 = this.mSessionTemplate;
-				return ret1;
+				return this.mSessionTemplate;
 			}
 			else
 			{
@@ -141,8 +136,7 @@ namespace VFormulaSession
 		}
 		public Boolean IsCreateTemplate()
 		{
-			Boolean ret = this.mCreateTemplate;
-			return ret;
+			return this.mCreateTemplate;
 		}
 		public void SetCreateTemplate(Boolean b)
 		{
@@ -162,8 +156,7 @@ namespace VFormulaSession
 			{
 				ret = 0;
 			}
-			Boolean ret1 = ret != 0;
-			return ret1;
+			return ret != 0;
 		}
 		public void ListStateReload()
 		{
@@ -172,13 +165,11 @@ namespace VFormulaSession
 		public Boolean ResultListHasData()
 		{
 			// Throws if the detail state has not been created.
-			Boolean ret = this.mForm.mSessionDetailState.mResultListState.HasData();
-			return ret;
+			return this.mForm.mSessionDetailState.mResultListState.HasData();
 		}
 		public Boolean SumListHasData()
 		{
-			Boolean ret = this.mForm.mSessionDetailState.mSumListState.HasData();
-			return ret;
+			return this.mForm.mSessionDetailState.mSumListState.HasData();
 		}
 		public void PageControlSum()
 		{
@@ -190,8 +181,7 @@ namespace VFormulaSession
 		/// </summary>
 		public Boolean IsDirectCosting()
 		{
-			Boolean ret = this.mDirectCosting;
-			return ret;
+			return this.mDirectCosting;
 		}
 		/// <summary>
 		/// Reads the setup for the current company and the given year, caches the flag in
@@ -209,8 +199,7 @@ namespace VFormulaSession
 			oidCostingYear = cyear.ObjectID;
 			setup = new BasicCostingWrapper.CostingSetup(BasicCostingWrapper.CostingSetup.GetCostingSetup(cname, oidCostingYear));
 			this.mDirectCosting = setup.IsDirectCostingEnabled;
-			Boolean ret1 = this.mDirectCosting;
-			return ret1;
+			return this.mDirectCosting;
 		}
 		public void SetDirectCosting()
 		{
@@ -285,8 +274,7 @@ namespace VFormulaSession
 		}
 		public Boolean GetSaveException()
 		{
-			Boolean ret = this.mSaveException;
-			return ret;
+			return this.mSaveException;
 		}
 		public void SetSaveException(Boolean b)
 		{

@@ -65,8 +65,7 @@ namespace VFormulaSession
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator returnTVTranslator = this.mFrame.ListTranslator;
-			return returnTVTranslator;
+			return this.mFrame.ListTranslator;
 		}
 
 		public override void Initialize()
@@ -156,8 +155,7 @@ namespace VFormulaSession
 
 		public override String GetId()
 		{
-			String returnString = SumDetailListState.STATE_ID;
-			return returnString;
+			return SumDetailListState.STATE_ID;
 		}
 
 		public override void UpdateActions()
@@ -184,8 +182,7 @@ namespace VFormulaSession
 
 		public override Boolean IsCompanySelectable()
 		{
-			Boolean returnBoolean = true;
-			return returnBoolean;
+			return true;
 		}
 
 		public override VCellFormatter GridGetCellFormatter(Int32 col, Int32 row)
@@ -218,8 +215,7 @@ namespace VFormulaSession
 
 		public override Boolean GridIsCellEditable(Int32 col, Int32 row)
 		{
-			Boolean returnBoolean = false;
-			return returnBoolean;
+			return false;
 		}
     }
 }

@@ -66,8 +66,7 @@ namespace VFormulaSession
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator returnTVTranslator = this.mFrame.ListTranslator;
-			return returnTVTranslator;
+			return this.mFrame.ListTranslator;
 		}
 
 		public override void Initialize()
@@ -126,8 +125,7 @@ namespace VFormulaSession
 
 		public override String GetId()
 		{
-			String returnString = SumListState.STATE_ID;
-			return returnString;
+			return SumListState.STATE_ID;
 		}
 
 		public override void UpdateActions()
@@ -236,14 +234,12 @@ namespace VFormulaSession
 
 		public VStateGrid GetGrid()
 		{
-			VStateGrid returnVStateGrid = this.mGrid;
-			return returnVStateGrid;
+			return this.mGrid;
 		}
 
 		public override Boolean IsCompanySelectable()
 		{
-			Boolean returnBoolean = true;
-			return returnBoolean;
+			return true;
 		}
 
 		public override VCellFormatter GridGetCellFormatter(Int32 col, Int32 row)
@@ -276,8 +272,7 @@ namespace VFormulaSession
 
 		public override Boolean GridIsCellEditable(Int32 col, Int32 row)
 		{
-			Boolean returnBoolean = false;
-			return returnBoolean;
+			return false;
 		}
 
 		public void Click()
