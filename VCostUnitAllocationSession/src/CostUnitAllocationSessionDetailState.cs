@@ -576,8 +576,7 @@ namespace VCostUnitAllocationSession
 			mSumState.Initialize();
 
 			// Applying the filter sets the button back to its normal colour.
-			Color oldColor = SystemColors.Control;
-			mFrame.FilterButton.BackColor = oldColor;
+			mFrame.FilterButton.BackColor = SystemColors.Control;
 		}
 
 		/// <summary>
@@ -587,8 +586,7 @@ namespace VCostUnitAllocationSession
 		public void FilterButtonGreen()
 		{
 			mSumState.GetGrid().Empty();
-			Color newColor = Color.LightGreen;
-			mFrame.FilterButton.BackColor = newColor;
+			mFrame.FilterButton.BackColor = Color.LightGreen;
 		}
 
 		void ReadYears()

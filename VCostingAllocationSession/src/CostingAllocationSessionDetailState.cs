@@ -509,8 +509,7 @@ namespace VCostingAllocationSession
 			mController.ToCC2 = mFrame.ToCC2EditPanel.Text;
 			mEntryState.SetLoaded(false);
 			mEntryState.Initialize();
-			Color green = SystemColors.Control;
-			mFrame.FilterButton.BackColor = green;
+			mFrame.FilterButton.BackColor = SystemColors.Control;
 		}
 
 		/// <summary>
@@ -520,8 +519,7 @@ namespace VCostingAllocationSession
 		public void FilterButtonGreen()
 		{
 			mEntryState.GetGrid().Empty();
-			Color green = Color.LightGreen;
-			mFrame.FilterButton.BackColor = green;
+			mFrame.FilterButton.BackColor = Color.LightGreen;
 
 		}
 		private void ReadYears()

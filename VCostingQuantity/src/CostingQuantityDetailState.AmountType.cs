@@ -53,8 +53,7 @@ namespace VCostingQuantity
             // Column 1 is exempt because it carries the balance colours.
             if (!canEdit && ACol != 1)
             {
-                Color buttonColor = SystemColors.ButtonFace;
-                e.CellStyle.BackColor = buttonColor;
+                e.CellStyle.BackColor = SystemColors.ButtonFace;
                 return;
             }
             // No colouring happens for a missing or new shadow object, nor for the
@@ -79,24 +78,20 @@ namespace VCostingQuantity
                     decimal value = mFrame.SumCUGrid.GetCellValueAsFixed(ACol, 1).ToDecimal();
                     if (value == zero)
                     {
-                        Color white = Color.Lime;
-                        e.CellStyle.BackColor = white;
+                        e.CellStyle.BackColor = Color.Lime;
                     }
                     else if (value < zero)
                     {
-                        Color red = Color.Red;
-                        e.CellStyle.BackColor = red;
+                        e.CellStyle.BackColor = Color.Red;
                     }
                     else if (value > zero)
                     {
-                        Color yellow = Color.Yellow;
-                        e.CellStyle.BackColor = yellow;
+                        e.CellStyle.BackColor = Color.Yellow;
                     }
                 }
                 else
                 {
-                    Color originalColor = SystemColors.Info;
-                    e.CellStyle.BackColor = originalColor;
+                    e.CellStyle.BackColor = SystemColors.Info;
                 }
             }
             // Columns from 2 onward are compared with the original quantities, using the column
@@ -107,8 +102,7 @@ namespace VCostingQuantity
             {
                 if (mOriginalValues == null)
                 {
-                    Color red = Color.Red;
-                    e.CellStyle.ForeColor = red;
+                    e.CellStyle.ForeColor = Color.Red;
                 }
                 else if (mOriginalValues.CostUnitDistributions.Count != 0 && ARow < mOriginalValues.CostUnitDistributions.Count)
                 {
@@ -119,8 +113,7 @@ namespace VCostingQuantity
                         decimal originalValue = originalQuantities[ACol - 2];
                         if (changedValue != originalValue)
                         {
-                            Color red = Color.Red;
-                            e.CellStyle.ForeColor = red;
+                            e.CellStyle.ForeColor = Color.Red;
                         }
                     }
                 }

@@ -426,8 +426,7 @@ namespace VFormulaSession
 						// keeping the old rows.
 						base.SetLoaded(false);
 						this.Initialize();
-						Color norma = SystemColors.Control;
-						this.mFrame.FilterButton.BackColor = norma;
+						this.mFrame.FilterButton.BackColor = SystemColors.Control;
 		}
 
 		/// <summary>
@@ -437,9 +436,7 @@ namespace VFormulaSession
 		public void FilterButtonGreen()
 		{
 			this.GetGrid().Empty();
-			Color color = Color.LightGreen;
-
-			this.mFrame.FilterButton.BackColor = color;
+			this.mFrame.FilterButton.BackColor = Color.LightGreen;
 		}
 	}
 }

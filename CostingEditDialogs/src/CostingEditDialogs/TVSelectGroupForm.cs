@@ -130,9 +130,7 @@ namespace CostingEditDialogs
 				mTitle.Add("Auswahl Kostenträgergruppen");
 				Translator.Register(mTitle, "Titles");
 
-				Priravio Varl = Priravio.Instance();
-
-				Varl.IsWritingTranslation();
+				Priravio.Instance().IsWritingTranslation();
 				VarCom10.GuiHelper.TranslateComponent( this );
 
 				mFormHelper.UserSettings.LoadSettings("SelectCostingGroup");
