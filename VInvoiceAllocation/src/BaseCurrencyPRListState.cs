@@ -461,9 +461,9 @@ namespace VInvoiceAllocation {
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0) {
+        protected override void Dispose(bool disposing) {
 	        // The base dispose always runs, even when the local cleanup throws.
-	        if(A_0) {
+	        if(disposing) {
 	           try {
 	               fp();
 	           } finally {

@@ -45,9 +45,9 @@ namespace VInvoiceAllocation
         /// Managed resources are released only on explicit disposal; base disposal runs even if
         /// releasing them throws.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -633,7 +633,7 @@ namespace VInvoiceAllocation
             #endregion
         }
         
-        public virtual FrameworkWrapper.ConversionRate GetRateStruct(FrameworkWrapper.VCurrency A_0, FrameworkWrapper.VCurrency A_1)
+        public virtual FrameworkWrapper.ConversionRate GetRateStruct(FrameworkWrapper.VCurrency currency, FrameworkWrapper.VCurrency baseCurrency)
         {
             BaseWrapper.VFixed amount = default(BaseWrapper.VFixed);
             #region Polyglot Code: GetRateStruct

@@ -282,9 +282,9 @@ namespace VInvoiceAllocation
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The base disposal runs even if releasing the helpers throws.
 				try

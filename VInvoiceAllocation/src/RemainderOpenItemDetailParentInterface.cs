@@ -16,7 +16,7 @@ public interface RemainderOpenItemDetailParentInterface
 	/// The association is written into the caller's reference, so the caller provides the object
 	/// that gets filled.
 	/// </summary>
-	void GetPersonalAccountAssociation(ref PersonalAccWrapper.PersonalAccountAssociationShort p0);
+	void GetPersonalAccountAssociation(ref PersonalAccWrapper.PersonalAccountAssociationShort association);
 	[return: MarshalAs(UnmanagedType.U1)]
 	bool HasPersonalAccountAssociation();
 	[return: MarshalAs(UnmanagedType.U1)]

@@ -86,8 +86,8 @@ namespace VInvoiceAllocation {
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0) {
-            if (A_0) {
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
                 try {
                     DoDispose();
                 } finally {

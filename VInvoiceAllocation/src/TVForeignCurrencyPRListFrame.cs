@@ -484,11 +484,11 @@ namespace VInvoiceAllocation
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
       // Owned components are disposed only on an explicit Dispose; the finally makes sure the base
       // class is disposed even if that throws.
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -496,12 +496,12 @@ namespace VInvoiceAllocation
         }
         finally
         {
-          base.Dispose(A_0);
+          base.Dispose(disposing);
         };
       }
       else
       {
-        base.Dispose(A_0);
+        base.Dispose(disposing);
       };
     }
   }

@@ -863,15 +863,15 @@ namespace VInvoiceAllocation
 
         }
 
-        private void BIVVObjectDetailsReceiveMessage(int param0, object param1)
+        private void BIVVObjectDetailsReceiveMessage(int message, object data)
         {
             // Expects the frame to sit at least three parent levels deep; that ancestor is raised
             // and focused before the state switch so the linked invoice opens over it.
             this.Parent.Parent.Parent.BringToFront();
             this.Parent.Parent.Parent.Focus();
             // The message carries the object ID of the business invoice/voucher.
-            if (param1 is string)
-                this.BIVVObjectDetails.ObjectID = (string)param1;
+            if (data is string)
+                this.BIVVObjectDetails.ObjectID = (string)data;
             // Switches to the existing business invoice/voucher. The ancestor is shown and focused
             // again afterwards because the switch may move focus elsewhere.
             mState.SwitchTo_Exist_BIV();
@@ -976,12 +976,12 @@ namespace VInvoiceAllocation
         }
 
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // On explicit disposal, own resources are released first; the finally block ensures
             // the base class is disposed even if that step throws. Finalizer disposal skips
             // managed cleanup.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -376,9 +376,9 @@ namespace VInvoiceAllocation
 		/// Disposes resources used by this control.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions] 
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The finally block ensures the base control is disposed even if disposing the
 				// components throws.

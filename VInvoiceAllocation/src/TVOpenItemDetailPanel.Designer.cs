@@ -244,8 +244,8 @@ namespace VInvoiceAllocation {
         /// Acc.: Read
         /// Mec.: By_Reference
         /// </param>
-        /// <param name="__unnamed002">
-        /// Nom.: __unnamed002
+        /// <param name="parent">
+        /// Nom.: parent
         /// Type: OpenItemDetailParentBaseInterface
         /// Acc.: Read
         /// Mec.: By_Reference
@@ -256,8 +256,8 @@ namespace VInvoiceAllocation {
         /// Acc.: Read
         /// Mec.: By_Value
         /// </param>
-        public OpenItemDetailState GetOpenItemDetailState(VDocumentController controller, DataSource<OpenItem, PersonalAccount> dataSource, OpenItemDetailParentBaseInterface __unnamed002, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enableDialogs) {
-            OpenItemDetailState Result = new OpenItemDetailState(this, controller, dataSource, __unnamed002, enableDialogs);
+        public OpenItemDetailState GetOpenItemDetailState(VDocumentController controller, DataSource<OpenItem, PersonalAccount> dataSource, OpenItemDetailParentBaseInterface parent, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enableDialogs) {
+            OpenItemDetailState Result = new OpenItemDetailState(this, controller, dataSource, parent, enableDialogs);
 
 
             return Result;
