@@ -39,7 +39,7 @@ namespace VInvoiceAllocation {
         /// The grid is detached from this state before the string lists are released, so it can no
         /// longer call back during teardown.
         /// </summary>
-        void fp() {
+        void ReleaseResources() {
             mGrid.SetState(null);
             if(mTransactionTypeStringList != null) {
                 mTransactionTypeStringList.Dispose();
@@ -465,7 +465,7 @@ namespace VInvoiceAllocation {
 	        // The base dispose always runs, even when the local cleanup throws.
 	        if(disposing) {
 	           try {
-	               fp();
+	               ReleaseResources();
 	           } finally {
 	               base.Dispose(true);
 	           }

@@ -36,7 +36,7 @@ namespace VInvoiceAllocation
             {
                 try
                 {
-                    gd();
+                    ReleaseResources();
                 }
                 finally
                 {
@@ -48,7 +48,7 @@ namespace VInvoiceAllocation
                 base.Dispose(false);
             }
         }
-        private void gd()
+        private void ReleaseResources()
         {
             // The frame is detached, and the list and print callbacks are stopped, before the
             // owned dialogs and string lists are disposed.
@@ -1044,8 +1044,8 @@ namespace VInvoiceAllocation
 
         private TVSelectPersonalAccountForm GetPersonalAccountShortSelectionDialog()
         {
-            // The account selection dialog is created on first use and kept for reuse; gd disposes
-            // it.
+            // The account selection dialog is created on first use and kept for reuse;
+            // ReleaseResources disposes it.
             if (mPersonalAccountSelectionDialog == null)
             {
                 mPersonalAccountSelectionDialog = new TVSelectPersonalAccountForm(mDocumentController);

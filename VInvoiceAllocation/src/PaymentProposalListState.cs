@@ -266,7 +266,7 @@ namespace VInvoiceAllocation
 			}
 		}
 		
-		private void gh()
+		private void ReleaseResources()
 		{
 			// The grid is detached first so it no longer calls back into this state while the
 			// helpers are being disposed.
@@ -289,7 +289,7 @@ namespace VInvoiceAllocation
 				// The base disposal runs even if releasing the helpers throws.
 				try
 				{
-					this.gh();
+					this.ReleaseResources();
 				}
 				finally
 				{

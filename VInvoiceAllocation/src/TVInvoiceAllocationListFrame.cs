@@ -180,7 +180,7 @@ namespace VInvoiceAllocation
             mState = state;
         }
 
-        private void fx()
+        private void ReleaseResources()
         {
             // Detaches the handler attached in InitializeComponent so the details component stops
             // calling into this frame after disposal. Keep both sides in step if the handler is
@@ -985,7 +985,7 @@ namespace VInvoiceAllocation
             {
                 try
                 {
-                    fx();
+                    ReleaseResources();
                 }
                 finally
                 {

@@ -266,7 +266,7 @@ namespace VInvoiceAllocation {
         #region ==================== MAIN CLASS DISPOSE =======================
 
         /// <summary>Disposes the designer's components; Dispose(bool) in the main file calls it.</summary>
-        private void gb() {
+        private void DisposeComponents() {
                 if (components != null) {
                     components.Dispose();
                 }

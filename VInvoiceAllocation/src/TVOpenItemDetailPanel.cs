@@ -152,9 +152,9 @@ namespace VInvoiceAllocation
 		}
 
 		/// <summary>
-		/// Disposing is true only from an explicit Dispose call; then gb runs first and
-		/// base.Dispose(true) still runs in the finally block even if gb throws. From a finalizer,
-		/// gb is skipped.
+		/// Disposing is true only from an explicit Dispose call; then DisposeComponents runs first
+		/// and base.Dispose(true) still runs in the finally block even if DisposeComponents throws.
+		/// From a finalizer, DisposeComponents is skipped.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -163,7 +163,7 @@ namespace VInvoiceAllocation
 			{
 				try
 				{
-					gb();
+					DisposeComponents();
 				}
 				finally
 				{

@@ -200,7 +200,7 @@ namespace VInvoiceAllocation
 				// components throws, so the control's own handles are still released.
 				try
 				{
-					gc();
+					DisposeComponents();
 				}
 				finally
 				{
@@ -218,7 +218,7 @@ namespace VInvoiceAllocation
 		/// <summary>
 		/// DONT TOUCH
 		/// </summary>
-		private void gc()
+		private void DisposeComponents()
 		{
 			// components may be null when the designer adds nothing that needs it, so it is
 			// disposed only if it was created.
