@@ -73,7 +73,7 @@ public partial class AdjustmentsListState : VListState<PersonalAccountAdjustment
 	public override void FillData(){
 		if(!IsValid()){return;}
 
-		String openItemCodes=null;
+		String accountCodes=null;
 		using(new Guard(mDocumentController)){
 			PersonalAccountAdjustmentTransaction selectedAdjustment=GetSelected();
 			NominalLedgerEntry personalAccEntry=selectedAdjustment.GetPersonalAccountEntry();
@@ -108,9 +108,9 @@ public partial class AdjustmentsListState : VListState<PersonalAccountAdjustment
 						}
 
 						// This builds a comma-separated list of account codes, for example "4000,
-						// 4010"; with fewer than two entries openItemCodes stays null.
-						if(i!=1){openItemCodes+=", ";}
-						openItemCodes+=entry.GetAccount().GetCode().ToString();
+						// 4010"; with fewer than two entries accountCodes stays null.
+						if(i!=1){accountCodes+=", ";}
+						accountCodes+=entry.GetAccount().GetCode().ToString();
 					}
 
 					// With mixed units the quantity cell is blank and the unit cell shows the
@@ -130,7 +130,7 @@ public partial class AdjustmentsListState : VListState<PersonalAccountAdjustment
 			}
 			VarCom10.NetHelpers.delVec(ref entries);
 
-			mGrid.SetCellValue(0,mPos,openItemCodes);
+			mGrid.SetCellValue(0,mPos,accountCodes);
 
 			// Only one of the two money columns is written: debit goes to column 4 and credit to
 			// column 3.

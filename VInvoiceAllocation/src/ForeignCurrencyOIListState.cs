@@ -535,8 +535,8 @@ namespace VInvoiceAllocation
         /// </summary>
         public virtual void DataChanged(VString currencyCode)
         {
-            VFixed rate;
-            rate = null;
+            VFixed foreignAmount;
+            foreignAmount = null;
             InvoiceAllocationOpenItem openItem = null;
             ConversionRate conversionRate = null;
             VFixed baseAmount = null;
@@ -565,15 +565,14 @@ namespace VInvoiceAllocation
                     openItem.SetConversionRate(conversionRate);
                     if (openItem.HasRemainderOpenItem())
                     {
-                        rate = openItem.GetForeignOriginalAmount();
+                        foreignAmount = openItem.GetForeignOriginalAmount();
                         baseAmount = null;
                         // For a remainder item, the base amounts are recomputed from the fixed
                         // foreign original amount using the new rate. For example, foreign 50 at
-                        // rate 2 gives 25 if the rate is inverse and 100 otherwise. The local
-                        // named rate holds an amount, not a rate.
+                        // rate 2 gives 25 if the rate is inverse and 100 otherwise.
                         using (VFixed currentRate = new VFixed(conversionRate.GetRate()))
                         {
-                            using (VFixed amount = new VFixed(rate))
+                            using (VFixed amount = new VFixed(foreignAmount))
                             {
                                 if (conversionRate.IsInverseRate())
                                 {
@@ -798,7 +797,7 @@ namespace VInvoiceAllocation
             VFixed balance;
             InvoiceAllocationOpenItem invoiceAllocationOpenItem;
             VCurrency currency;
-            string pNumber = null;
+            string oidPersonalAccount = null;
             invoiceAllocationOpenItem = null;
             ConversionRate remainderRate;
             VCurrency remainderCurrency = null;
@@ -809,7 +808,7 @@ namespace VInvoiceAllocation
             currency = null;
             VCurrency tmpBaseCurrency = null;
             EnableSave();
-            pNumber = null;
+            oidPersonalAccount = null;
             invoiceAllocationOpenItem = null;
             remainderCurrency = new VCurrency();
             using (VFixed one = new VFixed(1))
@@ -825,11 +824,11 @@ namespace VInvoiceAllocation
             {
                 if (IsValid())
                 {
-                    pNumber = GetSelected().GetOidPersonalAccount();
+                    oidPersonalAccount = GetSelected().GetOidPersonalAccount();
                 }
                 else
                 {
-                    pNumber = mDataSource.GetSelectedData().mOidPersonalAccount;
+                    oidPersonalAccount = mDataSource.GetSelectedData().mOidPersonalAccount;
                 }
 
                 invoiceAllocationOpenItem = mDataSource.GetSelectedData().mPROpenItems[0];
@@ -839,7 +838,7 @@ namespace VInvoiceAllocation
             else if (IsValid())
             {
                 invoiceAllocationOpenItem = GetSelected();
-                pNumber = GetSelected().GetOidPersonalAccount();
+                oidPersonalAccount = GetSelected().GetOidPersonalAccount();
                 remainderCurrency = new VCurrency(GetRemainderCurrency());
                 remainderRate = GetRemainderRate();
             }
@@ -887,13 +886,13 @@ namespace VInvoiceAllocation
                     openItem.SetRemainderOpenItem(remainderOpenItem);
                     // An empty account id on the selected row falls back to the account of the
                     // selected allocation data.
-                    if (string.IsNullOrEmpty(pNumber))
+                    if (string.IsNullOrEmpty(oidPersonalAccount))
                     {
                         openItem.SetOidPersonalAccount(mDataSource.GetSelectedData().mOidPersonalAccount);
                     }
                     else
                     {
-                        openItem.SetOidPersonalAccount(pNumber);
+                        openItem.SetOidPersonalAccount(oidPersonalAccount);
                     }
 
                     mParent.GetBalance(ref balance);

@@ -689,13 +689,13 @@ namespace VInvoiceAllocation
                     {
                         using (BaseWrapper.VFixed Zero = new BaseWrapper.VFixed(0))
                         {
-                            BaseWrapper.VFixed _Zero;
-                            using (_Zero = new BaseWrapper.VFixed(tmpForeignResidue))
+                            BaseWrapper.VFixed residueCopy;
+                            using (residueCopy = new BaseWrapper.VFixed(tmpForeignResidue))
                             {
                                 // A residue of zero means the open item is already fully settled.
                                 // The allowed headroom then falls back to the total of an existing
                                 // adjustment, or to zero when there is none.
-                                if (_Zero == Zero)
+                                if (residueCopy == Zero)
                                 {
                                     if (tmpOpenItem.HasAdjustment())
                                     {
@@ -709,13 +709,13 @@ namespace VInvoiceAllocation
                                 }
                                 using (BaseWrapper.VFixed tmp = new BaseWrapper.VFixed(Amount))
                                 {
-                                    BaseWrapper.VFixed SCOPED_GUARD_1;
-                                    using (SCOPED_GUARD_1 = new BaseWrapper.VFixed(tmp))
+                                    BaseWrapper.VFixed amountCopy;
+                                    using (amountCopy = new BaseWrapper.VFixed(tmp))
                                     {
                                         // Negative amounts are reset to a default-constructed
                                         // VFixed; the direction comes from the debit/credit side
                                         // set in SetFirstAmount, not from the sign.
-                                        if (SCOPED_GUARD_1 < 0)
+                                        if (amountCopy < 0)
                                         {
                                             using (BaseWrapper.VFixed tmp2 = new BaseWrapper.VFixed())
                                                 Amount.op_Assign(tmp2);
@@ -725,17 +725,17 @@ namespace VInvoiceAllocation
                                             using (BaseWrapper.VFixed tmp2 = new BaseWrapper.VFixed(tmpForeignResidue))
                                             using (BaseWrapper.VFixed tmp3 = new BaseWrapper.VFixed(mOriginalAmount))
                                             {
-                                                BaseWrapper.VFixed tmp4;
-                                                using (tmp4 = new BaseWrapper.VFixed(tmp3 + tmp2))
+                                                BaseWrapper.VFixed maximum;
+                                                using (maximum = new BaseWrapper.VFixed(tmp3 + tmp2))
                                                 {
-                                                    BaseWrapper.VFixed SCOPED_GUARD_2;
-                                                    using (SCOPED_GUARD_2 = new BaseWrapper.VFixed(Amount))
+                                                    BaseWrapper.VFixed enteredAmount;
+                                                    using (enteredAmount = new BaseWrapper.VFixed(Amount))
                                                     {
                                                         // The cap is the original adjustment amount plus the
                                                         // remaining headroom. Example: original 30, residue
                                                         // 70 gives a maximum of 100, so an entry of 120 is
                                                         // cut to 100.
-                                                        if (SCOPED_GUARD_2 > tmp4)
+                                                        if (enteredAmount > maximum)
                                                         {
                                                             using (BaseWrapper.VFixed tmp5 = new BaseWrapper.VFixed(mOriginalAmount))
                                                                 Amount.op_Assign(tmp5 + tmp2);

@@ -1015,7 +1015,7 @@ namespace VInvoiceAllocation
 
 		public void DoAdjustment()
 		{
-			string adjDtstr = null;
+			string oidAssociation = null;
 			VException ex;
 			if(!mDocumentController.IsInUpdate())
 			{
@@ -1032,14 +1032,14 @@ namespace VInvoiceAllocation
 						// Index 0 of the association combo means no association, so only indexes
 						// above 0 give an object id.
 						int selectedPAAssoIndex = mFrame.PAAssoComboBox.SelectedIndex;
-						adjDtstr = null;
+						oidAssociation = null;
 						if(selectedPAAssoIndex > 0)
 						{
-							PersonalAccountAssociationShort mPersonalAccountAssociation = mPersonalAccountAssociationShortStringList.GetObject(ref selectedPAAssoIndex);
-							adjDtstr = mPersonalAccountAssociation.GetObjectID();
+							PersonalAccountAssociationShort association = mPersonalAccountAssociationShortStringList.GetObject(ref selectedPAAssoIndex);
+							oidAssociation = association.GetObjectID();
 						}
 						if(!mData.mTypeUnkown)
-							mPaymentArrangementTransactionFound = mData.mInvoiceAllocation.GetPaymentArrangementTransaction(mData.mAllocatedOpenItems, adjDtstr);
+							mPaymentArrangementTransactionFound = mData.mInvoiceAllocation.GetPaymentArrangementTransaction(mData.mAllocatedOpenItems, oidAssociation);
 						else
 							mPaymentArrangementTransactionFound = false;
 					}

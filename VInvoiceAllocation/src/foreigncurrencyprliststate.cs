@@ -101,15 +101,15 @@ namespace VInvoiceAllocation
 			this.mGrid.SetState(this);
 			// -2 marks "no previous list". It is kept apart from -1, which this class uses for "no
 			// row selected".
-			int tmp_a = - 2;
+			int oldPos = - 2;
 			if ((this.mBos != null))
 			{
-				tmp_a = this.mPos;
+				oldPos = this.mPos;
 			}
 			this.Load();
-			if ((tmp_a != - 2))
+			if ((oldPos != - 2))
 			{
-				this.mPos = tmp_a;
+				this.mPos = oldPos;
 				this.mGrid.SelectRow(this.mPos);
 			}
 			// After restoring, the position is reset to -1 if it no longer points into the
@@ -351,7 +351,7 @@ namespace VInvoiceAllocation
 		
 		public override void  GridEditorExit(int col, int row, ref System.String value, ref bool valid)
 		{
-			InvoiceAllocationOpenItem tmp_aj = null;
+			InvoiceAllocationOpenItem openItem = null;
 			// Edits echoed back while the controller is updating are ignored.
 			if (this.mDocumentController.IsInUpdate())
 			{
@@ -362,13 +362,13 @@ namespace VInvoiceAllocation
 				this.mPos = row;
 			}
 			valid = true;
-			tmp_aj = this.GetPos(row);
+			openItem = this.GetPos(row);
 			if (col == 4)
 			{
 				// The cell text is wrapped in a VString and disposed right after SetNote.
-				using (VString tmp_a = new VString(value))
+				using (VString note = new VString(value))
 				{
-					tmp_aj.SetNote(tmp_a);
+					openItem.SetNote(note);
 				}
 				
 				// Marks the parent as changed and enables saving, then redraws the row so the grid
@@ -467,23 +467,23 @@ namespace VInvoiceAllocation
 			{
 				return ;
 			}
-			int tmp_a = this.mFrame.Grid.CellToDataRowIndex(aRow);
-			int tmp_aj = this.mFrame.Grid.CellToDataColumnIndex(aCol);
-			if (tmp_aj == 10 || tmp_aj == 11)
+			int row = this.mFrame.Grid.CellToDataRowIndex(aRow);
+			int col = this.mFrame.Grid.CellToDataColumnIndex(aCol);
+			if (col == 10 || col == 11)
 			{
-				if (tmp_aj != 11)
+				if (col != 11)
 				{
 					// Unchecking clears the adjustment at once and has the parent refresh with id
 					// 0. Checking only marks the row as the current open item, and the adjustment
 					// itself is made at the end.
 					if (!state)
 					{
-						this.GetPos(tmp_a).ClearAdjustment();
+						this.GetPos(row).ClearAdjustment();
 						this.mParent.NotifyState(0);
 					}
 					else
 					{
-						this.mDataSource.GetSelectedData().mCurrentOpenItem = this.GetPos(tmp_a);
+						this.mDataSource.GetSelectedData().mCurrentOpenItem = this.GetPos(row);
 					}
 					this.EnableSave();
 					// mPos is used as the loop index because GetSelected reads the row at mPos. It
@@ -491,14 +491,14 @@ namespace VInvoiceAllocation
 					// row is rewritten, not just the clicked one.
 					using (Guard tmp_s = new Guard(this.mDocumentController))
 					{
-						int tmp_at = this.mPos;
+						int oldPos = this.mPos;
 						for (this.mPos = 0; this.mPos < this.mBos.Count; this.mPos = this.mPos + 1)
 						{
 							this.mGrid.SetCellValue(9, this.mPos, this.GetSelected().GetForeignResidue());
 							this.mGrid.SetCellValue(10, this.mPos, this.GetSelected().HasAdjustment());
 							this.mGrid.SetCellValue(11, this.mPos, this.GetSelected().IsOk());
 						}
-                        this.mPos = tmp_at;
+                        this.mPos = oldPos;
 					}
 					this.mParent.SetPrivateChanged();
 					this.EnableSave();
