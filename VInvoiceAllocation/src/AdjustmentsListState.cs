@@ -125,7 +125,7 @@ public partial class AdjustmentsListState : VListState<PersonalAccountAdjustment
 					}
 				}
 				finally{
-					((IDisposable)quantity).Dispose();
+					quantity.Dispose();
 				}
 			}
 			VarCom10.NetHelpers.delVec(ref entries);

@@ -234,9 +234,9 @@ public override void FillData() {
 						// The gain/loss label comes from its sign. Zero counts as a gain, and the
 						// amount column keeps the sign.
 						if (aFixed < 0)
-	                    	mGrid.SetCellValue(GR_GAINLOSS_COL, mPos, (String) mGainLossList.Strings[LOSS_POS]);
+	                    	mGrid.SetCellValue(GR_GAINLOSS_COL, mPos, mGainLossList.Strings[LOSS_POS]);
 	                	else 
-	                    	mGrid.SetCellValue(GR_GAINLOSS_COL, mPos, (String) mGainLossList.Strings[GAIN_POS]);
+	                    	mGrid.SetCellValue(GR_GAINLOSS_COL, mPos, mGainLossList.Strings[GAIN_POS]);
 	                }
 
                     mGrid.SetCellValue(GR_GAINLOSS_AMOUNT_COL, mPos, lBo.GetGainLossAmount());
@@ -269,13 +269,13 @@ public override void FillData() {
         	{
 	            if (lBo.IsCustomer())
 	            {
-	                // The casts select the label from the parent's account-type list by its fixed
-	                // positions, 0 for customers and 1 for suppliers.
-	                mGrid.SetCellValue(GR_PALIST_COL, mPos, mParent.GetPersonalAccountTypeStringList().Strings[(Int32)CUSTOMERS_POS]);
+	                // The label comes from the parent's account-type list by its fixed positions, 0
+	                // for customers and 1 for suppliers.
+	                mGrid.SetCellValue(GR_PALIST_COL, mPos, mParent.GetPersonalAccountTypeStringList().Strings[CUSTOMERS_POS]);
 	            }
 	            else
 	            {
-	                mGrid.SetCellValue(GR_PALIST_COL, mPos, mParent.GetPersonalAccountTypeStringList().Strings[(Int32)SUPPLIERS_POS]);
+	                mGrid.SetCellValue(GR_PALIST_COL, mPos, mParent.GetPersonalAccountTypeStringList().Strings[SUPPLIERS_POS]);
 	            }
 			}
 
@@ -920,10 +920,10 @@ public override void ClearBos() {
 
     	
     	private void DisposeResources() {
-    	mGrid.SetState((VBaseListState)null);
-    	((System.IDisposable)mTransactionTypeStringList)?.Dispose();
-    	((System.IDisposable)mOpenItemTypeStringList)?.Dispose();
-    	((System.IDisposable)mGainLossList as System.IDisposable)?.Dispose();
+    	mGrid.SetState(null);
+    	mTransactionTypeStringList?.Dispose();
+    	mOpenItemTypeStringList?.Dispose();
+    	mGainLossList?.Dispose();
     		
     	mBos = null;
     }

@@ -45,10 +45,10 @@ namespace VInvoiceAllocation {
                 mTransactionTypeStringList.Dispose();
             }
             if(mInvoiceCreditNoteList is IDisposable) {
-                ((IDisposable)mInvoiceCreditNoteList).Dispose();
+                mInvoiceCreditNoteList.Dispose();
             }
             if(mGainLossList is IDisposable) {
-                ((IDisposable)mGainLossList).Dispose();
+                mGainLossList.Dispose();
             }
             mBos = null;
         }

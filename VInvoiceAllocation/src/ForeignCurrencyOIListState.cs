@@ -67,10 +67,10 @@ namespace VInvoiceAllocation
             // The grid is detached from this state first, so no grid callbacks reach a state whose
             // lists are being disposed.
             mGrid.SetState(null);
-            (mSelectInvoiceAllocationOpenItem as System.IDisposable)?.Dispose();
-            (mTransactionTypeStringList as System.IDisposable)?.Dispose();
-            (mOpenItemTypeStringList as System.IDisposable)?.Dispose();
-            (mDiscountGridStrings as System.IDisposable)?.Dispose();
+            mSelectInvoiceAllocationOpenItem?.Dispose();
+            mTransactionTypeStringList?.Dispose();
+            mOpenItemTypeStringList?.Dispose();
+            mDiscountGridStrings?.Dispose();
             mBos = null;
         }
 
@@ -1180,7 +1180,7 @@ namespace VInvoiceAllocation
                 // The argument is disposed even when the parent call throws.
                 if (balanceDiff != null)
                 {
-                    ((IDisposable)balanceDiff).Dispose();
+                    balanceDiff.Dispose();
                 }
             }
         }

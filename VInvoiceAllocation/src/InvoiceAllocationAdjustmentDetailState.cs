@@ -77,8 +77,8 @@ namespace VInvoiceAllocation
             mTaxCodeWithAccountStringList?.Dispose();
             mAdjustmentInputTaxCodeWithAccountStringList?.Dispose();
             mAdjustmentOutputTaxCodeWithAccountStringList?.Dispose();
-            (mTaxTypeStringList as IDisposable)?.Dispose();
-            (mStringList as IDisposable)?.Dispose();
+            mTaxTypeStringList?.Dispose();
+            mStringList?.Dispose();
             mAdjustmentPresetStringList?.Dispose();
             mOriginalAmount?.Dispose();
             // The listener is removed before the split state is disposed. This dereferences

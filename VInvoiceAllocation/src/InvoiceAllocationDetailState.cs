@@ -76,15 +76,15 @@ namespace VInvoiceAllocation
             }
             if (mMessages != null)
             {
-                ((IDisposable)mMessages).Dispose();
+                mMessages.Dispose();
             }
             if (mDateStringList != null)
             {
-                ((IDisposable)mDateStringList).Dispose();
+                mDateStringList.Dispose();
             }
             if (mPersonalAccountTypeStringList != null)
             {
-                ((IDisposable)mPersonalAccountTypeStringList).Dispose();
+                mPersonalAccountTypeStringList.Dispose();
             }
         }
 

@@ -317,7 +317,7 @@ namespace VInvoiceAllocation
         public override bool IsPrintable()
         {
             byte state = 0;
-            if (IsValid() && false == ((InvoiceAllocation)GetSelected()).IsNew())
+            if (IsValid() && false == GetSelected().IsNew())
             {
                 state = 1;
             }
@@ -355,7 +355,7 @@ namespace VInvoiceAllocation
             {
                 try
                 {
-                    String pcOid = ((InvoiceAllocation)GetSelected()).GetObjectID();
+                    String pcOid = GetSelected().GetObjectID();
                     base.DoCreate();
                     GetSelected().RemainingReload(pcOid);
                     if (IsCurrentState())
@@ -761,7 +761,7 @@ namespace VInvoiceAllocation
         public bool CanSetToDone()
         {
             byte state = 0;
-            if (IsValid() && false == ((InvoiceAllocation)GetSelected()).IsNew() && GetSelected().GetInvoiceAllocationShort().IsUnfinished())
+            if (IsValid() && false == GetSelected().IsNew() && GetSelected().GetInvoiceAllocationShort().IsUnfinished())
             {
                 state = 1;
             }
@@ -788,7 +788,7 @@ namespace VInvoiceAllocation
         public bool CanJournalizeAdjustments()
         {
             byte state = 0;
-            if ((!mDownPaymentRequestAllocationForm) && IsValid() && false == ((InvoiceAllocation)GetSelected()).IsNew() && !GetSelected().GetInvoiceAllocationShort().IsUnfinished())
+            if ((!mDownPaymentRequestAllocationForm) && IsValid() && false == GetSelected().IsNew() && !GetSelected().GetInvoiceAllocationShort().IsUnfinished())
             {
                 state = 1;
             }

@@ -70,7 +70,7 @@ namespace VInvoiceAllocation
         {
             // Detach the grid first so it no longer calls back into this state while members are
             // disposed.
-            this.mGrid.SetState((VBaseListState)null);
+            this.mGrid.SetState(null);
             IDisposable iDisp;
             iDisp = mTransactionTypeStringList;
             if (iDisp != null)
@@ -83,22 +83,22 @@ namespace VInvoiceAllocation
                 iDisp.Dispose();
             }
 
-            iDisp = mSecondaryCurrency1 as IDisposable;
+            iDisp = mSecondaryCurrency1;
             if (iDisp != null)
             {
                 iDisp.Dispose();
             }
-            iDisp = mSecondaryCurrency2 as IDisposable;
+            iDisp = mSecondaryCurrency2;
             if (iDisp != null)
             {
                 iDisp.Dispose();
             }
-            iDisp = mSecondaryCurrency3 as IDisposable;
+            iDisp = mSecondaryCurrency3;
             if (iDisp != null)
             {
                 iDisp.Dispose();
             }
-            iDisp = mSecondaryCurrency4 as IDisposable;
+            iDisp = mSecondaryCurrency4;
             if (iDisp != null)
             {
                 iDisp.Dispose();
@@ -213,7 +213,7 @@ namespace VInvoiceAllocation
             // The frame and grid must point at this state before Load, since loading fills the
             // grid through it.
             this.mFrame.SetState(this);
-            this.mGrid.SetState((VBaseListState)this);
+            this.mGrid.SetState(this);
             CheckCompany();
             Load();
 

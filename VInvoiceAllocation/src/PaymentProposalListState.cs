@@ -273,11 +273,11 @@ namespace VInvoiceAllocation
 			this.mGrid.SetState(null);
 			if (this.mPaymentTypeStringList != null)
 			{
-				((IDisposable)this.mPaymentTypeStringList).Dispose();
+				this.mPaymentTypeStringList.Dispose();
 			}
 			if (this.mStateHelper != null)
 			{
-				((IDisposable)this.mStateHelper).Dispose();
+				this.mStateHelper.Dispose();
 			}
 		}
 		

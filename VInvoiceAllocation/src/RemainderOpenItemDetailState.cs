@@ -75,7 +75,7 @@
               }
               finally
               {
-                ((IDisposable)mIsInvoiceReceivable).Dispose();
+                mIsInvoiceReceivable.Dispose();
               }
             }
           }
@@ -104,26 +104,26 @@
 
           if (mStateHelper != null)
           {
-            ((IDisposable)mStateHelper).Dispose();
+            mStateHelper.Dispose();
           }
 
           if (mPATypeStringList != null)
           {
-            ((IDisposable)mPATypeStringList).Dispose();
+            mPATypeStringList.Dispose();
           }
 
           if (mTaxCodeStringList != null)
           {
-            ((IDisposable)mTaxCodeStringList).Dispose();
+            mTaxCodeStringList.Dispose();
           }
 
-          IDisposable baseCurrency = mBaseCurrency as IDisposable;
+          IDisposable baseCurrency = mBaseCurrency;
           if (baseCurrency != null)
           {
             baseCurrency.Dispose();
           }
 
-          IDisposable balance = mBalance as IDisposable;
+          IDisposable balance = mBalance;
           if (balance != null)
           {
             balance.Dispose();
@@ -131,37 +131,37 @@
 
           if (mPersonalAccountShort != null)
           {
-            ((IDisposable)mPersonalAccountShort).Dispose();
+            mPersonalAccountShort.Dispose();
           }
 
           if (mPersonalAccount != null)
           {
-            ((IDisposable)mPersonalAccount).Dispose();
+            mPersonalAccount.Dispose();
           }
 
           if (mPACustomerPaymentTypeStringList != null)
           {
-            ((IDisposable)mPACustomerPaymentTypeStringList).Dispose();
+            mPACustomerPaymentTypeStringList.Dispose();
           }
 
           if (mPACustomerPaymentTypeAnticipatedStringList != null)
           {
-            ((IDisposable)mPACustomerPaymentTypeAnticipatedStringList).Dispose();
+            mPACustomerPaymentTypeAnticipatedStringList.Dispose();
           }
 
           if (mPASupplierPaymentTypeStringList != null)
           {
-            ((IDisposable)mPASupplierPaymentTypeStringList).Dispose();
+            mPASupplierPaymentTypeStringList.Dispose();
           }
 
           if (mBankAddressStringList != null)
           {
-            ((IDisposable)mBankAddressStringList).Dispose();
+            mBankAddressStringList.Dispose();
           }
 
           if (mPersonalAccountSelectionDialog != null)
           {
-            ((IDisposable)mPersonalAccountSelectionDialog).Dispose();
+            mPersonalAccountSelectionDialog.Dispose();
           }
         }
 
@@ -623,19 +623,19 @@
           {
             if (mPersonalAccountShort != null)
             {
-              ((IDisposable)mPersonalAccountShort).Dispose();
+              mPersonalAccountShort.Dispose();
             }
 
             mPersonalAccountShort = null;
             if (mPersonalAccount != null)
             {
-              ((IDisposable)mPersonalAccount).Dispose();
+              mPersonalAccount.Dispose();
             }
 
             mPersonalAccount = null;
             if (mBankAddressStringList != null)
             {
-              ((IDisposable)mBankAddressStringList).Dispose();
+              mBankAddressStringList.Dispose();
             }
 
             // Both bank combos share one list, and index 0 is the empty entry, so a fresh account
@@ -836,12 +836,12 @@
           {
             if (mPersonalAccount != null)
             {
-              ((IDisposable)mPersonalAccount).Dispose();
+              mPersonalAccount.Dispose();
             }
 
             if (mPersonalAccountShort != null)
             {
-              ((IDisposable)mPersonalAccountShort).Dispose();
+              mPersonalAccountShort.Dispose();
             }
 
             mPersonalAccount = null;
@@ -862,7 +862,7 @@
           if (mPersonalAccountShort != null && mPersonalAccountShort.IsNew() == false)
           {
             // The previous balance wrapper is disposed before it is replaced.
-            IDisposable oldBalance = mBalance as IDisposable;
+            IDisposable oldBalance = mBalance;
             if (oldBalance != null)
             {
               oldBalance.Dispose();
@@ -913,12 +913,12 @@
             mTaxDateChanged = false;
             if (mPersonalAccountShort != null)
             {
-              ((IDisposable)mPersonalAccountShort).Dispose();
+              mPersonalAccountShort.Dispose();
             }
 
             if (mPersonalAccount != null)
             {
-              ((IDisposable)mPersonalAccount).Dispose();
+              mPersonalAccount.Dispose();
             }
 
             mPersonalAccountShort = null;
@@ -1511,7 +1511,7 @@
                 }
               }
 
-              ((IDisposable)mTaxCodeStringList).Dispose();
+              mTaxCodeStringList.Dispose();
             }
 
             mTaxCodeStringList = new InvoiceTaxCodeWithAccountStringList(IsInvoiceReceivable(), taxDate, mStateHelper.GetCompanyShort().ObjectID, mStateHelper.GetFinanceSetup().GetLedger().GetObjectID(), true);
@@ -2140,19 +2140,19 @@
             mStateHelper.GetFinanceSetup();
             if (mPersonalAccount != null)
             {
-              ((IDisposable)mPersonalAccount).Dispose();
+              mPersonalAccount.Dispose();
             }
 
             mPersonalAccount = null;
             if (mPersonalAccountShort != null)
             {
-              ((IDisposable)mPersonalAccountShort).Dispose();
+              mPersonalAccountShort.Dispose();
             }
 
             mPersonalAccountShort = null;
             if (mTaxCodeStringList != null)
             {
-              ((IDisposable)mTaxCodeStringList).Dispose();
+              mTaxCodeStringList.Dispose();
             }
 
             mTaxCodeStringList = null;

@@ -46,12 +46,12 @@ namespace VInvoiceAllocation
 		private void  ReleaseResources()
 		{
 			this.mGrid.SetState(null);
-            IDisposable tmp_at = (IDisposable) this.mTransactionTypeStringList;
+            IDisposable tmp_at = this.mTransactionTypeStringList;
             if ((tmp_at != null))
             {
                 tmp_at.Dispose();
             }
-            IDisposable tmp_l = (IDisposable)this.mInvoiceCreditNoteList;
+            IDisposable tmp_l = this.mInvoiceCreditNoteList;
             if ((tmp_l != null))
             {
                 tmp_l.Dispose();
