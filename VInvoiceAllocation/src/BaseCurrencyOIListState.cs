@@ -256,7 +256,7 @@ public override void FillData() {
 			// ticked, or when a remainder item exists. The payment cell must already be written
 			// above for this read to see it.
 			mGrid.SetCellValue(GR_SELECTED_COL, mPos, mGrid.GetCellValueAsFixed(GR_PAYMENTAMOUNT_COL,mPos) != new VFixed(0) ||
-														mGrid.GetCellValueAsBool (GR_FOREIGNPOSTED_COL,mPos) == true ||
+														mGrid.GetCellValueAsBool (GR_FOREIGNPOSTED_COL,mPos) ||
 														lBo.HasRemainderOpenItem());
 
             // personal account
@@ -660,7 +660,7 @@ public override void GridCheckBoxClick(Int32 aCol, Int32 aRow, bool state) {
 					// return amount for allocated payments and the foreign open amount otherwise,
 					// minus the rounded discount that amount earns. For example, an open amount of
 					// 100 with a discount of 2 gives a settlement of 98.
-					if (state == true)
+					if (state)
 					{
 						Boolean discAmountSameAsSettAmount = false;
 	
@@ -738,7 +738,7 @@ public override void GridCheckBoxClick(Int32 aCol, Int32 aRow, bool state) {
 					mGrid.SetCellValue(GR_BASERESIDUE_COL, mPos, GetSelected().GetBaseResidue());	
 							
 					HasFC = (mGrid.GetCellValueAsFixed(GR_PAYMENTAMOUNT_COL, mPos) != new VFixed(0) ||
-																mGrid.GetCellValueAsBool (GR_FOREIGNPOSTED_COL,mPos) == true);
+																mGrid.GetCellValueAsBool (GR_FOREIGNPOSTED_COL,mPos));
 					mGrid.SetCellValue(GR_SELECTED_COL, mPos, HasFC);
 				}
 				
@@ -750,7 +750,7 @@ public override void GridCheckBoxClick(Int32 aCol, Int32 aRow, bool state) {
 		
 			mDocumentController.UpdateActions();
 
-			if (state == true)
+			if (state)
 			{
 				// The rate-changeable flag must be set before the parent starts the adjustment.
 				mDataSource.GetSelectedData().mRateChangeable = IsRateChangeAble(aRow);				
@@ -779,7 +779,7 @@ public bool IsRateChangeAble (Int32 pos) {
 	 		return false;
 	}
 	
-	if (mDataSource.GetSelectedData().mIsNegotiatedExchangeRate == true)
+	if (mDataSource.GetSelectedData().mIsNegotiatedExchangeRate)
 		return false;
 
 	return true;

@@ -321,7 +321,7 @@ namespace VInvoiceAllocation
             {
                 state = 1;
             }
-            bool printable = (0 != state) ? (true) : (false);
+            bool printable = (0 != state);
             return printable;
         }
         public override VPrintCallback GetPrintCallback()
@@ -765,7 +765,7 @@ namespace VInvoiceAllocation
             {
                 state = 1;
             }
-            bool canSetToDone = (0 != state) ? (true) : (false);
+            bool canSetToDone = (0 != state);
             return canSetToDone;
         }
         public void SetToDone()
@@ -792,7 +792,7 @@ namespace VInvoiceAllocation
             {
                 state = 1;
             }
-            bool canJournalizeAdjustments = (0 != state) ? (true) : (false);
+            bool canJournalizeAdjustments = (0 != state);
             return canJournalizeAdjustments;
         }
         public void DownPaymentRequestAllocationCheckBoxClick()

@@ -23,7 +23,7 @@ namespace VInvoiceAllocation
 
 		protected virtual void Dispose(bool disposing)
 		{
-			if (disposing == true)
+			if (disposing)
 			{
 				ReleaseManagedResources();
 			}

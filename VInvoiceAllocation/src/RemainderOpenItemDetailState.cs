@@ -966,7 +966,7 @@
         /// </summary>
         public void PersonalAccountEditFieldExit()
         {
-          if (mDocumentController.IsInUpdate() == false && this.IsCurrentState() == true)
+          if (mDocumentController.IsInUpdate() == false && this.IsCurrentState())
           {
             if (mPersonalAccountShort != null)
             {
@@ -997,7 +997,7 @@
         /// </summary>
         public void DocumentDateFieldExit()
         {
-          if (mDocumentController.IsInUpdate() == false && this.IsCurrentState() == true && mFrame.DocumentDateDateField.IsChanged())
+          if (mDocumentController.IsInUpdate() == false && this.IsCurrentState() && mFrame.DocumentDateDateField.IsChanged())
           {
             using (BaseWrapper.VDate documentDate = new BaseWrapper.VDate(mFrame.DocumentDateDateField.GetVDate()))
             {
@@ -1022,7 +1022,7 @@
 
         public void TaxDateFieldExit()
         {
-          if (mDocumentController.IsInUpdate() == false && this.IsCurrentState() == true && mFrame.TaxDateField.IsChanged())
+          if (mDocumentController.IsInUpdate() == false && this.IsCurrentState() && mFrame.TaxDateField.IsChanged())
           {
             UpdateTaxDate(mFrame.TaxDateField.GetVDate());
             mTaxDateChanged = true;
@@ -1585,7 +1585,7 @@
         /// </summary>
         private void EnableBankView([MarshalAs(UnmanagedType.U1)] bool enable)
         {
-          bool enb = enable && (mPersonalAccountShort != null ? true : false);
+          bool enb = enable && mPersonalAccountShort != null;
           if (mPersonalAccountShort != null && mPersonalAccountShort.IsNew() == false && mPersonalAccountShort.IsOneOffAccount() == false)
           {
             enb = false;
@@ -1971,7 +1971,7 @@
         [return: MarshalAs(UnmanagedType.U1)]
         private bool IsWithEcSale([MarshalAs(UnmanagedType.U1)] bool enable)
         {
-          bool result = (enable && IsInvoiceReceivable()) ? true : false;
+          bool result = enable && IsInvoiceReceivable();
           return result;
         }
 

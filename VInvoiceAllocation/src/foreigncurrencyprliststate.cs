@@ -505,7 +505,7 @@ namespace VInvoiceAllocation
 					this.mDocumentController.UpdateActions();
 					// The rate is locked before DoCurrentAdjustment runs for the row set as
 					// current above.
-					if (state == true)
+					if (state)
 					{
 						this.mDataSource.GetSelectedData().mRateChangeable = false;
 						this.mParent.DoCurrentAdjustment();
