@@ -192,15 +192,15 @@ namespace VInvoiceAllocation
                     mGrid.SetCellValue(13, mPos, openItem.GetConversionRate().GetRate());
                 }
 
-                mGrid.SetCellValue(15, mPos, openItem.HasAdjustment());
+                mGrid.SetCellValue(COL_ADJUSTMENT, mPos, openItem.HasAdjustment());
                 using (VFixed zero = new VFixed(0))
                 {
                     // Read back from the grid, so the settlement flag matches what is displayed. A
                     // remainder item counts as settled even though its settlement cell is blank.
-                    hasSettlement = mGrid.GetCellValueAsFixed(10, mPos) != zero || mGrid.GetCellValueAsBool(15, mPos) || openItem.HasRemainderOpenItem();
+                    hasSettlement = mGrid.GetCellValueAsFixed(10, mPos) != zero || mGrid.GetCellValueAsBool(COL_ADJUSTMENT, mPos) || openItem.HasRemainderOpenItem();
                 }
 
-                mGrid.SetCellValue(16, mPos, hasSettlement);
+                mGrid.SetCellValue(COL_OK, mPos, hasSettlement);
                 if (openItem.IsNew())
                 {
                     mGrid.SetCellValue(17, mPos, "");
@@ -286,8 +286,8 @@ namespace VInvoiceAllocation
                         Format = VFormatType.MONEY;
                         DecimalPlaces = 0;
                         break;
-                    case 15:
-                    case 16:
+                    case COL_ADJUSTMENT:
+                    case COL_OK:
                     case 26:
                         Format = VFormatType.BOOLEAN;
                         break;
@@ -1453,14 +1453,14 @@ namespace VInvoiceAllocation
                 mGrid.SetCellValue(13, row, openItem.GetConversionRate().GetRate());
             }
 
-            mGrid.SetCellValue(15, row, openItem.HasAdjustment());
+            mGrid.SetCellValue(COL_ADJUSTMENT, row, openItem.HasAdjustment());
             bool hasSettlement;
             using (VFixed zero = new VFixed(0))
             {
-                hasSettlement = mGrid.GetCellValueAsFixed(10, row) != zero || mGrid.GetCellValueAsBool(15, row) || openItem.HasRemainderOpenItem();
+                hasSettlement = mGrid.GetCellValueAsFixed(10, row) != zero || mGrid.GetCellValueAsBool(COL_ADJUSTMENT, row) || openItem.HasRemainderOpenItem();
             }
 
-            mGrid.SetCellValue(16, row, hasSettlement);
+            mGrid.SetCellValue(COL_OK, row, hasSettlement);
         }
 
         private void DoDetailInvoke(string value, [MarshalAs(UnmanagedType.U1)] bool mustShow, int row)
