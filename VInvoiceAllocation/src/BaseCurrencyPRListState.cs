@@ -252,7 +252,7 @@ namespace VInvoiceAllocation {
                     break;
                 case 11: /*Adjustment*/
                 case 12: /*Ok*/
-                case 22: /*Financial Year*/
+                case 22: /*Is in Corporate Accounts*/
                     Format = VFormatType.INTEGER; break;
                 default: Format = VFormatType.STRING; break;
                 }
@@ -295,7 +295,7 @@ namespace VInvoiceAllocation {
             switch(column) {
                 case 1 /*Date*/:
                 case 2 /*Value Date*/:
-                case 23 /*Document Date*/:
+                case 23 /*Transaction Date*/:
 				case 11:/*Adjustment*/
                 case 12:/*Ok*/
                     align = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;

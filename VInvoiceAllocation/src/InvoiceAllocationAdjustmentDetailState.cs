@@ -1276,7 +1276,7 @@ namespace VInvoiceAllocation
                     tmpCodes = mTaxCodeWithAccountStringList;
                     mTaxCodeWithAccountStringList.SetInputTax(IsInputTax());
                     // With exactly two entries, index 1 is taken as the preferred code; the list
-                    // is built with a flag that appears to add a leading entry.
+                    // is built with an empty first entry (no tax), so index 1 is its one code.
                     if (tmpCodes.Count == 2)
                     {
                         tmpCodes.GetTaxCode(ref code, 1);

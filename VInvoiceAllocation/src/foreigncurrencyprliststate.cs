@@ -433,8 +433,8 @@ namespace VInvoiceAllocation
 		}
 		
 		/// <summary>
-		/// Returns true only when pos is already the selection. Moving to another row returns false
-		/// even though the row is selected.
+		/// Selects the row at pos and returns true (at once when it is already the selection); false
+		/// only for an empty list.
 		/// </summary>
 		public override bool SetSelected(int pos)
 		{
