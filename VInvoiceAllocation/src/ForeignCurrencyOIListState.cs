@@ -76,8 +76,7 @@ namespace VInvoiceAllocation
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator Result = mFrame.VTranslator1;
-            return Result;
+            return mFrame.VTranslator1;
         }
 
         public override void FillData()
@@ -231,8 +230,7 @@ namespace VInvoiceAllocation
 
         public override string GetId()
         {
-            string Result = STATE_ID;
-            return Result;
+            return STATE_ID;
         }
 
         public override void EnableSave()
@@ -313,8 +311,7 @@ namespace VInvoiceAllocation
                 cellFormatter.SetDecimalPlaces(9);
             }
 
-            VCellFormatter Result = cellFormatter;
-            return Result;
+            return cellFormatter;
         }
 
         /// <summary>Only the blank new row takes a reference; an item's reference stays its own. The rate takes
@@ -329,8 +326,7 @@ namespace VInvoiceAllocation
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool ShouldSetBoInterface()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public override void GridEditorExit(int col, int row, ref string value, ref bool valid)
@@ -674,8 +670,7 @@ namespace VInvoiceAllocation
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool IsCompanySelectable()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         public override void DisableView()
@@ -1005,8 +1000,7 @@ namespace VInvoiceAllocation
 
         public override InvoiceAllocationData GetSelectedData()
         {
-            InvoiceAllocationData Result = mDataSource.GetSelectedData();
-            return Result;
+            return mDataSource.GetSelectedData();
         }
 
         public void CopyDiscountPercent()
@@ -1156,15 +1150,13 @@ namespace VInvoiceAllocation
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool HasPersonalAccountAssociation()
         {
-            bool Result = mParent.HasPersonalAccountAssociation();
-            return Result;
+            return mParent.HasPersonalAccountAssociation();
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool GetWithSubAccounts()
         {
-            bool Result = mParent.GetWithSubAccounts();
-            return Result;
+            return mParent.GetWithSubAccounts();
         }
 
         public virtual void SetBalanceDiff(BaseWrapper.VFixed balanceDiff)
@@ -1192,8 +1184,7 @@ namespace VInvoiceAllocation
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool IsBaseCurrencyEnalbled()
         {
-            bool Result = true;
-            return Result;
+            return true;
         }
 
         public override void CheckAndSetState()
@@ -1393,8 +1384,7 @@ namespace VInvoiceAllocation
                 mSelectInvoiceAllocationOpenItem = new TVSelectInvoiceAllocationOpenItemForm(mDocumentController);
             }
 
-            TVSelectInvoiceAllocationOpenItemForm _result1 = mSelectInvoiceAllocationOpenItem;
-            return _result1;
+            return mSelectInvoiceAllocationOpenItem;
         }
 
         private void FillAmounts(InvoiceAllocationOpenItem openItem, int row)

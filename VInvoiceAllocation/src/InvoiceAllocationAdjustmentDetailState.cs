@@ -93,8 +93,7 @@ namespace VInvoiceAllocation
 
         public override VarCom10.TVTranslator GetTranslator()
         {
-            VarCom10.TVTranslator tVTranslator = mFrame.VTranslator1;
-            return tVTranslator;
+            return mFrame.VTranslator1;
         }
 
         public override void FillData()
@@ -606,8 +605,7 @@ namespace VInvoiceAllocation
 
         public override string GetId()
         {
-            string tmpString = STATE_ID;
-            return tmpString;
+            return STATE_ID;
         }
 
         public virtual void DataChanged(int value) { EnableSave(); }
@@ -766,19 +764,18 @@ namespace VInvoiceAllocation
         /// This state never saves or creates by itself. Its data reaches the parent via
         /// SetAdjustment, and EnableSave also flags the parent.
         /// </summary>
-        public override bool IsSaveable() { bool tmpBool = false; return tmpBool; }
-        public override bool IsCreateable() { bool tmpBool = false; return tmpBool; }
-        public override bool IsDeleteable() { bool tmpBool = false; return tmpBool; }
+        public override bool IsSaveable() { return false; }
+        public override bool IsCreateable() { return false; }
+        public override bool IsDeleteable() { return false; }
         /// <summary>
         /// Only an adjustment that already exists can be printed.
         /// </summary>
-        public override bool IsPrintable() { bool tmpBool = (mPaat != null && !mPaat.IsNew()); return tmpBool; }
+        public override bool IsPrintable() { return mPaat != null && !mPaat.IsNew(); }
         public override BaseWrapper.VPrintCallback GetPrintCallback()
         {
-            BaseWrapper.VPrintCallback tmpVPrintCallback = mPaat.GetNominalTransactionBase().Print(NomledgerWrapper.PrintDocumentTypeEnum.PLT_PostingDocument, BaseWrapper.ReportExportFormatEnum.PDF);
-            return tmpVPrintCallback;
+            return mPaat.GetNominalTransactionBase().Print(NomledgerWrapper.PrintDocumentTypeEnum.PLT_PostingDocument, BaseWrapper.ReportExportFormatEnum.PDF);
         }
-        public override bool ShouldSave() { bool tmpBool = false; return tmpBool; }
+        public override bool ShouldSave() { return false; }
         public override void NextItem()
         {
             // Moving to another item first commits or discards the current adjustment. A false
@@ -987,8 +984,7 @@ namespace VInvoiceAllocation
 
         private bool HasAdjustmentWithoutPaymentReceipt()
         {
-            bool tmpBool = mParent.HasAdjustmentWithoutPaymentReceipt();
-            return tmpBool;
+            return mParent.HasAdjustmentWithoutPaymentReceipt();
         }
 
         private void GetFinancialYear(ref NomledgerWrapper.FinancialYear year)
@@ -1301,8 +1297,7 @@ namespace VInvoiceAllocation
 
         private bool IsPaymentOrReceipt()
         {
-            bool tmpBool = mDataSource.GetSelectedData().mInvoiceAllocation.HasPaymentReceiptOpenItem();
-            return tmpBool;
+            return mDataSource.GetSelectedData().mInvoiceAllocation.HasPaymentReceiptOpenItem();
         }
 
         private void CheckAndSetControlAccount(string oidPersonalAccount, BaseWrapper.VDate transactionDate, NomledgerWrapper.FinancialYear financialYear)

@@ -295,9 +295,7 @@ namespace VInvoiceAllocation
 		/// <exclude/>
 		public override string GetId()
 		{
-			string @string;
-			@string = STATE_ID;
-			return @string;
+			return STATE_ID;
 		}
 
 		/// <exclude/>

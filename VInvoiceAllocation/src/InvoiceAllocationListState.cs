@@ -105,8 +105,7 @@ namespace VInvoiceAllocation
         }
         public override TVTranslator GetTranslator()
         {
-            TVTranslator transl = mFrame.VTranslator1;
-            return transl;
+            return mFrame.VTranslator1;
         }
         public override void Initialize()
         {
@@ -279,8 +278,7 @@ namespace VInvoiceAllocation
 
         public override String GetId()
         {
-            String Id = STATE_ID;
-            return Id;
+            return STATE_ID;
         }
         public override InvoiceAllocationShortCallback GetCallback()
         {
@@ -304,7 +302,7 @@ namespace VInvoiceAllocation
                     paType = PersonalAccountTypeEnum.PERSONALACCOUNTTYPEENUM_NEW;
                     break;
             }
-            InvoiceAllocationShortCallback Callback = InvoiceAllocationShort.GetInvoiceAllocations(mAccountingStateHelper.GetCompanyShort(),
+            return InvoiceAllocationShort.GetInvoiceAllocations(mAccountingStateHelper.GetCompanyShort(),
                                                                                                         mFrame.StartDateField.GetVDate(),
                                                                                                         mFrame.EndDateField.GetVDate(),
                                                                                                         pacOID,
@@ -312,7 +310,6 @@ namespace VInvoiceAllocation
                                                                                                         this.mOpenItemAllocationStatusEnumStringList.GetEnum(mFrame.StatusComboBox.SelectedIndex),
                                                                                                         this.GetDownPaymentRequestAllocationForm(),
                                                                                                         mFrame.AllCheckBox.Checked);
-            return Callback;
         }
         public override bool IsPrintable()
         {
@@ -321,13 +318,11 @@ namespace VInvoiceAllocation
             {
                 state = 1;
             }
-            bool printable = (0 != state);
-            return printable;
+            return 0 != state;
         }
         public override VPrintCallback GetPrintCallback()
         {
-            VPrintCallback Callback = GetSelected().Print();
-            return Callback;
+            return GetSelected().Print();
         }
         public override void UpdateActions()
         {
@@ -473,8 +468,7 @@ namespace VInvoiceAllocation
         }
         public override bool IsCompanySelectable()
         {
-            bool isSelectable = true;
-            return isSelectable;
+            return true;
         }
         public override void CheckPreconditions()
         {
@@ -651,8 +645,7 @@ namespace VInvoiceAllocation
         }
         public override bool GridIsCellEditable(int column, int row)
         {
-            bool editable = false;
-            return editable;
+            return false;
         }
         public override void TranslationStarted()
         {
@@ -765,8 +758,7 @@ namespace VInvoiceAllocation
             {
                 state = 1;
             }
-            bool canSetToDone = (0 != state);
-            return canSetToDone;
+            return 0 != state;
         }
         public void SetToDone()
         {
@@ -792,8 +784,7 @@ namespace VInvoiceAllocation
             {
                 state = 1;
             }
-            bool canJournalizeAdjustments = (0 != state);
-            return canJournalizeAdjustments;
+            return 0 != state;
         }
         public void DownPaymentRequestAllocationCheckBoxClick()
         {
@@ -861,8 +852,7 @@ namespace VInvoiceAllocation
         
         public bool GetDownPaymentRequestAllocationForm()
         {
-            bool result = mDownPaymentRequestAllocationForm;
-            return result;
+            return mDownPaymentRequestAllocationForm;
         }
         /// <summary>
         /// This mode hides the status and done columns and the All filter, and turning it off shows
@@ -1050,8 +1040,7 @@ namespace VInvoiceAllocation
             {
                 mPersonalAccountSelectionDialog = new TVSelectPersonalAccountForm(mDocumentController);
             }
-            TVSelectPersonalAccountForm GetPersonalAccountShortSelectionDialog = mPersonalAccountSelectionDialog;
-            return GetPersonalAccountShortSelectionDialog;
+            return mPersonalAccountSelectionDialog;
         }
 
     }

@@ -163,8 +163,7 @@ namespace VInvoiceAllocation
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator retTrans = mFrame.VTranslator1;
-            return retTrans;
+            return mFrame.VTranslator1;
         }
 
         public override void Initialize()
@@ -183,16 +182,14 @@ namespace VInvoiceAllocation
 
         public override string GetId()
         {
-            string retId = OpenItemAllocationListState.STATE_ID;
-            return retId;
+            return OpenItemAllocationListState.STATE_ID;
         }
 
         public override List<InvoiceAllocation> GetBos()
         {
             // Allocations are fetched for the object ID of the open item currently selected in
             // mDataSource.
-            List<InvoiceAllocation> retBos = InvoiceAllocation.GetInvoiceAllocations(mDataSource.GetSelected().GetObjectID().ToString());
-            return retBos;
+            return InvoiceAllocation.GetInvoiceAllocations(mDataSource.GetSelected().GetObjectID().ToString());
         }
 
         public override void UpdateActions()
@@ -204,8 +201,7 @@ namespace VInvoiceAllocation
 
         public override bool GridIsCellEditable(int column, int row)
         {
-            bool retRet = false;
-            return retRet;
+            return false;
         }
 
         public void FillAndEnable()
@@ -245,8 +241,7 @@ namespace VInvoiceAllocation
 
         public override bool ShouldSetBoInterface()
         {
-            bool retShou = false;
-            return retShou;
+            return false;
         }
 
         public override InvoiceAllocationData GetSelectedData()
@@ -360,8 +355,7 @@ namespace VInvoiceAllocation
 
         public override bool IsCompanySelectable()
         {
-            bool retComp = false;
-            return retComp;
+            return false;
         }
 
         public void SetShowSingleAllocation(bool b)
@@ -371,8 +365,7 @@ namespace VInvoiceAllocation
 
         public bool GetShowSingleAllocation()
         {
-            bool retGet = this.mShowSingleAllocation;
-            return retGet;
+            return this.mShowSingleAllocation;
         }
 
         #endregion

@@ -79,8 +79,7 @@ namespace VInvoiceAllocation {
         }
 
         public int GetYear() {
-            var @int = VNumberField1.GetInt();
-            return @int;
+            return VNumberField1.GetInt();
         }
 
         private void DoDispose() {

@@ -45,9 +45,7 @@ public class TVCustomerInvoiceAllocationForm : TVInvoiceAllocationForm
 	/// </summary>
 	protected override InvoiceAllocationListState.PAType GetPAType()
 	{
-		InvoiceAllocationListState.PAType __retResult;
-		__retResult = InvoiceAllocationListState.PAType.CUSTOMER;
-		return __retResult;
+		return InvoiceAllocationListState.PAType.CUSTOMER;
 	}
 
 	private void InitializeComponent()

@@ -45,9 +45,7 @@ public class TVSupplierInvoiceAllocationForm : TVInvoiceAllocationForm
 	/// </summary>
 	protected override InvoiceAllocationListState.PAType GetPAType()
 	{
-		InvoiceAllocationListState.PAType __retResult;
-		__retResult = InvoiceAllocationListState.PAType.SUPPLIER;
-		return __retResult;
+		return InvoiceAllocationListState.PAType.SUPPLIER;
 	}
 
 	private void InitializeComponent()

@@ -87,8 +87,7 @@ namespace VInvoiceAllocation
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator tmp_a = this.mFrame.VTranslator1;
-			return tmp_a;
+			return this.mFrame.VTranslator1;
 		}
 		
 		/// <summary>
@@ -209,8 +208,7 @@ namespace VInvoiceAllocation
 		
 		public override System.String GetId()
 		{
-			System.String tmp_a = STATE_ID;
-			return tmp_a;
+			return STATE_ID;
 		}
 		
 		public override void  UpdateActions()
@@ -341,8 +339,7 @@ namespace VInvoiceAllocation
 		
 		public override bool ShouldSetBoInterface()
 		{
-			bool tmp_a = false;
-			return tmp_a;
+			return false;
 		}
 		
 		public virtual void  DataChanged(VString data)
@@ -516,8 +513,7 @@ namespace VInvoiceAllocation
 		
 		public override bool IsCompanySelectable()
 		{
-			bool tmp_a = false;
-			return tmp_a;
+			return false;
 		}
 		
 		/// <summary>
