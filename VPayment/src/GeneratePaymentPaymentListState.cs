@@ -1036,7 +1036,7 @@ namespace VPayment
                             }
                             else
                             {
-                                newAmountToBank = items[i].AmountOfPayment * payment.Rate; // fixed decimal <= calc error
+                                newAmountToBank = payment.IsInversRate ? items[i].AmountOfPayment / payment.Rate : items[i].AmountOfPayment * payment.Rate; // fixed decimal <= calc error
                                 newBaseAmount += new VFixed(mController.GetStateHelper().GetBaseCurrency().RoundAmount(newAmountToBank));
                             }
                         }
