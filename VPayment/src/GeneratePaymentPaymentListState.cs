@@ -1026,6 +1026,9 @@ namespace VPayment
                         items = payment.GeneratePaymentOpenItems;
                         for (var i = 0; i < items.Count; i++)
                         {
+                            // A stopped open item is not paid, so it adds nothing to the base amount.
+                            if (items[i].Stop)
+                                continue;
                             // With a negotiated exchange rate each open item is converted at its
                             // own original rate instead of the payment rate, and each item is
                             // rounded before summing.

@@ -605,6 +605,19 @@ namespace Tests.P003
 		}
 
 		[Fact]
+		public void StoppingAForeignPaymentsOpenItemTakesItOutOfTheBaseAmount()
+		{
+			var form = mHost.OpenView<TVGenerateForeignPaymentForm>();
+			CreateSession(mHost, form, "Foreign stop");
+			mHost.RunAction("DetailAction");
+			Open(form.VGeneratePaymentDetailFrame1.OpenItemTabSheet);
+			TestHost.EditCell(form.VGeneratePaymentDetailFrame1.VGeneratePaymentOpenItemListFrame1.Grid, 0, 0);
+			mHost.RunAction("SaveAction");
+			GeneratePayment stored = Stored("Foreign stop").GetGeneratePayments().Single();
+			Assert.Equal("0 0", stored.Amount.ToString("0") + " " + stored.BaseAmount.ToString("0"));
+		}
+
+		[Fact]
 		public void APaymentsBankDataAreLookedUp()
 		{
 			var form = mHost.OpenView<TVGeneratePaymentForm>();
