@@ -566,6 +566,30 @@ namespace Tests.P007
 			Assert.False(new TVTinyCUForm().WithDescriptionCheckBox.Checked);
 		}
 
+		/// <summary>Clicks a node's image, the tree's check box, as the mouse does.</summary>
+		private static void ClickImage(TreeView tree, TreeNode node)
+		{
+			var click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.Left - tree.ImageList.ImageSize.Width / 2 - 2, node.Bounds.Top + node.Bounds.Height / 2, 0);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { click });
+		}
+
+		[Fact]
+		public void CheckingAFolderChecksItemsAlreadyCheckedInIt()
+		{
+			var dialog = new TSelectCCHierarchyForm();
+			OnShown(dialog, () =>
+			{
+				dialog.VRadioButton1.PerformClick();
+				TreeNode adm = Expand(Expand(dialog.TreeView1.Nodes, "KST-STD").Nodes, "ADM");
+				ClickImage(dialog.TreeView1, adm.Nodes[0]);
+				ClickImage(dialog.TreeView1, adm);
+				dialog.OkButton.PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, dialog.ShowCostCentreForm(mCompany, null));
+			AssertNoFailure();
+			Assert.Equal(new List<string> { "1000", "1100" }, Codes(dialog.GetSelectedCostCentreBases(), cc => cc.Code));
+		}
+
 		[Fact]
 		public void ItemDialogAfterGroupDialogShowsItemsAgain()
 		{

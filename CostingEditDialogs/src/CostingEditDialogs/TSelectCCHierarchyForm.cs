@@ -1131,8 +1131,8 @@ namespace CostingEditDialogs
 		}
 
 		/// <summary>
-		/// Toggles every child and recurses into groups. CheckNode flips the state, so a child that
-		/// is already checked ends up unchecked.
+		/// Toggles only children that are unchecked and recurses into groups, so every descendant
+		/// that CheckNode can toggle ends up checked.
 		/// </summary>
 		private void CheckAllChildrenOfFolder(System.Windows.Forms.TreeNode folder)
 		{
@@ -1145,7 +1145,10 @@ namespace CostingEditDialogs
 				}
 				isGroup = ((child.Tag is CostingHierarchy) || isGroup);
 
-				CheckNode(child);
+				if (!child.Checked)
+				{
+					CheckNode(child);
+				}
 				if (isGroup)
 				{
 					CheckAllChildrenOfFolder(child);
@@ -1154,8 +1157,8 @@ namespace CostingEditDialogs
 		}
 
 		/// <summary>
-		/// Unlike the check pass, this toggles only children that are checked, so every descendant
-		/// ends up unchecked.
+		/// Like the check pass, this toggles only children in the other state (here checked), so
+		/// every descendant ends up unchecked.
 		/// </summary>
 		private void UnCheckAllChildrenOfFolder(System.Windows.Forms.TreeNode folder)
 		{
