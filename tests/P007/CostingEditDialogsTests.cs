@@ -591,6 +591,26 @@ namespace Tests.P007
 		}
 
 		[Fact]
+		public void GroupSearchAfterAnEmptyFirstSearchEnablesOk()
+		{
+			var dialog = new TVTinyCTForm();
+			dialog.CompanyOid = mCompany.ObjectID;
+			dialog.HierarchyType = HierarchyTypeEnum.CostType;
+			OnShown(dialog, () =>
+			{
+				dialog.SelectCostcenterCodeFromEdit.Text = "PERS";
+				dialog.Button1.PerformClick();
+				if (dialog.OkButton.Enabled)
+					dialog.OkButton.PerformClick();
+				else
+					dialog.DialogResult = DialogResult.Cancel;
+			});
+			Assert.Equal(DialogResult.OK, dialog.ShowForm("ZZZ", true));
+			AssertNoFailure();
+			Assert.Equal("KG-PERS", dialog.GetSelectedHierarchyOid());
+		}
+
+		[Fact]
 		public void ItemDialogAfterGroupDialogShowsItemsAgain()
 		{
 			var dialog = new TSelectCCHierarchyForm();

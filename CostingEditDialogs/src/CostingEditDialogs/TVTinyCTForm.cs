@@ -655,6 +655,8 @@ namespace CostingEditDialogs
 				{
 					TVMessageForm.ShowException(e);
 				}
+
+				UpdateButtons();
 			}
 			finally
 			{
