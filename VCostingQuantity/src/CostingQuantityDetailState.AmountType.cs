@@ -799,7 +799,7 @@ namespace VCostingQuantity
       
       /// <summary>
       /// The method returns when the group panel was emptied by the user. Unless bMustShow is set,
-      /// it proceeds only if the cost-unit group panel changed.
+      /// it proceeds only if the cost-type group panel changed.
       /// </summary>
       public void SelectCTFrom(bool bMustShow)
         {
