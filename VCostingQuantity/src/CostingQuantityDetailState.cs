@@ -509,9 +509,6 @@ namespace VCostingQuantity
 				preset.Preset = mFrame.AnalysisCodesForAccountingGrid.GetCellValueAsString(1, i);
 				preset.IsActivated = mFrame.AnalysisCodesForAccountingGrid.GetCellValueAsBool(2, i);
 				mShadowBo.AnalysisCodePresets.Add(preset);
-				// The preset is disposed right after it is added to the list, so the list holds an
-				// object that has already been disposed.
-				DisposeObject(preset);
 			}
             
 			#endregion
