@@ -265,8 +265,9 @@ namespace VCostingQuantity
 						list.Add(mGrid.CellToDataRowIndex(i));
 					}
 				}
-				// Deletion runs from the last collected index to the first, so removing an item
-				// does not shift the indices still waiting in the list.
+				// The indices are put in data order and deletion runs from the last to the first,
+				// so removing an item does not shift the indices still waiting in the list.
+				list.Sort();
 				for (int j = list.Count - 1; j > -1; j--)
 				{
 					ShowProgressBar(j, list.Count, ref message, 2, 2, 0, false);
