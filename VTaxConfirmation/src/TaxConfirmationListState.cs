@@ -96,7 +96,7 @@ namespace VTaxConfirmation {
 
         /// <summary>
         /// If the finance setup cannot be loaded, an empty company is set and the method returns
-        /// before the tax code lists are built, so they stay as they were.
+        /// before the tax code lists are built, so the filter dropdown offers only "All".
         /// </summary>
         public override void Initialize() {
             BaseWrapper.VException accountingException = null;
@@ -105,7 +105,7 @@ namespace VTaxConfirmation {
             this.CheckCompany();
             // The lists are cleared before they are refilled for the current company, so codes
             // from a previous company do not carry over.
-            if ((this.mTaxCodeStringList != null)) {
+            if (((this.mTaxCodeStringList != null) || (this.comboBoxHelpList.Count > 0))) {
                 ClearTaxCodeComboBox();
             }
             try {
@@ -115,6 +115,7 @@ namespace VTaxConfirmation {
                 BaseWrapper.CompanyShort tempComp = new BaseWrapper.CompanyShort();
                 mAccountingStateHelper.SetCompanyShort(tempComp);
                 this.GeneralExceptionHandler(accountingException);
+                InitTaxCodeComboBox();
                 return;
             }
             FillTaxCodeLists();
@@ -130,7 +131,7 @@ namespace VTaxConfirmation {
         }
 
         public void ClearTaxCodeComboBox() {
-            this.mTaxCodeStringList.Clear();
+            this.mTaxCodeStringList?.Clear();
             comboBoxHelpList.Clear();
             listConfirm.Clear();
             listNOTConfirm.Clear();

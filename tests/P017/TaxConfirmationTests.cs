@@ -254,5 +254,15 @@ namespace Tests.P017
 			Assert.Equal(new DateTime(2026, 3, 31), stored.Date);
 			Assert.False(stored.HasTaxCode || stored.HasAccount);
 		}
+
+		[Fact]
+		public void SearchesInACompanyWithoutFinanceSetup()
+		{
+			ObjectStore.Delete(ObjectStore.Get<NomledgerWrapper.FinanceSetupShort>("FS-DE02"));
+			SelectCompany("DE02");
+			Assert.Contains(mMessages, m => m.Contains("no finance setup"));
+			Search("", "");
+			Assert.Empty(ListedReferences());
+		}
 	}
 }
