@@ -720,9 +720,9 @@ namespace VTaxConfirmation {
         }
 
         /// <summary>
-        /// restOfCodes is modified: each shared code is removed from it during the loop.
-        /// comboBoxHelpList is not changed, so the dropdown and that list can go out of step after
-        /// a removal.
+        /// restOfCodes is modified: each shared code is removed from it during the loop. A code is
+        /// removed from comboBoxHelpList too, so that list stays parallel to the dropdown, and
+        /// "All" is selected as after an addition.
         /// </summary>
         public void EraseTaxCodesIfNeeded(System.Collections.Generic.HashSet<string> selectedCodes, System.Collections.Generic.HashSet<string> restOfCodes) {
             string str = null;
@@ -733,6 +733,11 @@ namespace VTaxConfirmation {
                         str = enumerator130.Current;
                         if ((restOfCodes.Remove(str) == false)) {
                             this.mFrame.TaxCodeComboBox1.Items.Remove(str);
+                            if ((comboBoxHelpList.IndexOf(str) >= 0)) {
+                                comboBoxHelpList.Objects.RemoveAt(comboBoxHelpList.IndexOf(str));
+                                comboBoxHelpList.Strings.Remove(str);
+                                mFrame.TaxCodeComboBox1.SelectedIndex = 0;
+                            }
                         }
                     }
                 }

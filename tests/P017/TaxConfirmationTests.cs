@@ -256,6 +256,18 @@ namespace Tests.P017
 		}
 
 		[Fact]
+		public void FiltersByTheChosenCodeAfterAConfirmedCodeLeavesTheDropdown()
+		{
+			Search("", "");
+			List().GridCheckBoxClick(0, Row("AR-1002"), true);
+			mHost.RunAction("SaveAction");
+			List().SeparateSelectedTaxCodes();
+			Frame().TaxCodeComboBox1.SelectedIndex = Frame().TaxCodeComboBox1.Items.IndexOf("EX-OUT");
+			Search("", "");
+			Assert.Equal(new[] { "AR-1003" }, ListedReferences());
+		}
+
+		[Fact]
 		public void SearchesInACompanyWithoutFinanceSetup()
 		{
 			ObjectStore.Delete(ObjectStore.Get<NomledgerWrapper.FinanceSetupShort>("FS-DE02"));
