@@ -133,8 +133,8 @@ namespace VCostUnitAllocationSession
                 mFrame.Grid.UnHideColumn(8);
             }
             // mStateChanged is set by NextState. On returning from the detail state the filters
-            // are kept and not reset to the defaults. It is cleared here only on the branch that
-            // already found it false.
+            // are kept and not reset to the defaults. It is cleared here, so a later company
+            // change rebuilds the filter lists again.
             if (!mStateChanged)
             {
                 CompanySelectionChanged(0);
@@ -143,8 +143,8 @@ namespace VCostUnitAllocationSession
                 // Index 1 of the state list is the initial state filter on first entry, while
                 // ClearFilter resets it to index 0.
                 mFrame.StateVComboBox.SelectedIndex = 1;
-                mStateChanged = false;
             }
+            mStateChanged = false;
             // On the first call there is no list yet, so only an empty one is created. Every later
             // activation reloads through FillData.
             if (mBos == null)

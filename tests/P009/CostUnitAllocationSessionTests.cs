@@ -335,5 +335,16 @@ namespace Tests.P009
 			string report = System.IO.Directory.GetFiles(System.IO.Path.Combine(mHost.GetDataFolder(), "reports")).Single();
 			Assert.Contains("2\t1\t57200", System.IO.File.ReadAllText(report));
 		}
+
+		[Fact]
+		public void ChangingTheCompanyAfterTheDetailRebuildsTheFilters()
+		{
+			ListAll("KTR-2026-03/STD");
+			mHost.RunAction("DetailAction");
+			mHost.RunAction("BackAction");
+			mForm.FirmaComboBox.SelectedIndex = mForm.FirmaComboBox.GetCompanies().FindIndex(c => c.Code == "DE02");
+			TestHost.Pump();
+			Assert.Contains(mHost.GetMessages(), m => m.Contains("no costing year"));
+		}
 	}
 }
