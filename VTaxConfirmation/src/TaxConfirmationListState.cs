@@ -726,6 +726,7 @@ namespace VTaxConfirmation {
         /// </summary>
         public void EraseTaxCodesIfNeeded(System.Collections.Generic.HashSet<string> selectedCodes, System.Collections.Generic.HashSet<string> restOfCodes) {
             string str = null;
+            int index;
             if ((selectedCodes.Count > 0)) {
                 System.Collections.Generic.HashSet<string>.Enumerator enumerator130 = selectedCodes.GetEnumerator();
                 try {
@@ -733,9 +734,10 @@ namespace VTaxConfirmation {
                         str = enumerator130.Current;
                         if ((restOfCodes.Remove(str) == false)) {
                             this.mFrame.TaxCodeComboBox1.Items.Remove(str);
-                            if ((comboBoxHelpList.IndexOf(str) >= 0)) {
-                                comboBoxHelpList.Objects.RemoveAt(comboBoxHelpList.IndexOf(str));
-                                comboBoxHelpList.Strings.Remove(str);
+                            index = comboBoxHelpList.IndexOf(str);
+                            if ((index >= 0)) {
+                                comboBoxHelpList.Objects.RemoveAt(index);
+                                comboBoxHelpList.Strings.RemoveAt(index);
                                 mFrame.TaxCodeComboBox1.SelectedIndex = 0;
                             }
                         }
